@@ -110,15 +110,15 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // Weight outputs use the configurable alloweddecimal scale, while rates and money
                 // amounts stay fixed at 2. With alloweddecimal = 3, a net weight of 25.125 comes
                 // back intact instead of being rounded to 25.13.
-                cmd.Parameters["@TH_GrossWeight"].Direction = ParameterDirection.Output; cmd.Parameters["@TH_GrossWeight"].Precision = 15; cmd.Parameters["@TH_GrossWeight"].Scale = alloweddecimal;
-                cmd.Parameters["@TH_TareWeight"].Direction = ParameterDirection.Output; cmd.Parameters["@TH_TareWeight"].Precision = 15; cmd.Parameters["@TH_TareWeight"].Scale = alloweddecimal;
-                cmd.Parameters["@TH_LWPER"].Direction = ParameterDirection.Output; cmd.Parameters["@TH_LWPER"].Precision = 15; cmd.Parameters["@TH_LWPER"].Scale = alloweddecimal;
-                cmd.Parameters["@TH_LWAMT"].Direction = ParameterDirection.Output; cmd.Parameters["@TH_LWAMT"].Precision = 15; cmd.Parameters["@TH_LWAMT"].Scale = alloweddecimal;
-                cmd.Parameters["@TH_NetWeight"].Direction = ParameterDirection.Output; cmd.Parameters["@TH_NetWeight"].Precision = 15; cmd.Parameters["@TH_NetWeight"].Scale = alloweddecimal;
-                cmd.Parameters["@TH_LRWeight"].Direction = ParameterDirection.Output; cmd.Parameters["@TH_LRWeight"].Precision = 15; cmd.Parameters["@TH_LRWeight"].Scale = alloweddecimal;
-                cmd.Parameters["@TH_RecvdWeight"].Direction = ParameterDirection.Output; cmd.Parameters["@TH_RecvdWeight"].Precision = 15; cmd.Parameters["@TH_RecvdWeight"].Scale = alloweddecimal;
-                cmd.Parameters["@TH_FreightWeight"].Direction = ParameterDirection.Output; cmd.Parameters["@TH_FreightWeight"].Precision = 15; cmd.Parameters["@TH_FreightWeight"].Scale = alloweddecimal;
-                cmd.Parameters["@TH_BillWeight"].Direction = ParameterDirection.Output; cmd.Parameters["@TH_BillWeight"].Precision = 15; cmd.Parameters["@TH_BillWeight"].Scale = alloweddecimal;
+                cmd.Parameters["@TH_GrossWeight"].Direction = ParameterDirection.Output; cmd.Parameters["@TH_GrossWeight"].Precision = 15; cmd.Parameters["@TH_GrossWeight"].Scale = (byte)alloweddecimal;
+                cmd.Parameters["@TH_TareWeight"].Direction = ParameterDirection.Output; cmd.Parameters["@TH_TareWeight"].Precision = 15; cmd.Parameters["@TH_TareWeight"].Scale = (byte)alloweddecimal;
+                cmd.Parameters["@TH_LWPER"].Direction = ParameterDirection.Output; cmd.Parameters["@TH_LWPER"].Precision = 15; cmd.Parameters["@TH_LWPER"].Scale = (byte)alloweddecimal;
+                cmd.Parameters["@TH_LWAMT"].Direction = ParameterDirection.Output; cmd.Parameters["@TH_LWAMT"].Precision = 15; cmd.Parameters["@TH_LWAMT"].Scale = (byte)alloweddecimal;
+                cmd.Parameters["@TH_NetWeight"].Direction = ParameterDirection.Output; cmd.Parameters["@TH_NetWeight"].Precision = 15; cmd.Parameters["@TH_NetWeight"].Scale = (byte)alloweddecimal;
+                cmd.Parameters["@TH_LRWeight"].Direction = ParameterDirection.Output; cmd.Parameters["@TH_LRWeight"].Precision = 15; cmd.Parameters["@TH_LRWeight"].Scale = (byte)alloweddecimal;
+                cmd.Parameters["@TH_RecvdWeight"].Direction = ParameterDirection.Output; cmd.Parameters["@TH_RecvdWeight"].Precision = 15; cmd.Parameters["@TH_RecvdWeight"].Scale = (byte)alloweddecimal;
+                cmd.Parameters["@TH_FreightWeight"].Direction = ParameterDirection.Output; cmd.Parameters["@TH_FreightWeight"].Precision = 15; cmd.Parameters["@TH_FreightWeight"].Scale = (byte)alloweddecimal;
+                cmd.Parameters["@TH_BillWeight"].Direction = ParameterDirection.Output; cmd.Parameters["@TH_BillWeight"].Precision = 15; cmd.Parameters["@TH_BillWeight"].Scale = (byte)alloweddecimal;
                 cmd.Parameters["@TH_FreightRate"].Direction = ParameterDirection.Output; cmd.Parameters["@TH_FreightRate"].Precision = 15; cmd.Parameters["@TH_FreightRate"].Scale = 2;
                 cmd.Parameters["@TH_BillRate"].Direction = ParameterDirection.Output; cmd.Parameters["@TH_BillRate"].Precision = 15; cmd.Parameters["@TH_BillRate"].Scale = 2;
                 cmd.Parameters["@TH_DEFAMT"].Direction = ParameterDirection.Output; cmd.Parameters["@TH_DEFAMT"].Precision = 15; cmd.Parameters["@TH_DEFAMT"].Scale = 2;

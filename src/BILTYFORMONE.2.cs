@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
 using ClosedXML.Excel;
-using DGVPrinterHelper;
 using System.Management;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Net.NetworkInformation;

@@ -7,11 +7,6 @@ using System.Security.Cryptography;
 using System.Drawing.Printing;
 using iTextSharp;
 using ClosedXML.Excel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.Rendering;
-using PdfSharp;
 using CrystalDecisions.Shared;
 namespace TRANSPORTMANAGEMENTSOFTWARE
 {

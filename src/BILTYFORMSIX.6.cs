@@ -7,10 +7,6 @@ using ClosedXML.Excel;
 using CrystalDecisions.Shared;
 using System.Speech.Synthesis;
 using System.Speech.Recognition;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.Rendering;
-using PdfSharp.Pdf;
-using PdfSharp.Drawing;
 using System.Net.NetworkInformation;
 using Microsoft.Win32;
 

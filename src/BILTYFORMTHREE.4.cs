@@ -3,16 +3,11 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Speech.Synthesis;
 using System.Windows.Forms;
-using AdvancedDataGridView;
 using ClosedXML.Excel;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
 using Microsoft.SqlServer.Management.Common;
 using Microsoft.SqlServer.Management.Smo;
 

@@ -26,47 +26,47 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // Columns 1 to 33 are A to AG. Row 1 is merged across the full printed width,
                     // and the title rows below use the same span.
                     excelAppLICENSE.Range[excelAppLICENSE.Cells[1, 1], excelAppLICENSE.Cells[1, 33]].Merge(Type.Missing);
-                    excelAppLICENSE["A2", "AG2"].Merge(Type.Missing);
-                    excelAppLICENSE["A2", "AG2"].Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-                    excelAppLICENSE["A2", "AG2"].Font.Name = "Calibri";
-                    excelAppLICENSE["A2", "AG2"].Font.Size = 18;
-                    excelAppLICENSE["A2", "AG2"].Font.Bold = true;
+                    excelAppLICENSE.Range["A2", "AG2"].Merge(Type.Missing);
+                    excelAppLICENSE.Range["A2", "AG2"].Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                    excelAppLICENSE.Range["A2", "AG2"].Font.Name = "Calibri";
+                    excelAppLICENSE.Range["A2", "AG2"].Font.Size = 18;
+                    excelAppLICENSE.Range["A2", "AG2"].Font.Bold = true;
                     // ToOle turns the colour into the BGR integer that Excel's Color property
                     // expects.
-                    excelAppLICENSE["A2", "AG2"].Font.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Black);
-                    excelAppLICENSE["A2", "AG2"].Value = cmbFIRM.Text.Trim();
-                    excelAppLICENSE["A3", "AG3"].Merge(Type.Missing);
-                    excelAppLICENSE["A3", "AG3"].Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-                    excelAppLICENSE["A3", "AG3"].Font.Name = "Calibri";
-                    excelAppLICENSE["A3", "AG3"].Font.Size = 16;
-                    excelAppLICENSE["A3", "AG3"].Font.Bold = true;
-                    excelAppLICENSE["A3", "AG3"].Font.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Blue);
-                    excelAppLICENSE["A3", "AG3"].Value = "OUTWARD BILL";
-                    excelAppLICENSE["A4", "AG4"].Merge(Type.Missing);
-                    excelAppLICENSE["A4", "AG4"].Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-                    excelAppLICENSE["A4", "AG4"].Font.Name = "Calibri";
-                    excelAppLICENSE["A4", "AG4"].Font.Size = 14;
-                    excelAppLICENSE["A4", "AG4"].Font.Bold = true;
-                    excelAppLICENSE["A4", "AG4"].Font.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Crimson);
+                    excelAppLICENSE.Range["A2", "AG2"].Font.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Black);
+                    excelAppLICENSE.Range["A2", "AG2"].Value = cmbFIRM.Text.Trim();
+                    excelAppLICENSE.Range["A3", "AG3"].Merge(Type.Missing);
+                    excelAppLICENSE.Range["A3", "AG3"].Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                    excelAppLICENSE.Range["A3", "AG3"].Font.Name = "Calibri";
+                    excelAppLICENSE.Range["A3", "AG3"].Font.Size = 16;
+                    excelAppLICENSE.Range["A3", "AG3"].Font.Bold = true;
+                    excelAppLICENSE.Range["A3", "AG3"].Font.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Blue);
+                    excelAppLICENSE.Range["A3", "AG3"].Value = "OUTWARD BILL";
+                    excelAppLICENSE.Range["A4", "AG4"].Merge(Type.Missing);
+                    excelAppLICENSE.Range["A4", "AG4"].Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                    excelAppLICENSE.Range["A4", "AG4"].Font.Name = "Calibri";
+                    excelAppLICENSE.Range["A4", "AG4"].Font.Size = 14;
+                    excelAppLICENSE.Range["A4", "AG4"].Font.Bold = true;
+                    excelAppLICENSE.Range["A4", "AG4"].Font.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Crimson);
                     // The tax number field is written as it stands. Its text is not trimmed here,
                     // unlike the other title rows.
-                    excelAppLICENSE["A4", "AG4"].Value = gstinno;
-                    excelAppLICENSE["A5", "AG5"].Merge(Type.Missing);
-                    excelAppLICENSE["A5", "AG5"].Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-                    excelAppLICENSE["A5", "AG5"].Font.Name = "Calibri";
-                    excelAppLICENSE["A5", "AG5"].Font.Size = 14;
-                    excelAppLICENSE["A5", "AG5"].Font.Bold = true;
-                    excelAppLICENSE["A5", "AG5"].Font.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Black);
+                    excelAppLICENSE.Range["A4", "AG4"].Value = gstinno;
+                    excelAppLICENSE.Range["A5", "AG5"].Merge(Type.Missing);
+                    excelAppLICENSE.Range["A5", "AG5"].Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                    excelAppLICENSE.Range["A5", "AG5"].Font.Name = "Calibri";
+                    excelAppLICENSE.Range["A5", "AG5"].Font.Size = 14;
+                    excelAppLICENSE.Range["A5", "AG5"].Font.Bold = true;
+                    excelAppLICENSE.Range["A5", "AG5"].Font.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Black);
                     // The party id and name are joined with an arrow, so an empty id still leaves
                     // "BILL TO :  -> name".
-                    excelAppLICENSE["A5", "AG5"].Value = "BILL TO : " + txtBILLTOID.Text.Trim() + " -> " + txtBILLTONAME.Text.Trim();
-                    excelAppLICENSE["A6", "AG6"].Merge(Type.Missing);
-                    excelAppLICENSE["A6", "AG6"].Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-                    excelAppLICENSE["A6", "AG6"].Font.Name = "Calibri";
-                    excelAppLICENSE["A6", "AG6"].Font.Size = 14;
-                    excelAppLICENSE["A6", "AG6"].Font.Bold = true;
-                    excelAppLICENSE["A6", "AG6"].Font.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Black);
-                    excelAppLICENSE["A6", "AG6"].Value = "INVOICE No. & DATE : " + txtINVOICENO.Text.Trim() + " -> " + dateBill.Text.Trim();
+                    excelAppLICENSE.Range["A5", "AG5"].Value = "BILL TO : " + txtBILLTOID.Text.Trim() + " -> " + txtBILLTONAME.Text.Trim();
+                    excelAppLICENSE.Range["A6", "AG6"].Merge(Type.Missing);
+                    excelAppLICENSE.Range["A6", "AG6"].Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                    excelAppLICENSE.Range["A6", "AG6"].Font.Name = "Calibri";
+                    excelAppLICENSE.Range["A6", "AG6"].Font.Size = 14;
+                    excelAppLICENSE.Range["A6", "AG6"].Font.Bold = true;
+                    excelAppLICENSE.Range["A6", "AG6"].Font.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Black);
+                    excelAppLICENSE.Range["A6", "AG6"].Value = "INVOICE No. & DATE : " + txtINVOICENO.Text.Trim() + " -> " + dateBill.Text.Trim();
                     //HIDE THIS SERIAL NUMBER HEADER TEXT
 
                     Microsoft.Office.Interop.Excel.Range SERIALNO = excelAppLICENSE.Columns[1, Type.Missing];

@@ -4,9 +4,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using TRANSPORTMANAGEMENTSOFTWARE.CLASS;
-using TRANSPORTMANAGEMENTSOFTWARE.MASTER;
-using TRANSPORTMANAGEMENTSOFTWARE.REPORTS;
-using AutoCompleteComboBoxNS;
 
 namespace TRANSPORTMANAGEMENTSOFTWARE
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using AdvancedDataGridView;
 using System.Data.SqlClient;
 namespace TRANSPORTMANAGEMENTSOFTWARE
 {

@@ -3,8 +3,6 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using TRANSPORTMANAGEMENTSOFTWARE.Connection;
-using TRANSPORTMANAGEMENTSOFTWARE.Common;
 
 namespace TRANSPORTMANAGEMENTSOFTWARE
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using AdvancedDataGridView;
 using System.Speech.Synthesis;
 using static System.Windows.Forms.AxHost;
 

@@ -1,4 +1,3 @@
-using AdvancedDataGridView;
 using ClosedXML.Excel;
 using System;
 using System.Data;

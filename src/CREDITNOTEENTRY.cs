@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Linq;
-using PdfSharp.Pdf.IO;
-using PdfSharp.Pdf;
 using System.Web;
 using CrystalDecisions.Shared;
 

@@ -14,7 +14,6 @@ using Microsoft.SqlServer.Management.Smo;
 using Microsoft.SqlServer.Management.Common;
 using System.Security.Policy;
 using System.Net.Security;
-using AdvancedDataGridView;
 using System.Web;
 using Color = System.Drawing.Color;
 using Application = System.Windows.Forms.Application;
@@ -25,8 +24,6 @@ using System.Web.Services.Description;
 using System.Web.UI;
 using CrystalDecisions.Shared;
 using Microsoft.SqlServer.Management.Sdk.Sfc;
-using Microsoft.SqlServer.Management.SqlParser.Parser;
-using Microsoft.SqlServer.Management.SqlParser.SqlCodeDom;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Linq.Expressions;
 

@@ -11,10 +11,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
     public partial class GSTSALETOEXCELTWO : Form
     {
       
-        public GSTSALETOEXCELTWO()
-        {
-            InitializeComponent();
-        }
 
         private void btnCLOSE_Click(object sender, EventArgs e)
         {

@@ -459,7 +459,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     Excel.Application oXL;
 
                     //Start Excel and get Application object.
-                    oXL = (Excel.Application)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                    oXL = new Excel.Application();
                     // A new blank workbook is added, and the writes below go to its active sheet.
                     oXL.Application.Workbooks.Add();
 

@@ -13,266 +13,61 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 {
     public partial class LOGIN : Form
     {
-    Panel panel1;
     /// <summary>
     /// Starts hidden and is placed over the middle of the sign-in panel. Its two labels keep their
     /// designer text until code fills them. pbCLOSE inside it is wired to pbCLOSE_Click.
     /// </summary>
-    Panel pnlReminder;
-    PictureBox pbCLOSE;
-    Label lbllicenseexp;
-    Label lblMessage;
-    CeLearningToggle ceLearningTogglePassword;
-    CeLearningToggle ceLearningToggleUserId;
-    PictureBox pbTECHIMG;
     /// <summary>
     /// Anchored to the bottom and both sides of the sign-in panel. It is not a tab stop, and it has
     /// its own key handlers.
     /// </summary>
-    TextBox txtContactInfo;
-    Button btnCONFIGURE;
-    ComboBox cmbSession;
-    Label label7;
-    Button btnReset;
-    Button btnLogin;
     /// <summary>
     /// Also capped at 12 characters. Longer input is cut off while typing, so stored passwords
     /// longer than that cannot be entered here.
     /// </summary>
-    TextBox txtPWD;
     /// <summary>
     /// MaxLength is 12 and UseSystemPasswordChar is on, so the user ID is masked just like the
     /// password. ceLearningToggleUserId sits beside it on the same row, as ceLearningTogglePassword
     /// does for the password.
     /// </summary>
-    TextBox txtUID;
-    Label label2;
-    Label label1;
-    Panel panel2;
     /// <summary>
     /// Anchored bottom, left and right, so it stretches across the gap between the two side panels.
     /// lbluid and lbluserlevel inside it are hidden and sit beyond its 401-pixel designer width.
     /// </summary>
-    Panel pnlBottom;
-    Label lbluid;
-    Label lbluserlevel;
-    Label label3;
-    Label label9;
-    Label label10;
-    Label label4;
-    Label label13;
-    Label label5;
-    Label label8;
-    Label label11;
-    Label label12;
-    Label label6;
     /// <summary>
     /// Anchored top, bottom and right with AutoScroll on. A shorter window scrolls its buttons
     /// instead of clipping them. The lower buttons are anchored to the bottom, so they stay near
     /// the panel's foot when it grows.
     /// </summary>
-    Panel pnlRight;
-    PictureBox pbACTBLINKER;
     /// <summary>
     /// Hidden by default. It shows a large "!" and handles its own click, as pbACTBLINKER does just
     /// below it in the right panel.
     /// </summary>
-    Label lblWarning;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnSUBMITISSUETICKET;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnPARTYOUTSTANDING;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnTRIPHISTORYSUMMARY;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnCTBNCTBBILTYREPORT;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnSESSION;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnTRANSFERBAL;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnEMPLOYEEATTENDANCE;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnISSUEPURCHASEREPORT;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnBANKOUTSTANDING;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnTAXCOLLECTIONREPORT;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnSALEREPORT;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnVEHICLEDETAIL;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnCDOUTSTANDING;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnADDFORM;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnCAQUERY;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnREFSETUP;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnPRETRANTYPE;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnLOGOUT;
     /// <summary>
     /// Anchored top, bottom and left with AutoScroll, matching the right panel on the opposite
     /// edge.
     /// </summary>
-    Panel pnlLeft;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnSALEENTRY;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnINWARDBILL;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnISSUEENTRY;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnPURCHASEENTRY;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnCREATEPRODUCT;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnDBMANAGEMENT;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnBANKMASTER;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnEMPLOYEEMASTER;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnVEHICLEMAINTENANCE;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnASPAYMENT;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnARRECEIPT;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnGENERATEBILL;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnDBHEADMASTER;
     /// <summary>
     /// Its Click goes to btnBILTY_Click's differently spelled handler, btnBUILTY_Click. Renaming
     /// either the button or the handler must keep that wiring.
     /// </summary>
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnBILTY;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnPARTYMASTER;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnVEHICLEMASTER;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnCROUTE;
-    TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC btnCP;
     /// <summary>
     /// Holds six top-level menus. The item counts given in each AddRange array must match the
     /// number of entries listed, or the array initializer fails to compile.
     /// </summary>
-    MenuStrip menuStrip1;
-    ToolStripMenuItem aDMINISTRATORToolStripMenuItem;
-    ToolStripMenuItem cOMPANYMODIFICATIONToolStripMenuItem;
-    ToolStripMenuItem cREATEFIRMToolStripMenuItem;
-    ToolStripMenuItem cREATEUSERToolStripMenuItem;
-    ToolStripMenuItem uSERPERMISSIONToolStripMenuItem;
-    ToolStripMenuItem cHANGEPASSWORDToolStripMenuItem;
-    ToolStripMenuItem dATABASEBACKUPToolStripMenuItem;
-    ToolStripMenuItem dEFAULTFORMToolStripMenuItem;
-    ToolStripMenuItem dISPLAYFORMToolStripMenuItem;
-    ToolStripMenuItem bILLFORMATCONFIGURATIONToolStripMenuItem;
-    ToolStripMenuItem cONFIGURECUSTOMMESSAGEToolStripMenuItem;
-    ToolStripMenuItem rEFERENCESETUPToolStripMenuItem;
-    ToolStripMenuItem aLLOWEDFIRMToolStripMenuItem;
-    ToolStripMenuItem lOGOUTToolStripMenuItem;
-    ToolStripMenuItem eXITToolStripMenuItem;
-    ToolStripMenuItem mASTERToolStripMenuItem;
-    ToolStripMenuItem cREATEPARTICULARLOCATIONToolStripMenuItem;
-    ToolStripMenuItem cREATEPRODUCTToolStripMenuItem;
-    ToolStripMenuItem cREATEROUTEToolStripMenuItem;
-    ToolStripMenuItem gROUPMASTERoolStripMenuItem;
-    ToolStripMenuItem pERMITSUBPERMITMASTERToolStripMenuItem;
-    ToolStripMenuItem sETHEADERFOOTERToolStripMenuItem;
-    ToolStripMenuItem pARTYMASTERToolStripMenuItem;
-    ToolStripMenuItem vEHICLEMASTERToolStripMenuItem;
-    ToolStripMenuItem fUELMASTERToolStripMenuItem;
-    ToolStripMenuItem eMPLOYEEMASTERToolStripMenuItem;
-    ToolStripMenuItem bANKMASTERToolStripMenuItem;
-    ToolStripMenuItem uOMMASTERToolStripMenuItem;
-    ToolStripMenuItem oTHERMASTERToolStripMenuItem;
-    ToolStripMenuItem tAXCODESETUPToolStripMenuItem;
-    ToolStripMenuItem tAXSTRUCTUREToolStripMenuItem;
-    ToolStripMenuItem sETTLEMENTMASTERToolStripMenuItem;
-    ToolStripMenuItem sALARYDEDUCTIONMASTERToolStripMenuItem;
-    ToolStripMenuItem cONFIGUREEMPLOYEESALARYToolStripMenuItem;
-    ToolStripMenuItem wORKMASTERToolStripMenuItem;
-    ToolStripMenuItem tRANSACTIONToolStripMenuItem;
-    ToolStripMenuItem bILTYMANAGEMENTToolStripMenuItem;
-    ToolStripMenuItem bILTYToolStripMenuItem;
-    ToolStripMenuItem bULKBILTYToolStripMenuItem;
-    ToolStripMenuItem bILTYINWARDToolStripMenuItem;
-    ToolStripMenuItem bILTYPRINTMANUALToolStripMenuItem;
-    ToolStripMenuItem oNLINEBILTYMBToolStripMenuItem;
-    ToolStripMenuItem bULKUPDATEBILTYToolStripMenuItem;
-    ToolStripMenuItem eXTRACTBILTYUPDATEBILLTORATEToolStripMenuItem;
-    ToolStripMenuItem cONSIGNMENTToolStripMenuItem;
-    ToolStripMenuItem cONSIGNMENTNOTEToolStripMenuItem;
-    ToolStripMenuItem cREATECHALLANToolStripMenuItem;
-    ToolStripMenuItem uPDATETRIPHISTORYINWARDBULKToolStripMenuItem;
-    ToolStripMenuItem tRIPHISTORYOUTWARDToolStripMenuItem;
-    ToolStripMenuItem tRIPHISTORYINWARDToolStripMenuItem;
-    ToolStripMenuItem bILLINGACCOUNTSToolStripMenuItem;
-    ToolStripMenuItem gENERATEBILLToolStripMenuItem;
-    ToolStripMenuItem iNWARDBILLToolStripMenuItem;
-    ToolStripMenuItem sALEENTRYToolStripMenuItem;
-    ToolStripMenuItem pURCHASEENTRYToolStripMenuItem;
-    ToolStripMenuItem iSSUEENTRYToolStripMenuItem;
-    ToolStripMenuItem cREDITNOTEENTRYToolStripMenuItem;
-    ToolStripMenuItem dEBITNOTEENTRYToolStripMenuItem;
-    ToolStripMenuItem vEHICLEMAINTENANCEToolStripMenuItem;
-    ToolStripMenuItem sUPPLYCREDITToolStripMenuItem;
-    ToolStripMenuItem gENERATEBILLMACHINEHIRINGToolStripMenuItem;
-    ToolStripMenuItem aCCOUNTSVOUCHERENTRYToolStripMenuItem;
-    ToolStripMenuItem rECEIPTVOUCHERToolStripMenuItem;
-    ToolStripMenuItem pAYMENTVOUCHERToolStripMenuItem;
-    ToolStripMenuItem jOURNALVOUCHERToolStripMenuItem;
-    ToolStripMenuItem dAYBOOKMANAGEMENTToolStripMenuItem;
-    ToolStripMenuItem iNTERTRANSFERBANKToolStripMenuItem;
-    ToolStripMenuItem gENERALENTRYToolStripMenuItem;
-    ToolStripMenuItem eMPLOYEEPAYROLLMANAGEMENTToolStripMenuItem;
-    ToolStripMenuItem eMPLOYEEATTENDANCEToolStripMenuItem;
-    ToolStripMenuItem eMPLOYEEADVANCEENTRYToolStripMenuItem;
-    ToolStripMenuItem gENERATEEMPLOYEESALARYToolStripMenuItem;
-    ToolStripMenuItem sALARYVOUCHERSLIPToolStripMenuItem;
-    ToolStripMenuItem mISCELLANEOUSToolStripMenuItem;
-    ToolStripMenuItem wEIGHINGSLIPToolStripMenuItem;
-    ToolStripMenuItem gENERATELETTERHEADToolStripMenuItem;
-    ToolStripMenuItem dELETEDATAToolStripMenuItem;
-    ToolStripMenuItem dELETEPURCHASEENTRYBULKToolStripMenuItem;
-    ToolStripMenuItem rEPORTSToolStripMenuItem;
-    ToolStripMenuItem bILTYRELATEDREPORTSToolStripMenuItem;
-    ToolStripMenuItem tRANSACTIONHISTORYSUMMARYToolStripMenuItem;
-    ToolStripMenuItem vIEWPRINTCONSIGNMENTCHALLANToolStripMenuItem;
-    ToolStripMenuItem vIEWPRINTCONSIGNMENTNOTEToolStripMenuItem;
-    ToolStripMenuItem oNLINEBILTYMBINFOToolStripMenuItem;
-    ToolStripMenuItem bILTYDIESELREPORTToolStripMenuItem;
-    ToolStripMenuItem cTBNCTBCTINCTIBILTYToolStripMenuItem;
-    ToolStripMenuItem bILLINGRELATEDREPORTSToolStripMenuItem;
-    ToolStripMenuItem iSSUEPURCHASEREPORTToolStripMenuItem;
-    ToolStripMenuItem sALEREPORTToolStripMenuItem;
-    ToolStripMenuItem iNWARDBILLREPORTToolStripMenuItem;
-    ToolStripMenuItem cREDITNOTEREPORTToolStripMenuItem;
-    ToolStripMenuItem dEBITNOTEREPORTToolStripMenuItem;
-    ToolStripMenuItem tAXGSTRELATEDREPORTSToolStripMenuItem;
-    ToolStripMenuItem tAXCOLLECTIONREPORTToolStripMenuItem;
-    ToolStripMenuItem gSTSALETOEXCELToolStripMenuItem;
-    ToolStripMenuItem gSTPURCHASETOEXCELToolStripMenuItem;
-    ToolStripMenuItem gSTSESSIONPURCHASETOEXCELToolStripMenuItem;
-    ToolStripMenuItem aCCOUNTSVOUCHERRELATEDREPORTSToolStripMenuItem;
-    ToolStripMenuItem rECEIPTVOUCHERREPORTToolStripMenuItem;
-    ToolStripMenuItem pAYMENTVOUCHERREPORTToolStripMenuItem;
-    ToolStripMenuItem dAYBOOKREPORTToolStripMenuItem;
-    ToolStripMenuItem dAYBOOKHEADREPORTToolStripMenuItem;
-    ToolStripMenuItem cASHBOOKREPORTToolStripMenuItem;
-    ToolStripMenuItem cDOUTSTANDINGREPORTToolStripMenuItem;
-    ToolStripMenuItem pARTYOUTSTANDINGREPORTToolStripMenuItem;
-    ToolStripMenuItem bANKOUTSTANDINGREPORTToolStripMenuItem;
-    ToolStripMenuItem pROFITLOSSREPORTToolStripMenuItem;
-    ToolStripMenuItem pROFITLOSSTRIPREPORTToolStripMenuItem;
-    ToolStripMenuItem eMPLOYEERELATEDREPORTSToolStripMenuItem;
-    ToolStripMenuItem eMPLOYEEATTENDANCEREPORTToolStripMenuItem;
-    ToolStripMenuItem vIEWEXPORTEMPLOYEESALARYToolStripMenuItem;
-    ToolStripMenuItem mISCELLANEOUSREPORTSToolStripMenuItem;
-    ToolStripMenuItem qOHREPORTToolStripMenuItem;
-    ToolStripMenuItem vEHICLEDETAILToolStripMenuItem;
-    ToolStripMenuItem wEIGHINGSLIPREPORTToolStripMenuItem;
-    ToolStripMenuItem tYRETRANSACTIONToolStripMenuItem;
-    ToolStripMenuItem tYREMASTERToolStripMenuItem;
-    ToolStripMenuItem tYREPURCHASEToolStripMenuItem;
     /// <summary>
     /// Built and wired like the other tyre items but Visible is false, so it does not appear in the
     /// tyre menu unless code shows it.
     /// </summary>
-    ToolStripMenuItem tYREEXCHANGEToolStripMenuItem;
-    ToolStripMenuItem tYREFITMENTToolStripMenuItem;
-    ToolStripMenuItem tYRETAKEOUTToolStripMenuItem;
-    ToolStripMenuItem tYRESCRAPToolStripMenuItem;
-    ToolStripMenuItem tYREMAINTENANCEToolStripMenuItem;
-    ToolStripMenuItem tYRETRANSACTIONHISTORYToolStripMenuItem;
-    ToolStripMenuItem vEHICLETYRETRANSACTIONHISTORYToolStripMenuItem;
-    ToolStripMenuItem tYRERUNNINGKMREPORTToolStripMenuItem;
-    ToolStripMenuItem tYREPURCHASESCRAPSTOCKREPORTToolStripMenuItem;
-    ToolStripMenuItem tYREPURCHASEDETAILEDREPORTToolStripMenuItem;
-    ToolStripMenuItem tYRECLAIMPASSREJECTEDToolStripMenuItem;
-    ToolStripMenuItem windowsToolStripMenuItem;
     /// <summary>
     /// Interval is 10000 ms, so each tick comes 10 seconds after the last. Enabled is never set
     /// here, so the timer stays stopped until other code starts it.
     /// </summary>
-    Timer vehicleexpiretimer;
     /// <summary>
     /// Created last, but it is inserted twelfth in the administrator menu's item list, between
     /// REFERENCE SETUP and ALLOWED FIRM. Its menu position comes from that AddRange array, not from
     /// declaration order.
     /// </summary>
-    ToolStripMenuItem oPERATIONALLOGToolStripMenuItem;
     /// <summary>
     /// Builds every control of the main window. The sign-in fields on the left and the work area on
     /// the right share one form, which is also the MDI container for the screens the side buttons
@@ -349,6 +144,15 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.btnBANKMASTER = new TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC();
       this.btnEMPLOYEEMASTER = new TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC();
       this.btnVEHICLEMAINTENANCE = new TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC();
+      this.btnTRIPHISTORYOTHER = new TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC();
+      this.btnTRIPHISTORYSUMMARYOTHER = new TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC();
+      this.btnITHSUMMARY = new TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC();
+      this.btnGROUPMASTER = new TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC();
+      this.btnPERMITMASTER = new TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC();
+      this.btnSETHEADERFOOTER = new TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC();
+      this.fREEREPORTOTHToolStripMenuItem = new ToolStripMenuItem();
+      this.iNWARDTRIPHISTORYSUMMARYToolStripMenuItem = new ToolStripMenuItem();
+      this.tRANSACTIONHISTORYDETAILToolStripMenuItem = new ToolStripMenuItem();
       this.btnASPAYMENT = new TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC();
       this.btnARRECEIPT = new TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC();
       this.btnGENERATEBILL = new TRANSPORTMANAGEMENTSOFTWARE.CLASS.Button_WOC();
@@ -606,8 +410,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.txtContactInfo.TabStop = false;
       this.txtContactInfo.Text = "info@vendor.example\r\nsupport@vendor.example\r\n\r\nWebsite\r\nwww.vendor.example\r\nwww.vendorsoft.example\r\n\r\nFeel Free to call us: \r\n+91 0000000000\r\n";
       this.txtContactInfo.TextAlign = HorizontalAlignment.Center;
-      this.txtContactInfo.KeyDown += new KeyEventHandler(this.txtContactInfo_KeyDown);
-      this.txtContactInfo.KeyPress += new KeyPressEventHandler(this.txtContactInfo_KeyPress);
       this.btnCONFIGURE.BackColor = SystemColors.ButtonHighlight;
       this.btnCONFIGURE.BackgroundImageLayout = ImageLayout.Center;
       this.btnCONFIGURE.Font = new Font("Tahoma", 9f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -888,7 +690,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.btnSUBMITISSUETICKET.Text = "SUBMIT(ISSUE) TICKET";
       this.btnSUBMITISSUETICKET.TextColor = Color.White;
       this.btnSUBMITISSUETICKET.UseVisualStyleBackColor = true;
-      this.btnSUBMITISSUETICKET.Click += new EventHandler(this.btnSUBMITISSUETICKET_Click);
       this.btnPARTYOUTSTANDING.Anchor = AnchorStyles.Top | AnchorStyles.Right;
       this.btnPARTYOUTSTANDING.BorderColor = Color.Orange;
       this.btnPARTYOUTSTANDING.ButtonColor = Color.FromArgb(11, 29, 36);
@@ -1241,6 +1042,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.pnlLeft.Controls.Add((Control) this.btnBANKMASTER);
       this.pnlLeft.Controls.Add((Control) this.btnEMPLOYEEMASTER);
       this.pnlLeft.Controls.Add((Control) this.btnVEHICLEMAINTENANCE);
+      this.pnlLeft.Controls.Add((Control) this.btnTRIPHISTORYOTHER);
+      this.pnlLeft.Controls.Add((Control) this.btnTRIPHISTORYSUMMARYOTHER);
+      this.pnlLeft.Controls.Add((Control) this.btnITHSUMMARY);
+      this.pnlLeft.Controls.Add((Control) this.btnGROUPMASTER);
+      this.pnlLeft.Controls.Add((Control) this.btnPERMITMASTER);
+      this.pnlLeft.Controls.Add((Control) this.btnSETHEADERFOOTER);
       this.pnlLeft.Controls.Add((Control) this.btnASPAYMENT);
       this.pnlLeft.Controls.Add((Control) this.btnARRECEIPT);
       this.pnlLeft.Controls.Add((Control) this.btnGENERATEBILL);
@@ -1425,6 +1232,132 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.btnVEHICLEMAINTENANCE.TextColor = Color.White;
       this.btnVEHICLEMAINTENANCE.UseVisualStyleBackColor = true;
       this.btnVEHICLEMAINTENANCE.Click += new EventHandler(this.btnVEHICLEMAINTENANCE_Click);
+      this.btnTRIPHISTORYOTHER.BorderColor = Color.Orange;
+      this.btnTRIPHISTORYOTHER.ButtonColor = Color.FromArgb(11, 29, 36);
+      this.btnTRIPHISTORYOTHER.FlatAppearance.BorderColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, 192);
+      this.btnTRIPHISTORYOTHER.FlatAppearance.BorderSize = 0;
+      this.btnTRIPHISTORYOTHER.FlatAppearance.MouseDownBackColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, 192);
+      this.btnTRIPHISTORYOTHER.FlatAppearance.MouseOverBackColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, 192);
+      this.btnTRIPHISTORYOTHER.FlatStyle = FlatStyle.Flat;
+      this.btnTRIPHISTORYOTHER.Font = new Font("Yu Gothic", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
+      this.btnTRIPHISTORYOTHER.Location = new Point(0, 595);
+      this.btnTRIPHISTORYOTHER.Name = "btnTRIPHISTORYOTHER";
+      this.btnTRIPHISTORYOTHER.OnHoverBorderColor = Color.Orange;
+      this.btnTRIPHISTORYOTHER.OnHoverButtonColor = Color.Orange;
+      this.btnTRIPHISTORYOTHER.OnHoverTextColor = Color.FromArgb(11, 29, 36);
+      this.btnTRIPHISTORYOTHER.Size = new Size(209, 32);
+      this.btnTRIPHISTORYOTHER.TabIndex = 40;
+      this.btnTRIPHISTORYOTHER.Text = "TRIP HISTORY (OTHER)";
+      this.btnTRIPHISTORYOTHER.TextColor = Color.White;
+      this.btnTRIPHISTORYOTHER.UseVisualStyleBackColor = true;
+      this.btnTRIPHISTORYOTHER.Click += new EventHandler(this.btnTRIPHISTORYOTHER_Click);
+      this.btnTRIPHISTORYSUMMARYOTHER.BorderColor = Color.Orange;
+      this.btnTRIPHISTORYSUMMARYOTHER.ButtonColor = Color.FromArgb(11, 29, 36);
+      this.btnTRIPHISTORYSUMMARYOTHER.FlatAppearance.BorderColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, 192);
+      this.btnTRIPHISTORYSUMMARYOTHER.FlatAppearance.BorderSize = 0;
+      this.btnTRIPHISTORYSUMMARYOTHER.FlatAppearance.MouseDownBackColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, 192);
+      this.btnTRIPHISTORYSUMMARYOTHER.FlatAppearance.MouseOverBackColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, 192);
+      this.btnTRIPHISTORYSUMMARYOTHER.FlatStyle = FlatStyle.Flat;
+      this.btnTRIPHISTORYSUMMARYOTHER.Font = new Font("Yu Gothic", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
+      this.btnTRIPHISTORYSUMMARYOTHER.Location = new Point(0, 628);
+      this.btnTRIPHISTORYSUMMARYOTHER.Name = "btnTRIPHISTORYSUMMARYOTHER";
+      this.btnTRIPHISTORYSUMMARYOTHER.OnHoverBorderColor = Color.Orange;
+      this.btnTRIPHISTORYSUMMARYOTHER.OnHoverButtonColor = Color.Orange;
+      this.btnTRIPHISTORYSUMMARYOTHER.OnHoverTextColor = Color.FromArgb(11, 29, 36);
+      this.btnTRIPHISTORYSUMMARYOTHER.Size = new Size(209, 32);
+      this.btnTRIPHISTORYSUMMARYOTHER.TabIndex = 41;
+      this.btnTRIPHISTORYSUMMARYOTHER.Text = "TRIP HISTORY SUMMARY (OTHER)";
+      this.btnTRIPHISTORYSUMMARYOTHER.TextColor = Color.White;
+      this.btnTRIPHISTORYSUMMARYOTHER.UseVisualStyleBackColor = true;
+      this.btnTRIPHISTORYSUMMARYOTHER.Click += new EventHandler(this.btnTRIPHISTORYSUMMARYOTHER_Click);
+      this.btnITHSUMMARY.BorderColor = Color.Orange;
+      this.btnITHSUMMARY.ButtonColor = Color.FromArgb(11, 29, 36);
+      this.btnITHSUMMARY.FlatAppearance.BorderColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, 192);
+      this.btnITHSUMMARY.FlatAppearance.BorderSize = 0;
+      this.btnITHSUMMARY.FlatAppearance.MouseDownBackColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, 192);
+      this.btnITHSUMMARY.FlatAppearance.MouseOverBackColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, 192);
+      this.btnITHSUMMARY.FlatStyle = FlatStyle.Flat;
+      this.btnITHSUMMARY.Font = new Font("Yu Gothic", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
+      this.btnITHSUMMARY.Location = new Point(0, 661);
+      this.btnITHSUMMARY.Name = "btnITHSUMMARY";
+      this.btnITHSUMMARY.OnHoverBorderColor = Color.Orange;
+      this.btnITHSUMMARY.OnHoverButtonColor = Color.Orange;
+      this.btnITHSUMMARY.OnHoverTextColor = Color.FromArgb(11, 29, 36);
+      this.btnITHSUMMARY.Size = new Size(209, 32);
+      this.btnITHSUMMARY.TabIndex = 42;
+      this.btnITHSUMMARY.Text = "INWARD TRIP SUMMARY";
+      this.btnITHSUMMARY.TextColor = Color.White;
+      this.btnITHSUMMARY.UseVisualStyleBackColor = true;
+      this.btnITHSUMMARY.Click += new EventHandler(this.btnITHSUMMARY_Click);
+      this.btnGROUPMASTER.BorderColor = Color.Orange;
+      this.btnGROUPMASTER.ButtonColor = Color.FromArgb(11, 29, 36);
+      this.btnGROUPMASTER.FlatAppearance.BorderColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, 192);
+      this.btnGROUPMASTER.FlatAppearance.BorderSize = 0;
+      this.btnGROUPMASTER.FlatAppearance.MouseDownBackColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, 192);
+      this.btnGROUPMASTER.FlatAppearance.MouseOverBackColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, 192);
+      this.btnGROUPMASTER.FlatStyle = FlatStyle.Flat;
+      this.btnGROUPMASTER.Font = new Font("Yu Gothic", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
+      this.btnGROUPMASTER.Location = new Point(0, 694);
+      this.btnGROUPMASTER.Name = "btnGROUPMASTER";
+      this.btnGROUPMASTER.OnHoverBorderColor = Color.Orange;
+      this.btnGROUPMASTER.OnHoverButtonColor = Color.Orange;
+      this.btnGROUPMASTER.OnHoverTextColor = Color.FromArgb(11, 29, 36);
+      this.btnGROUPMASTER.Size = new Size(209, 32);
+      this.btnGROUPMASTER.TabIndex = 43;
+      this.btnGROUPMASTER.Text = "GROUP MASTER";
+      this.btnGROUPMASTER.TextColor = Color.White;
+      this.btnGROUPMASTER.UseVisualStyleBackColor = true;
+      this.btnGROUPMASTER.Click += new EventHandler(this.btnGROUPMASTER_Click);
+      this.btnPERMITMASTER.BorderColor = Color.Orange;
+      this.btnPERMITMASTER.ButtonColor = Color.FromArgb(11, 29, 36);
+      this.btnPERMITMASTER.FlatAppearance.BorderColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, 192);
+      this.btnPERMITMASTER.FlatAppearance.BorderSize = 0;
+      this.btnPERMITMASTER.FlatAppearance.MouseDownBackColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, 192);
+      this.btnPERMITMASTER.FlatAppearance.MouseOverBackColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, 192);
+      this.btnPERMITMASTER.FlatStyle = FlatStyle.Flat;
+      this.btnPERMITMASTER.Font = new Font("Yu Gothic", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
+      this.btnPERMITMASTER.Location = new Point(0, 727);
+      this.btnPERMITMASTER.Name = "btnPERMITMASTER";
+      this.btnPERMITMASTER.OnHoverBorderColor = Color.Orange;
+      this.btnPERMITMASTER.OnHoverButtonColor = Color.Orange;
+      this.btnPERMITMASTER.OnHoverTextColor = Color.FromArgb(11, 29, 36);
+      this.btnPERMITMASTER.Size = new Size(209, 32);
+      this.btnPERMITMASTER.TabIndex = 44;
+      this.btnPERMITMASTER.Text = "PERMIT MASTER";
+      this.btnPERMITMASTER.TextColor = Color.White;
+      this.btnPERMITMASTER.UseVisualStyleBackColor = true;
+      this.btnPERMITMASTER.Click += new EventHandler(this.btnPERMITMASTER_Click);
+      this.btnSETHEADERFOOTER.BorderColor = Color.Orange;
+      this.btnSETHEADERFOOTER.ButtonColor = Color.FromArgb(11, 29, 36);
+      this.btnSETHEADERFOOTER.FlatAppearance.BorderColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, 192);
+      this.btnSETHEADERFOOTER.FlatAppearance.BorderSize = 0;
+      this.btnSETHEADERFOOTER.FlatAppearance.MouseDownBackColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, 192);
+      this.btnSETHEADERFOOTER.FlatAppearance.MouseOverBackColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, 192);
+      this.btnSETHEADERFOOTER.FlatStyle = FlatStyle.Flat;
+      this.btnSETHEADERFOOTER.Font = new Font("Yu Gothic", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
+      this.btnSETHEADERFOOTER.Location = new Point(0, 760);
+      this.btnSETHEADERFOOTER.Name = "btnSETHEADERFOOTER";
+      this.btnSETHEADERFOOTER.OnHoverBorderColor = Color.Orange;
+      this.btnSETHEADERFOOTER.OnHoverButtonColor = Color.Orange;
+      this.btnSETHEADERFOOTER.OnHoverTextColor = Color.FromArgb(11, 29, 36);
+      this.btnSETHEADERFOOTER.Size = new Size(209, 32);
+      this.btnSETHEADERFOOTER.TabIndex = 45;
+      this.btnSETHEADERFOOTER.Text = "SET HEADER FOOTER";
+      this.btnSETHEADERFOOTER.TextColor = Color.White;
+      this.btnSETHEADERFOOTER.UseVisualStyleBackColor = true;
+      this.btnSETHEADERFOOTER.Click += new EventHandler(this.btnSETHEADERFOOTER_Click);
+      this.mISCELLANEOUSREPORTSToolStripMenuItem.DropDownItems.Add((ToolStripItem) this.fREEREPORTOTHToolStripMenuItem);
+      this.fREEREPORTOTHToolStripMenuItem.Name = "fREEREPORTOTHToolStripMenuItem";
+      this.fREEREPORTOTHToolStripMenuItem.Text = "FREE REPORT (OTHER TRIP)";
+      this.fREEREPORTOTHToolStripMenuItem.Click += new EventHandler(this.fREEREPORTOTHToolStripMenuItem_Click);
+      this.bILTYRELATEDREPORTSToolStripMenuItem.DropDownItems.Add((ToolStripItem) this.iNWARDTRIPHISTORYSUMMARYToolStripMenuItem);
+      this.iNWARDTRIPHISTORYSUMMARYToolStripMenuItem.Name = "iNWARDTRIPHISTORYSUMMARYToolStripMenuItem";
+      this.iNWARDTRIPHISTORYSUMMARYToolStripMenuItem.Text = "INWARD TRIP HISTORY SUMMARY";
+      this.iNWARDTRIPHISTORYSUMMARYToolStripMenuItem.Click += new EventHandler(this.iNWARDTRIPHISTORYSUMMARYToolStripMenuItem_Click);
+      this.bILTYRELATEDREPORTSToolStripMenuItem.DropDownItems.Add((ToolStripItem) this.tRANSACTIONHISTORYDETAILToolStripMenuItem);
+      this.tRANSACTIONHISTORYDETAILToolStripMenuItem.Name = "tRANSACTIONHISTORYDETAILToolStripMenuItem";
+      this.tRANSACTIONHISTORYDETAILToolStripMenuItem.Text = "TRANSACTION HISTORY DETAIL";
+      this.tRANSACTIONHISTORYDETAILToolStripMenuItem.Click += new EventHandler(this.tRANSACTIONHISTORYDETAILToolStripMenuItem_Click);
       this.btnASPAYMENT.BorderColor = Color.Orange;
       this.btnASPAYMENT.ButtonColor = Color.FromArgb(11, 29, 36);
       this.btnASPAYMENT.FlatAppearance.BorderColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, 192);

@@ -1,4 +1,3 @@
-using MigraDoc.DocumentObjectModel;
 using Microsoft.CSharp;
 using System;
 using System.CodeDom.Compiler;

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using AdvancedDataGridView;
 
 namespace TRANSPORTMANAGEMENTSOFTWARE
 {

@@ -9,7 +9,6 @@ using System.Resources;
 using System.Management;
 using System.Windows.Forms;
 using System.Speech.Synthesis;
-using TransportManagementSoftware;
 
 namespace TRANSPORTMANAGEMENTSOFTWARE
 {

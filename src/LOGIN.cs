@@ -9,10 +9,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Speech.Synthesis;
 using System.Windows.Forms;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using PdfSharp.Pdf;
-using PdfSharp.Pdf.IO;
 using Size = System.Drawing.Size;
 
 namespace TRANSPORTMANAGEMENTSOFTWARE

@@ -9,17 +9,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 {
     public partial class MACHINEHIRINGBILL : Form
     {
-        private SqlConnection con;
-        private SqlCommand cmd;
-        private SqlDataAdapter da;
-        private DataSet dsTSN;
-        private DataSet dsETAX;
-        private DataSet dsTXN;
-        private DataSet dsFACTOR1;
-        private DataSet dsFACTOR2;
-        DataTable dt;
-        private bool isFuelAct = false;
-        private bool isDiscAct = false;
         private string taxon = "";
         private string tsn = "";
         private string taxon1 = "";
@@ -30,33 +19,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         private string Structaxtype = "";
         private string Structaxtype1 = "";
         private string taxod = "";
-        private double vat = 0;
-        private double vat1 = 0;
-        private double vat2 = 0;
 
-        protected TextBox txtBILLTOID;
-        private ComboBox cmbFIRM;
-        public TextBox txtBILLTONAME;
-        public TextBox txtINVOICENO;
-        private RadioButton rbtnMODIFY;
-        private RadioButton rbtnNEW;
-        public TextBox txtDESCRIPTION;
-        public TextBox txtMACHINENAME;
-        public DateTimePicker dateFrom;
-        public TextBox txtMONTH;
-        public TextBox txtRATE;
-        private DataGridView dgvSETTMODE;
-        public TextBox txtVEHICLENO;
-        private DataGridView dgvBILL;
-        private ComboBox cmbTAX;
-        public TextBox txtVEHICLETYPE;
-        private DataGridView dgvVehOwnerList;
-        private DataGridView dgvBillToList;
-        private ToolTip toolTip;
 
-        private string thid = "";
-        private string pvtype = "";
-        private string statetype = "";
 
         private string VEHICLEEXIST()
         {

@@ -1,4 +1,3 @@
-using MigraDoc.Rendering;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -8,8 +7,6 @@ using System.Speech.Synthesis;
 using System.Web;
 using System.Windows.Forms;
 using TRANSPORTMANAGEMENTSOFTWARE.CLASS;
-using TRANSPORTMANAGEMENTSOFTWARE.HELPER;
-using TRANSPORTMANAGEMENTSOFTWARE.OTHERS;
 using TRANSPORTMANAGEMENTSOFTWARE.REPORT;
 
 

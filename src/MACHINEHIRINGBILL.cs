@@ -28,8 +28,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         string vehicleno, fromdate, todate;
         string bheader, bfooter, otherinfo, imagepath, session, thdate, date;
         string tripdate;
-        string taxon, tsn, taxon1, stax, stax1, cumtype, cumtype1, Structaxtype, Structaxtype1;
-        string taxod, taxtype, valuetype, seriesprefix = "";
+        string taxtype, valuetype, seriesprefix = "";
         string userlevel, organization, buid, mname;
         string getcdr, getccr, frmdt, todt, partyname, partycode, sdw;
         string triprate = "0", tripday = "0", triptype = "Trip";

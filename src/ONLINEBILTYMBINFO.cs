@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DataAccessLayer1;
 
 namespace TRANSPORTMANAGEMENTSOFTWARE
 {

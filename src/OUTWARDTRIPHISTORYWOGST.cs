@@ -1,6 +1,5 @@
 using ClosedXML;
 using ClosedXML.Excel;
-using MigraDoc.DocumentObjectModel;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -9,7 +8,6 @@ using System.Linq;
 using System.Windows.Forms;
 using static System.Resources.ResXFileRef;
 using MessageBox = System.Windows.Forms.MessageBox;
-using WINDOWPLACEMENT = TRANSPORTMANAGEMENTSOFTWARE.DIESELPUMPMASTERWOGST.WINDOWPLACEMENT;
 
 
 namespace TRANSPORTMANAGEMENTSOFTWARE

@@ -1,5 +1,4 @@
 using System;
-using ClosedXMLTest;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;

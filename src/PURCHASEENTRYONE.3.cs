@@ -1,4 +1,3 @@
-using DGVPrinterHelper;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -274,7 +274,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         if (e.KeyCode == Keys.F1 && this.rbtnMODIFY.Checked)
         {
           this.helptext = "Purchase Profile One";
-          SEARCHFORM searchform = new SEARCHFORM((Form) this);
+          SEARCHFORM searchform = new SEARCHFORM(this);
           // The search form gets the help text, session, firm combo and organization before it is
           // shown.
           new PURCHASEENTRYONE.delPassPV(searchform.TXTPDATA).Invoke(this.helptext, this.session, this.cmbFIRM, this.organization);
@@ -452,7 +452,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
     private void pbPRODUCTHELP_Click(object sender, EventArgs e)
     {
       this.helptext = "PE Particular Profile";
-      SEARCHFORM searchform = new SEARCHFORM((Form) this);
+      SEARCHFORM searchform = new SEARCHFORM(this);
       new PURCHASEENTRYONE.delPassPV(searchform.TXTPDATA).Invoke(this.helptext, this.session, this.cmbFIRM, this.organization);
       searchform.Owner = (Form) this;
       searchform.Show();
@@ -622,7 +622,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.partyname = this.txtSUPPLIERNAME.Text;
       this.partycode = this.txtSUPPLIERID.Text.Trim();
       this.sdw = "N";
-      PARTYOUTSTANDINGLEDGERFORM ledgerformObject = new PARTYOUTSTANDINGLEDGERFORM((Form) this);
+      PARTYOUTSTANDINGLEDGERFORM ledgerformObject = new PARTYOUTSTANDINGLEDGERFORM(this);
       new PURCHASEENTRYONE.delPASSLEDGERDATA(ledgerformObject.DATA).Invoke("PURCHASE ENTRY(ONE)", this.frmdt, this.todt, this.partyname, this.partycode, this.sdw, this.pvtype, this.session, this.cmbFIRM, this.organization);
       ledgerformObject.Show();
     }

@@ -1,5 +1,4 @@
 using CrystalDecisions.CrystalReports.Engine;
-using PdfSharp;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using TRANSPORTMANAGEMENTSOFTWARE.info;
 using System.Speech.Synthesis;
 using OfficeOpenXml.Style;
 using System.Windows.Forms.VisualStyles;

@@ -1,6 +1,5 @@
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using DGVPrinterHelper;
 using Microsoft.SqlServer.Management.Common;
 using Microsoft.SqlServer.Management.Smo;
 using System;
@@ -11,7 +10,6 @@ using System.Management;
 using System.Net.Mail;
 using System.Web;
 using System.Windows.Forms;
-using TransportManagementSoftware;
 
 namespace TRANSPORTMANAGEMENTSOFTWARE
 {

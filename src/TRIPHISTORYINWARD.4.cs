@@ -1,8 +1,4 @@
 using ClosedXML.Excel;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
-using PdfSharp.Pdf;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -8,7 +8,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using TRANSPORTMANAGEMENTSOFTWARE.TH_Details.TRIPHISTORY;
 
 namespace TRANSPORTMANAGEMENTSOFTWARE
 {

@@ -386,5 +386,15 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap RENRIREL {
+            get {
+                object obj = ResourceManager.GetObject("RENRIREL", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

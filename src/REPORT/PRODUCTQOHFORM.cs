@@ -5,11 +5,9 @@ using System.Data.SqlClient;
 using System.Drawing.Imaging;
 using System.Linq;
 using System.Windows.Forms;
-using TransportManagementSoftware.Class;
 using TRANSPORTMANAGEMENTSOFTWARE.CLASS;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
-using BarcodeLib;
 using System.Data.SqlTypes;
 
 namespace TRANSPORTMANAGEMENTSOFTWARE.REPORT

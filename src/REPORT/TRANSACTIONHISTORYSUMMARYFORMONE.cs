@@ -7,8 +7,6 @@ using System.Data.OleDb;
 using System.Data.Odbc;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
-using TRANSPORTMANAGEMENTSOFTWARE.DATA;
-using TMS;
 
 namespace TRANSPORTMANAGEMENTSOFTWARE.REPORT
 {

@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using TRANSPORTMANAGEMENTSOFTWARE.DATA;
 
 namespace TRANSPORTMANAGEMENTSOFTWARE.REPORT
 {

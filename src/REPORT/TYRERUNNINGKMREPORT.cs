@@ -1,4 +1,3 @@
-using Sutra_TMS.Data;
 using System;
 using System.Data;
 using System.Drawing;

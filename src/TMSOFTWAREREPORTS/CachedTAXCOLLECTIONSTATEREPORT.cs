@@ -16,7 +16,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.TMSOFTWAREREPORTS
     /// Lets a report viewer cache TAXCOLLECTIONSTATEREPORT. Every setter here ignores its value, so
     /// these settings are fixed.
     /// </summary>
-    [System.Drawing.ToolboxBitmap(typeof(ExportOptions), "report.bmp")]
+    [System.Drawing.ToolboxBitmap(typeof(CrystalDecisions.Shared.ExportOptions), "report.bmp")]
     public class CachedTAXCOLLECTIONSTATEREPORT : Component, ICachedReport
     {
            public CachedTAXCOLLECTIONSTATEREPORT()

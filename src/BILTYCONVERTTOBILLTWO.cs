@@ -1,0 +1,116 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace TRANSPORTMANAGEMENTSOFTWARE
+{
+    /// <summary>
+    /// Picker opened from BILTYTOBILLTWO with its bill-to, source and destination boxes: lists the
+    /// completed bilties of the session and firm not yet converted to a bill (TH_CTB empty or
+    /// "N"; only the bill-to party's when its id is filled) and, on a double-click or Enter, fills
+    /// the bill-to and source boxes with the bilty's from party, the destination boxes with its to
+    /// party, and closes.
+    /// </summary>
+    public class BILTYCONVERTTOBILLTWO : Form
+    {
+        private BILTYTOBILLTWO bILTYTOBILLTWO;
+        private SqlConnection con;
+        private SqlDataAdapter da;
+        private DataTable dt;
+        private DataLAccess dlac = new DataLAccess();
+        private TextBox txtBILLTOID, txtBILLTONAME, txtSOURCEID, txtSOURCENAME, txtDESTINATIONID, txtDESTINATIONNAME;
+        private string statetype, session, subfirm, organization;
+        private int alloweddecimalw;
+        private DataGridView dgvBILTY = new DataGridView();
+
+        public BILTYCONVERTTOBILLTWO(BILTYTOBILLTWO bILTYTOBILLTWO)
+        {
+            this.bILTYTOBILLTWO = bILTYTOBILLTWO;
+            dlac.CreateConnection();
+            con = new SqlConnection(dlac.SqlCon.ConnectionString);
+            this.Text = "BILTYCONVERTTOBILLTWO";
+            this.ClientSize = new Size(900, 450);
+            dgvBILTY.Dock = DockStyle.Fill;
+            dgvBILTY.ReadOnly = true;
+            dgvBILTY.AllowUserToAddRows = false;
+            dgvBILTY.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            dgvBILTY.MultiSelect = false;
+            dgvBILTY.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            dgvBILTY.CellDoubleClick += new DataGridViewCellEventHandler(this.dgvBILTY_CellDoubleClick);
+            dgvBILTY.KeyDown += new KeyEventHandler(this.dgvBILTY_KeyDown);
+            this.Controls.Add(dgvBILTY);
+            this.Load += new EventHandler(this.BILTYCONVERTTOBILLTWO_Load);
+        }
+
+        public void CTBDATA(TextBox billtoid, TextBox billtoname, TextBox sourceid, TextBox sourcename, TextBox destinationid, TextBox destinationname, string statetype, int weightdecimal, string ssn, ComboBox sbfm, string fm)
+        {
+            txtBILLTOID = billtoid;
+            txtBILLTONAME = billtoname;
+            txtSOURCEID = sourceid;
+            txtSOURCENAME = sourcename;
+            txtDESTINATIONID = destinationid;
+            txtDESTINATIONNAME = destinationname;
+            this.statetype = statetype;
+            alloweddecimalw = weightdecimal;
+            session = ssn;
+            subfirm = sbfm.Text.Trim();
+            organization = fm;
+        }
+
+        private void BILTYCONVERTTOBILLTWO_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                string query = "select TH_ID,TH_No,TH_Date,TH_VehicleNo,TH_FPartyId,TH_FPartyName,TH_TPartyId,TH_TPartyName,TH_TMaterial from PCSNP_TRIPHISTORY where (NULLIF(TH_CTB, '') is null or TH_CTB='N') and TH_Type=@TH_Type and TH_THStatus=@TH_THStatus and (@FPartyId='' or TH_FPartyId=@FPartyId) and Session=@Session and SubFirm=@SubFirm and Firm=@Firm order by TH_Date";
+                da = new SqlDataAdapter(query, con);
+                da.SelectCommand.Parameters.AddWithValue("@TH_Type", "Bilty");
+                da.SelectCommand.Parameters.AddWithValue("@TH_THStatus", "C");
+                da.SelectCommand.Parameters.AddWithValue("@FPartyId", txtBILLTOID.Text.Trim());
+                da.SelectCommand.Parameters.AddWithValue("@Session", session);
+                da.SelectCommand.Parameters.AddWithValue("@SubFirm", subfirm);
+                da.SelectCommand.Parameters.AddWithValue("@Firm", organization);
+                dt = new DataTable();
+                da.Fill(dt);
+                dgvBILTY.DataSource = dt;
+            }
+            catch (SqlException ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+
+        private void CHOOSE(int rowindex)
+        {
+            if (rowindex < 0 || rowindex >= dgvBILTY.Rows.Count)
+                return;
+            DataGridViewRow row = dgvBILTY.Rows[rowindex];
+            txtBILLTOID.Text = row.Cells["TH_FPartyId"].FormattedValue.ToString();
+            txtBILLTONAME.Text = row.Cells["TH_FPartyName"].FormattedValue.ToString();
+            txtSOURCEID.Text = row.Cells["TH_FPartyId"].FormattedValue.ToString();
+            txtSOURCENAME.Text = row.Cells["TH_FPartyName"].FormattedValue.ToString();
+            txtDESTINATIONID.Text = row.Cells["TH_TPartyId"].FormattedValue.ToString();
+            txtDESTINATIONNAME.Text = row.Cells["TH_TPartyName"].FormattedValue.ToString();
+            this.Close();
+        }
+
+        private void dgvBILTY_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            CHOOSE(e.RowIndex);
+        }
+
+        private void dgvBILTY_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return && dgvBILTY.CurrentRow != null)
+            {
+                e.SuppressKeyPress = true;
+                CHOOSE(dgvBILTY.CurrentRow.Index);
+            }
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Windows.Forms;
+
+namespace TRANSPORTMANAGEMENTSOFTWARE
+{
+    /// <summary>
+    /// Opened from LOGIN; nothing in the sources says what this screen does, so it is a plain
+    /// window of this name with only the members its callers use.
+    /// </summary>
+    public class BULKBILTYUPDATE : Form
+    {
+
+        public BULKBILTYUPDATE()
+        {
+            this.Text = "BULKBILTYUPDATE";
+        }
+    }
+}

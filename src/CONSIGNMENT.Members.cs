@@ -1,0 +1,325 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+
+namespace TRANSPORTMANAGEMENTSOFTWARE
+{
+    public partial class CONSIGNMENT : Form
+    {
+        SqlConnection con;
+        SqlCommand cmd;
+        SqlDataAdapter da;
+        DataTable dt, dtCONSIGNMENT, dtCTB, dtCTI;
+        DataLAccess dlac = new DataLAccess();
+        bool deletebilty;
+        string userid, password, gettype, session, organization = "";
+        string thctb = "N", thctbno = "", thcti = "N", thctino = "", tooltipresult = "", seriesprefix = "";
+
+        public void DATA(string uid, string pwd, string type)
+        {
+            userid = uid;
+            password = pwd;
+            gettype = type;
+        }
+
+        private string VEHICLEEXIST()
+        {
+            try
+            {
+                cmd = new SqlCommand("SP_VEHICLE_EXIST", con);
+                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.Parameters.AddWithValue("@Action", "1");
+                cmd.Parameters.AddWithValue("@VehicleNo", txtVEHICLENO.Text.Trim());
+                cmd.Parameters.Add("@result", SqlDbType.VarChar, 50);
+                cmd.Parameters["@result"].Direction = ParameterDirection.Output;
+                con.Open();
+                cmd.ExecuteNonQuery();
+                con.Close();
+                return (cmd.Parameters["@result"].Value).ToString();
+            }
+            catch (SqlException)
+            {
+                return "Does Not Exist";
+            }
+            catch (Exception)
+            {
+                return "Does Not Exist";
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+        private string SOURCEEXIST()
+        {
+            try
+            {
+                cmd = new SqlCommand("SP_LEDGER_EXIST", con);
+                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.Parameters.AddWithValue("@Action", "1");
+                cmd.Parameters.AddWithValue("@LedgerId", txtFROMPARTYID.Text.Trim());
+                cmd.Parameters.Add("@result", SqlDbType.VarChar, 50);
+                cmd.Parameters["@result"].Direction = ParameterDirection.Output;
+                con.Open();
+                cmd.ExecuteNonQuery();
+                con.Close();
+                return (cmd.Parameters["@result"].Value).ToString();
+            }
+            catch (SqlException)
+            {
+                return "Does Not Exist";
+            }
+            catch (Exception)
+            {
+                return "Does Not Exist";
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+        private string DESTINATIONEXIST()
+        {
+            try
+            {
+                cmd = new SqlCommand("SP_LEDGER_EXIST", con);
+                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.Parameters.AddWithValue("@Action", "1");
+                cmd.Parameters.AddWithValue("@LedgerId", txtTOPARTYID.Text.Trim());
+                cmd.Parameters.Add("@result", SqlDbType.VarChar, 50);
+                cmd.Parameters["@result"].Direction = ParameterDirection.Output;
+                con.Open();
+                cmd.ExecuteNonQuery();
+                con.Close();
+                return (cmd.Parameters["@result"].Value).ToString();
+            }
+            catch (SqlException)
+            {
+                return "Does Not Exist";
+            }
+            catch (Exception)
+            {
+                return "Does Not Exist";
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+        private string FROMLOCATIONEXIST()
+        {
+            try
+            {
+                cmd = new SqlCommand("SP_LOCATION_EXIST", con);
+                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.Parameters.AddWithValue("@Action", "FROMLOCATION");
+                cmd.Parameters.AddWithValue("@Location", txtFROMLOCATION.Text.Trim());
+                cmd.Parameters.Add("@result", SqlDbType.VarChar, 50);
+                cmd.Parameters["@result"].Direction = ParameterDirection.Output;
+                con.Open();
+                cmd.ExecuteNonQuery();
+                con.Close();
+                return (cmd.Parameters["@result"].Value).ToString();
+            }
+            catch (SqlException)
+            {
+                return "Does Not Exist";
+            }
+            catch (Exception)
+            {
+                return "Does Not Exist";
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+        private string TOLOCATIONEXIST()
+        {
+            try
+            {
+                cmd = new SqlCommand("SP_LOCATION_EXIST", con);
+                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.Parameters.AddWithValue("@Action", "TOLOCATION");
+                cmd.Parameters.AddWithValue("@Location", txtTOLOCATION.Text.Trim());
+                cmd.Parameters.Add("@result", SqlDbType.VarChar, 50);
+                cmd.Parameters["@result"].Direction = ParameterDirection.Output;
+                con.Open();
+                cmd.ExecuteNonQuery();
+                con.Close();
+                return (cmd.Parameters["@result"].Value).ToString();
+            }
+            catch (SqlException)
+            {
+                return "Does Not Exist";
+            }
+            catch (Exception)
+            {
+                return "Does Not Exist";
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+        private string DROPLOCATIONEXIST()
+        {
+            try
+            {
+                cmd = new SqlCommand("SP_LOCATION_EXIST", con);
+                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.Parameters.AddWithValue("@Action", "DROPLOCATION");
+                cmd.Parameters.AddWithValue("@Location", txtDROPLOCATION.Text.Trim());
+                cmd.Parameters.Add("@result", SqlDbType.VarChar, 50);
+                cmd.Parameters["@result"].Direction = ParameterDirection.Output;
+                con.Open();
+                cmd.ExecuteNonQuery();
+                con.Close();
+                return (cmd.Parameters["@result"].Value).ToString();
+            }
+            catch (SqlException)
+            {
+                return "Does Not Exist";
+            }
+            catch (Exception)
+            {
+                return "Does Not Exist";
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+        private string CONSIGNMENTEXIST()
+        {
+            try
+            {
+                cmd = new SqlCommand("SP_CONSIGNMENT_MASTER", con);
+                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.Parameters.AddWithValue("@Action", "4");
+                cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
+                cmd.Parameters.AddWithValue("@TH_Type", "Consignment");
+                cmd.Parameters.AddWithValue("@TH_THStatus", "C");
+                cmd.Parameters.AddWithValue("@Session", session);
+                cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
+                cmd.Parameters.AddWithValue("@Firm", organization);
+                cmd.Parameters.Add("@result", SqlDbType.VarChar, 50);
+                cmd.Parameters["@result"].Direction = ParameterDirection.Output;
+                con.Open();
+                cmd.ExecuteNonQuery();
+                con.Close();
+                return (cmd.Parameters["@result"].Value).ToString();
+            }
+            catch (SqlException)
+            {
+                return "Does Not Exist";
+            }
+            catch (Exception)
+            {
+                return "Does Not Exist";
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+        private string CONSIGNMENTCTBEXIST()
+        {
+            try
+            {
+                cmd = new SqlCommand("SP_CONSIGNMENT_MASTER", con);
+                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.Parameters.AddWithValue("@Action", "6");
+                cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
+                cmd.Parameters.AddWithValue("@TH_Type", "Consignment");
+                cmd.Parameters.AddWithValue("@TH_THStatus", "C");
+                cmd.Parameters.AddWithValue("@Session", session);
+                cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
+                cmd.Parameters.AddWithValue("@Firm", organization);
+                cmd.Parameters.Add("@result", SqlDbType.VarChar, 50);
+                cmd.Parameters["@result"].Direction = ParameterDirection.Output;
+                con.Open();
+                cmd.ExecuteNonQuery();
+                con.Close();
+                return (cmd.Parameters["@result"].Value).ToString();
+            }
+            catch (SqlException)
+            {
+                return "Does Not Exist";
+            }
+            catch (Exception)
+            {
+                return "Does Not Exist";
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+        private void GETBILTYSERIESBIND()
+        {
+            try
+            {
+                cmd = new SqlCommand("GETCONSIGNMENTSERIES", con);
+                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.Parameters.AddWithValue("@Transaction_Description", "CONSIGNMENT");
+                cmd.Parameters.AddWithValue("@Session", session);
+                cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
+                cmd.Parameters.AddWithValue("@Firm", organization);
+                cmd.Parameters.Add("@CurrNo", SqlDbType.VarChar, 30);
+                cmd.Parameters["@CurrNo"].Direction = ParameterDirection.Output;
+
+                con.Open();
+                cmd.ExecuteNonQuery();
+                con.Close();
+                txtBILTYNO.Text = cmd.Parameters["@CurrNo"].Value.ToString();
+            }
+            catch (SqlException se)
+            {
+                MessageBox.Show(se.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+        private void GETCURRCONSIGNMENTSERIESBIND()
+        {
+            try
+            {
+                cmd = new SqlCommand("GETCURRCONSIGNMENTSERIES", con);
+                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.Parameters.AddWithValue("@Transaction_Description", "CONSIGNMENT");
+                cmd.Parameters.AddWithValue("@Session", session);
+                cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
+                cmd.Parameters.AddWithValue("@Firm", organization);
+                cmd.Parameters.Add("@CurrPrefix", SqlDbType.VarChar, 30);
+                cmd.Parameters.Add("@CurrNo", SqlDbType.VarChar, 30);
+                cmd.Parameters["@CurrPrefix"].Direction = ParameterDirection.Output;
+                cmd.Parameters["@CurrNo"].Direction = ParameterDirection.Output;
+                con.Open();
+                cmd.ExecuteNonQuery();
+                con.Close();
+                seriesprefix = cmd.Parameters["@CurrPrefix"].Value.ToString();
+                txtBILTYNO.Text = cmd.Parameters["@CurrPrefix"].Value.ToString() + cmd.Parameters["@CurrNo"].Value.ToString();
+            }
+            catch (SqlException se)
+            {
+                MessageBox.Show(se.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+    }
+}

@@ -1,0 +1,126 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace TRANSPORTMANAGEMENTSOFTWARE
+{
+    /// <summary>
+    /// Filter screen for REPORT.TYREPURCHASEDETAILEDFORM: supplier id/name, dates, this session
+    /// only or all, firm; SHOW opens the viewer through its THDATA.
+    /// </summary>
+    public class TYREPURCHASEREPORT : Form
+    {
+        private SqlConnection con;
+        private SqlDataAdapter da;
+        private DataSet ds;
+        private DataSet dsCMPINFO;
+        private DataLAccess dlac = new DataLAccess();
+        private string session, organization;
+        private TextBox txtSUPPID = new TextBox();
+        private TextBox txtSUPPNAME = new TextBox();
+        private DateTimePicker dateFROM = new DateTimePicker();
+        private DateTimePicker dateTO = new DateTimePicker();
+        private CheckBox chkSESSION = new CheckBox();
+        private ComboBox cmbFIRM = new ComboBox();
+        private Button btnOK = new Button();
+
+        public TYREPURCHASEREPORT()
+        {
+            dlac.CreateConnection();
+            con = new SqlConnection(dlac.SqlCon.ConnectionString);
+            this.Text = "TYREPURCHASEREPORT";
+            this.Controls.Add(new Label() { Text = "SUPPLIER ID", Location = new Point(12, 15), AutoSize = true });
+            txtSUPPID.Location = new Point(150, 12);
+            txtSUPPID.Name = "txtSUPPID";
+            txtSUPPID.Width = 200;
+            this.Controls.Add(txtSUPPID);
+            this.Controls.Add(new Label() { Text = "SUPPLIER NAME", Location = new Point(12, 45), AutoSize = true });
+            txtSUPPNAME.Location = new Point(150, 42);
+            txtSUPPNAME.Name = "txtSUPPNAME";
+            txtSUPPNAME.Width = 200;
+            this.Controls.Add(txtSUPPNAME);
+            this.Controls.Add(new Label() { Text = "FROM DATE", Location = new Point(12, 75), AutoSize = true });
+            dateFROM.Location = new Point(150, 72);
+            dateFROM.Name = "dateFROM";
+            dateFROM.Format = DateTimePickerFormat.Custom;
+            dateFROM.CustomFormat = "dd MMMM yyyy";
+            dateFROM.Width = 200;
+            this.Controls.Add(dateFROM);
+            this.Controls.Add(new Label() { Text = "TO DATE", Location = new Point(12, 105), AutoSize = true });
+            dateTO.Location = new Point(150, 102);
+            dateTO.Name = "dateTO";
+            dateTO.Format = DateTimePickerFormat.Custom;
+            dateTO.CustomFormat = "dd MMMM yyyy";
+            dateTO.Width = 200;
+            this.Controls.Add(dateTO);
+            this.Controls.Add(new Label() { Text = "SESSION", Location = new Point(12, 135), AutoSize = true });
+            chkSESSION.Location = new Point(150, 132);
+            chkSESSION.Name = "chkSESSION";
+            chkSESSION.Text = "THIS SESSION ONLY";
+            chkSESSION.AutoSize = true;
+            chkSESSION.Checked = true;
+            this.Controls.Add(chkSESSION);
+            this.Controls.Add(new Label() { Text = "FIRM", Location = new Point(12, 165), AutoSize = true });
+            cmbFIRM.Location = new Point(150, 162);
+            cmbFIRM.Name = "cmbFIRM";
+            cmbFIRM.Width = 200;
+            this.Controls.Add(cmbFIRM);
+            btnOK.Text = "SHOW";
+            btnOK.Location = new Point(150, 198);
+            btnOK.Click += new EventHandler(this.btnOK_Click);
+            this.Controls.Add(btnOK);
+            this.ClientSize = new Size(380, 242);
+            this.Load += new EventHandler(this.TYREPURCHASEREPORT_Load);
+        }
+
+        private void TYREPURCHASEREPORT_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                LOGIN main = (LOGIN)this.Owner;
+                session = main.label13.Text;
+                organization = main.Text.Substring(main.Text.IndexOf("->") + 2);
+                BINDCOMPANY();
+                string str = "select Organization_Name from PCSNP_ORGANIZATION where User_Level='T'";
+                da = new SqlDataAdapter(str, con);
+                ds = new DataSet();
+                da.Fill(ds, "PCSNP_ORGANIZATION");
+                if (ds.Tables["PCSNP_ORGANIZATION"].Rows.Count > 0)
+                {
+                    this.cmbFIRM.Text = ds.Tables["PCSNP_ORGANIZATION"].Rows[0]["Organization_Name"].ToString();
+                }
+            }
+            catch (Exception msg)
+            {
+                MessageBox.Show(msg.Message);
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+
+        private void BINDCOMPANY()
+        {
+            string str = "select Organization_Name from PCSNP_FIRM";
+            da = new SqlDataAdapter(str, con);
+            dsCMPINFO = new DataSet();
+            da.Fill(dsCMPINFO, "PCSNP_FIRM");
+            if (dsCMPINFO.Tables["PCSNP_FIRM"].Rows.Count > 0)
+            {
+                this.cmbFIRM.DataSource = dsCMPINFO.Tables["PCSNP_FIRM"];
+                this.cmbFIRM.DisplayMember = "Organization_Name";
+                this.cmbFIRM.SelectedIndex = -1;
+            }
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            REPORT.TYREPURCHASEDETAILEDFORM reportform = new REPORT.TYREPURCHASEDETAILEDFORM();
+            reportform.THDATA(txtSUPPID, txtSUPPNAME, dateFROM, dateTO, chkSESSION.Checked ? "Y" : "N", session, cmbFIRM, organization);
+            reportform.Show();
+        }
+    }
+}
