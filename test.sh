@@ -1,12 +1,32 @@
 #!/bin/bash
-# Builds everything and runs the tests (NUnit, under Mono and Xvfb). The tests start the
-# stand-in SQL Server themselves, on a free loopback port with a fresh database from db/.
-set -e -o pipefail
+# Builds everything and runs the tests (NUnit, under Mono and Xvfb), one test class per Mono
+# process. Each run starts the stand-in SQL Server itself, on a free loopback port with a fresh
+# database from db/.
+set -e
 ROOT=$(cd "$(dirname "$0")" && pwd)
 dotnet build "$ROOT/TRANSPORTMANAGEMENTSOFTWARE.slnx" -v q -nologo
 RUNNER=$(ls ~/.nuget/packages/nunit.consolerunner/3.16.3/tools/nunit3-console.exe)
 # The firm works in Indian English (dates day first), as the code's date texts assume.
 export LANG=en_IN.UTF-8
 cd "$ROOT/tests/bin/Debug/net48"
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" TRANSPORTMANAGEMENTSOFTWARE.Tests.dll --noresult --labels=After "$@" | tee nunit.log
-grep -m1 "Test Count:" nunit.log | sed -E 's/.*Passed: ([0-9]+), Failed: ([0-9]+).*/\1 passed, \2 failed/'
+passed=0; failed=0
+for f in "$ROOT"/tests/*Tests.cs; do
+  class=$(basename "$f" .cs)
+  set +e
+  xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" TRANSPORTMANAGEMENTSOFTWARE.Tests.dll --noresult --labels=After \
+    --where "class == TRANSPORTMANAGEMENTSOFTWARE.Tests.$class" "$@" > "nunit-$class.log" 2>&1
+  code=$?
+  set -e
+  grep -E "^(Passed|Failed|Error) =>" "nunit-$class.log" || true
+  counts=$(grep -m1 "Test Count:" "nunit-$class.log" || true)
+  if [ -z "$counts" ] || [ $code -ne 0 ]; then
+    sed -n '/Errors, Failures and Warnings/,/Run Settings/p' "nunit-$class.log" | head -80
+    [ -z "$counts" ] && { tail -40 "nunit-$class.log"; failed=$((failed + 1)); }
+  fi
+  if [ -n "$counts" ]; then
+    passed=$((passed + $(echo "$counts" | sed -E 's/.*Passed: ([0-9]+).*/\1/')))
+    failed=$((failed + $(echo "$counts" | sed -E 's/.*Failed: ([0-9]+).*/\1/')))
+  fi
+done
+echo "$passed passed, $failed failed"
+[ $failed -eq 0 ]

@@ -300,6 +300,35 @@ CREATE TABLE [PCSNP_ONLINEBILTY] (
 );
 GO
 
+-- The audit rows SP_OPERATIONAL_LOG writes after each save, modify, delete or cancel (no code
+-- names the table; the procedure's parameters give the columns).
+CREATE TABLE [PCSNP_OPERATIONALLOG] (
+    [LogId] int IDENTITY(1,1) NOT NULL,
+    [LogDate] datetime NULL,
+    [FormName] nvarchar(200) NULL,
+    [FormOperation] nvarchar(50) NULL,
+    [FormPrefix] nvarchar(100) NULL,
+    [FormTransactionNo] nvarchar(100) NULL,
+    [FormReferenceNo] nvarchar(100) NULL,
+    [OperationalId] nvarchar(50) NULL,
+    [FormMachineName] nvarchar(200) NULL,
+    [FormSGST] nvarchar(50) NULL,
+    [FormCGST] nvarchar(50) NULL,
+    [FormIGST] nvarchar(50) NULL,
+    [FormGST] nvarchar(50) NULL,
+    [FormCESS] nvarchar(50) NULL,
+    [FormTaxableAmt] nvarchar(50) NULL,
+    [FormNonTaxableAmt] nvarchar(50) NULL,
+    [FormQuantity] nvarchar(50) NULL,
+    [FormAmount] nvarchar(50) NULL,
+    [FormPOS] nvarchar(100) NULL,
+    [FormLocation] nvarchar(200) NULL,
+    [FormSession] nvarchar(50) NULL,
+    [FormSubFirm] nvarchar(200) NULL,
+    [FormFirm] nvarchar(200) NULL
+);
+GO
+
 CREATE TABLE [PCSNP_ORGANIZATION] (
     [CPrintText] nvarchar(500) NULL,
     [Expiry_Date] nvarchar(100) NULL,
@@ -422,6 +451,7 @@ CREATE TABLE [PCSNP_PREVIEWHISTORY] (
     [TH_FreightWeight] nvarchar(100) NULL,
     [TH_FromWP] datetime NULL,
     [TH_FUELAL] nvarchar(100) NULL,
+    [TH_FUELQUANTITY] nvarchar(100) NULL,
     [TH_FuelAmt] nvarchar(100) NULL,
     [TH_GROSSAMOUNT] nvarchar(100) NULL,
     [TH_GrossWeight] nvarchar(100) NULL,
@@ -613,7 +643,7 @@ CREATE TABLE [TELRONO_TCPRHISTORY] (
     [Firm] nvarchar(100) NULL,
     [Session] nvarchar(100) NULL,
     [SubFirm] nvarchar(100) NULL,
-    [TCPR_Amount] decimal(18,2) NULL,
+    [TCPR_Amount] nvarchar(100) NULL,
     [TCPR_CLAIMDIST] nvarchar(100) NULL,
     [TCPR_Company] nvarchar(100) NULL,
     [TCPR_CUid] nvarchar(100) NULL,

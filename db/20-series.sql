@@ -203,6 +203,8 @@ END
 GO
 
 -- Shows the next number of the 'Bill' series (per session, sub-firm and firm) without using it up.
+-- The number comes with its prefix, as the screens check it against the prefix (MATCHINVOICEPREFIX,
+-- BillDateInSequence); the save takes the number from the GETCURR procedure.
 CREATE PROCEDURE GETBILLSERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -214,7 +216,7 @@ AS
 BEGIN
     SET @CurrPrefix = NULL
     SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
+    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = ISNULL(Prefix, '') + CONVERT(varchar(30), Reference_No)
     FROM PCSNP_TRANSACTION
     WHERE Transaction_Description = ISNULL(@Transaction_Description, 'Bill')
       AND Session = @Session
@@ -400,6 +402,138 @@ BEGIN
 END
 GO
 
+-- Shows the next number of the 'BILTY' series (per session, sub-firm and firm) without using it up.
+CREATE PROCEDURE GETBILTYSERIES
+    @Transaction_Description nvarchar(500) = NULL,
+    @Session nvarchar(50) = NULL,
+    @SubFirm nvarchar(200) = NULL,
+    @Firm nvarchar(200) = NULL,
+    @CurrPrefix varchar(30) = NULL OUTPUT,
+    @CurrNo varchar(30) = NULL OUTPUT
+AS
+BEGIN
+    SET @CurrPrefix = NULL
+    SET @CurrNo = NULL
+    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
+    FROM PCSNP_TRANSACTION
+    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'BILTY')
+      AND Session = @Session
+      AND SubFirm = @SubFirm
+      AND Firm = @Firm
+END
+GO
+
+-- Hands out the current number of the 'BILTY' series (per session, sub-firm and firm) for a save and advances
+-- the series by one. The update only succeeds while the number is still the one read, so two
+-- saves at the same moment never get the same number.
+CREATE PROCEDURE GETCURRBILTYSERIES
+    @Transaction_Description nvarchar(500) = NULL,
+    @Session nvarchar(50) = NULL,
+    @SubFirm nvarchar(200) = NULL,
+    @Firm nvarchar(200) = NULL,
+    @CurrPrefix varchar(30) = NULL OUTPUT,
+    @CurrNo varchar(30) = NULL OUTPUT
+AS
+BEGIN
+    DECLARE @No int
+    DECLARE @Prefix varchar(30)
+    DECLARE @Done int
+    SET @Done = 0
+    SET @CurrPrefix = NULL
+    SET @CurrNo = NULL
+    WHILE @Done = 0
+    BEGIN
+        SET @No = NULL
+        SET @Prefix = NULL
+        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
+        FROM PCSNP_TRANSACTION
+        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'BILTY')
+          AND Session = @Session
+          AND SubFirm = @SubFirm
+          AND Firm = @Firm
+        IF @No IS NULL
+            RETURN
+        UPDATE PCSNP_TRANSACTION
+        SET Reference_No = @No + 1
+        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'BILTY')
+          AND Session = @Session
+          AND SubFirm = @SubFirm
+          AND Firm = @Firm
+          AND CONVERT(int, Reference_No) = @No
+        IF @@ROWCOUNT > 0
+            SET @Done = 1
+    END
+    SET @CurrPrefix = @Prefix
+    SET @CurrNo = CONVERT(varchar(30), @No)
+END
+GO
+
+-- Shows the next number of the 'CONSIGNMENT' series (per session, sub-firm and firm) without using it up.
+CREATE PROCEDURE GETCONSIGNMENTSERIES
+    @Transaction_Description nvarchar(500) = NULL,
+    @Session nvarchar(50) = NULL,
+    @SubFirm nvarchar(200) = NULL,
+    @Firm nvarchar(200) = NULL,
+    @CurrPrefix varchar(30) = NULL OUTPUT,
+    @CurrNo varchar(30) = NULL OUTPUT
+AS
+BEGIN
+    SET @CurrPrefix = NULL
+    SET @CurrNo = NULL
+    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
+    FROM PCSNP_TRANSACTION
+    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'CONSIGNMENT')
+      AND Session = @Session
+      AND SubFirm = @SubFirm
+      AND Firm = @Firm
+END
+GO
+
+-- Hands out the current number of the 'CONSIGNMENT' series (per session, sub-firm and firm) for a save and advances
+-- the series by one. The update only succeeds while the number is still the one read, so two
+-- saves at the same moment never get the same number.
+CREATE PROCEDURE GETCURRCONSIGNMENTSERIES
+    @Transaction_Description nvarchar(500) = NULL,
+    @Session nvarchar(50) = NULL,
+    @SubFirm nvarchar(200) = NULL,
+    @Firm nvarchar(200) = NULL,
+    @CurrPrefix varchar(30) = NULL OUTPUT,
+    @CurrNo varchar(30) = NULL OUTPUT
+AS
+BEGIN
+    DECLARE @No int
+    DECLARE @Prefix varchar(30)
+    DECLARE @Done int
+    SET @Done = 0
+    SET @CurrPrefix = NULL
+    SET @CurrNo = NULL
+    WHILE @Done = 0
+    BEGIN
+        SET @No = NULL
+        SET @Prefix = NULL
+        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
+        FROM PCSNP_TRANSACTION
+        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'CONSIGNMENT')
+          AND Session = @Session
+          AND SubFirm = @SubFirm
+          AND Firm = @Firm
+        IF @No IS NULL
+            RETURN
+        UPDATE PCSNP_TRANSACTION
+        SET Reference_No = @No + 1
+        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'CONSIGNMENT')
+          AND Session = @Session
+          AND SubFirm = @SubFirm
+          AND Firm = @Firm
+          AND CONVERT(int, Reference_No) = @No
+        IF @@ROWCOUNT > 0
+            SET @Done = 1
+    END
+    SET @CurrPrefix = @Prefix
+    SET @CurrNo = CONVERT(varchar(30), @No)
+END
+GO
+
 -- Shows the next number of the 'DAYBOOK HEAD' series (per firm) without using it up.
 CREATE PROCEDURE GETDAYBOOKSERIES
     @Transaction_Description nvarchar(500) = NULL,
@@ -412,7 +546,9 @@ AS
 BEGIN
     SET @CurrPrefix = NULL
     SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
+    -- The screen shows only @CurrNo and keeps the head's name only while the id it shows is
+    -- the one GETCURRDAYBOOKSERIES hands out at the save, so @CurrNo carries the prefix too.
+    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = Prefix + CONVERT(varchar(30), Reference_No)
     FROM PCSNP_TRANSACTION
     WHERE Transaction_Description = ISNULL(@Transaction_Description, 'DAYBOOK HEAD')
       AND Firm = @Firm
@@ -983,6 +1119,8 @@ END
 GO
 
 -- Shows the next number of the 'SR Reference' series (per session, sub-firm and firm) without using it up.
+-- The number comes with its prefix, as the screen checks it against the prefix (BillDateInSequence);
+-- the save takes the number from the GETCURR procedure.
 CREATE PROCEDURE GETSRREFERENCESERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -994,7 +1132,7 @@ AS
 BEGIN
     SET @CurrPrefix = NULL
     SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
+    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = ISNULL(Prefix, '') + CONVERT(varchar(30), Reference_No)
     FROM PCSNP_TRANSACTION
     WHERE Transaction_Description = ISNULL(@Transaction_Description, 'SR Reference')
       AND Session = @Session

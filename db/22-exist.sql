@@ -46,8 +46,8 @@ BEGIN
 END
 GO
 
--- A from-location ('FROMLOCATION') or to-location ('TOLOCATION'): the location master or a
--- route starting (ending) there.
+-- A from-location ('FROMLOCATION') or to-location ('TOLOCATION', and the challan's
+-- 'DROPLOCATION' alike): the location master or a route starting (ending) there.
 CREATE PROCEDURE SP_LOCATION_EXIST
     @Action nvarchar(50) = NULL,
     @Location nvarchar(200) = NULL,

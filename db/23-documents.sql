@@ -542,7 +542,9 @@ END
 GO
 
 -- Challan (TH_Type 'Consignment'): '1' inserts one line row per call (a modify deletes the old
--- rows inline first); '3' cancels every row of the challan.
+-- rows inline first); '3' cancels every row of the challan; '4' answers 'CHALLAN NO. ALREADY
+-- EXIST' for a live challan number; '6' answers 'CONSIGNMENT ALREADY SETTLED' when a live row of
+-- the challan is flagged as taken into a bill (TH_CTB) or invoice (TH_CTI).
 CREATE PROCEDURE SP_CONSIGNMENT_MASTER
     @Action nvarchar(500) = NULL,
     @TH_Prefix nvarchar(500) = NULL,
@@ -577,6 +579,29 @@ CREATE PROCEDURE SP_CONSIGNMENT_MASTER
     @result varchar(50) = NULL OUTPUT
 AS
 BEGIN
+    IF @Action = '4'
+    BEGIN
+        IF EXISTS (SELECT 1 FROM PCSNP_TRIPHISTORY
+                   WHERE TH_No = @TH_No AND TH_Type = @TH_Type AND TH_THStatus = ISNULL(@TH_THStatus, 'C')
+                     AND Session = @Session AND SubFirm = @SubFirm AND Firm = @Firm)
+            SET @result = 'CHALLAN NO. ALREADY EXIST'
+        ELSE
+            SET @result = 'Does Not Exist'
+        RETURN
+    END
+
+    IF @Action = '6'
+    BEGIN
+        IF EXISTS (SELECT 1 FROM PCSNP_TRIPHISTORY
+                   WHERE TH_No = @TH_No AND TH_Type = @TH_Type AND TH_THStatus = ISNULL(@TH_THStatus, 'C')
+                     AND Session = @Session AND SubFirm = @SubFirm AND Firm = @Firm
+                     AND (ISNULL(TH_CTB, 'N') = 'Y' OR ISNULL(TH_CTI, 'N') = 'Y'))
+            SET @result = 'CONSIGNMENT ALREADY SETTLED'
+        ELSE
+            SET @result = 'CONSIGNMENT NOT SETTLED'
+        RETURN
+    END
+
     IF @Action = '3'
     BEGIN
         UPDATE PCSNP_TRIPHISTORY

@@ -1,34 +1,7 @@
 -- Stock on hand, opening balances carried between sessions, the operational log, the SMS
 -- gateway address and the tyre status resets.
 
--- Two tables that only these procedures use; the code names neither, so they are kept here.
--- PCSNP_OPERATIONALLOG: one row per ADD / MODIFY / DELETE / CANCEL of a screen.
-CREATE TABLE [PCSNP_OPERATIONALLOG] (
-    [LogId] int IDENTITY(1,1) NOT NULL,
-    [LogDate] datetime NULL,
-    [FormName] nvarchar(200) NULL,
-    [FormOperation] nvarchar(50) NULL,
-    [FormPrefix] nvarchar(100) NULL,
-    [FormTransactionNo] nvarchar(100) NULL,
-    [FormReferenceNo] nvarchar(100) NULL,
-    [OperationalId] nvarchar(50) NULL,
-    [FormMachineName] nvarchar(200) NULL,
-    [FormSGST] nvarchar(50) NULL,
-    [FormCGST] nvarchar(50) NULL,
-    [FormIGST] nvarchar(50) NULL,
-    [FormGST] nvarchar(50) NULL,
-    [FormCESS] nvarchar(50) NULL,
-    [FormTaxableAmt] nvarchar(50) NULL,
-    [FormNonTaxableAmt] nvarchar(50) NULL,
-    [FormQuantity] nvarchar(50) NULL,
-    [FormAmount] nvarchar(50) NULL,
-    [FormPOS] nvarchar(100) NULL,
-    [FormLocation] nvarchar(200) NULL,
-    [FormSession] nvarchar(50) NULL,
-    [FormSubFirm] nvarchar(200) NULL,
-    [FormFirm] nvarchar(200) NULL
-);
-GO
+-- A table that only these procedures use; the code never names it, so it is kept here.
 
 -- PCSNP_SMSAPI: the SMS gateway address per message type ('ENQUIRY', 'CANCEL ORDER'), with the
 -- placeholders @MobileNo and @Message that the caller fills in. No row: no SMS is sent.
@@ -360,5 +333,28 @@ BEGIN
     SET TR_TyreStatus = @TR_TyreStatus
     WHERE TR_TyreRefAgainst = @TR_TyreRefAgainst AND TR_Type = 'TF'
       AND ISNULL(TR_Status, 'C') <> 'D'
+END
+GO
+
+-- The cash in hand shown beside a "Cash" settlement mode (CLASS/RETURNCASHBAL): the cash
+-- receipts minus the cash payments of the session and sub-firm, over the live settlement rows of
+-- the forms the cash book report lists (receipt, payment, daybook, bill, maintenance, MH bill).
+CREATE PROCEDURE RETURNCASHBAL
+    @Session nvarchar(50) = NULL,
+    @SubFirm nvarchar(200) = NULL,
+    @CashBal varchar(50) = NULL OUTPUT
+AS
+BEGIN
+    DECLARE @Receipt decimal(18,2)
+    DECLARE @Payment decimal(18,2)
+
+    SELECT @Receipt = SUM(CASE WHEN SETTDBTYPE = 'RECEIPT' THEN ISNULL(SETTBILLAMOUNT, 0) ELSE 0 END),
+           @Payment = SUM(CASE WHEN SETTDBTYPE = 'PAYMENT' THEN ISNULL(SETTBILLAMOUNT, 0) ELSE 0 END)
+    FROM PCSNP_SETTBILLMASTER
+    WHERE SETTBILLMODE = 'Cash' AND SETTBILLSTATUS = 'COMPLETED'
+      AND SETTFORM IN ('AR SETTLEMENT', 'AS SETTLEMENT', 'DB SETTLEMENT', 'BILL', 'VM', 'BILL-MH')
+      AND SESSION = @Session AND SUBFIRM = @SubFirm
+
+    SET @CashBal = CONVERT(varchar(50), CONVERT(decimal(18,2), ISNULL(@Receipt, 0) - ISNULL(@Payment, 0)))
 END
 GO

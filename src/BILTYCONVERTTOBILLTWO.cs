@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace TRANSPORTMANAGEMENTSOFTWARE
@@ -11,7 +12,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
     /// completed bilties of the session and firm not yet converted to a bill (TH_CTB empty or
     /// "N"; only the bill-to party's when its id is filled) and, on a double-click or Enter, fills
     /// the bill-to and source boxes with the bilty's from party, the destination boxes with its to
-    /// party, and closes.
+    /// party, adds the chosen bilties to the bill through the caller's PASSCTB, and closes.
     /// </summary>
     public class BILTYCONVERTTOBILLTWO : Form
     {
@@ -36,7 +37,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             dgvBILTY.ReadOnly = true;
             dgvBILTY.AllowUserToAddRows = false;
             dgvBILTY.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            dgvBILTY.MultiSelect = false;
+            dgvBILTY.MultiSelect = true;
             dgvBILTY.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             dgvBILTY.CellDoubleClick += new DataGridViewCellEventHandler(this.dgvBILTY_CellDoubleClick);
             dgvBILTY.KeyDown += new KeyEventHandler(this.dgvBILTY_KeyDown);
@@ -63,7 +64,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         {
             try
             {
-                string query = "select TH_ID,TH_No,TH_Date,TH_VehicleNo,TH_FPartyId,TH_FPartyName,TH_TPartyId,TH_TPartyName,TH_TMaterial from PCSNP_TRIPHISTORY where (NULLIF(TH_CTB, '') is null or TH_CTB='N') and TH_Type=@TH_Type and TH_THStatus=@TH_THStatus and (@FPartyId='' or TH_FPartyId=@FPartyId) and Session=@Session and SubFirm=@SubFirm and Firm=@Firm order by TH_Date";
+                string query = "select TH_ID,TH_No,TH_Date,TH_VehicleNo,TH_FPartyId,TH_FPartyName,TH_TPartyId,TH_TPartyName,TH_TMaterial,TH_LRWeight,TH_RecvdWeight,TH_LWPER,TH_BillWeight,TH_BillRate,TH_SlipNo,TH_FuelAmt,TH_DEFAMT,TH_DriverTripAmt,TH_LoadingRate,TH_LoadingAmount,TH_UnLoadingRate,TH_UnLoadingAmount,TH_TripType,TH_HSNSAC,TH_TAXCODE,TH_AdjustFuel,TH_AdjustCash,TH_FromWP,TH_ToWP from PCSNP_TRIPHISTORY where (NULLIF(TH_CTB, '') is null or TH_CTB='N') and TH_Type=@TH_Type and TH_THStatus=@TH_THStatus and (@FPartyId='' or TH_FPartyId=@FPartyId) and Session=@Session and SubFirm=@SubFirm and Firm=@Firm order by TH_Date";
                 da = new SqlDataAdapter(query, con);
                 da.SelectCommand.Parameters.AddWithValue("@TH_Type", "Bilty");
                 da.SelectCommand.Parameters.AddWithValue("@TH_THStatus", "C");
@@ -85,18 +86,34 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
         }
 
-        private void CHOOSE(int rowindex)
+        private void CHOOSE(params int[] rowindexes)
         {
-            if (rowindex < 0 || rowindex >= dgvBILTY.Rows.Count)
-                return;
-            DataGridViewRow row = dgvBILTY.Rows[rowindex];
-            txtBILLTOID.Text = row.Cells["TH_FPartyId"].FormattedValue.ToString();
-            txtBILLTONAME.Text = row.Cells["TH_FPartyName"].FormattedValue.ToString();
-            txtSOURCEID.Text = row.Cells["TH_FPartyId"].FormattedValue.ToString();
-            txtSOURCENAME.Text = row.Cells["TH_FPartyName"].FormattedValue.ToString();
-            txtDESTINATIONID.Text = row.Cells["TH_TPartyId"].FormattedValue.ToString();
-            txtDESTINATIONNAME.Text = row.Cells["TH_TPartyName"].FormattedValue.ToString();
+            foreach (int rowindex in rowindexes)
+            {
+                if (rowindex < 0 || rowindex >= dgvBILTY.Rows.Count)
+                    continue;
+                DataGridViewRow row = dgvBILTY.Rows[rowindex];
+                txtBILLTOID.Text = row.Cells["TH_FPartyId"].FormattedValue.ToString();
+                txtBILLTONAME.Text = row.Cells["TH_FPartyName"].FormattedValue.ToString();
+                txtSOURCEID.Text = row.Cells["TH_FPartyId"].FormattedValue.ToString();
+                txtSOURCENAME.Text = row.Cells["TH_FPartyName"].FormattedValue.ToString();
+                txtDESTINATIONID.Text = row.Cells["TH_TPartyId"].FormattedValue.ToString();
+                txtDESTINATIONNAME.Text = row.Cells["TH_TPartyName"].FormattedValue.ToString();
+                bILTYTOBILLTWO.PASSCTB(V(row, "TH_ID"), Convert.ToDateTime(row.Cells["TH_Date"].Value).ToString("dd/MM/yyyy"), V(row, "TH_No"), V(row, "TH_VehicleNo"),
+                    V(row, "TH_FPartyId"), V(row, "TH_FPartyName"), V(row, "TH_TPartyId"), V(row, "TH_TPartyName"), V(row, "TH_TMaterial"),
+                    V(row, "TH_LRWeight"), V(row, "TH_RecvdWeight"), V(row, "TH_LWPER"), V(row, "TH_BillWeight"), V(row, "TH_BillRate"), V(row, "TH_SlipNo"),
+                    V(row, "TH_FuelAmt"), V(row, "TH_DEFAMT"), V(row, "TH_DriverTripAmt"), V(row, "TH_LoadingRate"), V(row, "TH_LoadingAmount"),
+                    V(row, "TH_UnLoadingRate"), V(row, "TH_UnLoadingAmount"), V(row, "TH_TripType"), V(row, "TH_HSNSAC"), V(row, "TH_TAXCODE"),
+                    V(row, "TH_AdjustFuel"), V(row, "TH_AdjustCash"), "True", "True", "True",
+                    row.Cells["TH_FromWP"].Value == DBNull.Value ? "" : Convert.ToDateTime(row.Cells["TH_FromWP"].Value).ToString("dd/MM/yyyy"),
+                    row.Cells["TH_ToWP"].Value == DBNull.Value ? "" : Convert.ToDateTime(row.Cells["TH_ToWP"].Value).ToString("dd/MM/yyyy"));
+            }
             this.Close();
+        }
+
+        private static string V(DataGridViewRow row, string column)
+        {
+            return row.Cells[column].Value == null ? "" : row.Cells[column].Value.ToString();
         }
 
         private void dgvBILTY_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -109,7 +126,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             if (e.KeyCode == Keys.Return && dgvBILTY.CurrentRow != null)
             {
                 e.SuppressKeyPress = true;
-                CHOOSE(dgvBILTY.CurrentRow.Index);
+                CHOOSE(dgvBILTY.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray());
             }
         }
     }

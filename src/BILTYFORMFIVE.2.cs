@@ -147,7 +147,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 {
                     // Every output is shown through ToString(), so a NULL column (DBNull) appears
                     // as an empty box rather than throwing.
-                    dateBilty.Text = cmd.Parameters["@TH_Date"].Value.ToString();
+                    dateBilty.Value = Convert.ToDateTime(cmd.Parameters["@TH_Date"].Value.ToString());
                     txtVEHICLENO.Text = cmd.Parameters["@TH_VehicleNo"].Value.ToString();
                     txtFROMPARTYID.Text = cmd.Parameters["@TH_FPartyId"].Value.ToString();
                     txtFROMPARTYNAME.Text = cmd.Parameters["@TH_FPartyName"].Value.ToString();

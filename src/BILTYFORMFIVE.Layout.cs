@@ -748,6 +748,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             Name = "BILTYFORMFIVE";
             StartPosition = FormStartPosition.CenterScreen;
             Text = "BILTY";
+            Load += TRIPHISTORY_Load;
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();
             ((ISupportInitialize)dgvSearchBuiltyNo).EndInit();

@@ -27,6 +27,49 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             gettype = type;
         }
 
+        private void TRIPHISTORY_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                LOGIN LO = (LOGIN)this.Owner;
+                organization = LO.Text.Substring(LO.Text.IndexOf("->") + 2);
+                session = LO.label13.Text;
+                mname = System.Environment.MachineName;
+                CLASS.IniFile MyIni = new CLASS.IniFile(@"C:\TMSOFTWAREREPORTS\SETTING.ini");
+                biltyprint = MyIni.IniReadValue("SP", "BILTYPRINT");
+                alloweddecimal = Convert.ToInt32(MyIni.IniReadValue("SP", "DIBW"));
+                DEFOWNERTRANSPORT();
+                if (!gettype.Equals("Admin") || !gettype.Equals("T"))
+                {
+                    string q = "select MenuName,IsActive,IsTrue from PCSNP_USERPERMISSION where UserId=@UserId and MenuName IN ('MODIFY BILTY','MODIFY BILTY WEIGHT(ONLY)')";
+                    da = new SqlDataAdapter(q, con);
+                    da.SelectCommand.Parameters.AddWithValue("@UserId", userid);
+                    DataTable dtMENU = new DataTable();
+                    da.Fill(dtMENU);
+                    foreach (DataRow dr in dtMENU.Rows)
+                    {
+                        if (dr["MenuName"].ToString().Equals("MODIFY BILTY"))
+                            modifybilty = Boolean.Parse(dr["IsTrue"].ToString());
+                        if (dr["MenuName"].ToString().Equals("MODIFY BILTY WEIGHT(ONLY)"))
+                            modifybiltyweight = Boolean.Parse(dr["IsTrue"].ToString());
+                    }
+                }
+                ActiveControl = dateBilty;
+            }
+            catch (SqlException SQLex)
+            {
+                MessageBox.Show(SQLex.Message);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+
         private string VEHICLEEXIST()
         {
             try

@@ -238,7 +238,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 con.Close();
                 if (string.IsNullOrEmpty(cmd.Parameters["@TEXTRETURN"].Value.ToString()))
                 {
-                    dateBilty.Text = cmd.Parameters["@TH_Date"].Value.ToString();
+                    dateBilty.Value = System.Convert.ToDateTime(cmd.Parameters["@TH_Date"].Value);
                     maskedTime.Text = cmd.Parameters["@TH_Time"].Value.ToString();
                     txtVEHICLENO.Text = cmd.Parameters["@TH_VehicleNo"].Value.ToString();
 
@@ -272,9 +272,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     txtPUNCTURE.Text = cmd.Parameters["@TH_PUNCTURE"].Value.ToString();
                     txtOTHEXPENSES.Text = cmd.Parameters["@TH_OTHEREXPENSE"].Value.ToString();
 
-                    dateIN.Text = cmd.Parameters["@TH_INDATE"].Value.ToString();
+                    dateIN.Value = System.Convert.ToDateTime(cmd.Parameters["@TH_INDATE"].Value);
                     timeIN.Text = cmd.Parameters["@TH_INTIME"].Value.ToString();
-                    dateOUT.Text = cmd.Parameters["@TH_OUTDATE"].Value.ToString();
+                    dateOUT.Value = System.Convert.ToDateTime(cmd.Parameters["@TH_OUTDATE"].Value);
                     timeOUT.Text = cmd.Parameters["@TH_OUTTIME"].Value.ToString();
 
                     cmbBilledType.Text = cmd.Parameters["@TH_TripType"].Value.ToString();

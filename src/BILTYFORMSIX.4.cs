@@ -567,7 +567,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 {
                     // Output values that come back NULL are DBNull, and DBNull's ToString() gives
                     // "", so missing columns show as empty boxes.
-                    dateBilty.Text = cmd.Parameters["@TH_Date"].Value.ToString();
+                    dateBilty.Value = Convert.ToDateTime(cmd.Parameters["@TH_Date"].Value);
                     txtVEHICLENO.Text = cmd.Parameters["@TH_VehicleNo"].Value.ToString();
                     txtFROMPARTYID.Text = cmd.Parameters["@TH_FPartyId"].Value.ToString();
                     txtFROMPARTYNAME.Text = cmd.Parameters["@TH_FPartyName"].Value.ToString();

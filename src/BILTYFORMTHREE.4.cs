@@ -236,9 +236,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // note, and nothing is copied to the form.
                 if(string.IsNullOrEmpty(cmd.Parameters["@TEXTRETURN"].Value.ToString()))
                 {
-					// A date output comes back as a DateTime, and its ToString follows the current
-					// culture. The date picker has to accept that format.
-					dateBilty.Text=cmd.Parameters["@TH_Date"].Value.ToString();
+					// A date output comes back as a DateTime and goes to the picker as a value.
+					dateBilty.Value=Convert.ToDateTime(cmd.Parameters["@TH_Date"].Value);
 					txtVEHICLENO.Text=cmd.Parameters["@TH_VehicleNo"].Value.ToString();
 					
 					txtFROMPARTYID.Text=cmd.Parameters["@TH_FPartyId"].Value.ToString();
@@ -264,9 +263,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 					
 					// The gate dates and times load as text. The times are kept as strings of up
 					// to 15 characters, not as time values.
-					dateIN.Text=cmd.Parameters["@TH_INDATE"].Value.ToString();
+					dateIN.Value=Convert.ToDateTime(cmd.Parameters["@TH_INDATE"].Value);
 					timeIN.Text=cmd.Parameters["@TH_INTIME"].Value.ToString();
-					dateOUT.Text=cmd.Parameters["@TH_OUTDATE"].Value.ToString();
+					dateOUT.Value=Convert.ToDateTime(cmd.Parameters["@TH_OUTDATE"].Value);
 					timeOUT.Text=cmd.Parameters["@TH_OUTTIME"].Value.ToString();
 					cmbBilledType.Text=cmd.Parameters["@TH_TripType"].Value.ToString();
 					txtREMARK.Text=cmd.Parameters["@TH_Remark"].Value.ToString();

@@ -237,11 +237,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 if (string.IsNullOrEmpty(cmd.Parameters["@TEXTRETURN"].Value.ToString()))
                 {
                     seriesprefix = cmd.Parameters["@TH_Prefix"].Value.ToString();
-                    // A database NULL turns into an empty string through DBNull.ToString(). The
-                    // Text setter of a date or time picker throws on text it cannot parse, and
-                    // that throw sends control to the catch below with the remaining fields half
-                    // filled.
-                    dateBilty.Text = cmd.Parameters["@TH_Date"].Value.ToString();
+                    // A database NULL turns into an empty string through DBNull.ToString().
+                    // Convert.ToDateTime throws on text it cannot parse, and that throw sends
+                    // control to the catch below with the remaining fields half filled.
+                    dateBilty.Value = Convert.ToDateTime(cmd.Parameters["@TH_Date"].Value.ToString());
                     txtVEHICLENO.Text = cmd.Parameters["@TH_VehicleNo"].Value.ToString();
                     txtFROMPARTYID.Text = cmd.Parameters["@TH_FPartyId"].Value.ToString();
                     txtFROMPARTYNAME.Text = cmd.Parameters["@TH_FPartyName"].Value.ToString();
@@ -257,7 +256,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     txtBILLTONAME.Text = cmd.Parameters["@TH_BillToName"].Value.ToString();
                     txtMATERIAL.Text = cmd.Parameters["@TH_TMaterial"].Value.ToString();
                     txtINVOICENO.Text = cmd.Parameters["@TH_InvoiceNo"].Value.ToString();
-                    dateINVOICE.Text = cmd.Parameters["@TH_InvoiceDate"].Value.ToString();
+                    dateINVOICE.Value = Convert.ToDateTime(cmd.Parameters["@TH_InvoiceDate"].Value.ToString());
                     txtINVOICEVALUE.Text = cmd.Parameters["@TH_InvoiceValue"].Value.ToString();
 
                     txtGROSSWEIGHT.Text = cmd.Parameters["@TH_GrossWeight"].Value.ToString();
@@ -272,9 +271,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     txtDieselQty.Text = cmd.Parameters["@TH_FuelQuantity"].Value.ToString();
                     txtDieselAmt.Text = cmd.Parameters["@TH_FuelAmt"].Value.ToString();
                     txtDriverCash.Text = cmd.Parameters["@TH_DriverTripAmt"].Value.ToString();
-                    dateIN.Text = cmd.Parameters["@TH_INDATE"].Value.ToString();
+                    dateIN.Value = Convert.ToDateTime(cmd.Parameters["@TH_INDATE"].Value.ToString());
                     timeIN.Text = cmd.Parameters["@TH_INTIME"].Value.ToString();
-                    dateOUT.Text = cmd.Parameters["@TH_OUTDATE"].Value.ToString();
+                    dateOUT.Value = Convert.ToDateTime(cmd.Parameters["@TH_OUTDATE"].Value.ToString());
                     timeOUT.Text = cmd.Parameters["@TH_OUTTIME"].Value.ToString();
                     cmbBilledType.Text = cmd.Parameters["@TH_TripType"].Value.ToString();
                     txtREMARK.Text = cmd.Parameters["@TH_Remark"].Value.ToString();

@@ -898,6 +898,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             StartPosition = FormStartPosition.CenterScreen;
             Text = "BILTY";
             KeyDown += TRIPHISTORY_KeyDown;
+            Load += TRIPHISTORY_Load;
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();
             ((ISupportInitialize)dgvSearchBuiltyNo).EndInit();

@@ -29,6 +29,62 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             gettype = type;
         }
 
+        private void TRIPHISTORY_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                LOGIN li = (LOGIN)this.Owner;
+                organization = li.Text.Substring(li.Text.IndexOf("->") + 2);
+                session = li.label13.Text;
+                mname = Environment.MachineName;
+                CLASS.IniFile ini = new CLASS.IniFile(@"C:\TMSOFTWAREREPORTS\SETTING.ini");
+                alloweddecimal = Convert.ToInt32(ini.IniReadValue("SP", "DIBW"));
+                DEFOWNERTRANSPORT();
+                if (!gettype.Equals("Admin") || !gettype.Equals("T"))
+                {
+                    string OPERATORPERMISSION = @"select MenuName,IsActive,IsTrue from PCSNP_USERPERMISSION where UserId=@UserId and MenuName IN ('MODIFY BILTY','MODIFY BILTY WEIGHT(ONLY)','DELETE BILTY')";
+                    da = new SqlDataAdapter(OPERATORPERMISSION, con);
+                    da.SelectCommand.Parameters.AddWithValue("@UserId", userid);
+                    DataTable dtMENU = new DataTable();
+                    da.Fill(dtMENU);
+                    foreach (DataRow dr in dtMENU.Rows)
+                    {
+                        if (dr["MenuName"].ToString().Equals("MODIFY BILTY"))
+                            modifybilty = bool.Parse(dr["IsTrue"].ToString());
+                        if (dr["MenuName"].ToString().Equals("MODIFY BILTY WEIGHT(ONLY)"))
+                            modifybiltyweight = bool.Parse(dr["IsTrue"].ToString());
+                        if (dr["MenuName"].ToString().Equals("DELETE BILTY"))
+                            deletebilty = bool.Parse(dr["IsTrue"].ToString());
+                    }
+                }
+                // The sub-firm list and the bilty number that the save, the look-ups and the
+                // series read (cmbFIRM, txtBILTYNO).
+                da = new SqlDataAdapter("select Organization_Name from PCSNP_FIRM", con);
+                DataTable dtFIRM = new DataTable();
+                da.Fill(dtFIRM);
+                if (dtFIRM.Rows.Count > 0)
+                {
+                    cmbFIRM.DataSource = dtFIRM;
+                    cmbFIRM.DisplayMember = "Organization_Name";
+                    cmbFIRM.SelectedIndex = 0;
+                }
+                GETBILTYSERIESBIND();
+                ActiveControl = dateBilty;
+            }
+            catch (SqlException ee)
+            {
+                MessageBox.Show(ee.Message);
+            }
+            catch (Exception ee)
+            {
+                MessageBox.Show(ee.Message);
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+
         private string VEHICLEEXIST()
         {
             try

@@ -169,7 +169,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 if (e.ColumnIndex == 2 || e.ColumnIndex == 3 || e.ColumnIndex == 4 || e.ColumnIndex == 5 || e.ColumnIndex == 6 || e.ColumnIndex == 7 || e.ColumnIndex == 8)
                 {
                     this.txtBILTYNO.Text = dgvBILL.Rows[e.RowIndex].Cells[2].FormattedValue.ToString();
-                    this.dateBilty.Text = dgvBILL.Rows[e.RowIndex].Cells[3].FormattedValue.ToString();
+                    this.dateBilty.Value = Convert.ToDateTime(dgvBILL.Rows[e.RowIndex].Cells[3].FormattedValue.ToString());
                     this.txtVEHICLENO.Text = dgvBILL.Rows[e.RowIndex].Cells[4].FormattedValue.ToString();
                     this.txtSOURCEID.Text = dgvBILL.Rows[e.RowIndex].Cells[5].FormattedValue.ToString();
                     this.txtSOURCENAME.Text = dgvBILL.Rows[e.RowIndex].Cells[6].FormattedValue.ToString();

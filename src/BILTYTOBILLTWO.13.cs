@@ -827,6 +827,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
         /// </summary>
         public static bool IsFileLocked(string filePath)
         {
+            // A file not yet written is not locked.
+            if (!File.Exists(filePath))
+                return false;
             try
             {
                 using (FileStream stream = new FileStream(filePath, FileMode.Open, FileAccess.ReadWrite, FileShare.None))

@@ -242,7 +242,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     {
                         seriesprefix = dsBILLINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Prefix"].ToString();
                         txtINVPREFIX.Text = dsBILLINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Prefix"].ToString();
-                        dateBill.Text = dsBILLINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Date"].ToString();
+                        dateBill.Value = Convert.ToDateTime(dsBILLINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Date"].ToString());
 
                         fromwp = dsBILLINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_FromWP"].ToString();
                         towp = dsBILLINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ToWP"].ToString();

@@ -9,6 +9,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.toolStripNew = new System.Windows.Forms.ToolStripButton();
             this.toolStripPrint = new System.Windows.Forms.ToolStripButton();
             this.pbBILLHELP = new System.Windows.Forms.PictureBox();
+            this.pbVEHICLECTB = new System.Windows.Forms.PictureBox();
+            this.pbVEHICLEHELP = new System.Windows.Forms.PictureBox();
+            this.pbBILLTOHELP = new System.Windows.Forms.PictureBox();
+            this.pbPSHELP = new System.Windows.Forms.PictureBox();
+            this.pbREFERSH = new System.Windows.Forms.PictureBox();
+            this.btnVEHCILECTB = new System.Windows.Forms.Button();
+            this.btnTPCTB = new System.Windows.Forms.Button();
             this.rbtnMODIFY = new System.Windows.Forms.RadioButton();
             this.rbtnNEW = new System.Windows.Forms.RadioButton();
             this.dateBill = new System.Windows.Forms.DateTimePicker();
@@ -249,6 +256,72 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.pbBILLHELP.TabStop = false;
             this.pbBILLHELP.TabIndex = 0;
             this.pbBILLHELP.Click += new System.EventHandler(this.pbBILLHELP_Click);
+            // 
+            // pbVEHICLECTB
+            // 
+            this.pbVEHICLECTB.Location = new System.Drawing.Point(230, 904);
+            this.pbVEHICLECTB.Size = new System.Drawing.Size(22, 22);
+            this.pbVEHICLECTB.Name = "pbVEHICLECTB";
+            this.pbVEHICLECTB.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pbVEHICLECTB.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pbVEHICLECTB.TabStop = false;
+            this.pbVEHICLECTB.Click += new System.EventHandler(this.pbVEHICLECTB_Click);
+            // 
+            // pbVEHICLEHELP
+            // 
+            this.pbVEHICLEHELP.Location = new System.Drawing.Point(260, 904);
+            this.pbVEHICLEHELP.Size = new System.Drawing.Size(22, 22);
+            this.pbVEHICLEHELP.Name = "pbVEHICLEHELP";
+            this.pbVEHICLEHELP.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pbVEHICLEHELP.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pbVEHICLEHELP.TabStop = false;
+            this.pbVEHICLEHELP.Click += new System.EventHandler(this.pbVEHICLEHELP_Click);
+            // 
+            // pbBILLTOHELP
+            // 
+            this.pbBILLTOHELP.Location = new System.Drawing.Point(290, 904);
+            this.pbBILLTOHELP.Size = new System.Drawing.Size(22, 22);
+            this.pbBILLTOHELP.Name = "pbBILLTOHELP";
+            this.pbBILLTOHELP.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pbBILLTOHELP.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pbBILLTOHELP.TabStop = false;
+            this.pbBILLTOHELP.Click += new System.EventHandler(this.pbBILLTOHELP_Click);
+            // 
+            // pbPSHELP
+            // 
+            this.pbPSHELP.Location = new System.Drawing.Point(320, 904);
+            this.pbPSHELP.Size = new System.Drawing.Size(22, 22);
+            this.pbPSHELP.Name = "pbPSHELP";
+            this.pbPSHELP.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pbPSHELP.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pbPSHELP.TabStop = false;
+            this.pbPSHELP.Click += new System.EventHandler(this.pbPSHELP_Click);
+            // 
+            // pbREFERSH
+            // 
+            this.pbREFERSH.Location = new System.Drawing.Point(350, 904);
+            this.pbREFERSH.Size = new System.Drawing.Size(22, 22);
+            this.pbREFERSH.Name = "pbREFERSH";
+            this.pbREFERSH.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pbREFERSH.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pbREFERSH.TabStop = false;
+            this.pbREFERSH.Click += new System.EventHandler(this.pbREFERSH_Click);
+            // 
+            // btnVEHCILECTB
+            // 
+            this.btnVEHCILECTB.Location = new System.Drawing.Point(10, 900);
+            this.btnVEHCILECTB.Size = new System.Drawing.Size(100, 30);
+            this.btnVEHCILECTB.Name = "btnVEHCILECTB";
+            this.btnVEHCILECTB.Text = "VEHICLE CTB";
+            this.btnVEHCILECTB.Click += new System.EventHandler(this.btnVEHCILECTB_Click);
+            // 
+            // btnTPCTB
+            // 
+            this.btnTPCTB.Location = new System.Drawing.Point(120, 900);
+            this.btnTPCTB.Size = new System.Drawing.Size(100, 30);
+            this.btnTPCTB.Name = "btnTPCTB";
+            this.btnTPCTB.Text = "TO PARTY CTB";
+            this.btnTPCTB.Click += new System.EventHandler(this.btnTPCTB_Click);
             // 
             // rbtnMODIFY
             // 
@@ -1590,13 +1663,20 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1260, 910);
+            this.ClientSize = new System.Drawing.Size(1260, 940);
             this.Controls.Add(this.dgvVehOwnerList);
             this.Controls.Add(this.dgvSourceList);
             this.Controls.Add(this.dgvDestinationList);
             this.Controls.Add(this.dgvBillToList);
             this.Controls.Add(this.dgvMaterialList);
             this.Controls.Add(this.pbBILLHELP);
+            this.Controls.Add(this.pbVEHICLECTB);
+            this.Controls.Add(this.pbVEHICLEHELP);
+            this.Controls.Add(this.pbBILLTOHELP);
+            this.Controls.Add(this.pbPSHELP);
+            this.Controls.Add(this.pbREFERSH);
+            this.Controls.Add(this.btnVEHCILECTB);
+            this.Controls.Add(this.btnTPCTB);
             this.Controls.Add(this.rbtnMODIFY);
             this.Controls.Add(this.rbtnNEW);
             this.Controls.Add(this.dateBill);

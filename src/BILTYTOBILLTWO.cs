@@ -198,6 +198,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         private ToolStripButton toolStripAlert;
         private ToolStripButton toolStripPrint;
         private PictureBox pbBILLHELP;
+        private PictureBox pbVEHICLECTB;
+        private PictureBox pbVEHICLEHELP;
+        private PictureBox pbBILLTOHELP;
+        private PictureBox pbPSHELP;
+        private PictureBox pbREFERSH;
+        private Button btnVEHCILECTB;
+        private Button btnTPCTB;
         private Label label42;
         private RadioButton rbtnMODIFY;
         private RadioButton rbtnNEW;

@@ -206,9 +206,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 if (string.IsNullOrEmpty(cmd.Parameters["@TEXTRETURN"].Value.ToString()))
                 {
                     seriesprefix = cmd.Parameters["@TH_Prefix"].Value.ToString();
-                    // Dates come back as DateTime and are assigned as text. This relies on the
-                    // picker parsing the value in the current culture's format.
-                    dateBilty.Text = cmd.Parameters["@TH_Date"].Value.ToString();
+                    // Dates come back as DateTime and are parsed back from their text in the
+                    // current culture's format.
+                    dateBilty.Value = Convert.ToDateTime(cmd.Parameters["@TH_Date"].Value.ToString());
                     txtVEHICLENO.Text = cmd.Parameters["@TH_VehicleNo"].Value.ToString();
                     txtFROMPARTYID.Text = cmd.Parameters["@TH_FPartyId"].Value.ToString();
                     txtFROMPARTYNAME.Text = cmd.Parameters["@TH_FPartyName"].Value.ToString();
@@ -218,7 +218,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     txtTOLOCATION.Text = cmd.Parameters["@TH_TLocation"].Value.ToString();
                     txtDROPLOCATION.Text = cmd.Parameters["@TH_DropLocation"].Value.ToString();
                     txtINVOICENO.Text = cmd.Parameters["@TH_InvoiceNo"].Value.ToString();
-                    dateINVOICE.Text = cmd.Parameters["@TH_InvoiceDate"].Value.ToString();
+                    dateINVOICE.Value = Convert.ToDateTime(cmd.Parameters["@TH_InvoiceDate"].Value.ToString());
                     txtREMARK.Text = cmd.Parameters["@TH_Remark"].Value.ToString();
 
                     // The line items are filtered on the same five values as the header call, so

@@ -560,6 +560,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             StartPosition = FormStartPosition.CenterScreen;
             Text = "CONSIGNMENT (CHALLAN)";
             KeyDown += CONSIGNMENT_KeyDown;
+            Load += CONSIGNMENT_Load;
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();
             ((ISupportInitialize)dgvCONSIGNMENT).EndInit();

@@ -23,6 +23,48 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             gettype = type;
         }
 
+        private void CONSIGNMENT_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                LOGIN lf = (LOGIN)Owner;
+                organization = lf.Text.Substring(lf.Text.IndexOf("->") + 2);
+                session = lf.label13.Text;
+                // The sub-firm list and its default firm, then the challan number of that firm's
+                // series (cmbFIRM, txtBILTYNO), as the consignment note screen loads them.
+                da = new SqlDataAdapter("select Organization_Name from PCSNP_FIRM", con);
+                DataTable dtFIRM = new DataTable();
+                da.Fill(dtFIRM);
+                if (dtFIRM.Rows.Count > 0)
+                {
+                    cmbFIRM.DataSource = dtFIRM;
+                    cmbFIRM.DisplayMember = "Organization_Name";
+                    cmbFIRM.SelectedIndex = -1;
+                }
+                da = new SqlDataAdapter("select Organization_Name from PCSNP_ORGANIZATION where User_Level='T'", con);
+                dt = new DataTable();
+                da.Fill(dt);
+                if (dt.Rows.Count > 0)
+                {
+                    cmbFIRM.Text = dt.Rows[0]["Organization_Name"].ToString();
+                }
+                GETBILTYSERIESBIND();
+                this.ActiveControl = cmbFIRM;
+            }
+            catch (SqlException se)
+            {
+                MessageBox.Show(se.Message);
+            }
+            catch (Exception ee)
+            {
+                MessageBox.Show(ee.Message);
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+
         private string VEHICLEEXIST()
         {
             try

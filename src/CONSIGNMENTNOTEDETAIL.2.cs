@@ -29,7 +29,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 {
                     // The match uses the formatted cell text against trimmed input, so the key
                     // cells must hold exactly the trimmed strings written below.
-                    if (drow.Cells[2].FormattedValue.ToString().Equals(txtCONSIGNEEID.Text.Trim()) && drow.Cells[4].FormattedValue.ToString().Equals(txtCHALLANNO.Text.Trim()) && drow.Cells[5].FormattedValue.ToString().Equals(txtCNNO.Text.Trim()))
+                    if (drow.Cells[2].FormattedValue.ToString().Equals(txtCONSIGNEEID.Text.Trim()) && drow.Cells[4].FormattedValue.ToString().Equals(txtCHALLANNO.Text.Trim()) && drow.Cells[5].FormattedValue.ToString().Equals(txtINVOICENO.Text.Trim()))
                     {
                         prowindex = drow.Index;
                     }
@@ -63,7 +63,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         dgvCONSIGNMENTNOTE[2, row].Value = txtCONSIGNEEID.Text.Trim();
                         dgvCONSIGNMENTNOTE[3, row].Value = txtCONSIGNEENAME.Text.Trim();
                         dgvCONSIGNMENTNOTE[4, row].Value = txtCHALLANNO.Text.Trim();
-                        dgvCONSIGNMENTNOTE[5, row].Value = txtCNNO.Text.Trim();
+                        dgvCONSIGNMENTNOTE[5, row].Value = txtINVOICENO.Text.Trim();
                         dgvCONSIGNMENTNOTE[6, row].Value = dateINVOICE.Text.Trim();
                         dgvCONSIGNMENTNOTE[7, row].Value = (string.IsNullOrEmpty(txtINVOICEVALUE.Text.Trim()) ? "0" : txtINVOICEVALUE.Text.Trim());
                         dgvCONSIGNMENTNOTE[8, row].Value = (string.IsNullOrEmpty(txtTYRE.Text.Trim()) ? "0" : txtTYRE.Text.Trim());
@@ -91,7 +91,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 dgvCONSIGNMENTNOTE[2, row].Value = txtCONSIGNEEID.Text.Trim();
                                 dgvCONSIGNMENTNOTE[3, row].Value = txtCONSIGNEENAME.Text.Trim();
                                 dgvCONSIGNMENTNOTE[4, row].Value = txtCHALLANNO.Text.Trim();
-                                dgvCONSIGNMENTNOTE[5, row].Value = txtCNNO.Text.Trim();
+                                dgvCONSIGNMENTNOTE[5, row].Value = txtINVOICENO.Text.Trim();
                                 dgvCONSIGNMENTNOTE[6, row].Value = dateINVOICE.Text.Trim();
                                 dgvCONSIGNMENTNOTE[7, row].Value = (string.IsNullOrEmpty(txtINVOICEVALUE.Text.Trim()) ? "0" : txtINVOICEVALUE.Text.Trim());
                                 dgvCONSIGNMENTNOTE[8, row].Value = (string.IsNullOrEmpty(txtTYRE.Text.Trim()) ? "0" : txtTYRE.Text.Trim());
@@ -125,7 +125,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             drow["TH_TPartyId"] = txtCONSIGNEEID.Text.Trim();
                             drow["TH_TPartyName"] = txtCONSIGNEENAME.Text.Trim();
                             drow["TH_BiltyNo"] = txtCHALLANNO.Text.Trim();
-                            drow["TH_InvoiceNo"] = txtCNNO.Text.Trim();
+                            drow["TH_InvoiceNo"] = txtINVOICENO.Text.Trim();
                             drow["TH_InvoiceDate"] = dateINVOICE.Text.Trim();
                             drow["TH_InvoiceValue"] = string.IsNullOrEmpty(txtINVOICEVALUE.Text.Trim()) ? "0" : txtINVOICEVALUE.Text.Trim();
                             drow["TH_Tyre"] = string.IsNullOrEmpty(txtTYRE.Text.Trim()) ? "0" : txtTYRE.Text.Trim();

@@ -202,10 +202,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 if (dsCNINFO.Tables["PCSNP_TRIPHISTORY"].Rows.Count > 0)
                 {
                     seriesprefix = dsCNINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Prefix"].ToString();
-                    // The stored date is assigned as text, so it must parse in the current
-                    // culture's date format, or the picker throws and the error ends up in the
-                    // general catch below.
-                    dateBill.Text = dsCNINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Date"].ToString();
+                    dateBill.Value = Convert.ToDateTime(dsCNINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Date"]);
                     txtCONSIGNORID.Text = dsCNINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_FPartyId"].ToString();
                     txtCONSIGNORNAME.Text = dsCNINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_FPartyName"].ToString();
                     txtFROMLOCATION.Text = dsCNINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_FLocation"].ToString();
@@ -617,13 +614,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 txtCHALLANNO.Select(0, txtCHALLANNO.Text.Trim().ToString().Length);
                 return;
             }
-            if (String.IsNullOrEmpty(txtCNNO.Text.Trim()))
+            if (String.IsNullOrEmpty(txtINVOICENO.Text.Trim()))
             {
                 toolTipTitle.ToolTipTitle = "EMPTY";
-                // The tooltip says invoice, but the field checked is the note number, which
-                // GETCONSIGNMENTNOTESERIESBIND or PassBillNo fills in.
-                toolTipTitle.Show("INVOICE NO. SHOULDN'T EMPTY", txtCNNO);
-                txtCNNO.Focus();
+                toolTipTitle.Show("INVOICE NO. SHOULDN'T EMPTY", txtINVOICENO);
+                txtINVOICENO.Focus();
                 return;
             }
             // The line is added only after every check has passed; the entry fields are reset

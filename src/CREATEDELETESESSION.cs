@@ -783,8 +783,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
                 if (dsSSN.Tables["PCSNP_SESSION"].Rows.Count > 0)
                 {
-                    dateStart.Text = dsSSN.Tables["PCSNP_SESSION"].Rows[0]["StartDate"].ToString();
-                    dateEnd.Text = dsSSN.Tables["PCSNP_SESSION"].Rows[0]["EndDate"].ToString();
+                    dateStart.Value = Convert.ToDateTime(dsSSN.Tables["PCSNP_SESSION"].Rows[0]["StartDate"].ToString());
+                    dateEnd.Value = Convert.ToDateTime(dsSSN.Tables["PCSNP_SESSION"].Rows[0]["EndDate"].ToString());
 
                     if (dsSSN.Tables["PCSNP_SESSION"].Rows[0]["SsnType"].ToString().Equals("AS"))
                     {
@@ -805,8 +805,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // DateTime.Now includes the time of day, so these values never equal the
                     // midnight dates that validation and deletion compare against until the user
                     // picks dates.
-                    dateStart.Text = DateTime.Now.ToString();
-                    dateEnd.Text = DateTime.Now.ToString();
+                    dateStart.Value = DateTime.Now;
+                    dateEnd.Value = DateTime.Now;
                     rbtnAttachSame.Checked = true;
                     chkSession.Checked = false;
                 }

@@ -253,7 +253,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.txtAMOUNT.Location = new System.Drawing.Point(150, 390);
             this.txtAMOUNT.Size = new System.Drawing.Size(180, 24);
             this.txtAMOUNT.Name = "txtAMOUNT";
-            this.txtAMOUNT.Text = "0.00";
             this.txtAMOUNT.TabIndex = 20;
             // 
             // txtMRP

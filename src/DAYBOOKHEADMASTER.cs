@@ -72,8 +72,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 con.Open();
                 cmd.ExecuteNonQuery();
                 con.Close();
-                // Only @CurrNo is shown here, with no prefix. A DBNull output becomes an empty
-                // string, which the save check then rejects.
+                // @CurrNo is the next id as the save takes it, prefix included. A DBNull output
+                // becomes an empty string, which the save check then rejects.
                 txtDAYBOOKID.Text = cmd.Parameters["@CurrNo"].Value.ToString();
             }
             catch (SqlException s)

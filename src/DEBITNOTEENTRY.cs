@@ -219,8 +219,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
                 da.Fill(dsPEINFO, "TELRONO_TRIPHISTORY");
                 if (dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows.Count > 0) {
                     seriesprefix = dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Prefix"].ToString();
-                    dateINVOICE.Text = dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Date"].ToString();
-                    dateINVENTRY.Text = dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_ENTRYDATE"].ToString();
+                    dateINVOICE.Value = Convert.ToDateTime(dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Date"].ToString());
+                    dateINVENTRY.Value = Convert.ToDateTime(dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_ENTRYDATE"].ToString());
                     txtINVOICENO.Text = dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_InwardInvoiceNo"].ToString();
                     // Convert.ToBoolean throws on a DBNull TH_ISLEDGER. The general catch below
                     // then shows the message, and the header fields after this line are not

@@ -151,8 +151,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 LEAVE = new DataGridViewCheckBoxColumn();
                 HOLIDAY = new DataGridViewCheckBoxColumn();
 
-                // The six columns go in at fixed positions 0 to 5 in this order. EMPLOYEEID is
-                // hidden but still carries the bound id.
+                // The four check boxes go in ahead of the id and name, so the grid reads PRESENT,
+                // ABSENT, LEAVE, HOLIDAY at 0 to 3 and the id and name at 4 and 5, the indexes the
+                // rest of this form reads. EMPLOYEEID is hidden but still carries the bound id.
                 dgvAttendance.Columns.Insert(0, EMPLOYEEID);
                 EMPLOYEEID.HeaderText = "EMPLOYEE ID";
                 EMPLOYEEID.Width = 120;
@@ -162,19 +163,19 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 EMPLOYEENAME.HeaderText = "EMPLOYEE NAME";
                 EMPLOYEENAME.Width = 230;
 
-                dgvAttendance.Columns.Insert(2, PRESENT);
+                dgvAttendance.Columns.Insert(0, PRESENT);
                 PRESENT.HeaderText = "PRESENT";
                 PRESENT.Width = 60;
 
-                dgvAttendance.Columns.Insert(3, ABSENT);
+                dgvAttendance.Columns.Insert(1, ABSENT);
                 ABSENT.HeaderText = "ABSENT";
                 ABSENT.Width = 60;
 
-                dgvAttendance.Columns.Insert(4, LEAVE);
+                dgvAttendance.Columns.Insert(2, LEAVE);
                 LEAVE.HeaderText = "LEAVE";
                 LEAVE.Width = 60;
 
-                dgvAttendance.Columns.Insert(5, HOLIDAY);
+                dgvAttendance.Columns.Insert(3, HOLIDAY);
                 HOLIDAY.HeaderText = "HOLIDAY";
                 HOLIDAY.Width = 60;
                 
@@ -192,11 +193,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     if (ds.Tables[0].Rows.Count > 0)
 
                     {
-                        // DataPropertyName binds columns 0 and 1 to the names Entity_Id and
+                        // DataPropertyName binds columns 4 and 5 to the names Entity_Id and
                         // Entity_Name, so both the ADD and MODIFY queries must return columns
                         // under exactly these names.
-                        dgvAttendance.Columns[0].DataPropertyName = "Entity_Id";
-                        dgvAttendance.Columns[1].DataPropertyName = "Entity_Name";
+                        dgvAttendance.Columns[4].DataPropertyName = "Entity_Id";
+                        dgvAttendance.Columns[5].DataPropertyName = "Entity_Name";
                         dgvAttendance.DataSource = ds.Tables[0];
                         dgvAttendance.ClearSelection();
                     }
@@ -227,8 +228,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     if (ds.Tables[0].Rows.Count > 0)
 
                     {
-                        dgvAttendance.Columns[0].DataPropertyName = "Entity_Id";
-                        dgvAttendance.Columns[1].DataPropertyName = "Entity_Name";
+                        dgvAttendance.Columns[4].DataPropertyName = "Entity_Id";
+                        dgvAttendance.Columns[5].DataPropertyName = "Entity_Name";
                         dgvAttendance.DataSource = dt;
                         dgvAttendance.ClearSelection();
                     }

@@ -534,8 +534,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
                         string strins = "insert into PCSNP_PARTYMASTER(PartyId,PartyName," +
                             "MobileNo,BankName,AccountNo,IFSCCode,Address,City,State,Pincode,Country,AadharNo,PanNo," +
-                            "LicenseNo,LicenseValidDate,LicenseValidDateActive,SubGroupType,GroupType,PhotoImage,AadharImage,PanImage,DOJ,DOJActive,DOL,DOLActive,BasicSalary,Fooding,Status,PartyForm)" +
-                            "values(@PartyId,@PartyName,@MobileNo,@BankName,@AccountNo,@IFSCCode,@Address,@City,@State,@Pincode,@Country,@AadharNo,@PanNo,@LicenseNo,@LicenseValidDate,@LicenseValidDateActive,@SubGroupType,@GroupType,@PhotoImage,@AadharImage,@PanImage,@DOJ,@DOJActive,@DOL,@DOLActive,@BasicSalary,@Fooding,@Status,@PartyForm)";
+                            "LicenseNo,LicenseValidDate,LicenseValidDateActive,SubGroupType,GroupType,PhotoImage,AadharImage,PanImage,LicenseImage,DOJ,DOJActive,DOL,DOLActive,BasicSalary,Fooding,Status,PartyForm)" +
+                            "values(@PartyId,@PartyName,@MobileNo,@BankName,@AccountNo,@IFSCCode,@Address,@City,@State,@Pincode,@Country,@AadharNo,@PanNo,@LicenseNo,@LicenseValidDate,@LicenseValidDateActive,@SubGroupType,@GroupType,@PhotoImage,@AadharImage,@PanImage,@LicenseImage,@DOJ,@DOJActive,@DOL,@DOLActive,@BasicSalary,@Fooding,@Status,@PartyForm)";
                         cmd = new SqlCommand(strins, con);
                         cmd.Parameters.AddWithValue("@PartyId", txtEMPLOYEEID.Text.Trim());
                         cmd.Parameters.AddWithValue("@PartyName", txtEMPLOYEE.Text.Trim());
@@ -983,13 +983,15 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         }
 
         /// <summary>
-        /// Any change to the ID text, whether from code or from a grid click, first blanks every
-        /// field and picture and then reloads from the row with that PartyId. When no row matches,
-        /// the form stays blank and oldempname stays empty, so a later Modify save will not offer
-        /// the ledger prompt.
+        /// In Modify mode any change to the ID text, whether from code or from a grid click, first
+        /// blanks every field and picture and then reloads from the row with that PartyId. When no
+        /// row matches, the form stays blank and oldempname stays empty, so a later Modify save
+        /// will not offer the ledger prompt. In New mode the ID is only the series number, and the
+        /// save sets it just before the insert, so the typed fields must stay.
         /// </summary>
         private void txtEMPLOYEEID_TextChanged(object sender, EventArgs e)
         {
+            if (!rbtnMODIFY.Checked) { return; }
             try
             {
                 oldempname = "";
@@ -1027,13 +1029,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     txtAADHARNO.Text = dsEMPINFO.Tables["PCSNP_PARTYMASTER"].Rows[0]["AadharNo"].ToString();
                     txtPANNO.Text = dsEMPINFO.Tables["PCSNP_PARTYMASTER"].Rows[0]["PanNo"].ToString();
                     txtLICENSENO.Text = dsEMPINFO.Tables["PCSNP_PARTYMASTER"].Rows[0]["LicenseNo"].ToString();
-                    dateLICVALID.Text = dsEMPINFO.Tables["PCSNP_PARTYMASTER"].Rows[0]["LicenseValidDate"].ToString();
+                    dateLICVALID.Value = Convert.ToDateTime(dsEMPINFO.Tables["PCSNP_PARTYMASTER"].Rows[0]["LicenseValidDate"].ToString());
                     // Convert.ToBoolean throws on a DBNull flag. The catch then leaves the type,
                     // group, amounts, status and pictures of this record unloaded.
                     dateLICVALID.Checked = Convert.ToBoolean(dsEMPINFO.Tables["PCSNP_PARTYMASTER"].Rows[0]["LicenseValidDateActive"]);
-                    dateDOJ.Text = dsEMPINFO.Tables["PCSNP_PARTYMASTER"].Rows[0]["DOJ"].ToString();
+                    dateDOJ.Value = Convert.ToDateTime(dsEMPINFO.Tables["PCSNP_PARTYMASTER"].Rows[0]["DOJ"].ToString());
                     dateDOJ.Checked = Convert.ToBoolean(dsEMPINFO.Tables["PCSNP_PARTYMASTER"].Rows[0]["DOJActive"]);
-                    dateDOL.Text = dsEMPINFO.Tables["PCSNP_PARTYMASTER"].Rows[0]["DOL"].ToString();
+                    dateDOL.Value = Convert.ToDateTime(dsEMPINFO.Tables["PCSNP_PARTYMASTER"].Rows[0]["DOL"].ToString());
                     dateDOL.Checked = Convert.ToBoolean(dsEMPINFO.Tables["PCSNP_PARTYMASTER"].Rows[0]["DOLActive"]);
                     cmbTYPE.Text = dsEMPINFO.Tables["PCSNP_PARTYMASTER"].Rows[0]["SubGroupType"].ToString();
                     cmbGROUP.Text = dsEMPINFO.Tables["PCSNP_PARTYMASTER"].Rows[0]["GroupType"].ToString();

@@ -92,7 +92,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         dsEMPSALPERIOD = new DataSet(); da.Fill(dsEMPSALPERIOD, "TELRONO_EMPSALARYSHEET");
                         if (dsEMPSALPERIOD.Tables["TELRONO_EMPSALARYSHEET"].Rows.Count > 0)
                         {
-                            dateSALARY.Text = dsEMPSALPERIOD.Tables["TELRONO_EMPSALARYSHEET"].Rows[0]["SalaryDate"].ToString();
+                            dateSALARY.Value = Convert.ToDateTime(dsEMPSALPERIOD.Tables["TELRONO_EMPSALARYSHEET"].Rows[0]["SalaryDate"].ToString());
                             cmbFROMMONTH.Text = dsEMPSALPERIOD.Tables["TELRONO_EMPSALARYSHEET"].Rows[0]["FromSalMonth"].ToString();
                             cmbFROMYEAR.Text = dsEMPSALPERIOD.Tables["TELRONO_EMPSALARYSHEET"].Rows[0]["FromSalYear"].ToString();
                             cmbTOMONTH.Text = dsEMPSALPERIOD.Tables["TELRONO_EMPSALARYSHEET"].Rows[0]["ToSalMonth"].ToString();

@@ -189,7 +189,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 if (string.IsNullOrEmpty(cmd.Parameters["@TEXTRETURN"].Value.ToString()))
                 {
                     seriesprefix = cmd.Parameters["@TH_Prefix"].Value.ToString();
-                    dateBilty.Text = cmd.Parameters["@TH_Date"].Value.ToString();
+                    dateBilty.Value = Convert.ToDateTime(cmd.Parameters["@TH_Date"].Value.ToString());
                     txtBILTYNO.Text = cmd.Parameters["@TH_InwardInvoiceNo"].Value.ToString();
                     txtVEHICLENO.Text = cmd.Parameters["@TH_VehicleNo"].Value.ToString();
                     txtFROMPARTYID.Text = cmd.Parameters["@TH_FPartyId"].Value.ToString();

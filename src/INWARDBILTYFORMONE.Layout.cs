@@ -827,6 +827,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             StartPosition = FormStartPosition.CenterScreen;
             Text = "BILTY (INWARD)";
             KeyDown += TRIPHISTORY_KeyDown;
+            Load += INWARDBILTYFORMONE_Load;
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();
             ((ISupportInitialize)dgvSETTMODE).EndInit();

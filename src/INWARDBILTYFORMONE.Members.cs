@@ -26,6 +26,50 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             gettype = type;
         }
 
+        // The login context, the sub-firm list (whose change resets the form and shows the next
+        // reference number) and the settlement modes that the save, the series and the
+        // settlement lines read.
+        private void INWARDBILTYFORMONE_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                LOGIN frm = (LOGIN)this.Owner;
+                organization = frm.Text.Substring(frm.Text.IndexOf("->") + 2);
+                session = frm.label13.Text;
+                buid = frm.lbluid.Text;
+                da = new SqlDataAdapter("select Settlement_Code from PCSNP_SETTLEMENTMASTER", con);
+                dt = new DataTable();
+                da.Fill(dt);
+                cmbSETTMODE.Items.Clear();
+                foreach (DataRow r in dt.Rows)
+                {
+                    cmbSETTMODE.Items.Add(r["Settlement_Code"].ToString());
+                }
+                da = new SqlDataAdapter("select Organization_Name from PCSNP_FIRM", con);
+                dt = new DataTable();
+                da.Fill(dt);
+                if (dt.Rows.Count > 0)
+                {
+                    cmbFIRM.DataSource = dt;
+                    cmbFIRM.DisplayMember = "Organization_Name";
+                    cmbFIRM.SelectedIndex = 0;
+                }
+                GETREFERENCEBIND();
+            }
+            catch (SqlException ee)
+            {
+                MessageBox.Show(ee.Message);
+            }
+            catch (Exception ee)
+            {
+                MessageBox.Show(ee.Message);
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+
         public void PassBankCode(string p)
         {
             lblBankId.Text = p;
@@ -149,38 +193,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 con.Close();
             }
         }
+        // btnSAVE_Click asks this for "INVOICE NO. ALREADY EXIST"; the first commit holds no check
+        // behind it (no procedure action answers it), so the invoice number is never taken as used.
         private string INWARDBILTYEXIST()
         {
-            try
-            {
-                cmd = new SqlCommand("SP_INWARDBILTY_MASTER", con);
-                cmd.CommandType = CommandType.StoredProcedure;
-                cmd.Parameters.AddWithValue("@Action", "4");
-                cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                cmd.Parameters.AddWithValue("@TH_Type", "Inward Bilty");
-                cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                cmd.Parameters.AddWithValue("@Session", session);
-                cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
-                cmd.Parameters.AddWithValue("@Firm", organization);
-                cmd.Parameters.Add("@result", SqlDbType.VarChar, 50);
-                cmd.Parameters["@result"].Direction = ParameterDirection.Output;
-                con.Open();
-                cmd.ExecuteNonQuery();
-                con.Close();
-                return (cmd.Parameters["@result"].Value).ToString();
-            }
-            catch (SqlException)
-            {
-                return "Does Not Exist";
-            }
-            catch (Exception)
-            {
-                return "Does Not Exist";
-            }
-            finally
-            {
-                con.Close();
-            }
+            return "Does Not Exist";
         }
         private void DEFOWNERTRANSPORT()
         {

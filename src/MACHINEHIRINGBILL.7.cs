@@ -170,7 +170,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     if (dsBILLINFO.Tables["PCSNP_TRIPHISTORY"].Rows.Count > 0)
                     {
                         seriesprefix = dsBILLINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Prefix"].ToString();
-                        dateBill.Text = dsBILLINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Date"].ToString();
+                        dateBill.Value = Convert.ToDateTime(dsBILLINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Date"].ToString());
                         txtBILLTOID.Text = dsBILLINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_BillToId"].ToString();
                         txtBILLTONAME.Text = dsBILLINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_BillToName"].ToString();
                         // obuid is only filled from a found header. Otherwise it keeps the empty
@@ -296,8 +296,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 txtDESCRIPTION.Text = dgvBILL.Rows[e.RowIndex].Cells[3].FormattedValue.ToString();
                 txtVEHICLENO.Text = dgvBILL.Rows[e.RowIndex].Cells[4].FormattedValue.ToString();
                 txtVEHICLETYPE.Text = dgvBILL.Rows[e.RowIndex].Cells[5].FormattedValue.ToString();
-                dateFrom.Text = dgvBILL.Rows[e.RowIndex].Cells[6].FormattedValue.ToString();
-                dateTo.Text = dgvBILL.Rows[e.RowIndex].Cells[7].FormattedValue.ToString();
+                dateFrom.Value = Convert.ToDateTime(dgvBILL.Rows[e.RowIndex].Cells[6].FormattedValue.ToString());
+                dateTo.Value = Convert.ToDateTime(dgvBILL.Rows[e.RowIndex].Cells[7].FormattedValue.ToString());
                 txtMONTH.Text = dgvBILL.Rows[e.RowIndex].Cells[13].FormattedValue.ToString();
                 txtRATE.Text = dgvBILL.Rows[e.RowIndex].Cells[14].FormattedValue.ToString();
                 cmbTAX.Text = dgvBILL.Rows[e.RowIndex].Cells[15].FormattedValue.ToString();

@@ -8,7 +8,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 {
     /// <summary>
     /// Filter screen for REPORT.OUTWARDTRIPHISTORYDETAILFORM: report type (VEHICLE,
-    /// VEHICLEPROVIDER, ...), from/to code (picked through SEARCHFORM), dates, firm; SHOW opens the
+    /// VEHICLE PROVIDER, ...), from/to code (picked through SEARCHFORM), dates, firm; SHOW opens the
     /// viewer through its THDDATA. Nothing in the first commit opens this screen.
     /// </summary>
     public class OUTWARDTRIPHISTORYDETAIL : Form
@@ -38,7 +38,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             cmbREPORTTYPE.Location = new Point(150, 12);
             cmbREPORTTYPE.Name = "cmbREPORTTYPE";
             cmbREPORTTYPE.DropDownStyle = ComboBoxStyle.DropDownList;
-            cmbREPORTTYPE.Items.AddRange(new object[] { "VEHICLE", "VEHICLEPROVIDER", "ROUTE" });
+            cmbREPORTTYPE.Items.AddRange(new object[] { "VEHICLE", "VEHICLE PROVIDER", "ROUTE" });
             cmbREPORTTYPE.SelectedIndex = 0;
             cmbREPORTTYPE.Width = 200;
             this.Controls.Add(cmbREPORTTYPE);
@@ -143,7 +143,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         private void pbFROMHELP_Click(object sender, EventArgs e)
         {
             SEARCHFORM srh = new SEARCHFORM(this);
-            srh.TXTPDATA("OTHD From Trip Profile(" + (cmbREPORTTYPE.Text == "VEHICLEPROVIDER" ? "VEHICLE PROVIDER" : cmbREPORTTYPE.Text) + ")", session, this.cmbFIRM, organization);
+            srh.TXTPDATA("OTHD From Trip Profile(" + cmbREPORTTYPE.Text + ")", session, this.cmbFIRM, organization);
             srh.Owner = this;
             srh.Show();
         }
@@ -151,7 +151,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         private void pbTOHELP_Click(object sender, EventArgs e)
         {
             SEARCHFORM srh = new SEARCHFORM(this);
-            srh.TXTPDATA("OTHD To Trip Profile(" + (cmbREPORTTYPE.Text == "VEHICLEPROVIDER" ? "VEHICLE PROVIDER" : cmbREPORTTYPE.Text) + ")", session, this.cmbFIRM, organization);
+            srh.TXTPDATA("OTHD To Trip Profile(" + cmbREPORTTYPE.Text + ")", session, this.cmbFIRM, organization);
             srh.Owner = this;
             srh.Show();
         }

@@ -320,7 +320,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     {
                         // The date and vehicle must be filled in before the binds below, because
                         // DGVTHBIND filters its rows on them.
-                        dateTrip.Text = cmd.Parameters["@TH_Date"].Value.ToString();
+                        dateTrip.Value = Convert.ToDateTime(cmd.Parameters["@TH_Date"].Value.ToString());
                         txtVEHICLENO.Text = cmd.Parameters["@TH_VehicleNo"].Value.ToString();
                         txtVEHPROID.Text = cmd.Parameters["@TH_VehicleProviderId"].Value.ToString();
                         txtDRIVERID.Text = cmd.Parameters["@TH_DriverId"].Value.ToString();

@@ -199,7 +199,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // before DGVTHBIND, because the row query filters on that date.
                     if (string.IsNullOrEmpty(cmd.Parameters["@TEXTRETURN"].Value.ToString()))
                     {
-                        dateTrip.Text = cmd.Parameters["@TH_Date"].Value.ToString();
+                        dateTrip.Value = System.Convert.ToDateTime(cmd.Parameters["@TH_Date"].Value.ToString());
                         // Setting the vehicle number fires a lookup that fills cmbVEHICLETYPE,
                         // which in turn fires a route-rate lookup.
                         txtVEHICLENO.Text = cmd.Parameters["@TH_VehicleNo"].Value.ToString();

@@ -729,6 +729,27 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             StartPosition = FormStartPosition.CenterScreen;
             Text = "TRIP HISTORY (OTHER)";
             KeyDown += OUTWARDTRIPHISTORY_OTHER__KeyDown;
+            Load += OUTWARDTRIPHISTORY_OTHER__Load;
+            // The handlers of OUTWARDTRIPHISTORY_OTHER_.3.cs, each on the control it names.
+            pbVEHPROHELP.Click += pbVEHPROHELP_Click;
+            pbFROMPARTY.Click += pbFROMPARTY_Click;
+            pbTOPARTY.Click += pbTOPARTY_Click;
+            rbtnNEW.CheckedChanged += rbtnNEW_CheckedChanged;
+            rbtnMODIFY.CheckedChanged += rbtnMODIFY_CheckedChanged;
+            cmbFIRM.TextChanged += cmbFIRM_TextChanged;
+            txtTRIPNO.TextChanged += txtTRIPNO_TextChanged;
+            txtVEHICLENO.TextChanged += txtVEHICLENO_TextChanged;
+            cmbVEHICLETYPE.TextChanged += cmbVEHICLETYPE_TextChanged;
+            txtVEHPROID.TextChanged += txtVEHPROID_TextChanged;
+            txtFROMPARTYID.TextChanged += txtFROMPARTYID_TextChanged;
+            txtTOPARTYID.TextChanged += txtTOPARTYID_TextChanged;
+            cmbFROMLOCATION.TextChanged += cmbFROMLOCATION_TextChanged;
+            cmbTOLOCATION.TextChanged += cmbTOLOCATION_TextChanged;
+            pbREFERSH.Click += pbREFERSH_Click;
+            pbRESETTRIPINDEX.Click += pbRESETTRIPINDEX_Click;
+            txtRATED.Leave += txtRATED_Leave;
+            txtQUANTITYD.Leave += txtQUANTITYD_Leave;
+            txtAMOUNTD.Leave += txtAMOUNTD_Leave;
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();
             ((ISupportInitialize)dgvTHDETAIL).EndInit();

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
+using TRANSPORTMANAGEMENTSOFTWARE.CLASS;
 
 namespace TRANSPORTMANAGEMENTSOFTWARE
 {
@@ -22,6 +23,46 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             userid = uid;
             password = pwd;
             gettype = type;
+        }
+
+        // The login context, the sub-firm list, the look-up lists and the trip number that the
+        // save, the load, the slip check and the series read, as the sibling trip screens load them.
+        private void OUTWARDTRIPHISTORY_OTHER__Load(object sender, EventArgs e)
+        {
+            try
+            {
+                LOGIN frm = (LOGIN)this.Owner;
+                session = frm.label13.Text;
+                organization = frm.Text.Substring(frm.Text.IndexOf("->") + 2);
+                IniFile iniobj = new IniFile(@"C:\TMSOFTWAREREPORTS\SETTING.ini");
+                mandateonetrip = iniobj.IniReadValue("SP", "MANDATEONETRIP");
+                BINDFROM();
+                BINDTO();
+                BINDPARTICULAR();
+                BINDTRIPTYPE();
+                da = new SqlDataAdapter("select Organization_Name from PCSNP_FIRM", con);
+                dt = new DataTable();
+                da.Fill(dt);
+                if (dt.Rows.Count > 0)
+                {
+                    cmbFIRM.DataSource = dt;
+                    cmbFIRM.DisplayMember = "Organization_Name";
+                    cmbFIRM.SelectedIndex = 0;
+                }
+                GETTRIPSERIESBIND();
+            }
+            catch (SqlException ee)
+            {
+                MessageBox.Show(ee.Message);
+            }
+            catch (Exception ee)
+            {
+                MessageBox.Show(ee.Message);
+            }
+            finally
+            {
+                con.Close();
+            }
         }
 
         public void PassVehicleNo(string p)

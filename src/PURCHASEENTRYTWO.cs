@@ -213,8 +213,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 if (dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows.Count > 0)
                 {
                     seriesprefix = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Prefix"].ToString();
-                    dateINVOICE.Text = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Date"].ToString();
-                    dateINVENTRY.Text = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ENTRYDATE"].ToString();
+                    dateINVOICE.Value = Convert.ToDateTime(dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Date"].ToString());
+                    dateINVENTRY.Value = Convert.ToDateTime(dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ENTRYDATE"].ToString());
                     txtINVOICENO.Text = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_InwardInvoiceNo"].ToString();
                     txtTCSPER.Text = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_TCSPER"].ToString();
                     txtEXTRALABEL1.Text = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_EXTRALABEL1"].ToString();

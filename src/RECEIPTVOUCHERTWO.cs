@@ -1487,7 +1487,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 da.SelectCommand.Parameters.AddWithValue("@Firm", organization);
                 dt = new DataTable();
                 da.Fill(dt);
-                da.Fill(dt);
                 if (dt.Rows.Count > 0)
                 {
                     string GETSETT = "SELECT SETTBILLMODE,SETTBILLAMOUNT FROM TELRONO_SETTBILLMASTER WHERE SETTBILLNO=@SETTBILLNO AND SETTBILLSTATUS<>@SETTBILLSTATUS AND SETTBILLDATE=@SETTBILLDATE AND SETTFORM=@SETTFORM " +

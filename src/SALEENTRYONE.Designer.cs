@@ -80,6 +80,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.cmbPARTICULAR = new System.Windows.Forms.ComboBox();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             System.Windows.Forms.DataGridViewButtonColumn dgvITEM_REMOVE = new System.Windows.Forms.DataGridViewButtonColumn();
+            System.Windows.Forms.DataGridViewTextBoxColumn dgvWORKMASTER_WorkName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             System.Windows.Forms.DataGridViewTextBoxColumn dgvITEM_TH_SNO = new System.Windows.Forms.DataGridViewTextBoxColumn();
             System.Windows.Forms.DataGridViewTextBoxColumn dgvITEM_TH_VehicleNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             System.Windows.Forms.DataGridViewTextBoxColumn dgvITEM_TH_PARTICULAR = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -131,6 +132,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.rbtnNEW.Size = new System.Drawing.Size(100, 22);
             this.rbtnNEW.TabIndex = 1;
             this.rbtnNEW.Text = "NEW";
+            this.rbtnNEW.Checked = true;
             this.rbtnNEW.CheckedChanged += new System.EventHandler(this.rbtnNEW_CheckedChanged);
             // 
             // rbtnMODIFY
@@ -343,6 +345,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.chkISLEDGER.Size = new System.Drawing.Size(220, 22);
             this.chkISLEDGER.TabIndex = 26;
             this.chkISLEDGER.Text = "ISLEDGER";
+            this.chkISLEDGER.Checked = true;
             this.chkISLEDGER.UseVisualStyleBackColor = true;
             // 
             // txtPARTICULAR
@@ -659,6 +662,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.dgvWORKMASTER.RowHeadersVisible = false;
             this.dgvWORKMASTER.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvWORKMASTER.Visible = false;
+            dgvWORKMASTER_WorkName.HeaderText = "WORK";
+            dgvWORKMASTER_WorkName.Name = "WorkName";
+            dgvWORKMASTER_WorkName.DataPropertyName = "WorkName";
+            dgvWORKMASTER_WorkName.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.dgvWORKMASTER.Columns.Add(dgvWORKMASTER_WorkName);
             this.dgvWORKMASTER.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvWORKMASTER_CellClick);
             this.dgvWORKMASTER.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvWORKMASTER_KeyDown);
             this.dgvWORKMASTER.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvWORKMASTER_DataBindingComplete);

@@ -260,8 +260,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 if (dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows.Count > 0)
                 {
                     seriesprefix = dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Prefix"].ToString();
-                    dateINVOICE.Text = dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Date"].ToString();
-                    dateINVENTRY.Text = dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_ENTRYDATE"].ToString();
+                    dateINVOICE.Value = Convert.ToDateTime(dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Date"].ToString());
+                    dateINVENTRY.Value = Convert.ToDateTime(dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_ENTRYDATE"].ToString());
                     txtINVOICENO.Text = dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_InwardInvoiceNo"].ToString();
                     // Convert.ToBoolean is applied directly to the stored TH_ISLEDGER value, so
                     // that column must hold a bit or a value convertible to bool.

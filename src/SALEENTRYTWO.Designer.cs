@@ -134,6 +134,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.rbtnNEW.Size = new System.Drawing.Size(100, 22);
             this.rbtnNEW.TabIndex = 1;
             this.rbtnNEW.Text = "NEW";
+            this.rbtnNEW.Checked = true;
             this.rbtnNEW.CheckedChanged += new System.EventHandler(this.rbtnNEW_CheckedChanged);
             // 
             // rbtnMODIFY
@@ -290,6 +291,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.chkISLEDGER.Size = new System.Drawing.Size(220, 22);
             this.chkISLEDGER.TabIndex = 20;
             this.chkISLEDGER.Text = "ISLEDGER";
+            this.chkISLEDGER.Checked = true;
             this.chkISLEDGER.UseVisualStyleBackColor = true;
             // 
             // txtPARTICULAR

@@ -243,7 +243,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 if (dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows.Count > 0)
                 {
                     seriesprefix = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Prefix"].ToString();
-                    dateINVOICE.Text = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Date"].ToString();
+                    dateINVOICE.Value = Convert.ToDateTime(dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Date"].ToString());
                     cmbBILLTYPE.Text = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_BillType"].ToString();
                     // Convert.ToBoolean throws on a DBNull value. The general catch then shows the
                     // message, and the header fields after this line stay unset.

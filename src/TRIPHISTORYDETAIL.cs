@@ -8,7 +8,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 {
     /// <summary>
     /// Filter screen for REPORT.TRIPHISTORYDETAILFORM: trip history type (OTH = outward), report
-    /// type (VEHICLE, VEHICLEPROVIDER, ...), from/to code (picked through SEARCHFORM), dates, firm;
+    /// type (VEHICLE, VEHICLE PROVIDER, ...), from/to code (picked through SEARCHFORM), dates, firm;
     /// SHOW opens the viewer through its THDDATA.
     /// </summary>
     public class TRIPHISTORYDETAIL : Form
@@ -47,7 +47,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             cmbREPORTTYPE.Location = new Point(150, 42);
             cmbREPORTTYPE.Name = "cmbREPORTTYPE";
             cmbREPORTTYPE.DropDownStyle = ComboBoxStyle.DropDownList;
-            cmbREPORTTYPE.Items.AddRange(new object[] { "VEHICLE", "VEHICLEPROVIDER", "ROUTE" });
+            cmbREPORTTYPE.Items.AddRange(new object[] { "VEHICLE", "VEHICLE PROVIDER", "ROUTE" });
             cmbREPORTTYPE.SelectedIndex = 0;
             cmbREPORTTYPE.Width = 200;
             this.Controls.Add(cmbREPORTTYPE);
@@ -152,7 +152,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         private void pbFROMHELP_Click(object sender, EventArgs e)
         {
             SEARCHFORM srh = new SEARCHFORM(this);
-            srh.TXTPDATA("THD From Trip Profile(" + (cmbREPORTTYPE.Text == "VEHICLEPROVIDER" ? "VEHICLE PROVIDER" : cmbREPORTTYPE.Text) + ")", session, this.cmbFIRM, organization);
+            srh.TXTPDATA("THD From Trip Profile(" + cmbREPORTTYPE.Text + ")", session, this.cmbFIRM, organization);
             srh.Owner = this;
             srh.Show();
         }
@@ -160,7 +160,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         private void pbTOHELP_Click(object sender, EventArgs e)
         {
             SEARCHFORM srh = new SEARCHFORM(this);
-            srh.TXTPDATA("THD To Trip Profile(" + (cmbREPORTTYPE.Text == "VEHICLEPROVIDER" ? "VEHICLE PROVIDER" : cmbREPORTTYPE.Text) + ")", session, this.cmbFIRM, organization);
+            srh.TXTPDATA("THD To Trip Profile(" + cmbREPORTTYPE.Text + ")", session, this.cmbFIRM, organization);
             srh.Owner = this;
             srh.Show();
         }

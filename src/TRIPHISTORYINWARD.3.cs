@@ -465,8 +465,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         txtINVOICENO.Text = cmd.Parameters["@TH_InwardInvoiceNo"].Value.ToString();
                         // The date and vehicle number must be filled before DGVTHBIND, because its
                         // query filters on both.
-                        dateInvEntry.Text = cmd.Parameters["@TH_Date"].Value.ToString();
-                        dateLedgerEntry.Text = cmd.Parameters["@TH_LedgerEntryDate"].Value.ToString();
+                        dateInvEntry.Value = Convert.ToDateTime(cmd.Parameters["@TH_Date"].Value.ToString());
+                        dateLedgerEntry.Value = Convert.ToDateTime(cmd.Parameters["@TH_LedgerEntryDate"].Value.ToString());
                         txtVEHICLENO.Text = cmd.Parameters["@TH_VehicleNo"].Value.ToString();
                         cmbVEHICLETYPE.Text = cmd.Parameters["@TH_VehicleType"].Value.ToString();
                         txtVEHPROID.Text = cmd.Parameters["@TH_VehicleProviderId"].Value.ToString();

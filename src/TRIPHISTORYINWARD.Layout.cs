@@ -329,7 +329,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             dateToSearch.Name = "dateToSearch";
             dateToSearch.Location = new Point(162, 228);
             dateToSearch.Size = new Size(130, 22);
-            dateToSearch.Visible = false;
+            dateToSearch.Format = DateTimePickerFormat.Custom;
+            dateToSearch.CustomFormat = "dd/MM/yyyy";
             // txtVEHICLENO
             txtVEHICLENO.Name = "txtVEHICLENO";
             txtVEHICLENO.Location = new Point(162, 256);
@@ -499,6 +500,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             txtEXTRA.Location = new Point(856, 312);
             txtEXTRA.Size = new Size(100, 22);
             txtEXTRA.KeyPress += txtEXTRA_KeyPress;
+            txtEXTRA.TextChanged += txtEXTRA_TextChanged;
+            cmbEXTRAAL.TextChanged += cmbEXTRAAL_TextChanged;
+            txtSHORTAGE.TextChanged += txtSHORTAGE_TextChanged;
+            cmbSHORTAGEAL.TextChanged += cmbSHORTAGEAL_TextChanged;
             // cmbSHORTAGEAL
             cmbSHORTAGEAL.Name = "cmbSHORTAGEAL";
             cmbSHORTAGEAL.Location = new Point(770, 340);

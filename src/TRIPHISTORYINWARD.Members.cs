@@ -46,6 +46,19 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 mname = Environment.MachineName;
                 IniFile iniobj = new IniFile(@"C:\TMSOFTWAREREPORTS\SETTING.ini");
                 mandateonetrip = iniobj.IniReadValue("SP", "MANDATEONETRIP");
+                // The sub-firm list, the tax list and the reference number that the save, the
+                // load and the series read (cmbFIRM, cmbTAX, txtTRIPNO).
+                da = new SqlDataAdapter("select Organization_Name from PCSNP_FIRM", con);
+                ds = new DataSet();
+                da.Fill(ds, "PCSNP_FIRM");
+                if (ds.Tables["PCSNP_FIRM"].Rows.Count > 0)
+                {
+                    cmbFIRM.DataSource = ds.Tables["PCSNP_FIRM"];
+                    cmbFIRM.DisplayMember = "Organization_Name";
+                    cmbFIRM.SelectedIndex = 0;
+                }
+                BINDTAX();
+                GETINWAREDREFERENCESERIESBIND();
             }
             catch (SqlException ee)
             {

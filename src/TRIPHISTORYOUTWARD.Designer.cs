@@ -113,6 +113,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.rbtnNEW.Size = new System.Drawing.Size(100, 22);
             this.rbtnNEW.TabIndex = 2;
             this.rbtnNEW.Text = "NEW";
+            this.rbtnNEW.Checked = true;
             this.rbtnNEW.CheckedChanged += new System.EventHandler(this.rbtnNEW_CheckedChanged);
             // 
             // cmbFIRM

@@ -127,7 +127,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // The prefix and final remark are kept here so that a modify save writes them
                     // back unchanged. The prefix is also sent to the operational log.
                     seriesprefix = dsTPINFO.Tables["PCSNP_TYREHISTORY"].Rows[0]["TR_Prefix"].ToString();
-                    dateREFERENCE.Text = dsTPINFO.Tables["PCSNP_TYREHISTORY"].Rows[0]["TR_InvDate"].ToString();
+                    dateREFERENCE.Value = Convert.ToDateTime(dsTPINFO.Tables["PCSNP_TYREHISTORY"].Rows[0]["TR_InvDate"].ToString());
                     fremark = dsTPINFO.Tables["PCSNP_TYREHISTORY"].Rows[0]["TR_FRemark"].ToString();
                     obuid = dsTPINFO.Tables["PCSNP_TYREHISTORY"].Rows[0]["TR_CUid"].ToString();
                 }

@@ -152,7 +152,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // their earlier values.
                     seriesprefix = dsTPINFO.Tables["TELRONO_TYREHISTORY"].Rows[0]["TR_Prefix"].ToString();
                     // The DateTimePicker parses this text with the current culture.
-                    dateREFERENCE.Text = dsTPINFO.Tables["TELRONO_TYREHISTORY"].Rows[0]["TR_InvDate"].ToString();
+                    dateREFERENCE.Value = Convert.ToDateTime(dsTPINFO.Tables["TELRONO_TYREHISTORY"].Rows[0]["TR_InvDate"].ToString());
                     fremark = dsTPINFO.Tables["TELRONO_TYREHISTORY"].Rows[0]["TR_FRemark"].ToString();
                     obuid = dsTPINFO.Tables["TELRONO_TYREHISTORY"].Rows[0]["TR_CUid"].ToString();
                 }

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace TRANSPORTMANAGEMENTSOFTWARE
 {
     /// <summary>
-    /// Filter screen for REPORT.TYREPURCHASESCRAPSTOCKFORM: tyre purchase, scrap or stock, this
+    /// Filter screen for REPORT.TYREPURCHASESCRAPSTOCKFORM: tyre purchase, scrap, stock or maintenance, this
     /// session only or all, firm; SHOW opens the viewer through its THDATA.
     /// </summary>
     public class TYREPURCHASESCRAPSTOCK : Form
@@ -32,7 +32,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             cmbTYRETYPE.Location = new Point(150, 12);
             cmbTYRETYPE.Name = "cmbTYRETYPE";
             cmbTYRETYPE.DropDownStyle = ComboBoxStyle.DropDownList;
-            cmbTYRETYPE.Items.AddRange(new object[] { "TYRE PURCHASE", "TYRE SCRAP", "TYRE STOCK" });
+            cmbTYRETYPE.Items.AddRange(new object[] { "TYRE PURCHASE", "TYRE SCRAP", "TYRE STOCK", "TYRE MAINTENANCE" });
             cmbTYRETYPE.SelectedIndex = 0;
             cmbTYRETYPE.Width = 200;
             this.Controls.Add(cmbTYRETYPE);

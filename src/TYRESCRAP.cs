@@ -114,7 +114,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // reference differ in any of these columns, the select returns several rows
                     // and only the first is used.
                     seriesprefix = dsTPINFO.Tables["PCSNP_TYREHISTORY"].Rows[0]["TR_Prefix"].ToString();
-                    dateREFERENCE.Text = dsTPINFO.Tables["PCSNP_TYREHISTORY"].Rows[0]["TR_InvDate"].ToString();
+                    dateREFERENCE.Value = Convert.ToDateTime(dsTPINFO.Tables["PCSNP_TYREHISTORY"].Rows[0]["TR_InvDate"].ToString());
                     // This carries the stored TR_FRemark into the modify save, so re-inserted rows
                     // keep it. When the header select returns nothing, the value from the previous
                     // entry stays.

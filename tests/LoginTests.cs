@@ -1,6 +1,10 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
 using NUnit.Framework;
+using TRANSPORTMANAGEMENTSOFTWARE.CLASS;
+using TRANSPORTMANAGEMENTSOFTWARE.REPORT;
 
 namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
 {
@@ -47,6 +51,193 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             var said = Dialogs.Answer(() => Ui.Click(login, "btnLogin"));
             Assert.That(said, Is.EqualTo(new[] { "INVALID USER ID OR PASSWORD" }));
             Assert.That(login.panel2.Visible, Is.False);
+        }
+            static string U() { return Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper(); }
+
+        /// <summary>A non-admin user with the given features and permission rows.</summary>
+        static string User(string[] features, params string[] menus)
+        {
+            string uid = "u" + U().ToLower();
+            Db.Exec("insert into TELRONO_LOGIN(User_Id,Password,Type,Status,Logged) values(@u,@p,'User','Active','0')", "@u", uid, "@p", EDPassword.Encrypt("pw" + uid));
+            Db.Exec("insert into PCSNP_CREATEUSER(UserId,Status) values(@u,'Active')", "@u", uid);
+            foreach (string f in features)
+                if (Db.Scalar("select count(*) from TELRONO_ACTIVEFEATURE where Module_Name=@m and Active='True' and Firm='DEMO TRANSPORT'", "@m", f).ToString() == "0")
+                    Db.Exec("insert into TELRONO_ACTIVEFEATURE(Module_Name,Active,Firm) values(@m,'True','DEMO TRANSPORT')", "@m", f);
+            foreach (string m in menus)
+                Db.Exec("insert into PCSNP_USERPERMISSION(MenuName,IsActive,IsTrue,UserId) values(@m,'Active',1,@u)", "@m", m, "@u", uid);
+            return uid;
+        }
+
+        static bool Shown(LOGIN login, string item) { return Ui.Get<ToolStripMenuItem>(login, item).Available; }
+
+        [Test]
+        public void ConfigureButtonOpensConfigureDatabaseOrSyncsFeatures()
+        {
+            // ADM-09: Yes opens CONFIGUREDATABASE; No syncs features, which without internet does nothing.
+            LOGIN login = new LOGIN();
+            Dialogs.Answer(() => { login.Show(); Application.DoEvents(); });
+            foreach (CONFIGUREDATABASE atStart in Application.OpenForms.OfType<CONFIGUREDATABASE>().ToList()) atStart.Dispose();
+            var said = Dialogs.Answer(() => { Ui.Click(login, "btnCONFIGURE"); Application.DoEvents(); }, "Yes");
+            Assert.That(said, Is.EqualTo(new[] { "Do you want to  configure database?" }));
+            CONFIGUREDATABASE cd = Application.OpenForms.OfType<CONFIGUREDATABASE>().Single();
+            Assert.That(cd.Owner, Is.SameAs(login));
+            cd.Dispose();
+            int forms = Application.OpenForms.Count;
+            said = Dialogs.Answer(() => { Ui.Click(login, "btnCONFIGURE"); Application.DoEvents(); }, "No");
+            Assert.That(said, Is.EqualTo(new[] { "Do you want to  configure database?" }));
+            Assert.That(Application.OpenForms.Count, Is.EqualTo(forms));
+        }
+
+        [Test]
+        public void AdminSeesEveryMenuAndButton()
+        {
+            // ADM-12, the Admin side: MENUENABLED shows all, with the shortcut keys.
+            LOGIN login = App.SignIn();
+            Assert.That(Shown(login, "cREATEFIRMToolStripMenuItem") && Shown(login, "dELETEDATAToolStripMenuItem") && Shown(login, "bILTYToolStripMenuItem"), Is.True);
+            Assert.That(Ui.Get<Button>(login, "btnBILTY").Enabled, Is.True);
+            Assert.That(Ui.Get<ToolStripMenuItem>(login, "bILTYToolStripMenuItem").ShortcutKeys, Is.EqualTo(Keys.Control | Keys.F1));
+        }
+
+        [Test]
+        public void NonAdminUserSeesOnlyPermittedMenus()
+        {
+            // ADM-12: PCSNP_USERPERMISSION rows decide, for the modules active for the firm.
+            string uid = User(new[] { "cmpm", "cf", "bty" }, "COMPANY MODIFICATION", "BILTY");
+            Db.Exec("insert into PCSNP_USERPERMISSION(MenuName,IsActive,IsTrue,UserId) values('CREATE FIRM','InActive',0,@u)", "@u", uid);
+            LOGIN login = App.SignIn(uid, "pw" + uid);
+            Assert.That(login.lbluserlevel.Text, Is.EqualTo("User"));
+            Assert.That(Shown(login, "cOMPANYMODIFICATIONToolStripMenuItem"), Is.True);
+            Assert.That(Ui.Get<ToolStripMenuItem>(login, "cOMPANYMODIFICATIONToolStripMenuItem").ShortcutKeys, Is.EqualTo(Keys.Alt | Keys.M));
+            Assert.That(Shown(login, "bILTYToolStripMenuItem"), Is.True);
+            Assert.That(Ui.Get<Button>(login, "btnBILTY").Enabled, Is.True);
+            Assert.That(Shown(login, "cREATEFIRMToolStripMenuItem"), Is.False, "permission False");
+            Assert.That(Shown(login, "cREATEUSERToolStripMenuItem"), Is.False, "no permission row");
+            Assert.That(Ui.Get<Button>(login, "btnSALEENTRY").Enabled, Is.False);
+            Assert.That(Shown(login, "lOGOUTToolStripMenuItem"), Is.True);
+        }
+
+        [Test]
+        public void InactiveUserIsRefused()
+        {
+            string uid = User(new string[0]);
+            Db.Exec("update TELRONO_LOGIN set Status='InActive' where User_Id=@u", "@u", uid);
+            LOGIN login = new LOGIN();
+            Dialogs.Answer(() => { login.Show(); Application.DoEvents(); });
+            Dialogs.Answer(() => Ui.Call(login, "LOGINLOAD"));
+            Ui.Type(login, "txtUID", uid);
+            Ui.Type(login, "txtPWD", "pw" + uid);
+            Assert.That(Dialogs.Answer(() => Ui.Click(login, "btnLogin")), Is.EqualTo(new[] { "USER IS INACTIVE" }));
+            Assert.That(login.panel2.Visible, Is.False);
+        }
+
+        [Test]
+        public void F11SwitchesTheSession()
+        {
+            // ADM-07: F11 closes the screens, CHOOSEFIRM hides the menus; Enter on a session sets it; closing brings the menus back.
+            string ssn = "19" + new Random().Next(10, 99) + "-" + U().Substring(0, 4);
+            Db.Exec("insert into PCSNP_SESSION(Session,StartDate,EndDate,SsnType,FileName,Status,Firm) values(@s,'2019-04-01','2020-03-31','AS','TRANSPORTMANAGEMENTSOFTWARE','False','DEMO TRANSPORT')", "@s", ssn);
+            try
+            {
+                LOGIN login = App.SignIn();
+                Dialogs.Answer(() => Ui.Click(login, "cREATEROUTEToolStripMenuItem"));
+                Dialogs.Answer(() => { Ui.Call(login, "LOGIN_KeyDown", login, new KeyEventArgs(Keys.F11)); Application.DoEvents(); });
+                Assert.That(Application.OpenForms.OfType<CREATEROUTE>().Count(), Is.EqualTo(0), "open screens are closed");
+                CHOOSEFIRM cf = Ui.Open<CHOOSEFIRM>();
+                Assert.That(Shown(login, "cREATEFIRMToolStripMenuItem"), Is.False, "menus hidden while choosing");
+                DataGridView grid = Ui.Get<DataGridView>(cf, "dgvFirm");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == ssn);
+                grid.ClearSelection();
+                row.Selected = true;
+                Dialogs.Answer(() => { Ui.Call(cf, "dgvFirm_KeyDown", grid, new KeyEventArgs(Keys.Enter)); Application.DoEvents(); });
+                Assert.That(login.label13.Text, Is.EqualTo(ssn));
+                Assert.That(login.Text, Is.EqualTo("TELRONO->DEMO TRANSPORT"));
+                Assert.That(cf.IsDisposed || !cf.Visible, Is.True);
+                Assert.That(Shown(login, "cREATEFIRMToolStripMenuItem"), Is.True, "menus back");
+                CREATEROUTE f = null;
+                Dialogs.Answer(() => { Ui.Click(login, "cREATEROUTEToolStripMenuItem"); f = Ui.Open<CREATEROUTE>(); });
+                Assert.That(f.Visible, Is.True);
+            }
+            finally { Db.Exec("delete from PCSNP_SESSION where Session=@s", "@s", ssn); }
+        }
+
+        [Test]
+        public void LogoutByKeyMenuAndButton()
+        {
+            // ADM-08: Alt+L, the menu item and the button each log out.
+            foreach (Action<LOGIN> logout in new Action<LOGIN>[] {
+                l => Ui.Call(l, "LOGIN_KeyDown", l, new KeyEventArgs(Keys.Alt | Keys.L)),
+                l => Ui.Click(l, "lOGOUTToolStripMenuItem"),
+                l => Ui.Click(l, "btnLOGOUT") })
+            {
+                LOGIN login = App.SignIn();
+                Dialogs.Answer(() => Ui.Click(login, "cREATEROUTEToolStripMenuItem"));
+                Assert.That(Dialogs.Answer(() => logout(login)), Is.Empty);
+                Assert.That(Db.Scalar("select Logged from TELRONO_LOGIN where Type='Admin'").ToString(), Is.EqualTo("0"));
+                Assert.That(login.Text, Is.EqualTo("Sutra TMS-TELRONO TECH"));
+                Assert.That(Ui.Get<Panel>(login, "panel1").Visible && !login.panel2.Visible, Is.True);
+                Assert.That(Application.OpenForms.OfType<CREATEROUTE>().Count(), Is.EqualTo(0));
+                Assert.That(Ui.Get<ToolStripMenuItem>(login, "bILTYToolStripMenuItem").ShortcutKeys, Is.EqualTo(Keys.None));
+                Assert.That(Ui.Get<string>(login, "textuid"), Is.Empty);
+            }
+        }
+
+        [Test]
+        public void WindowsMenuListsOpenScreensAndBringsOneBack()
+        {
+            // ADM-15
+            LOGIN login = App.SignIn();
+            Dialogs.Answer(() => Ui.Click(login, "cREATEROUTEToolStripMenuItem"));
+            Dialogs.Answer(() => Ui.Click(login, "oTHERMASTERToolStripMenuItem"));
+            CREATEROUTE route = Ui.Open<CREATEROUTE>();
+            OTHERMASTER other = Ui.Open<OTHERMASTER>();
+            ToolStripMenuItem windows = Ui.Get<ToolStripMenuItem>(login, "windowsToolStripMenuItem");
+            var texts = windows.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToList();
+            Assert.That(texts, Does.Contain(route.Text).And.Contain(other.Text));
+            route.WindowState = FormWindowState.Minimized;
+            Application.DoEvents();
+            windows.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == route.Text).PerformClick();
+            Application.DoEvents();
+            Assert.That(route.WindowState, Is.EqualTo(FormWindowState.Normal));
+            other.Close();
+            Application.DoEvents();
+            Assert.That(windows.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text), Does.Not.Contain(other.Text), "a closed screen leaves the list");
+        }
+
+        [Test]
+        public void VehicleDocumentAlertShowsAndOpensTheExpiredList()
+        {
+            // ADM-14: the check the timer runs; the warning opens VEHICLEEXPIREDDOCUMENTFORM.
+            string vno = "UP32" + U();
+            Db.Exec("insert into PCSNP_VEHICLEMASTER(VEHICLENO,VEHICLETYPE,VEHICLEOWNER,VEHICLESTATUS,INSREGDATE) values(@v,'TRUCK','OWNER','Active',@d)", "@v", vno, "@d", DateTime.Today.AddDays(-3));
+            try
+            {
+                LOGIN login = App.SignIn();
+                Ui.Call(login, "vehicleexpiretimer_Tick", login, EventArgs.Empty);
+                Assert.That(Ui.Get<Label>(login, "lblWarning").Visible, Is.True);
+                Dialogs.Answer(() => { Ui.Click(login, "lblWarning"); Application.DoEvents(); });
+                VEHICLEEXPIREDDOCUMENTFORM f = Ui.Open<VEHICLEEXPIREDDOCUMENTFORM>();
+                ReportDocument rd = (ReportDocument)Ui.Get<CrystalDecisions.Windows.Forms.CrystalReportViewer>(f, "crystalReportViewer1").ReportSource;
+                Assert.That(rd.FileName, Does.EndWith("VEHICLEEXPIREDDOCUMENTREPORT.rpt"));
+                Assert.That(rd.ContentText, Does.Contain(vno).And.Contain("INSURANCE"));
+            }
+            finally { Db.Exec("delete from PCSNP_VEHICLEMASTER where VEHICLENO=@v", "@v", vno); }
+        }
+
+        [Test]
+        public void CustomMessagesShowAsToastsAtSignIn()
+        {
+            // ADM-13: SHWCMSG=N, so each current message is a toast; an expired one is not.
+            string msg = "Renew permits " + U(), old = "Old notice " + U();
+            Db.Exec("insert into PCSNP_CUSTOMMESSAGE(MESSAGE,STATUS,VALIDDATE) values(@m,'C',@d)", "@m", msg + "\\nby Friday", "@d", DateTime.Today.AddDays(5));
+            Db.Exec("insert into PCSNP_CUSTOMMESSAGE(MESSAGE,STATUS,VALIDDATE) values(@m,'C',@d)", "@m", old, "@d", DateTime.Today.AddDays(-1));
+            try
+            {
+                App.SignIn();
+                var toasts = Application.OpenForms.OfType<ToastForm>().Select(t => Ui.Get<Label>(t, "lblMessage").Text).ToList();
+                Assert.That(toasts.Any(t => t.Contains(msg + Environment.NewLine + "by Friday")), Is.True, string.Join(" | ", toasts));
+                Assert.That(toasts.Any(t => t.Contains(old)), Is.False);
+            }
+            finally { Db.Exec("delete from PCSNP_CUSTOMMESSAGE where MESSAGE like @m or MESSAGE=@o", "@m", msg + "%", "@o", old); }
         }
     }
 }

@@ -1,0 +1,478 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Windows.Forms;
+using NUnit.Framework;
+
+namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
+{
+    [TestFixture]
+    public class BillingTests
+    {
+        internal const string Ssn = "2026-2027", Firm = "DEMO TRANSPORT";
+        CultureInfo before;
+
+        [SetUp]
+        public void Culture() { before = Thread.CurrentThread.CurrentCulture; Thread.CurrentThread.CurrentCulture = new CultureInfo("en-IN"); }
+
+        [TearDown]
+        public void Close() { Ui.CloseAll(); Thread.CurrentThread.CurrentCulture = before; }
+
+        internal static string U() { return Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper(); }
+
+        internal static string Party(string name)
+        {
+            string id = "P" + U();
+            Db.Exec("insert into PCSNP_PARTYMASTER(PartyId,PartyName,GroupType,Status,StateType,SubFirm) values(@i,@n,'Sundry Debtors','Active','INTRA',@f)", "@i", id, "@n", name + " " + id, "@f", Firm);
+            return id;
+        }
+
+        internal static string Vehicle()
+        {
+            string no = "UP32" + U();
+            Db.Exec("insert into PCSNP_VEHICLEMASTER(VEHICLENO,VEHICLESTATUS,VEHICLETYPE) values(@v,'Active','OWN')", "@v", no);
+            return no;
+        }
+
+        internal static string Product(string type, int qoh = 0)
+        {
+            string name = type.Substring(0, 3) + U();
+            Db.Exec("insert into PCSNP_PRODUCTMASTER(PRODUCTID,PRODUCTNAME,TYPE,HSN,UOM,QOH,MRP,SALERATE,PURRATE,TAX,OPNBAL) values(@i,@n,@t,'9965','PCS',@q,'100',100,80,0,@q)", "@i", name, "@n", name, "@t", type, "@q", qoh.ToString());
+            return name;
+        }
+
+        // a completed bilty as SP_BILTY_MASTER writes it
+        static int Bilty(string no, string veh, string fp, string tp, string mat, decimal wt, decimal rate)
+        {
+            Db.Exec("insert into PCSNP_TRIPHISTORY(TH_Prefix,TH_No,TH_Date,TH_VehicleNo,TH_FPartyId,TH_FPartyName,TH_TPartyId,TH_TPartyName,TH_BillToId,TH_TMaterial,TH_LRWeight,TH_RecvdWeight,TH_FreightWeight,TH_BillWeight,TH_GrossWeight,TH_TareWeight,TH_NetWeight,TH_BillRate,TH_FreightRate,TH_HSNSAC,TH_TAXCODE,TH_Type,TH_THStatus,TH_TripType,Session,SubFirm,Firm) " +
+                "values('',@no,@d,@v,@fp,@fpn,@tp,@tpn,@fp,@m,@w,@w,@w,@w,@w,0,@w,@r,@r,'9965','GST12','Bilty','C','Billed',@s,@f,@f)",
+                "@no", no, "@d", DateTime.Today.AddDays(-3), "@v", veh, "@fp", fp, "@fpn", "FROM " + fp, "@tp", tp, "@tpn", "TO " + tp, "@m", mat, "@w", wt, "@r", rate, "@s", Ssn, "@f", Firm);
+            return Convert.ToInt32(Db.Scalar("select TH_ID from PCSNP_TRIPHISTORY where TH_No=@no and TH_Type='Bilty'", "@no", no));
+        }
+
+        internal static T Open<T>(LOGIN login, string menu) where T : Form
+        {
+            List<string> said = Dialogs.Answer(() => Ui.Click(login, menu));
+            Assert.That(said, Is.Empty, "opening: " + string.Join(" / ", said));
+            return Ui.Open<T>();
+        }
+
+        // picks the row whose first column is key on the SEARCHFORM a help button opened
+        internal static void Pick(string key)
+        {
+            SEARCHFORM sf = Ui.Open<SEARCHFORM>();
+            Ui.Type(sf, "txtSearchTerm", key);
+            Ui.Call(sf, "txtSearchTerm_KeyUp", sf, new KeyEventArgs(Keys.A));
+            DataGridView g = Ui.Get<DataGridView>(sf, "dgvLIST");
+            DataGridViewRow row = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == key);
+            g.CurrentCell = row.Cells[0];
+            Ui.Call(sf, "dgvLIST_CellDoubleClick", g, new DataGridViewCellEventArgs(0, row.Index));
+        }
+
+        internal static ReportDocument Shown<T>() where T : Form
+        {
+            return (ReportDocument)Ui.Get<CrystalReportViewer>(Ui.Open<T>(), "crystalReportViewer1").ReportSource;
+        }
+
+        // the last file the printer stand-in wrote: its name, then its content
+        internal static string Printed()
+        {
+            string f = Directory.GetFiles(Harness.PrinterDir).OrderBy(File.GetLastWriteTimeUtc).LastOrDefault();
+            return f == null ? "" : Path.GetFileName(f) + "\n" + File.ReadAllText(f);
+        }
+
+        internal static string Tip(Form f) { return Ui.Get<ToolTip>(f, "toolTip").ToolTipTitle; }
+
+        internal static void SetIni(string key, string value)
+        {
+            string ini = Path.Combine(Harness.RunDir, @"C:\TMSOFTWAREREPORTS\SETTING.ini");
+            string[] lines = File.ReadAllLines(ini);
+            File.WriteAllLines(ini, lines.Select(l => l.StartsWith(key + "=") ? key + "=" + value : l).ToArray());
+        }
+
+        class OutBill { public BILTYTOBILLTWO F; public string Inv, From, To, BiltyNo; public int BiltyId; }
+
+        // the outward bill screen with one bilty picked through the party-wise picker
+        static OutBill PickBilty()
+        {
+            OutBill b = new OutBill { From = Party("FROM"), To = Party("TO"), BiltyNo = "B" + U() };
+            b.BiltyId = Bilty(b.BiltyNo, Vehicle(), b.From, b.To, Product("MATERIAL"), 10, 500);
+            LOGIN login = App.SignIn();
+            b.F = Open<BILTYTOBILLTWO>(login, "gENERATEBILLToolStripMenuItem");
+            Ui.Type(b.F, "txtBILLTOID", b.From);
+            Ui.Click(b.F, "btnBILTYCTB");
+            BILTYCONVERTTOBILLTWO picker = Ui.Open<BILTYCONVERTTOBILLTWO>();
+            DataGridView g = Ui.Get<DataGridView>(picker, "dgvBILTY");
+            Assert.That(g.Rows.Count, Is.EqualTo(1), "the picker lists the bill-to party's unbilled bilty");
+            Assert.That(Dialogs.Answer(() => Ui.Call(picker, "dgvBILTY_CellDoubleClick", g, new DataGridViewCellEventArgs(0, 0))), Is.Empty);
+            return b;
+        }
+
+        static List<string> Save(OutBill b, params string[] answers)
+        {
+            List<string> said = Dialogs.Answer(() => Ui.Click(b.F, "btnSAVE"), answers.Length > 0 ? answers : new[] { "OK", "No" });
+            b.Inv = (string)Db.Scalar("select TH_No from PCSNP_TRIPHISTORY where TH_Type='BILL' and TH_BillToId=@p", "@p", b.From);
+            return said;
+        }
+
+        static OutBill SavedBill()
+        {
+            OutBill b = PickBilty();
+            Assert.That(Save(b), Is.EqualTo(new[] { "BILL SAVED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES" }));
+            return b;
+        }
+
+        static void Load(OutBill b)
+        {
+            Ui.Get<RadioButton>(b.F, "rbtnMODIFY").Checked = true;
+            Ui.Click(b.F, "pbBILLHELP");
+            Pick(b.Inv);
+            Assert.That(Ui.Get<DataGridView>(b.F, "dgvBILL").Rows.Count, Is.EqualTo(1));
+        }
+
+        [Test]
+        public void OutwardBillFromPickedBiltySavesWithGstAndSettlement()
+        {
+            // BIL-01 (party-wise picker), BIL-02, BIL-03
+            OutBill b = PickBilty();
+            DataGridView grid = Ui.Get<DataGridView>(b.F, "dgvBILL");
+            Assert.That(grid.Rows.Count, Is.EqualTo(1));
+            Assert.That(grid.Rows[0].Cells[2].FormattedValue.ToString(), Is.EqualTo(b.BiltyNo));
+            Assert.That(Ui.Get<TextBox>(b.F, "txtNETAMOUNT").Text, Is.EqualTo("5600.00"), "10 x 500 + GST 12%");
+            Ui.Get<ComboBox>(b.F, "cmbSETTMODE").Text = "Cash";
+            Ui.Type(b.F, "txtSETTAMOUNT", "1000");
+            Assert.That(Dialogs.Answer(() => Ui.Click(b.F, "btnSETTADD")), Is.Empty);
+            Assert.That(Ui.Get<DataGridView>(b.F, "dgvSETTMODE").Rows.Count, Is.EqualTo(1));
+            string before = (string)Db.Scalar("select max(TH_No) from PCSNP_TRIPHISTORY where TH_Type='BILL'");
+
+            Assert.That(Save(b), Is.EqualTo(new[] { "BILL SAVED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES" }));
+
+            DataRow bill = Db.Table("select * from PCSNP_TRIPHISTORY where TH_Type='BILL' and TH_No=@n", "@n", b.Inv).Rows.Cast<DataRow>().Single();
+            Assert.That(b.Inv, Does.StartWith("BL"));
+            Assert.That(b.Inv, Is.Not.EqualTo(before));
+            Assert.That(bill["TH_BiltyNo"], Is.EqualTo(b.BiltyNo));
+            Assert.That(Convert.ToInt32(bill["TH_BILLTHID"]), Is.EqualTo(b.BiltyId));
+            Assert.That(bill["TH_BillToId"], Is.EqualTo(b.From));
+            Assert.That(Convert.ToDecimal(bill["TH_AMOUNT"]), Is.EqualTo(5600m));
+            Assert.That(Convert.ToDecimal(bill["TH_SGSTAMT"]), Is.EqualTo(300m));
+            Assert.That(Convert.ToDecimal(bill["TH_CGSTAMT"]), Is.EqualTo(300m));
+            DataRow ar = Db.Table("select * from PCSNP_TRIPHISTORY where TH_Type='ARBILL' and TH_No=@n", "@n", b.Inv).Rows.Cast<DataRow>().Single();
+            Assert.That(Convert.ToDecimal(ar["TH_DR"]), Is.EqualTo(5600m));
+            Assert.That(Convert.ToDecimal(ar["TH_CR"]), Is.EqualTo(1000m));
+            DataRow sett = Db.Table("select * from PCSNP_SETTBILLMASTER where SETTBILLNO=@n and SETTFORM='BILL'", "@n", b.Inv).Rows.Cast<DataRow>().Single();
+            Assert.That(sett["SETTBILLMODE"], Is.EqualTo("Cash"));
+            Assert.That(Convert.ToDecimal(sett["SETTBILLAMOUNT"]), Is.EqualTo(1000m));
+            DataRow bilty = Db.Table("select TH_CTB,TH_CTBNO from PCSNP_TRIPHISTORY where TH_ID=@t", "@t", b.BiltyId).Rows[0];
+            Assert.That(bilty["TH_CTB"], Is.EqualTo("Y"));
+            Assert.That(bilty["TH_CTBNO"], Is.EqualTo(b.Inv));
+        }
+
+        [Test]
+        public void OutwardBillLineIsTypedAndCheckedAgainstTheMasters()
+        {
+            // BIL-01 (by line): a vehicle not in the master is refused, then the line is added
+            string fp = Party("FROM"), tp = Party("TO"), mat = Product("MATERIAL");
+            LOGIN login = App.SignIn();
+            BILTYTOBILLTWO f = Open<BILTYTOBILLTWO>(login, "gENERATEBILLToolStripMenuItem");
+            Ui.Type(f, "txtSOURCEID", fp);
+            Ui.Type(f, "txtDESTINATIONID", tp);
+            Ui.Type(f, "txtBILTYNO", "L" + U());
+            Ui.Type(f, "txtVEHICLENO", "NO" + U());
+            Ui.Type(f, "txtMATERIAL", mat);
+            Ui.Type(f, "txtGROSSWEIGHT", "8");
+            Ui.Type(f, "txtTAREWEIGHT", "8");
+            Ui.Type(f, "txtNETWEIGHT", "8");
+            Ui.Type(f, "txtRATE", "250");
+            DataGridView grid = Ui.Get<DataGridView>(f, "dgvBILL");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADD")), Is.Empty);
+            Assert.That(Tip(f), Is.EqualTo("WRONG INPUT"));
+            Assert.That(grid.Rows.Count, Is.EqualTo(0));
+            // the vehicle help fills the vehicle box
+            string veh = Vehicle();
+            Ui.Click(f, "pbVEHICLEHELP");
+            Pick(veh);
+            Assert.That(Ui.Get<TextBox>(f, "txtVEHICLENO").Text, Is.EqualTo(veh));
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADD")), Is.Empty);
+            Assert.That(grid.Rows.Count, Is.EqualTo(1));
+            Assert.That(grid.Rows[0].Cells[9].FormattedValue.ToString(), Is.EqualTo(mat));
+            Assert.That(Ui.Get<TextBox>(f, "txtNETAMOUNT").Text, Is.EqualTo("2240.00"), "8 x 250 + GST 12%");
+            Assert.That(Ui.Get<TextBox>(f, "txtBILTYNO").Text, Is.Empty, "the line fields are cleared for the next bilty");
+            // a click on the line brings it back for editing; ADD replaces it
+            Ui.Call(f, "dgvBILL_CellClick", grid, new DataGridViewCellEventArgs(2, 0));
+            Assert.That(Ui.Get<TextBox>(f, "txtMATERIAL").Text, Is.EqualTo(mat));
+            Ui.Type(f, "txtRATE", "300");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADD")), Is.Empty);
+            Assert.That(grid.Rows.Count, Is.EqualTo(1));
+            Assert.That(Ui.Get<TextBox>(f, "txtNETAMOUNT").Text, Is.EqualTo("2688.00"));
+            // the remove button of an unsaved line drops it
+            Ui.Call(f, "dgvBILL_CellContentClick", grid, new DataGridViewCellEventArgs(0, 0));
+            Assert.That(grid.Rows.Count, Is.EqualTo(0));
+        }
+
+        [Test]
+        public void OutwardBillLoadsAndDeleteReleasesTheBilty()
+        {
+            // BIL-04, BIL-05 (delete)
+            OutBill b = SavedBill();
+            Load(b);
+            Assert.That(Ui.Get<TextBox>(b.F, "txtBILLTOID").Text, Is.EqualTo(b.From));
+            Assert.That(Ui.Get<TextBox>(b.F, "txtNETAMOUNT").Text, Is.EqualTo("5600.00"));
+            var said = Dialogs.Answer(() => Ui.Click(b.F, "btnDELETE"), "Yes", "OK");
+            Assert.That(said.Last(), Is.EqualTo("BILL DELETED SUCCESSFULLY"));
+            Assert.That(Db.Scalar("select count(*) from PCSNP_TRIPHISTORY where TH_No=@n and TH_Type in ('BILL','ARBILL')", "@n", b.Inv), Is.EqualTo(0));
+            Assert.That(Db.Scalar("select TH_CTB from PCSNP_TRIPHISTORY where TH_ID=@t", "@t", b.BiltyId), Is.EqualTo("N"));
+        }
+
+        [Test]
+        public void OutwardBillIsUpdated()
+        {
+            // BIL-03 (update): a loaded bill takes a settlement and is saved again
+            OutBill b = SavedBill();
+            Load(b);
+            Ui.Get<ComboBox>(b.F, "cmbSETTMODE").Text = "Cash";
+            Ui.Type(b.F, "txtSETTAMOUNT", "600");
+            Ui.Click(b.F, "btnSETTADD");
+            Assert.That(Dialogs.Answer(() => Ui.Click(b.F, "btnSAVE"), "OK", "No"), Is.EqualTo(new[] { "BILL UPDATED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES" }));
+            Assert.That(Db.Scalar("select count(*) from PCSNP_TRIPHISTORY where TH_No=@n and TH_Type='BILL'", "@n", b.Inv), Is.EqualTo(1));
+            Assert.That(Convert.ToDecimal(Db.Scalar("select TH_CR from PCSNP_TRIPHISTORY where TH_No=@n and TH_Type='ARBILL'", "@n", b.Inv)), Is.EqualTo(600m));
+            Assert.That(Convert.ToDecimal(Db.Scalar("select SETTBILLAMOUNT from PCSNP_SETTBILLMASTER where SETTBILLNO=@n and SETTFORM='BILL'", "@n", b.Inv)), Is.EqualTo(600m));
+            Assert.That(Db.Scalar("select TH_CTB from PCSNP_TRIPHISTORY where TH_ID=@t", "@t", b.BiltyId), Is.EqualTo("Y"));
+        }
+
+        [Test]
+        public void OutwardBillBiltyIsTakenOutOfTheSavedBill()
+        {
+            // BIL-05 (one bilty out of a saved bill)
+            OutBill b = SavedBill();
+            Load(b);
+            DataGridView grid = Ui.Get<DataGridView>(b.F, "dgvBILL");
+            Assert.That(Dialogs.Answer(() => Ui.Call(b.F, "dgvBILL_CellContentClick", grid, new DataGridViewCellEventArgs(0, 0)), "Yes"), Is.EqualTo(new[] { "ARE YOU SURE WANT TO DELETE ?" }));
+            Assert.That(grid.Rows.Count, Is.EqualTo(0));
+            Assert.That(Db.Scalar("select count(*) from PCSNP_TRIPHISTORY where TH_No=@n and TH_Type='BILL'", "@n", b.Inv), Is.EqualTo(0));
+            Assert.That(Db.Scalar("select TH_CTB from PCSNP_TRIPHISTORY where TH_ID=@t", "@t", b.BiltyId), Is.EqualTo("N"));
+        }
+
+        [Test]
+        public void OutwardBillCancelKeepsItMarkedAndReleasesTheBilty()
+        {
+            // BIL-05 (cancel)
+            OutBill b = SavedBill();
+            Load(b);
+            var said = Dialogs.Answer(() => Ui.Click(b.F, "btnDELETE"), "No", "OK");
+            Assert.That(said.Last(), Is.EqualTo("BILL CANCELLED SUCCESSFULLY"));
+            Assert.That(Db.Table("select TH_THStatus from PCSNP_TRIPHISTORY where TH_No=@n and TH_Type in ('BILL','ARBILL')", "@n", b.Inv).Rows.Cast<DataRow>().Select(r => r[0]), Is.EqualTo(new[] { "D", "D" }));
+            Assert.That(Db.Scalar("select TH_CTB from PCSNP_TRIPHISTORY where TH_ID=@t", "@t", b.BiltyId), Is.EqualTo("N"));
+        }
+
+        [Test]
+        public void OutwardBillPrintsAndShows()
+        {
+            // BIL-06, BIL-07
+            OutBill b = SavedBill();
+            Load(b);
+            Assert.That(Dialogs.Answer(() => Ui.Click(b.F, "pbPRINT")), Is.Empty);
+            string printed = Printed();
+            Assert.That(printed, Does.StartWith("GA5-B1GROUP"));
+            Assert.That(printed, Does.Contain(b.BiltyNo));
+            Assert.That(Dialogs.Answer(() => Ui.Click(b.F, "pbSHOW")), Is.Empty);
+            ReportDocument rd = Shown<REPORT.BILLPRINTFORM>();
+            Assert.That(rd.FileName, Does.EndWith("GA5-B1GROUP.rpt"));
+            Assert.That(rd.ContentText, Does.Contain(b.BiltyNo).And.Contain(b.Inv));
+        }
+
+        [Test]
+        public void OutwardBillPreviewShowsTheUnsavedBill()
+        {
+            // BIL-08
+            OutBill b = PickBilty();
+            Assert.That(Dialogs.Answer(() => Ui.Click(b.F, "btnPREVIEW")), Is.Empty);
+            ReportDocument rd = Shown<REPORT.PREVIEWOUTWARDBILLPRINTFORM>();
+            Assert.That(rd.ContentText, Does.Contain(b.BiltyNo));
+            Assert.That(Db.Scalar("select count(*) from PCSNP_TRIPHISTORY where TH_Type='BILL' and TH_BillToId=@p", "@p", b.From), Is.EqualTo(0), "nothing saved");
+        }
+
+        [Test]
+        public void OutwardBillExportsItsBiltiesToExcel()
+        {
+            // BIL-09: ClosedXML to BILLBILTYPATH, then the interop method through the Excel stand-in
+            OutBill b = SavedBill();
+            Load(b);
+            string xlsx = Path.Combine(Harness.RunDir, @"C:\TMSOFTWAREREPORTS\BILLBILTY.xlsx");
+            File.Delete(xlsx);
+            Assert.That(Dialogs.Answer(() => Ui.Click(b.F, "toolStripExcel")), Is.Empty);
+            Assert.That(File.Exists(xlsx), "written at BILLBILTYPATH");
+            Assert.That(File.ReadAllBytes(xlsx).Length, Is.GreaterThan(0));
+
+            Db.Exec("update PCSNP_TYPEID set TYPENAME='INTEROP' where TYPE='BILTYTOBILL'");
+            try
+            {
+                b.F = Open<BILTYTOBILLTWO>(App.SignIn(), "gENERATEBILLToolStripMenuItem");
+                Load(b);
+                int n = Directory.GetFiles(Harness.ExcelDir).Length;
+                Assert.That(Dialogs.Answer(() => Ui.Click(b.F, "toolStripExcel")), Is.Empty);
+                Assert.That(Directory.GetFiles(Harness.ExcelDir).Length, Is.EqualTo(n + 1), "the interop workbook is written");
+            }
+            finally { Db.Exec("update PCSNP_TYPEID set TYPENAME='CLOSEDXML' where TYPE='BILTYTOBILL'"); }
+        }
+
+        [Test]
+        public void OutwardBillSideViewsShowLedgerSettlementsAndBilty()
+        {
+            // BIL-10: bill-to ledger, the party's bill settlements, the bilty's own record
+            OutBill b = PickBilty();
+            Ui.Get<ComboBox>(b.F, "cmbSETTMODE").Text = "Cash";
+            Ui.Type(b.F, "txtSETTAMOUNT", "700");
+            Ui.Click(b.F, "btnSETTADD");
+            Save(b);
+            Load(b);
+            Assert.That(Dialogs.Answer(() => Ui.Click(b.F, "btnLEDGER")), Is.Empty);
+            Assert.That(Application.OpenForms.OfType<REPORT.PARTYOUTSTANDINGLEDGERFORM>().Count(), Is.EqualTo(1));
+            Assert.That(Dialogs.Answer(() => Ui.Click(b.F, "btnBH")), Is.Empty);
+            DataGridView hist = Ui.Get<DataGridView>(Ui.Open<PVBILLHISTORY>(), "dgvHISTORY");
+            Assert.That(hist.Rows.Count, Is.EqualTo(1));
+            Assert.That(Convert.ToDecimal(hist.Rows[0].Cells["SETTBILLAMOUNT"].Value), Is.EqualTo(700m));
+            DataGridView grid = Ui.Get<DataGridView>(b.F, "dgvBILL");
+            Assert.That(Dialogs.Answer(() => Ui.Call(b.F, "dgvBILL_CellDoubleClick", grid, new DataGridViewCellEventArgs(2, 0))), Is.Empty);
+            DataGridView info = Ui.Get<DataGridView>(Ui.Open<BILLBILTYINFO>(), "dgvBILTYINFO");
+            Assert.That(info.Rows.Count, Is.EqualTo(1));
+            Assert.That(info.Rows[0].Cells["TH_CTB"].Value, Is.EqualTo("Y"));
+        }
+
+        [Test]
+        public void OutwardBillSaveIsRefused()
+        {
+            OutBill b = PickBilty();
+            // settling more than the invoice amount (CMPSETTAMT=Y)
+            Ui.Get<ComboBox>(b.F, "cmbSETTMODE").Text = "Cash";
+            Ui.Type(b.F, "txtSETTAMOUNT", "9000");
+            Ui.Click(b.F, "btnSETTADD");
+            Assert.That(Save(b), Is.EqualTo(new[] { "YOU CAN'T SETTLE MORE THAN INVOICE AMOUNT" }));
+            Ui.Get<DataGridView>(b.F, "dgvSETTMODE").Rows.Clear();
+            Ui.Call(b.F, "CALCULATESETTAMOUNT");
+            // a bill-to party that does not exist
+            Ui.Type(b.F, "txtBILLTOID", "NOPARTY" + U());
+            Assert.That(Save(b), Is.Empty);
+            Assert.That(Tip(b.F), Is.EqualTo("WRONG INPUT"));
+            // no bilty in the invoice
+            Ui.Type(b.F, "txtBILLTOID", b.From);
+            Ui.Get<DataGridView>(b.F, "dgvBILL").Rows.Clear();
+            Assert.That(Save(b), Is.EqualTo(new[] { "MUST BE ONE BILTY IN A INVOICE" }));
+            Assert.That(b.Inv, Is.Null, "nothing saved");
+        }
+
+        [Test]
+        public void OutwardBillNumberAndDateMustFollowTheSeries()
+        {
+            OutBill first = SavedBill();
+            // a typed invoice number that exists already
+            OutBill b = PickBilty();
+            Ui.Get<CheckBox>(b.F, "chkENABLED").Checked = true;
+            Ui.Type(b.F, "txtINVOICENO", first.Inv);
+            Assert.That(Save(b), Is.Empty);
+            Assert.That(Tip(b.F), Is.EqualTo("EMPTY"));
+            Assert.That(b.Inv, Is.Null);
+            // a bill dated before the last bill of the series (KDISA=Y keeps the admin's dates in sequence)
+            SetIni("KDISA", "Y");
+            try
+            {
+                b = PickBilty();
+                Ui.Get<DateTimePicker>(b.F, "dateBill").Value = DateTime.Today.AddDays(-1);
+                var said = Save(b);
+                Assert.That(said.Single(), Does.StartWith("Bill date is not in sequence.").And.Contain("must be on or after " + DateTime.Today.ToString("dd-MMM-yyyy")));
+                Assert.That(b.Inv, Is.Null);
+                Ui.Get<DateTimePicker>(b.F, "dateBill").Value = DateTime.Today;
+                Assert.That(Save(b).First(), Is.EqualTo("BILL SAVED SUCCESSFULLY"), "a date in sequence is taken");
+            }
+            finally { SetIni("KDISA", "N"); }
+        }
+
+        // the machine-hiring bill screen with one machine line added for a new party
+        static MACHINEHIRINGBILL MhBill(out string party)
+        {
+            party = Party("HIRER");
+            MACHINEHIRINGBILL f = Open<MACHINEHIRINGBILL>(App.SignIn(), "gENERATEBILLMACHINEHIRINGToolStripMenuItem");
+            Ui.Type(f, "txtBILLTOID", party);
+            Ui.Type(f, "txtVEHICLENO", Vehicle());
+            Ui.Type(f, "txtMACHINENAME", "JCB " + party);
+            Ui.Type(f, "txtMONTH", "2");
+            Ui.Type(f, "txtRATE", "10000");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADD")), Is.Empty);
+            return f;
+        }
+
+        static string SaveMh(MACHINEHIRINGBILL f, string party)
+        {
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE"), "OK", "No"), Is.EqualTo(new[] { "BILL(MH) SAVED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES" }));
+            return (string)Db.Scalar("select TH_No from PCSNP_TRIPHISTORY where TH_Type='BILL-MH' and TH_BillToId=@p", "@p", party);
+        }
+
+        [Test]
+        public void MachineHiringBillSavesWithSettlement()
+        {
+            // BIL-11, BIL-12
+            string party;
+            MACHINEHIRINGBILL f = MhBill(out party);
+            Assert.That(Ui.Get<DataGridView>(f, "dgvBILL").Rows.Count, Is.EqualTo(1));
+            Assert.That(Ui.Get<TextBox>(f, "txtNETAMOUNT").Text, Is.EqualTo("22400.00"), "2 months x 10000 + GST 12%");
+            Ui.Get<ComboBox>(f, "cmbSETTMODE").Text = "Cash";
+            Ui.Type(f, "txtSETTAMOUNT", "5000");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSETTADD")), Is.Empty);
+            string inv = SaveMh(f, party);
+            Assert.That(inv, Does.StartWith("MH"));
+            DataRow bill = Db.Table("select * from PCSNP_TRIPHISTORY where TH_Type='BILL-MH' and TH_No=@n", "@n", inv).Rows.Cast<DataRow>().Single();
+            Assert.That(bill["TH_MACHINENAME"], Is.EqualTo("JCB " + party));
+            Assert.That(Convert.ToDecimal(bill["TH_AMOUNT"]), Is.EqualTo(22400m));
+            Assert.That(Convert.ToDecimal(bill["TH_SGSTAMT"]), Is.EqualTo(1200m));
+            Assert.That(Convert.ToDecimal(bill["TH_CGSTAMT"]), Is.EqualTo(1200m));
+            DataRow ar = Db.Table("select * from PCSNP_TRIPHISTORY where TH_Type='ARBILL-MH' and TH_No=@n", "@n", inv).Rows.Cast<DataRow>().Single();
+            Assert.That(Convert.ToDecimal(ar["TH_DR"]), Is.EqualTo(22400m));
+            Assert.That(Convert.ToDecimal(ar["TH_CR"]), Is.EqualTo(5000m));
+            Assert.That(Convert.ToDecimal(Db.Scalar("select SETTBILLAMOUNT from PCSNP_SETTBILLMASTER where SETTBILLNO=@n and SETTFORM='BILL-MH'", "@n", inv)), Is.EqualTo(5000m));
+        }
+
+        [Test]
+        public void MachineHiringBillIsFoundPrintedShownAndDeleted()
+        {
+            // BIL-13, BIL-14
+            string party;
+            MACHINEHIRINGBILL f = MhBill(out party);
+            string inv = SaveMh(f, party);
+            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            Ui.Click(f, "pbBILLHELP");
+            Pick(inv);
+            Assert.That(Ui.Get<DataGridView>(f, "dgvBILL").Rows.Count, Is.EqualTo(1));
+            Assert.That(Ui.Get<TextBox>(f, "txtBILLTOID").Text, Is.EqualTo(party));
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "pbPRINT")), Is.Empty);
+            Assert.That(Printed(), Does.StartWith("GA5-B1MH").And.Contain("JCB " + party));
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "pbSHOW")), Is.Empty);
+            ReportDocument rd = Shown<REPORT.MHBILLPRINTFORM>();
+            Assert.That(rd.FileName, Does.EndWith("GA5-B1MH.rpt"));
+            Assert.That(rd.ContentText, Does.Contain(inv).And.Contain("JCB " + party));
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE"), "Yes", "OK").Last(), Is.EqualTo("BILL(MH) DELETED SUCCESSFULLY"));
+            Assert.That(Db.Scalar("select count(*) from PCSNP_TRIPHISTORY where TH_No=@n", "@n", inv), Is.EqualTo(0));
+            Assert.That(Db.Scalar("select count(*) from PCSNP_SETTBILLMASTER where SETTBILLNO=@n", "@n", inv), Is.EqualTo(0));
+        }
+
+        [Test]
+        public void MachineHiringLineNeedsAKnownVehicle()
+        {
+            string party = Party("HIRER");
+            MACHINEHIRINGBILL f = Open<MACHINEHIRINGBILL>(App.SignIn(), "gENERATEBILLMACHINEHIRINGToolStripMenuItem");
+            Ui.Type(f, "txtBILLTOID", party);
+            Ui.Type(f, "txtVEHICLENO", "NO" + U());
+            Ui.Type(f, "txtMACHINENAME", "JCB");
+            Ui.Type(f, "txtMONTH", "1");
+            Ui.Type(f, "txtRATE", "100");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADD")), Is.Empty);
+            Assert.That(Tip(f), Is.EqualTo("WRONG INPUT"));
+            Assert.That(Ui.Get<DataGridView>(f, "dgvBILL").Rows.Count, Is.EqualTo(0));
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE"), "OK"), Is.EqualTo(new[] { "MUST BE ONE BILTY IN A INVOICE" }));
+        }
+    }
+}

@@ -1,0 +1,283 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using NUnit.Framework;
+using static TRANSPORTMANAGEMENTSOFTWARE.Tests.BillingTests;
+
+namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
+{
+    [TestFixture]
+    public class SalePurchaseTests
+    {
+        CultureInfo before;
+
+        [SetUp]
+        public void Culture() { before = Thread.CurrentThread.CurrentCulture; Thread.CurrentThread.CurrentCulture = new CultureInfo("en-IN"); }
+
+        [TearDown]
+        public void Close() { Ui.CloseAll(); Thread.CurrentThread.CurrentCulture = before; }
+
+        class Doc { public Form F; public string Party, Item, No; }
+
+        // opens a screen through LOGIN's menu, the default form of formType set to formName meanwhile
+        static T OpenAs<T>(string menu, string formType, string formName) where T : Form
+        {
+            string was = formType == null ? null : (string)Db.Scalar("select FormName from PCSNP_DEFAULTFORM where FormType=@t", "@t", formType);
+            if (formType != null) Db.Exec("update PCSNP_DEFAULTFORM set FormName=@n where FormType=@t", "@n", formName, "@t", formType);
+            try { return Open<T>(App.SignIn(), menu); }
+            finally { if (formType != null) Db.Exec("update PCSNP_DEFAULTFORM set FormName=@n where FormType=@t", "@n", was, "@t", formType); }
+        }
+
+        static bool Has(Form f, string n) { try { Ui.Get<object>(f, n); return true; } catch (MissingFieldException) { return false; } }
+
+        // types a party and one line (5 x 120, GST12 from the screen's default tax) and adds it
+        static Doc Line(Form f, string item = null)
+        {
+            Doc d = new Doc { F = f, Party = Party("PARTY"), Item = item ?? Product("PARTICULAR", 50) };
+            Ui.Type(f, "txtSUPPLIERID", d.Party);
+            if (Has(f, "txtINVOICENO")) Ui.Type(f, "txtINVOICENO", "INV" + U());
+            Ui.Type(f, "txtPARTICULAR", d.Item);
+            if (Has(f, "txtMRP")) Ui.Type(f, "txtMRP", "150");
+            Ui.Type(f, "txtPURCOST", "120");
+            Ui.Type(f, "txtQUANTITY", "5");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADD")), Is.Empty);
+            Assert.That(Ui.Get<DataGridView>(f, "dgvITEM").Rows.Count, Is.EqualTo(1));
+            Assert.That(Ui.Get<TextBox>(f, "txtGROSSAMOUNT").Text, Is.EqualTo("672.00"), "5 x 120 + GST 12%");
+            return d;
+        }
+
+        static void Save(Doc d, string type, params string[] said)
+        {
+            Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "btnSAVE"), "OK", "No"), Is.EqualTo(said));
+            d.No = (string)Db.Scalar("select TH_No from PCSNP_TRIPHISTORY where TH_Type=@t and TH_PARTICULAR=@p", "@t", type, "@p", d.Item);
+            Assert.That(d.No, Is.Not.Null);
+        }
+
+        static DataRow Row(Doc d, string type)
+        {
+            return Db.Table("select * from PCSNP_TRIPHISTORY where TH_Type=@t and TH_No=@n and TH_BillToId=@p", "@t", type, "@n", d.No, "@p", d.Party).Rows.Cast<DataRow>().Single();
+        }
+
+        static decimal Qoh(string item) { return Convert.ToDecimal(Db.Scalar("select QOH from PCSNP_PRODUCTMASTER where PRODUCTNAME=@p", "@p", item), CultureInfo.InvariantCulture); }
+
+        static void Find(Doc d)
+        {
+            Ui.Get<RadioButton>(d.F, "rbtnMODIFY").Checked = true;
+            Ui.Click(d.F, "pbREFHELP");
+            Pick(d.No);
+            Assert.That(Ui.Get<DataGridView>(d.F, "dgvITEM").Rows.Count, Is.EqualTo(1));
+            Assert.That(Ui.Get<TextBox>(d.F, "txtSUPPLIERID").Text, Is.EqualTo(d.Party));
+        }
+
+        static string[] Statuses(Doc d)
+        {
+            return Db.Table("select TH_THStatus from PCSNP_TRIPHISTORY where TH_No=@n and TH_BillToId=@p order by TH_ID", "@n", d.No, "@p", d.Party).Rows.Cast<DataRow>().Select(r => (string)r[0]).ToArray();
+        }
+
+        static SALEENTRYONE SaleEntry() { return OpenAs<SALEENTRYONE>("sALEENTRYToolStripMenuItem", "SALE BILL(DIRECT)", "SALEENTRYONE"); }
+
+        [Test]
+        public void SaleEntrySavesAndTakesTheStockOut()
+        {
+            // BIL-15, BIL-16
+            Doc d = Line(SaleEntry());
+            Save(d, "SALE", "SALE ENTRY SAVED SUCCESSFULLY");
+            Assert.That(d.No, Does.StartWith("SR"));
+            DataRow sale = Row(d, "SALE");
+            Assert.That(Convert.ToDecimal(sale["TH_QUANTITY"]), Is.EqualTo(5m));
+            Assert.That(Convert.ToDecimal(sale["TH_RATE"]), Is.EqualTo(120m));
+            Assert.That(Convert.ToDecimal(Row(d, "ARSALE")["TH_DR"]), Is.EqualTo(672m));
+            Assert.That(Qoh(d.Item), Is.EqualTo(45m));
+        }
+
+        [Test]
+        public void SaleEntryIsFoundAndDeletedWithTheStockBack()
+        {
+            // BIL-17
+            Doc d = Line(SaleEntry());
+            Save(d, "SALE", "SALE ENTRY SAVED SUCCESSFULLY");
+            Find(d);
+            Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "btnLEDGER")), Is.Empty);
+            Assert.That(Application.OpenForms.OfType<REPORT.PARTYOUTSTANDINGLEDGERFORM>().Count(), Is.EqualTo(1));
+            Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "btnDELETE"), "Yes", "OK").Last(), Is.EqualTo("SALE ENTRY DELETED SUCCESSFULLY"));
+            Assert.That(Statuses(d), Is.EqualTo(new[] { "D", "D" }));
+            Assert.That(Qoh(d.Item), Is.EqualTo(50m));
+        }
+
+        [Test]
+        public void SaleEntryRefusesUnknownItemsAndCustomers()
+        {
+            SALEENTRYONE f = SaleEntry();
+            Ui.Type(f, "txtPARTICULAR", "NOITEM" + U());
+            Ui.Type(f, "txtMRP", "150");
+            Ui.Type(f, "txtPURCOST", "120");
+            Ui.Type(f, "txtQUANTITY", "5");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADD")), Is.Empty);
+            Assert.That(Tip(f), Is.EqualTo("WRONG INPUT"));
+            Assert.That(Ui.Get<DataGridView>(f, "dgvITEM").Rows.Count, Is.EqualTo(0));
+            Ui.Type(f, "txtSUPPLIERID", Party("C"));
+            Ui.Type(f, "txtINVOICENO", "INV" + U());
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "MUST BE ONE PARTICULAR IN A SALE" }));
+            Ui.Type(f, "txtSUPPLIERID", "NOPARTY" + U());
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.Empty);
+            Assert.That(Tip(f), Is.EqualTo("WRONG INPUT"));
+        }
+
+        static SALEENTRYTWO SaleBill() { return OpenAs<SALEENTRYTWO>("sALEENTRYToolStripMenuItem", null, null); }
+
+        [Test]
+        public void SaleBillSaves()
+        {
+            // BIL-18
+            Doc d = Line(SaleBill());
+            Save(d, "SALE", "SALE BILL SAVED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES");
+            Assert.That(d.No, Does.StartWith("BL"), "the bill series");
+            DataRow sale = Row(d, "SALE");
+            Assert.That(Convert.ToDecimal(sale["TH_QUANTITY"]), Is.EqualTo(5m));
+            Assert.That(Convert.ToDecimal(sale["TH_SGSTAMT"]), Is.EqualTo(36m));
+            Assert.That(Convert.ToDecimal(Row(d, "ARSALE")["TH_DR"]), Is.EqualTo(672m));
+        }
+
+        [Test]
+        public void SaleBillPreviewsPrintsAndShows()
+        {
+            // BIL-19
+            Doc d = Line(SaleBill());
+            Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "btnPREVIEW")), Is.Empty);
+            Assert.That(Shown<REPORT.PREVIEWSALEBILLDIRECTPRINTFORM>().ContentText, Does.Contain(d.Item));
+            Save(d, "SALE", "SALE BILL SAVED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES");
+            Find(d);
+            Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "pbPRINT")), Is.Empty);
+            Assert.That(Printed(), Does.StartWith("GA4-B1").And.Contain(d.Item));
+            Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "pbSHOW")), Is.Empty);
+            ReportDocument rd = Shown<REPORT.SALEBILLDIRECTPRINTFORM>();
+            Assert.That(rd.FileName, Does.EndWith("GA4-B1.rpt"));
+            Assert.That(rd.ContentText, Does.Contain(d.Item).And.Contain(d.No));
+        }
+
+        [Test]
+        public void SaleBillIsCancelledRestoredAndDeleted()
+        {
+            // BIL-20
+            Doc d = Line(SaleBill());
+            Save(d, "SALE", "SALE BILL SAVED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES");
+            Find(d);
+            Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "btnDELETE"), "No", "OK").Last(), Is.EqualTo("SALE BILL CANCELLED SUCCESSFULLY"));
+            Assert.That(Statuses(d), Is.EqualTo(new[] { "D", "D" }));
+            Ui.Type(d.F, "txtINVRESTORE", d.No);
+            Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "pbRESTORE"), "Yes", "OK").Last(), Is.EqualTo("INVOICE RE-STORED SUCCESSFULLY"));
+            Assert.That(Statuses(d), Is.EqualTo(new[] { "C", "C" }));
+            Ui.Type(d.F, "txtINVRESTORE", "NONE" + U());
+            Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "pbRESTORE"), "Yes", "OK").Last(), Is.EqualTo("INVOICE NO. NOT FOUND"));
+            Find(d);
+            Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "btnDELETE"), "Yes", "OK").Last(), Is.EqualTo("SALE BILL DELETED SUCCESSFULLY"));
+            Assert.That(Statuses(d), Is.Empty);
+        }
+
+        [Test]
+        public void SaleDatesMustFollowTheSeries()
+        {
+            // KDISA=Y keeps the admin's invoice dates in sequence, on both sale screens
+            SetIni("KDISA", "Y");
+            try
+            {
+                foreach (Func<Form> open in new Func<Form>[] { SaleBill, SaleEntry })
+                {
+                    Doc first = Line(open());
+                    Save(first, "SALE", first.F is SALEENTRYTWO ? new[] { "SALE BILL SAVED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES" } : new[] { "SALE ENTRY SAVED SUCCESSFULLY" });
+                    Doc d = Line(open());
+                    Ui.Get<DateTimePicker>(d.F, "dateINVOICE").Value = DateTime.Today.AddDays(-1);
+                    Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "btnSAVE"), "OK").Single(), Does.StartWith("Invoice date is not in sequence.").And.Contain("on or after " + DateTime.Today.ToString("dd-MMM-yyyy")), d.F.GetType().Name);
+                    Assert.That(Db.Scalar("select count(*) from PCSNP_TRIPHISTORY where TH_PARTICULAR=@p", "@p", d.Item), Is.EqualTo(0));
+                }
+            }
+            finally { SetIni("KDISA", "N"); }
+        }
+
+        static void PurchaseSavedFoundDeleted(Form f)
+        {
+            Doc d = Line(f);
+            Save(d, "PURCHASE", "PURCHASE ENTRY SAVED SUCCESSFULLY");
+            Assert.That(d.No, Does.StartWith("PR"));
+            DataRow p = Row(d, "PURCHASE");
+            Assert.That(Convert.ToDecimal(p["TH_QUANTITY"]), Is.EqualTo(5m));
+            Assert.That(Convert.ToDecimal(Row(d, "ASPURCHASE")["TH_CR"]), Is.EqualTo(672m));
+            Assert.That(Qoh(d.Item), Is.EqualTo(55m));
+            Find(d);
+            Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "btnDELETE"), "Yes", "OK").Last(), Is.EqualTo("PURCHASE ENTRY DELETED SUCCESSFULLY"));
+            Assert.That(Statuses(d), Is.EqualTo(new[] { "D", "D" }));
+            Assert.That(Qoh(d.Item), Is.EqualTo(50m));
+        }
+
+        [Test]
+        public void PurchaseEntryOneSavesFindsAndDeletesWithStock()
+        {
+            // BIL-21, BIL-22, BIL-23 (PURCHASEENTRYONE, the seeded default)
+            PurchaseSavedFoundDeleted(OpenAs<PURCHASEENTRYONE>("pURCHASEENTRYToolStripMenuItem", null, null));
+        }
+
+        [Test]
+        public void PurchaseEntryTwoSavesFindsAndDeletesWithStock()
+        {
+            // BIL-21, BIL-22, BIL-23 (PURCHASEENTRYTWO by DEFAULTFORM 'PURCHASE ENTRY')
+            PurchaseSavedFoundDeleted(OpenAs<PURCHASEENTRYTWO>("pURCHASEENTRYToolStripMenuItem", "PURCHASE ENTRY", "PURCHASEENTRYTWO"));
+        }
+
+        [Test]
+        public void PurchaseRefusesAnUnknownSupplier()
+        {
+            PURCHASEENTRYONE f = OpenAs<PURCHASEENTRYONE>("pURCHASEENTRYToolStripMenuItem", null, null);
+            Doc d = Line(f);
+            Ui.Type(f, "txtSUPPLIERID", "NOPARTY" + U());
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.Empty);
+            Assert.That(Tip(f), Is.EqualTo("WRONG INPUT"));
+            Assert.That(Db.Scalar("select count(*) from PCSNP_TRIPHISTORY where TH_PARTICULAR=@p", "@p", d.Item), Is.EqualTo(0));
+        }
+
+        [Test]
+        public void CreditNoteSavesAndTakesTheStockBack()
+        {
+            // BIL-24
+            Doc d = Line(OpenAs<CREDITNOTEENTRY>("cREDITNOTEENTRYToolStripMenuItem", null, null));
+            Save(d, "CREDIT NOTE", "CREDIT NOTE ENTRY SAVED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES");
+            Assert.That(d.No, Does.StartWith("CN"));
+            Assert.That(Convert.ToDecimal(Row(d, "CREDIT NOTE")["TH_QUANTITY"]), Is.EqualTo(5m));
+            Assert.That(Convert.ToDecimal(Row(d, "ARCN")["TH_CR"]), Is.EqualTo(672m));
+            Assert.That(Qoh(d.Item), Is.EqualTo(55m));
+        }
+
+        [Test]
+        public void DebitNoteSavesIsFoundPrintedShownAndDeleted()
+        {
+            // BIL-25, BIL-26
+            Doc d = Line(OpenAs<DEBITNOTEENTRY>("dEBITNOTEENTRYToolStripMenuItem", null, null));
+            Save(d, "DEBIT NOTE", "DEBIT NOTE ENTRY SAVED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES");
+            Assert.That(d.No, Does.StartWith("DN"));
+            Assert.That(Convert.ToDecimal(Row(d, "ASDN")["TH_DR"]), Is.EqualTo(672m));
+            Assert.That(Qoh(d.Item), Is.EqualTo(45m));
+            Find(d);
+            Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "pbPRINT")), Is.Empty);
+            Assert.That(Printed(), Does.StartWith("DEBITNOTEPRINT").And.Contain(d.Item));
+            Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "pbSHOW")), Is.Empty);
+            Assert.That(Shown<REPORT.DEBITNOTEPRINTFORM>().ContentText, Does.Contain(d.Item).And.Contain(d.No));
+            Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "btnDELETE"), "Yes", "OK").Last(), Is.EqualTo("DEBIT NOTE ENTRY DELETED SUCCESSFULLY"));
+            Assert.That(Statuses(d), Is.EqualTo(new[] { "D", "D" }));
+            Assert.That(Qoh(d.Item), Is.EqualTo(50m));
+        }
+
+        [Test]
+        public void DebitNoteDeleteNeedsAReference()
+        {
+            DEBITNOTEENTRY f = OpenAs<DEBITNOTEENTRY>("dEBITNOTEENTRYToolStripMenuItem", null, null);
+            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            Ui.Type(f, "txtREFERENCENO", "");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE"), "Yes", "OK"), Is.Empty);
+            Assert.That(Tip(f), Is.EqualTo("EMPTY"));
+        }
+    }
+}

@@ -1,0 +1,403 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using NUnit.Framework;
+
+namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
+{
+    [TestFixture]
+    public class TripTests
+    {
+        CultureInfo before;
+
+        // The program parses its dd/MM/yyyy pickers in the machine's culture: an Indian machine.
+        [SetUp]
+        public void Culture() { before = Thread.CurrentThread.CurrentCulture; Thread.CurrentThread.CurrentCulture = new CultureInfo("en-IN"); }
+
+        [TearDown]
+        public void Close() { Ui.CloseAll(); Thread.CurrentThread.CurrentCulture = before; }
+
+        // The masters a trip names, of this test only: a vehicle (with its owner), a party,
+        // two locations with a route between them and a material.
+        public class M { public string U, Veh, Party, From, To, Mat; }
+
+        public static M Seed()
+        {
+            string u = Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
+            M m = new M { U = u, Veh = "UP32" + u, Party = "TP" + u, From = "FROM" + u, To = "TO" + u, Mat = "MAT" + u };
+            Db.Exec("insert into PCSNP_PARTYMASTER (PartyId, PartyName, City, GroupType, PartyForm, Status, StateType) values (@i, @n, 'LUCKNOW', 'SUNDRY DEBTORS', 'PARTY', 'Active', 'SGST')", "@i", m.Party, "@n", "NAME " + m.Party);
+            Db.Exec("insert into PCSNP_VEHICLEMASTER (VEHICLENO, VEHICLETYPE, VEHICLEOWNERID, VEHICLEOWNER, VEHICLESTATUS) values (@v, 'TRUCK', @o, @on, 'Active')", "@v", m.Veh, "@o", m.Party, "@on", "NAME " + m.Party);
+            Db.Exec("insert into PCSNP_PRODUCTMASTER (PRODUCTID, PRODUCTNAME, TYPE, UOM) values (@i, @n, 'MATERIAL', 'MT')", "@i", m.Mat, "@n", m.Mat);
+            Db.Exec("insert into PCSNP_LOCATION (Location) values (@a)", "@a", m.From);
+            Db.Exec("insert into PCSNP_LOCATION (Location) values (@a)", "@a", m.To);
+            Db.Exec("insert into PCSNP_ROUTE (FROMLOCATION, TOLOCATION, VEHICLETYPE, TRFP, TRTP, TRVP, DISTANCE) values (@f, @t, 'TRUCK', 150, 160, 170, '20')", "@f", m.From, "@t", m.To);
+            return m;
+        }
+
+        public static T Open<T>(LOGIN login, string item) where T : Form
+        {
+            List<string> said = Dialogs.Answer(() => Ui.Click(login, item));
+            Assert.That(said, Is.Empty, "opening " + typeof(T).Name + " said: " + string.Join(" / ", said));
+            return Ui.Open<T>();
+        }
+
+        static int Series(string description)
+        {
+            return Convert.ToInt32(Db.Scalar("select Reference_No from PCSNP_TRANSACTION where Transaction_Description=@d and Session='2026-2027'", "@d", description));
+        }
+
+        static string Tip(Form f) { return Ui.Get<ToolTip>(f, "toolTipTitle").ToolTipTitle; }
+
+        // ---------------- TRP-01 / TRP-02 outward trip challan ----------------
+
+        static void FillOutward(Form f, M m)
+        {
+            Ui.Type(f, "txtVEHICLENO", m.Veh);
+            Ui.Type(f, "txtFROMLOCATION", m.From);
+            Ui.Type(f, "txtTOLOCATION", m.To);
+            Ui.Type(f, "txtTRANSPORTID", m.Party);
+            Ui.Type(f, "txtTRANSPORTNAME", "NAME " + m.Party);
+            Ui.Type(f, "txtMATERIAL", m.Mat);
+            Ui.Type(f, "txtQTY", "12");
+            Ui.Type(f, "txtTRIPRATE", "450");
+        }
+
+        static DataTable Outward(M m)
+        {
+            return Db.Table("select * from PCSNP_TRIPHISTORY where TH_VehicleNo=@v and TH_Type='Outward TH'", "@v", m.Veh);
+        }
+
+        [Test]
+        public void OutwardTripSavesWithSeriesNumberModifiesAndDeletes()
+        {
+            LOGIN login = App.SignIn();
+            TRIPHISTORYOUTWARD f = Open<TRIPHISTORYOUTWARD>(login, "tRIPHISTORYOUTWARDToolStripMenuItem");
+            int next = Series("OUTWARD TRIP HISTORY");
+            Assert.That(Ui.Get<TextBox>(f, "txtBILTYNO").Text, Is.EqualTo(next.ToString()), "GETTRIPSERIES shows the next number");
+            M m = Seed();
+            FillOutward(f, m);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "TRIP HISTORY CHALLAN SAVED SUCCESSFULLY" }));
+            DataTable t = Outward(m);
+            Assert.That(t.Rows.Count, Is.EqualTo(1));
+            Assert.That(t.Rows[0]["TH_No"], Is.EqualTo("TH" + next));
+            Assert.That(t.Rows[0]["TH_Prefix"], Is.EqualTo("TH"));
+            Assert.That(t.Rows[0]["TH_THStatus"], Is.EqualTo("C"));
+            Assert.That(t.Rows[0]["TH_TransporterId"], Is.EqualTo(m.Party));
+            Assert.That(t.Rows[0]["TH_FLocation"], Is.EqualTo(m.From));
+            Assert.That(Convert.ToDecimal(t.Rows[0]["TH_QUANTITY"]), Is.EqualTo(12m));
+            Assert.That(Convert.ToDecimal(t.Rows[0]["TH_RATE"]), Is.EqualTo(450m));
+            Assert.That(Series("OUTWARD TRIP HISTORY"), Is.EqualTo(next + 1), "the series advanced");
+
+            // TRP-01 modify: the challan typed again in modify mode with a new rate.
+            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            FillOutward(f, m);
+            Ui.Type(f, "txtBILTYNO", "TH" + next);
+            Ui.Type(f, "txtTRIPRATE", "475");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "TRIP HISTORY CHALLAN UPDATED SUCCESSFULLY" }));
+            t = Outward(m);
+            Assert.That(t.Rows.Count, Is.EqualTo(1));
+            Assert.That(Convert.ToDecimal(t.Rows[0]["TH_RATE"]), Is.EqualTo(475m));
+
+            // TRP-02 delete.
+            Ui.Type(f, "txtBILTYNO", "TH" + next);
+            Ui.Type(f, "txtTRANSPORTID", m.Party);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE")), Is.EqualTo(new[] { "TRIP HISTORY CHALLAN DELETED SUCCESSFULLY" }));
+            Assert.That(Outward(m).Rows[0]["TH_THStatus"], Is.EqualTo("D"));
+        }
+
+        [Test]
+        public void OutwardTripRefusesUnknownFuelAndLocationAndKeepsABilledChallan()
+        {
+            LOGIN login = App.SignIn();
+            TRIPHISTORYOUTWARD f = Open<TRIPHISTORYOUTWARD>(login, "tRIPHISTORYOUTWARDToolStripMenuItem");
+            M m = Seed();
+            FillOutward(f, m);
+            Ui.Type(f, "txtFUELTYPE", "NOFUEL" + m.U);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.Empty);
+            Assert.That(Tip(f), Is.EqualTo("WRONG INPUT"));
+            Assert.That(f.ActiveControl, Is.SameAs(Ui.Get<TextBox>(f, "txtFUELTYPE")), "FUEL TYPE DOESN'T EXIST");
+            Ui.Type(f, "txtFUELTYPE", "");
+            Ui.Type(f, "txtTOLOCATION", "NOWHERE" + m.U);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.Empty);
+            Assert.That(f.ActiveControl, Is.SameAs(Ui.Get<TextBox>(f, "txtTOLOCATION")), "TO LOCATION DOESN'T EXIST");
+            Assert.That(Outward(m).Rows.Count, Is.EqualTo(0), "nothing saved");
+
+            // A challan taken into a bill is not deleted.
+            Ui.Type(f, "txtTOLOCATION", m.To);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "TRIP HISTORY CHALLAN SAVED SUCCESSFULLY" }));
+            string no = Outward(m).Rows[0]["TH_No"].ToString();
+            Db.Exec("update PCSNP_TRIPHISTORY set TH_CTB='Y' where TH_VehicleNo=@v and TH_Type='Outward TH'", "@v", m.Veh);
+            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            Ui.Type(f, "txtBILTYNO", no);
+            Ui.Type(f, "txtTRANSPORTID", m.Party);
+            Dialogs.Answer(() => Ui.Click(f, "btnDELETE"));
+            Assert.That(Outward(m).Rows[0]["TH_THStatus"], Is.EqualTo("C"));
+        }
+
+        // ---------------- TRP-03 to TRP-06 inward trips ----------------
+
+        static void AddInwardTrip(Form f, M m, string qty, string rate)
+        {
+            Ui.Type(f, "txtFROMLOCATION", m.From);
+            Ui.Type(f, "txtTOLOCATION", m.To);
+            Ui.Type(f, "txtMATERIAL", m.Mat);
+            Ui.Type(f, "txtTOTTRIP", "2");
+            Ui.Type(f, "txtQTY", qty);
+            Ui.Type(f, "txtTRIPRATE", rate);
+            Assert.That(Dialogs.Answer(() => Ui.Call(f, "ADDTRIP")), Is.Empty);
+        }
+
+        static DataTable Inward(M m, string type)
+        {
+            return Db.Table("select * from PCSNP_TRIPHISTORY where TH_Type=@t and TH_InwardInvoiceNo=@i order by TH_ID", "@t", type, "@i", "INV" + m.U);
+        }
+
+        [Test]
+        public void InwardTripAddsRowsSavesLoadsAndDeletes()
+        {
+            LOGIN login = App.SignIn();
+            TRIPHISTORYINWARD f = Open<TRIPHISTORYINWARD>(login, "tRIPHISTORYINWARDToolStripMenuItem");
+            int next = Series("Inward Reference");
+            Assert.That(Ui.Get<TextBox>(f, "txtTRIPNO").Text, Is.EqualTo(next.ToString()));
+            M m = Seed();
+            Ui.Type(f, "txtINVOICENO", "INV" + m.U);
+            Ui.Type(f, "txtVEHICLENO", m.Veh);
+            Ui.Type(f, "txtVEHPROID", m.Party);
+            Ui.Type(f, "txtVEHPRONAME", "NAME " + m.Party);
+            AddInwardTrip(f, m, "10", "50");
+            DataGridView g = Ui.Get<DataGridView>(f, "dgvTHDETAIL");
+            Assert.That(g.Rows.Count, Is.EqualTo(1));
+            Assert.That(Convert.ToDecimal(g.Rows[0].Cells[8].Value), Is.EqualTo(20m), "trips x quantity");
+            Ui.Get<DateTimePicker>(f, "dateTrip").Value = DateTime.Today.AddDays(-1);
+            AddInwardTrip(f, m, "5", "40");
+            Assert.That(g.Rows.Count, Is.EqualTo(2));
+
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "INWARD TRIP HISTORY RECORD SAVED SUCCESSFULLY" }));
+            DataTable t = Inward(m, "Inward TH");
+            Assert.That(t.Rows.Count, Is.EqualTo(2));
+            Assert.That(t.Rows[0]["TH_No"], Is.EqualTo("IB" + next));
+            Assert.That(t.Rows[0]["TH_VehicleNo"], Is.EqualTo(m.Veh));
+            Assert.That(Convert.ToDecimal(t.Rows[0]["TH_QUANTITY"]), Is.EqualTo(20m));
+            Assert.That(Convert.ToDecimal(t.Rows[1]["TH_RATE"]), Is.EqualTo(40m));
+            Assert.That(Inward(m, "ASITH").Rows.Count, Is.EqualTo(1), "the account row");
+            Assert.That(Series("Inward Reference"), Is.EqualTo(next + 1));
+
+            // TRP-05 load and delete.
+            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            // The header loads up to its dates: Mono's DateTimePicker takes only text in its own
+            // format, so the rest of LOADTRIPDETAIL stops there (see the report).
+            Dialogs.Answer(() => Ui.Type(f, "txtTRIPNO", "IB" + next));
+            Assert.That(Ui.Get<TextBox>(f, "txtINVOICENO").Text, Is.EqualTo("INV" + m.U));
+            Dialogs.Answer(() => Ui.Click(f, "btnDELETE"));
+            Assert.That(Inward(m, "Inward TH").Rows.Cast<DataRow>().Select(r => r["TH_THStatus"].ToString()), Is.All.EqualTo("D"));
+            Assert.That(Inward(m, "ASITH").Rows[0]["TH_THStatus"], Is.EqualTo("D"));
+        }
+
+        [Test]
+        public void InwardTripRefusesUnknownLocationAndASaveWithoutTrips()
+        {
+            LOGIN login = App.SignIn();
+            TRIPHISTORYINWARD f = Open<TRIPHISTORYINWARD>(login, "tRIPHISTORYINWARDToolStripMenuItem");
+            M m = Seed();
+            Ui.Type(f, "txtINVOICENO", "INV" + m.U);
+            Ui.Type(f, "txtVEHICLENO", m.Veh);
+            Ui.Type(f, "txtVEHPROID", m.Party);
+            Ui.Type(f, "txtFROMLOCATION", "NOWHERE" + m.U);
+            Ui.Type(f, "txtTOLOCATION", m.To);
+            Ui.Type(f, "txtMATERIAL", m.Mat);
+            Dialogs.Answer(() => Ui.Call(f, "ADDTRIP"));
+            Assert.That(Ui.Get<DataGridView>(f, "dgvTHDETAIL").Rows.Count, Is.EqualTo(0));
+            Assert.That(f.ActiveControl, Is.SameAs(Ui.Get<TextBox>(f, "txtFROMLOCATION")), "FROM LOCATION DOESN'T EXIST");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "MUST BE ONE TRIP DETAIL IN A TRIP" }));
+            Ui.Type(f, "txtVEHPROID", "NOPARTY" + m.U);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.Empty);
+            Assert.That(Tip(f), Is.EqualTo("WRONG INPUT"), "PARTY DOESN'T EXIST");
+            Assert.That(Inward(m, "Inward TH").Rows.Count, Is.EqualTo(0));
+        }
+
+        [Test]
+        public void InwardTripPicksAVehicleFromOutwardTrips()
+        {
+            LOGIN login = App.SignIn();
+            M m = Seed();
+            Db.Exec("insert into PCSNP_TRIPHISTORY (TH_No, TH_Date, TH_VehicleNo, TH_VehicleType, TH_VehicleProviderId, TH_VehicleProviderName, TH_Type, TH_THStatus, Session, SubFirm, Firm) values (@n, @d, @v, 'TRUCK', @p, @pn, 'Outward TH', 'C', '2026-2027', 'DEMO TRANSPORT', 'DEMO TRANSPORT')",
+                "@n", "OT" + m.U, "@d", DateTime.Today, "@v", m.Veh, "@p", m.Party, "@pn", "NAME " + m.Party);
+            TRIPHISTORYINWARD f = Open<TRIPHISTORYINWARD>(login, "tRIPHISTORYINWARDToolStripMenuItem");
+            Ui.Get<DateTimePicker>(f, "dateTrip").Value = DateTime.Today.AddDays(-3);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "pbSearch")), Is.Empty);
+            OUTWARDTRIPHISTORYCONVERTTOINWARD p = Ui.Open<OUTWARDTRIPHISTORYCONVERTTOINWARD>();
+            DataGridView g = Ui.Get<DataGridView>(p, "dgvTRIP");
+            DataGridViewRow row = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells["TH_VehicleNo"].Value.ToString() == m.Veh);
+            Ui.Call(p, "dgvTRIP_CellDoubleClick", g, new DataGridViewCellEventArgs(0, row.Index));
+            Assert.That(Ui.Get<TextBox>(f, "txtVEHICLENO").Text, Is.EqualTo(m.Veh));
+            Assert.That(Ui.Get<TextBox>(f, "txtVEHPROID").Text, Is.EqualTo(m.Party));
+            Assert.That(Ui.Get<TextBox>(f, "txtVEHPRONAME").Text, Is.EqualTo("NAME " + m.Party));
+        }
+        // ---------------- TRP-07 / TRP-08 other trips ----------------
+
+        static void AddSlip(Form f, M m, string slip)
+        {
+            Ui.Get<ComboBox>(f, "cmbFROMLOCATION").Text = m.From;
+            Ui.Get<ComboBox>(f, "cmbTOLOCATION").Text = m.To;
+            Ui.Type(f, "txtSLIPNO", slip);
+            Ui.Type(f, "txtQUANTITYD", "10");
+            Ui.Type(f, "txtRATED", "25");
+        }
+
+        [Test]
+        public void OtherTripAddsSlipWithRouteRateSavesAndDeletes()
+        {
+            LOGIN login = App.SignIn();
+            OUTWARDTRIPHISTORY_OTHER_ f = Open<OUTWARDTRIPHISTORY_OTHER_>(login, "btnTRIPHISTORYOTHER");
+            int next = Series("OUTWARD TRIP HISTORY");
+            Assert.That(Ui.Get<TextBox>(f, "txtTRIPNO").Text, Is.EqualTo(next.ToString()));
+            M m = Seed();
+            Ui.Type(f, "txtVEHICLENO", m.Veh);
+            Ui.Type(f, "txtVEHPROID", m.Party);
+            AddSlip(f, m, "S" + m.U);
+            Assert.That(Ui.Get<TextBox>(f, "txtVehTripRate").Text, Is.EqualTo("170.00").Or.EqualTo("170"), "the route rate for the vehicle type");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADDTHTRIP")), Is.Empty);
+            DataGridView g = Ui.Get<DataGridView>(f, "dgvTHDETAIL");
+            Assert.That(g.Rows.Count, Is.EqualTo(1));
+            Assert.That(Convert.ToDecimal(g.Rows[0].Cells[6].Value), Is.EqualTo(150m));
+            Assert.That(Convert.ToDecimal(g.Rows[0].Cells[28].Value), Is.EqualTo(250m), "amount = quantity x rate");
+
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "OUTWARD TRIP HISTORY RECORD SAVED SUCCESSFULLY" }));
+            DataTable t = Db.Table("select * from PCSNP_TRIPHISTORY where TH_Type='Outward TH(O)' and TH_VehicleNo=@v", "@v", m.Veh);
+            Assert.That(t.Rows.Count, Is.EqualTo(1));
+            Assert.That(t.Rows[0]["TH_No"], Is.EqualTo("TH" + next));
+            Assert.That(t.Rows[0]["TH_SlipNo"], Is.EqualTo("S" + m.U));
+            Assert.That(Convert.ToDecimal(t.Rows[0]["TH_VehPTripRate"]), Is.EqualTo(170m));
+            Assert.That(Convert.ToDecimal(t.Rows[0]["TH_TTripRate"]), Is.EqualTo(160m));
+            Assert.That(Convert.ToDecimal(t.Rows[0]["TH_AMOUNT"]), Is.EqualTo(250m));
+            Assert.That(Series("OUTWARD TRIP HISTORY"), Is.EqualTo(next + 1));
+
+            // TRP-08 delete.
+            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            Dialogs.Answer(() => Ui.Type(f, "txtTRIPNO", "TH" + next));
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE")), Is.EqualTo(new[] { "RECORD DELETED SUCCESSFULLY" }));
+            Assert.That(Db.Scalar("select TH_THStatus from PCSNP_TRIPHISTORY where TH_Type='Outward TH(O)' and TH_VehicleNo=@v", "@v", m.Veh), Is.EqualTo("D"));
+        }
+
+        [Test]
+        public void OtherTripRefusesAnEmptyOrUsedSlipNoAndASaveWithoutTrips()
+        {
+            LOGIN login = App.SignIn();
+            M m = Seed();
+            Db.Exec("insert into PCSNP_TRIPHISTORY (TH_No, TH_SlipNo, TH_Type, TH_THStatus, Session, SubFirm, Firm) values (@n, @s, 'Outward TH(O)', 'C', '2026-2027', 'DEMO TRANSPORT', 'DEMO TRANSPORT')", "@n", "X" + m.U, "@s", "USED" + m.U);
+            OUTWARDTRIPHISTORY_OTHER_ f = Open<OUTWARDTRIPHISTORY_OTHER_>(login, "btnTRIPHISTORYOTHER");
+            Ui.Type(f, "txtVEHICLENO", m.Veh);
+            AddSlip(f, m, "");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADDTHTRIP")), Is.EqualTo(new[] { "Slip No. Shouldn't Empty" }));
+            Ui.Type(f, "txtSLIPNO", "USED" + m.U);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADDTHTRIP")), Is.Empty);
+            Assert.That(Tip(f), Is.EqualTo("DUPLICATE"), "SLIP NO. ALREADY EXIST");
+            Assert.That(Ui.Get<DataGridView>(f, "dgvTHDETAIL").Rows.Count, Is.EqualTo(0));
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "MUST BE ONE TRIP DETAIL IN A TRIP" }));
+        }
+        // ---------------- TRP-09 trip history without GST ----------------
+
+        [Test]
+        public void TripWithoutGstSavesTripAndPaymentRowsAndDeletes()
+        {
+            LOGIN login = App.SignIn();
+            // Nothing in the first commit opens this screen: it is constructed as LOGIN constructs
+            // its sibling OUTWARDTRIPHISTORY_OTHER_ (owner, then Show).
+            OUTWARDTRIPHISTORYWOGST f = new OUTWARDTRIPHISTORYWOGST();
+            f.Owner = login;
+            Assert.That(Dialogs.Answer(() => f.Show()), Is.Empty);
+            int next = Series("OUTWARD TRIP HISTORY");
+            Assert.That(Ui.Get<TextBox>(f, "txtTRIPNO").Text, Is.EqualTo(next.ToString()));
+            M m = Seed();
+            Ui.Type(f, "txtVEHICLENO", m.Veh);
+            Ui.Get<ComboBox>(f, "cmbFROMLOCATION").Text = m.From;
+            Ui.Get<ComboBox>(f, "cmbTOLOCATION").Text = m.To;
+            Ui.Type(f, "txtVehTripRate", "170");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADDTHTRIP")), Is.Empty);
+            Assert.That(Ui.Get<DataGridView>(f, "dgvTHDETAIL").Rows.Count, Is.EqualTo(1));
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnPMTRECPTADD")), Is.EqualTo(new[] { "Payment/Receipt Name Shouldn't Empty" }));
+            Ui.Get<ComboBox>(f, "cmbPMTRECPTNAME").Text = "DIESEL";
+            Ui.Get<ComboBox>(f, "cmbPMTRCPTTYPE").Text = "PAYMENT";
+            Ui.Type(f, "txtPMTRCPTAMT", "500");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnPMTRECPTADD")), Is.Empty);
+            Assert.That(Ui.Get<DataGridView>(f, "dgvPMTRECPT").Rows.Count, Is.EqualTo(1));
+
+            List<string> said = Dialogs.Answer(() => Ui.Click(f, "btnSAVE"));
+            Assert.That(said.Count, Is.EqualTo(1), string.Join(" / ", said));
+            Assert.That(said[0], Does.Contain("SAVED SUCCESSFULLY"));
+            Assert.That(Db.Scalar("select TH_VehicleNo from PCSNP_TRIPHISTORY where TH_Type='TH' and TH_No=@n", "@n", "TH" + next), Is.EqualTo(m.Veh));
+            DataTable d = Db.Table("select * from PCSNP_THPUMPPRDETAIL where TH_THNo=@n order by TH_Type", "@n", "TH" + next);
+            Assert.That(d.Rows.Cast<DataRow>().Select(r => r["TH_Type"].ToString()), Is.EquivalentTo(new[] { "PR", "Trip Detail" }));
+            Assert.That(Series("OUTWARD TRIP HISTORY"), Is.EqualTo(next + 1));
+
+            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            Dialogs.Answer(() => Ui.Type(f, "txtTRIPNO", "TH" + next));
+            said = Dialogs.Answer(() => Ui.Click(f, "btnDELETE"), "Yes", "OK");
+            Assert.That(Db.Scalar("select TH_THStatus from PCSNP_TRIPHISTORY where TH_Type='TH' and TH_No=@n", "@n", "TH" + next), Is.EqualTo("D"), string.Join(" / ", said));
+        }
+        // ---------------- TRP-10 bulk update of inward trips ----------------
+
+        [Test]
+        public void BulkUpdateOfInwardTripsSetsRateAndQuantityAndRecomputesGst()
+        {
+            LOGIN login = App.SignIn();
+            M m = Seed();
+            string no = "IBU" + m.U;
+            Db.Exec("insert into PCSNP_TRIPHISTORY (TH_No, TH_Date, TH_ENTRYDATE, TH_VehicleNo, TH_VehicleProviderId, TH_FLocation, TH_TLocation, TH_TMaterial, TH_TDAYTRIP, TH_QUANTITY, TH_RATE, TH_TAXCODE, TH_Type, TH_THStatus, Session, SubFirm, Firm) values (@n, @d, @d, @v, @p, @f, @t, @m, 2, 20, 50, 'GST18', 'Inward TH', 'C', '2026-2027', 'DEMO TRANSPORT', 'DEMO TRANSPORT')",
+                "@n", no, "@d", DateTime.Today, "@v", m.Veh, "@p", m.Party, "@f", m.From, "@t", m.To, "@m", m.Mat);
+            Db.Exec("insert into PCSNP_TRIPHISTORY (TH_No, TH_ARReceiptNo, TH_Date, TH_BillToId, TH_Type, TH_THStatus, Session, SubFirm, Firm) values (@n, @n, @d, @p, 'ASITH', 'C', '2026-2027', 'DEMO TRANSPORT', 'DEMO TRANSPORT')",
+                "@n", no, "@d", DateTime.Today, "@p", m.Party);
+            UPDATEINWARDTRIPDETAIL f = Open<UPDATEINWARDTRIPDETAIL>(login, "uPDATETRIPHISTORYINWARDBULKToolStripMenuItem");
+            Ui.Type(f, "txtVEHICLENO", m.Veh);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSEARCH")), Is.Empty);
+            DataGridView g = Ui.Get<DataGridView>(f, "dgvITHDETAIL");
+            Assert.That(g.Rows.Count, Is.EqualTo(1));
+            Ui.Type(f, "txtSETRATE", "60");
+            Ui.Click(f, "btnSETRATE");
+            g.Rows[0].Cells[8].Value = "15";
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDONE")), Is.Empty);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnUPDATE")), Is.EqualTo(new[] { "INWARD TRIP UPDATED SUCCESSFULLY" }));
+            DataRow r = Db.Table("select * from PCSNP_TRIPHISTORY where TH_No=@n and TH_Type='Inward TH'", "@n", no).Rows[0];
+            Assert.That(Convert.ToDecimal(r["TH_RATE"]), Is.EqualTo(60m));
+            Assert.That(Convert.ToDecimal(r["TH_QUANTITY"]), Is.EqualTo(30m), "trips x quantity");
+            Assert.That(Convert.ToDecimal(r["TH_TAXAMT"]), Is.EqualTo(1800m));
+            Assert.That(Convert.ToDecimal(r["TH_TAX"]), Is.EqualTo(324m), "GST18 = SGST 9% + CGST 9%");
+            Assert.That(Convert.ToDecimal(r["TH_SGSTAMT"]), Is.EqualTo(162m));
+            Assert.That(Convert.ToDecimal(Db.Scalar("select TH_AMOUNT from PCSNP_TRIPHISTORY where TH_No=@n and TH_Type='ASITH'", "@n", no)), Is.EqualTo(2124m), "the account row carries the new total");
+        }
+        // ---------------- TRP-11 free-format other-trip sheet ----------------
+
+        [Test]
+        public void FreeTripSheetFiltersSetsRateAndLocationAndSaves()
+        {
+            LOGIN login = App.SignIn();
+            M m = Seed();
+            foreach (string veh in new[] { m.Veh, "OTHER" + m.U })
+                Db.Exec("insert into PCSNP_TRIPHISTORY (TH_No, TH_Date, TH_VehicleNo, TH_VehicleType, TH_FPartyId, TH_FPartyName, TH_TPartyId, TH_TPartyName, TH_FLocation, TH_TLocation, TH_TDAYTRIP, TH_TTripRate, TH_Type, TH_THStatus, Session, SubFirm, Firm) values (@n, @d, @v, 'TRUCK', @p, 'A', @p, 'B', @f, @t, 3, 100, 'Outward TH', 'C', '2026-2027', 'DEMO TRANSPORT', 'DEMO TRANSPORT')",
+                    "@n", "F" + veh, "@d", DateTime.Today, "@v", veh, "@p", m.Party, "@f", m.From, "@t", m.To);
+            OTHFREEREPORT f = Open<OTHFREEREPORT>(login, "fREEREPORTOTHToolStripMenuItem");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "pbSearch")), Is.Empty);
+            ADGV.AdvancedDataGridView g = Ui.Get<ADGV.AdvancedDataGridView>(f, "adgvTH");
+            Assert.That(g.Rows.Cast<DataGridViewRow>().Count(r => r.Cells[1].Value.ToString().EndsWith(m.U)), Is.EqualTo(2));
+            g.FilterString = "[TH_VehicleNo] = '" + m.Veh + "'";
+            Assert.That(g.Rows.Count, Is.EqualTo(1), "the filter picked in the column header");
+            Assert.That(g.Rows[0].Cells[3].Value, Is.EqualTo(m.Party + "(A)"));
+            Ui.Type(f, "txtTRIPRATE", "99");
+            Ui.Click(f, "btnSETRATE");
+            Ui.Type(f, "txtFROMLOCATION", "NEWFROM" + m.U);
+            Ui.Click(f, "btnSETFROMLOC");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.Empty);
+            DataTable t = Db.Table("select * from PCSNP_FREETH");
+            Assert.That(t.Rows.Count, Is.EqualTo(1), "the scratch table holds the filtered rows only");
+            Assert.That(t.Rows[0]["TH_VehicleNo"], Is.EqualTo(m.Veh));
+            Assert.That(t.Rows[0]["TH_FLocation"], Is.EqualTo("NEWFROM" + m.U));
+            Assert.That(Convert.ToDecimal(t.Rows[0]["TH_TripRate"]), Is.EqualTo(99m));
+            REPORT.FREETHFORM v = Ui.Open<REPORT.FREETHFORM>();
+            Assert.That(Ui.Get<DataGridView>(v, "dgvFREETH").Rows.Count, Is.EqualTo(1));
+        }
+    }
+}
