@@ -12,11 +12,16 @@ cd "$ROOT/tests/bin/Debug/net48"
 passed=0; failed=0
 for f in "$ROOT"/tests/*Tests.cs; do
   class=$(basename "$f" .cs)
-  set +e
-  xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" TRANSPORTMANAGEMENTSOFTWARE.Tests.dll --noresult --labels=After \
-    --where "class == TRANSPORTMANAGEMENTSOFTWARE.Tests.$class" "$@" > "nunit-$class.log" 2>&1
-  code=$?
-  set -e
+  # A run that Mono's native GUI libraries crash or hang leaves no summary: it is run once more.
+  for try in 1 2; do
+    set +e
+    timeout 900 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" TRANSPORTMANAGEMENTSOFTWARE.Tests.dll --noresult --labels=After \
+      --where "class == TRANSPORTMANAGEMENTSOFTWARE.Tests.$class" "$@" > "nunit-$class.log" 2>&1
+    code=$?
+    set -e
+    grep -q "Test Count:" "nunit-$class.log" && break
+    echo "$class: the run ended without a summary (exit $code)"; tail -5 "nunit-$class.log"
+  done
   grep -E "^(Passed|Failed|Error) =>" "nunit-$class.log" || true
   counts=$(grep -m1 "Test Count:" "nunit-$class.log" || true)
   if [ -z "$counts" ] || [ $code -ne 0 ]; then

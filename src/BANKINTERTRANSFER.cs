@@ -57,14 +57,14 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     cmbDBTYPE.Text = dsBEINFO.Tables["PCSNP_SETTBILLMASTER"].Rows[0]["SETTDBTYPE"].ToString();
                     // The stored date is turned into text and parsed back by the picker under the
                     // current culture.
-                    dateREFERENCE.Text = dsBEINFO.Tables["PCSNP_SETTBILLMASTER"].Rows[0]["SETTBILLDATE"].ToString();
+                    dateREFERENCE.Value = Convert.ToDateTime(dsBEINFO.Tables["PCSNP_SETTBILLMASTER"].Rows[0]["SETTBILLDATE"].ToString());
                     // Assigned before the cheque number because the mode's TextChanged clears the
                     // cheque box when the mode carries no cheque info. The reverse order would
                     // wipe the loaded number.
                     cmbSETTMODE.Text = dsBEINFO.Tables["PCSNP_SETTBILLMASTER"].Rows[0]["SETTBILLMODE"].ToString();
                     txtAMOUNT.Text = dsBEINFO.Tables["PCSNP_SETTBILLMASTER"].Rows[0]["SETTBILLAMOUNT"].ToString();
                     txtCHEQUE.Text = dsBEINFO.Tables["PCSNP_SETTBILLMASTER"].Rows[0]["SETTCHEQUE"].ToString();
-                    dateCHEQUE.Text = dsBEINFO.Tables["PCSNP_SETTBILLMASTER"].Rows[0]["SETTCHEQUEDATE"].ToString();
+                    dateCHEQUE.Value = Convert.ToDateTime(dsBEINFO.Tables["PCSNP_SETTBILLMASTER"].Rows[0]["SETTCHEQUEDATE"].ToString());
                     // Setting the bank ID labels raises their TextChanged, which looks the names
                     // up in PCSNP_PARTYMASTER. SETTBANKNAME and SETTOBANKNAME are not read back.
                     lblFromBankId.Text = dsBEINFO.Tables["PCSNP_SETTBILLMASTER"].Rows[0]["SETTBANKID"].ToString();

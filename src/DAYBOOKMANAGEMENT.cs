@@ -153,7 +153,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     seriesprefix = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Prefix"].ToString();
                     // Setting the picker text fires dateREFERENCE_ValueChanged, which can lock the
                     // settlement amount for older dates.
-                    dateREFERENCE.Text = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Date"].ToString();
+                    dateREFERENCE.Value = Convert.ToDateTime(dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Date"].ToString());
                     txtAMOUNT.Text = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_AMOUNT"].ToString();
                     cmbDBHEAD.Text = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_TripType"].ToString();
                     txtREMARK.Text = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Remark"].ToString();

@@ -184,8 +184,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 if (dsGEINFO.Tables["PCSNP_TRIPHISTORY"].Rows.Count > 0)
                 {
                     seriesprefix = dsGEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Prefix"].ToString();
-                    dateINVOICE.Text = dsGEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Date"].ToString();
-                    dateINVENTRY.Text = dsGEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ENTRYDATE"].ToString();
+                    dateINVOICE.Value = Convert.ToDateTime(dsGEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Date"].ToString());
+                    dateINVENTRY.Value = Convert.ToDateTime(dsGEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ENTRYDATE"].ToString());
                     txtINVOICENO.Text = dsGEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_InwardInvoiceNo"].ToString();
                     // A null TH_ISLEDGER makes Convert.ToBoolean throw, which ends up in the
                     // generic catch.

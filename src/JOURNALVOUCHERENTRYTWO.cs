@@ -118,7 +118,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 if (dsJOURNALINFO.Tables["PCSNP_TRIPHISTORY"].Rows.Count > 0)
                 {
                     seriesprefix = dsJOURNALINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Prefix"].ToString();
-                    dateJOURNAL.Text = dsJOURNALINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Date"].ToString();
+                    dateJOURNAL.Value = Convert.ToDateTime(dsJOURNALINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Date"].ToString());
                     cmbTYPE.Text = dsJOURNALINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_EXTRALABEL1"].ToString();                    
                     txtHEADNAME.Text = dsJOURNALINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_EXTRALABEL2"].ToString();
                     cmbDBHEAD.Text = dsJOURNALINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_EXTRALABEL3"].ToString();
@@ -514,7 +514,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 da.Fill(dsTOPDATE, "PCSNP_DAYBOOK_OPNCLS");
                 if (dsTOPDATE.Tables["PCSNP_DAYBOOK_OPNCLS"].Rows.Count > 0)
                 {
-                    dateJOURNAL.Text = dsTOPDATE.Tables["PCSNP_DAYBOOK_OPNCLS"].Rows[0]["OpnClsDate"].ToString();
+                    dateJOURNAL.Value = Convert.ToDateTime(dsTOPDATE.Tables["PCSNP_DAYBOOK_OPNCLS"].Rows[0]["OpnClsDate"].ToString());
 
                 }
                 else

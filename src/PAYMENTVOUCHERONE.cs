@@ -167,7 +167,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 {
                     // Assign Transaction details to respective controls
                     seriesprefix = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Prefix"].ToString();
-                    dateASPAYMENT.Text = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Date"].ToString();
+                    dateASPAYMENT.Value = Convert.ToDateTime(dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Date"].ToString());
                     txtVEHICLENO.Text = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_VehicleNo"].ToString();
                     vehtype = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_VehicleType"].ToString();
                     txtPAYMENTAMOUNT.Text = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_AMOUNT"].ToString();

@@ -150,7 +150,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // the next lines therefore survive.
                     cmbSETTMODE.Text = dtARSETTLE.Rows[0]["SETTBILLMODE"].ToString();
                     txtCHEQUE.Text = dtARSETTLE.Rows[0]["SETTCHEQUE"].ToString();
-                    dateCHEQUE.Text = dtARSETTLE.Rows[0]["SETTCHEQUEDATE"].ToString();
+                    dateCHEQUE.Value = Convert.ToDateTime(dtARSETTLE.Rows[0]["SETTCHEQUEDATE"].ToString());
                     // Setting lblBankId fires lblBankId_TextChanged, which looks the name up in
                     // the party master. The stored SETTBANKNAME on the next line then overwrites
                     // that lookup result.
@@ -175,7 +175,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // Setting the date fires dateASPAYMENT_ValueChanged whenever the value
                     // differs. That reruns the back-date lock against the loaded date, after the
                     // settlement mode has already set lockinfo.
-                    dateASPAYMENT.Text = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Date"].ToString();
+                    dateASPAYMENT.Value = Convert.ToDateTime(dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Date"].ToString());
                     txtVEHICLENO.Text = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_VehicleNo"].ToString();
                     vehtype = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_VehicleType"].ToString();
                     txtPAYMENTAMOUNT.Text = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_AMOUNT"].ToString();

@@ -89,7 +89,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // stored values are written back afterward.
                     cmbSETTMODE.Text = dtARSETTLE.Rows[0]["SETTBILLMODE"].ToString();
                     txtCHEQUE.Text = dtARSETTLE.Rows[0]["SETTCHEQUE"].ToString();
-                    dateCHEQUE.Text = dtARSETTLE.Rows[0]["SETTCHEQUEDATE"].ToString();
+                    dateCHEQUE.Value = Convert.ToDateTime(dtARSETTLE.Rows[0]["SETTCHEQUEDATE"].ToString());
                     lblBankId.Text = dtARSETTLE.Rows[0]["SETTBANKID"].ToString();
                     // Assigning lblBankId already looked up a name from the party master. The
                     // stored bank name replaces that lookup.
@@ -110,7 +110,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 {
                     // Setting the date fires the lock check in dateARRECEIPT_ValueChanged. It uses
                     // the lock flag of the mode loaded just above.
-                    seriesprefix = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Prefix"].ToString(); dateARRECEIPT.Text = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Date"].ToString(); txtVEHICLENO.Text = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_VehicleNo"].ToString(); vehtype = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_VehicleType"].ToString(); txtFUELQTY.Text = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_FUELQUANTITY"].ToString();
+                    seriesprefix = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Prefix"].ToString(); dateARRECEIPT.Value = Convert.ToDateTime(dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Date"].ToString()); txtVEHICLENO.Text = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_VehicleNo"].ToString(); vehtype = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_VehicleType"].ToString(); txtFUELQTY.Text = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_FUELQUANTITY"].ToString();
                     txtFUELRATE.Text = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_FUELRATE"].ToString(); txtRECEIPTAMOUNT.Text = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_AMOUNT"].ToString(); txtREMARK.Text = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_REMARK"].ToString();   saveviaremark = dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_ERTripRemark"].ToString();
                     // The original creator is kept so that a modify does not overwrite TH_Uid with
                     // the current user.
@@ -426,7 +426,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 da.Fill(dsTOPDATE, "TELRONO_DAYBOOK_OPNCLS");
                 if (dsTOPDATE.Tables["TELRONO_DAYBOOK_OPNCLS"].Rows.Count > 0)
                 {
-                    dateARRECEIPT.Text = dsTOPDATE.Tables["TELRONO_DAYBOOK_OPNCLS"].Rows[0]["OpnClsDate"].ToString();
+                    dateARRECEIPT.Value = Convert.ToDateTime(dsTOPDATE.Tables["TELRONO_DAYBOOK_OPNCLS"].Rows[0]["OpnClsDate"].ToString());
                 }
                 else
                 {

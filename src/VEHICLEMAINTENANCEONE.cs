@@ -1013,8 +1013,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     if (String.IsNullOrEmpty(cmd.Parameters["@TEXTRETURN"].Value.ToString()))
                     {
                         seriesprefix = cmd.Parameters["@TH_Prefix"].Value.ToString();
-                        this.dateMaintenance.Text = cmd.Parameters["@TH_Date"].Value.ToString();
-                        this.dateENTRY.Text = cmd.Parameters["@TH_ENTRYDATE"].Value.ToString();
+                        this.dateMaintenance.Value = Convert.ToDateTime(cmd.Parameters["@TH_Date"].Value.ToString());
+                        this.dateENTRY.Value = Convert.ToDateTime(cmd.Parameters["@TH_ENTRYDATE"].Value.ToString());
                         this.txtVEHICLENO.Text = cmd.Parameters["@TH_VehicleNo"].Value.ToString();
                         this.cmbVEHICLETYPE.Text = cmd.Parameters["@TH_VehicleType"].Value.ToString();
                         this.txtVEHPROID.Text = cmd.Parameters["@TH_BillToId"].Value.ToString();

@@ -140,8 +140,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     seriesprefix = dsVMINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Prefix"].ToString();
                     txtVEHPROID.Text = dsVMINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_BillToId"].ToString();
                     txtVEHPRONAME.Text = dsVMINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_BillToName"].ToString();
-                    dateMaintenance.Text = dsVMINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Date"].ToString();
-                    dateENTRY.Text = dsVMINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ENTRYDATE"].ToString();
+                    dateMaintenance.Value = Convert.ToDateTime(dsVMINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Date"].ToString());
+                    dateENTRY.Value = Convert.ToDateTime(dsVMINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ENTRYDATE"].ToString());
                     // Convert.ToBoolean needs a non-null TH_ISLEDGER; a null value throws, and the
                     // message is shown by the catch below.
                     chkISLEDGER.Checked = Convert.ToBoolean(dsVMINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ISLEDGER"]);

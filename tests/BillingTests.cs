@@ -384,7 +384,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
                 b = PickBilty();
                 Ui.Get<DateTimePicker>(b.F, "dateBill").Value = DateTime.Today.AddDays(-1);
                 var said = Save(b);
-                Assert.That(said.Single(), Does.StartWith("Bill date is not in sequence.").And.Contain("must be on or after " + DateTime.Today.ToString("dd-MMM-yyyy")));
+                Assert.That(said.Single(), Does.StartWith("Bill date is not in sequence.\n\nBill date must be ").And.Contain(DateTime.Today.ToString("dd-MMM-yyyy")));
                 Assert.That(b.Inv, Is.Null);
                 Ui.Get<DateTimePicker>(b.F, "dateBill").Value = DateTime.Today;
                 Assert.That(Save(b).First(), Is.EqualTo("BILL SAVED SUCCESSFULLY"), "a date in sequence is taken");

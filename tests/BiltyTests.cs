@@ -154,8 +154,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         }
 
         [TestCase("BILTYFORMONE")]
+        [TestCase("BILTYFORMTWO")]
         [TestCase("BILTYFORMTHREE")]
         [TestCase("BILTYFORMFOUR")]
+        [TestCase("BILTYFORMFIVE")]
         [TestCase("BILTYFORMSIX")]
         public void DuplicateBiltyNoIsRefused(string screen)
         {
@@ -307,7 +309,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(printed, Does.Contain(report).And.Contain(m.Veh).And.Contain(m.Mat));
         }
 
+        [TestCase("BILTYFORMTWO", "BILTYINFOREPORT.rpt")]
         [TestCase("BILTYFORMFOUR", "BILTYFOURINFOREPORT.rpt")]
+        [TestCase("BILTYFORMFIVE", "BILTYFIVEINFOREPORT.rpt")]
         [TestCase("BILTYFORMSIX", "BILTYFIVEINFOREPORT.rpt")]
         public void FoundBiltyIsShownInBiltyInfo(string screen, string report)
         {

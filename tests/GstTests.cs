@@ -42,7 +42,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         }
 
         /// <summary>A GST document row (sale/purchase/inward bill) on the given date.</summary>
-        internal static string GstRow(string type, string partyId, DateTime date, decimal taxable, decimal rate, bool igst, string prefix = "GB")
+        internal static string GstRow(string type, string partyId, DateTime date, decimal taxable, decimal rate, bool igst, string prefix = "QG")
         {
             string no = prefix + rnd.Next(100000, 999999);
             decimal tax = Math.Round(taxable * rate / 100, 2);
@@ -97,9 +97,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             // GST-01 (DEFAULTFORM 'GST SALE TO EXCEL' = GSTSALETOEXCELTWO, as seeded)
             string a = "GSA " + U(), b = "GSB " + U();
             string pa = Party(a), pb = Party(b, "27ABCDE1234F1Z5");
-            string na = GstRow("SALE", pa, new DateTime(2026, 5, 10), 1000m, 18m, false, "SB");
-            string nb = GstRow("SALE", pb, new DateTime(2026, 5, 12), 500m, 18m, true, "SB");
-            GstRow("SALE", pa, new DateTime(2026, 6, 1), 700m, 18m, false, "SB"); // another month
+            string na = GstRow("SALE", pa, new DateTime(2026, 5, 10), 1000m, 18m, false, "QS");
+            string nb = GstRow("SALE", pb, new DateTime(2026, 5, 12), 500m, 18m, true, "QS");
+            GstRow("SALE", pa, new DateTime(2026, 6, 1), 700m, 18m, false, "QS"); // another month
             LOGIN login = App.SignIn();
             var f = Pick<GSTSALETOEXCELTWO>(login, "gSTSALETOEXCELToolStripMenuItem");
             Ui.Get<ComboBox>(f, "cmbMonth").Text = "May";
@@ -143,8 +143,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             // GST-01 (any other DEFAULTFORM name opens GSTSALETOEXCELONE): N = bills, Y = sales, ALL = both
             string a = "GSO " + U();
             string pa = Party(a);
-            string sale = GstRow("SALE", pa, new DateTime(2026, 8, 3), 2000m, 12m, false, "SB");
-            string bill = GstRow("BILL", pa, new DateTime(2026, 8, 4), 300m, 12m, false, "BL");
+            string sale = GstRow("SALE", pa, new DateTime(2026, 8, 3), 2000m, 12m, false, "QS");
+            string bill = GstRow("BILL", pa, new DateTime(2026, 8, 4), 300m, 12m, false, "QB");
             SetDefaultForm("GST SALE TO EXCEL", "GSTSALETOEXCELONE");
             try
             {
@@ -178,9 +178,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             // GST-02 (GSTPURCHASETOEXCELTWO, the seeded default) and GST-03 (its GST input-tax report)
             string a = "GPA " + U();
             string pa = Party(a, "09ZZZZZ1234F1Z5", "SUNDRY CREDITORS");
-            string n1 = GstRow("PURCHASE", pa, new DateTime(2026, 9, 5), 400m, 5m, false, "PB");
-            string n2 = GstRow("PURCHASE", pa, new DateTime(2026, 9, 6), 600m, 5m, true, "PB");
-            GstRow("INWARD BILL", pa, new DateTime(2026, 9, 7), 800m, 5m, false, "IB");
+            string n1 = GstRow("PURCHASE", pa, new DateTime(2026, 9, 5), 400m, 5m, false, "QP");
+            string n2 = GstRow("PURCHASE", pa, new DateTime(2026, 9, 6), 600m, 5m, true, "QP");
+            GstRow("INWARD BILL", pa, new DateTime(2026, 9, 7), 800m, 5m, false, "QI");
             LOGIN login = App.SignIn();
             var f = Pick<GSTPURCHASETOEXCELTWO>(login, "gSTPURCHASETOEXCELToolStripMenuItem");
             Ui.Get<ComboBox>(f, "cmbMonth").Text = "September";
@@ -214,8 +214,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             // GST-02 (GSTPURCHASETOEXCELONE when the default form names another)
             string a = "GPO " + U();
             string pa = Party(a, "09YYYYY1234F1Z5", "SUNDRY CREDITORS");
-            string n1 = GstRow("PURCHASE", pa, new DateTime(2026, 10, 5), 1000m, 28m, false, "PB");
-            string n2 = GstRow("INWARD BILL", pa, new DateTime(2026, 10, 6), 100m, 28m, false, "IB");
+            string n1 = GstRow("PURCHASE", pa, new DateTime(2026, 10, 5), 1000m, 28m, false, "QP");
+            string n2 = GstRow("INWARD BILL", pa, new DateTime(2026, 10, 6), 100m, 28m, false, "QI");
             SetDefaultForm("GST PURCHASE TO EXCEL", "GSTPURCHASETOEXCELONE");
             try
             {
@@ -241,8 +241,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             // GST-04
             string a = "GSP " + U();
             string pa = Party(a, "09XXXXX1234F1Z5", "SUNDRY CREDITORS");
-            GstRow("PURCHASE", pa, new DateTime(2026, 4, 20), 1000m, 18m, false, "PB");
-            GstRow("INWARD BILL", pa, new DateTime(2027, 1, 15), 200m, 18m, true, "IB");
+            GstRow("PURCHASE", pa, new DateTime(2026, 4, 20), 1000m, 18m, false, "QP");
+            GstRow("INWARD BILL", pa, new DateTime(2027, 1, 15), 200m, 18m, true, "QI");
             LOGIN login = App.SignIn();
             var f = Pick<GSTSESSIONPURCHASETOEXCEL>(login, "gSTSESSIONPURCHASETOEXCELToolStripMenuItem");
             Ui.Get<ComboBox>(f, "cmbMONTH").Text = "";

@@ -83,10 +83,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         {
             // RPT-01
             string party = "CB " + U(), pid = Party(party);
-            string r1 = No("AR"), r0 = No("AR"), p1 = No("AP");
-            Th("TH_Type", "AR", "TH_Prefix", "AR", "TH_ARReceiptNo", r1, "TH_Date", new DateTime(2026, 11, 5), "TH_BillToId", pid, "TH_Remark", "CASH IN " + r1);
-            Th("TH_Type", "AR", "TH_Prefix", "AR", "TH_ARReceiptNo", r0, "TH_Date", new DateTime(2026, 11, 1), "TH_BillToId", pid);
-            Th("TH_Type", "AS", "TH_Prefix", "AP", "TH_ARReceiptNo", p1, "TH_Date", new DateTime(2026, 11, 6), "TH_BillToId", pid);
+            string r1 = No("QR"), r0 = No("QR"), p1 = No("QA");
+            Th("TH_Type", "AR", "TH_Prefix", "QR", "TH_ARReceiptNo", r1, "TH_Date", new DateTime(2026, 11, 5), "TH_BillToId", pid, "TH_Remark", "CASH IN " + r1);
+            Th("TH_Type", "AR", "TH_Prefix", "QR", "TH_ARReceiptNo", r0, "TH_Date", new DateTime(2026, 11, 1), "TH_BillToId", pid);
+            Th("TH_Type", "AS", "TH_Prefix", "QA", "TH_ARReceiptNo", p1, "TH_Date", new DateTime(2026, 11, 6), "TH_BillToId", pid);
             Settlement(r1, "AR SETTLEMENT", "RECEIPT", pid, new DateTime(2026, 11, 5), 500m);
             Settlement(r0, "AR SETTLEMENT", "RECEIPT", pid, new DateTime(2026, 11, 1), 70m);
             Settlement(p1, "AS SETTLEMENT", "PAYMENT", pid, new DateTime(2026, 11, 6), 200m);
@@ -124,8 +124,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         {
             // RPT-19 SALEREPORT -> SALEREPORTFORM
             string pid = Party("SR " + U());
-            string sale = GstRow("SALE", pid, new DateTime(2026, 12, 2), 100m, 18m, false, "SB");
-            string bill = GstRow("BILL", pid, new DateTime(2026, 12, 2), 200m, 18m, false, "BL");
+            string sale = GstRow("SALE", pid, new DateTime(2026, 12, 2), 100m, 18m, false, "QS");
+            string bill = GstRow("BILL", pid, new DateTime(2026, 12, 2), 200m, 18m, false, "QB");
             var f = Open<SALEREPORT>("sALEREPORTToolStripMenuItem");
             Dates(f, new DateTime(2026, 12, 1), new DateTime(2026, 12, 3));
             Pick(f, "cmbBILLTYPE", "S");
@@ -142,7 +142,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         {
             // RPT-19 TAXCOLLECTIONREPORT -> TAXCOLLECTIONFORM
             string pid = Party("TC " + U());
-            string bill = GstRow("BILL", pid, new DateTime(2026, 12, 4), 1000m, 12m, false, "BL");
+            string bill = GstRow("BILL", pid, new DateTime(2026, 12, 4), 1000m, 12m, false, "QB");
             var f = Open<TAXCOLLECTIONREPORT>("tAXCOLLECTIONREPORTToolStripMenuItem");
             Dates(f, new DateTime(2026, 12, 4), new DateTime(2026, 12, 4));
             Pick(f, "cmbBILLTYPE", "N");
@@ -162,8 +162,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         {
             // RPT-19 CREDITNOTEREPORT -> CREDITNOTEREPORTFORM
             string pid = Party("CN " + U());
-            string cn = GstRow("CREDIT NOTE", pid, new DateTime(2026, 12, 5), 300m, 5m, false, "CN");
-            string sale = GstRow("SALE", pid, new DateTime(2026, 12, 5), 300m, 5m, false, "SB");
+            string cn = GstRow("CREDIT NOTE", pid, new DateTime(2026, 12, 5), 300m, 5m, false, "QC");
+            string sale = GstRow("SALE", pid, new DateTime(2026, 12, 5), 300m, 5m, false, "QS");
             var f = Open<CREDITNOTEREPORT>("cREDITNOTEREPORTToolStripMenuItem");
             Dates(f, new DateTime(2026, 12, 5), new DateTime(2026, 12, 5));
             Pick(f, "cmbSTATUS", "COMPLETED");
@@ -179,9 +179,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         {
             // RPT-17 RECEIPTVOUCHERREPORT -> RECEIPTVOUCHERREPORTFORM, PAYMENTVOUCHERREPORT -> PAYMENTVOUCHERREPORTFORM
             string party = "RV " + U(), pid = Party(party);
-            string ar = No("AR"), ap = No("AP");
-            Th("TH_Type", "AR", "TH_TripType", "RECEIPT", "TH_Prefix", "AR", "TH_ARReceiptNo", ar, "TH_No", ar, "TH_Date", new DateTime(2026, 12, 7), "TH_BillToId", pid, "TH_BillToName", party, "TH_AMOUNT", 750m);
-            Th("TH_Type", "AS", "TH_TripType", "PAYMENT", "TH_Prefix", "AP", "TH_ARReceiptNo", ap, "TH_No", ap, "TH_Date", new DateTime(2026, 12, 7), "TH_BillToId", pid, "TH_BillToName", party, "TH_AMOUNT", 250m);
+            string ar = No("QR"), ap = No("QA");
+            Th("TH_Type", "AR", "TH_TripType", "RECEIPT", "TH_Prefix", "QR", "TH_ARReceiptNo", ar, "TH_No", ar, "TH_Date", new DateTime(2026, 12, 7), "TH_BillToId", pid, "TH_BillToName", party, "TH_AMOUNT", 750m);
+            Th("TH_Type", "AS", "TH_TripType", "PAYMENT", "TH_Prefix", "QA", "TH_ARReceiptNo", ap, "TH_No", ap, "TH_Date", new DateTime(2026, 12, 7), "TH_BillToId", pid, "TH_BillToName", party, "TH_AMOUNT", 250m);
             var f = Open<RECEIPTVOUCHERREPORT>("rECEIPTVOUCHERREPORTToolStripMenuItem");
             Dates(f, new DateTime(2026, 12, 7), new DateTime(2026, 12, 7));
             Pick(f, "cmbSTATUS", "Y");
@@ -207,9 +207,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             // RPT-20 PROFITLOSSREPORT -> PROFITLOSSFORM (a day no other test uses)
             string pid = Party("PL " + U());
             var day = new DateTime(2027, 2, 27);
-            Th("TH_Type", "BILL", "TH_No", No("BL"), "TH_Prefix", "BL", "TH_Date", day, "TH_BillToId", pid, "TH_GROSSAMOUNT", 5000m, "TH_TAX", 600m);
-            Th("TH_Type", "PURCHASE", "TH_No", No("PB"), "TH_Prefix", "PB", "TH_Date", day, "TH_BillToId", pid, "TH_AMOUNT", 1200m, "TH_TAX", 60m);
-            Th("TH_Type", "BILL", "TH_No", No("BL"), "TH_Prefix", "BL", "TH_Date", day, "TH_BillToId", pid, "TH_GROSSAMOUNT", 999m, "TH_THStatus", "D");
+            Th("TH_Type", "BILL", "TH_No", No("QB"), "TH_Prefix", "QB", "TH_Date", day, "TH_BillToId", pid, "TH_GROSSAMOUNT", 5000m, "TH_TAX", 600m);
+            Th("TH_Type", "PURCHASE", "TH_No", No("QP"), "TH_Prefix", "QP", "TH_Date", day, "TH_BillToId", pid, "TH_AMOUNT", 1200m, "TH_TAX", 60m);
+            Th("TH_Type", "BILL", "TH_No", No("QB"), "TH_Prefix", "QB", "TH_Date", day, "TH_BillToId", pid, "TH_GROSSAMOUNT", 999m, "TH_THStatus", "D");
             // No menu opens this filter screen (LOGIN's profit-loss item opens PROFITANDLOSSREPORT): shown as LOGIN's child.
             var f = Child<PROFITLOSSREPORT>();
             Dates(f, day, day);
@@ -226,8 +226,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         {
             // RPT-20 PROFITLOSSTRIPREPORT -> PROFITLOSSTRIPFORM (a day no other test uses)
             var day = new DateTime(2027, 2, 26);
-            Th("TH_Type", "Outward TH", "TH_No", No("TH"), "TH_Prefix", "TH", "TH_Date", day, "TH_TDAYTRIP", 2m, "TH_FTripRate", 1500m, "TH_TTripRate", 1000m);
-            Th("TH_Type", "Inward TH", "TH_No", No("TH"), "TH_Prefix", "TH", "TH_Date", day, "TH_TAXAMT", 800m, "TH_TAX", 40m, "TH_NONTAXAMT", 10m);
+            Th("TH_Type", "Outward TH", "TH_No", No("QT"), "TH_Prefix", "QT", "TH_Date", day, "TH_TDAYTRIP", 2m, "TH_FTripRate", 1500m, "TH_TTripRate", 1000m);
+            Th("TH_Type", "Inward TH", "TH_No", No("QT"), "TH_Prefix", "QT", "TH_Date", day, "TH_TAXAMT", 800m, "TH_TAX", 40m, "TH_NONTAXAMT", 10m);
             var f = Open<PROFITLOSSTRIPREPORT>("pROFITLOSSTRIPREPORTToolStripMenuItem");
             Dates(f, day, day);
             var rd = Show<REPORT.PROFITLOSSTRIPFORM>(f);
@@ -308,10 +308,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         {
             // RPT-04: btnITHSUMMARY -> INWARDTRIPHISTORYSUMMARY -> INWARDTRIPHISTORYSUMMARYFORM (VEHICLE, TRIP)
             string u = U(), v1 = "IT" + u + "1", v2 = "IT" + u + "2", other = "IU" + u;
-            string t1 = No("TH"), t2 = No("TH");
+            string t1 = No("QT"), t2 = No("QT");
             foreach (var t in new[] { Tuple.Create(t1, v1), Tuple.Create(t2, other) })
             {
-                Th("TH_Type", "Inward TH", "TH_No", t.Item1, "TH_Prefix", "TH", "TH_VehicleNo", t.Item2, "TH_Date", new DateTime(2026, 7, 10));
+                Th("TH_Type", "Inward TH", "TH_No", t.Item1, "TH_Prefix", "QT", "TH_VehicleNo", t.Item2, "TH_Date", new DateTime(2026, 7, 10));
                 Db.Exec("insert into PCSNP_THPUMPPRDETAIL(TH_THNo,TH_VehicleNo,TH_Type,TH_TripPumpPRDate,TH_TripAmount,TH_Session,TH_SubFirm,TH_Firm) values(@n,@v,'Inward Trip Detail',@d,900,@s,@f,@f)",
                     "@n", t.Item1, "@v", t.Item2, "@d", new DateTime(2026, 7, 10), "@s", Session, "@f", Firm);
             }
@@ -335,10 +335,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             // RPT-05 (a day no other test uses)
             string pid = Party("PN " + U());
             var day = new DateTime(2027, 2, 25);
-            string sale = No("SB");
-            Th("TH_Type", "SALE", "TH_No", sale, "TH_Prefix", "SB", "TH_Date", day, "TH_BillToId", pid, "TH_AMOUNT", 2360m);
-            Th("TH_Type", "SALE", "TH_No", sale, "TH_Prefix", "SB", "TH_Date", day, "TH_BillToId", pid, "TH_AMOUNT", 2360m);
-            Th("TH_Type", "Purchase", "TH_No", No("PB"), "TH_Prefix", "PB", "TH_Date", day, "TH_BillToId", pid, "TH_AMOUNT", 1000m);
+            string sale = No("QS");
+            Th("TH_Type", "SALE", "TH_No", sale, "TH_Prefix", "QS", "TH_Date", day, "TH_BillToId", pid, "TH_AMOUNT", 2360m);
+            Th("TH_Type", "SALE", "TH_No", sale, "TH_Prefix", "QS", "TH_Date", day, "TH_BillToId", pid, "TH_AMOUNT", 2360m);
+            Th("TH_Type", "Purchase", "TH_No", No("QP"), "TH_Prefix", "QP", "TH_Date", day, "TH_BillToId", pid, "TH_AMOUNT", 1000m);
             var f = Open<PROFITANDLOSSREPORT>("pROFITLOSSREPORTToolStripMenuItem");
             Dates(f, day, day);
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnOK")), Is.Empty);
@@ -376,9 +376,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         {
             // RPT-18 DAYBOOKREPORT -> DAYBOOKREPORTFORM
             string party = "DB " + U(), pid = Party(party), head = DaybookHead();
-            string r = No("R"), p = No("P");
-            Th("TH_Type", "RECEIPT", "TH_TripType", head, "TH_Prefix", "R", "TH_ARReceiptNo", r, "TH_Date", new DateTime(2026, 9, 15), "TH_BillToId", pid, "TH_AMOUNT", 300m);
-            Th("TH_Type", "PAYMENT", "TH_TripType", head, "TH_Prefix", "P", "TH_ARReceiptNo", p, "TH_Date", new DateTime(2026, 9, 16), "TH_BillToId", pid, "TH_AMOUNT", 120m);
+            string r = No("QR"), p = No("QA");
+            Th("TH_Type", "RECEIPT", "TH_TripType", head, "TH_Prefix", "QR", "TH_ARReceiptNo", r, "TH_Date", new DateTime(2026, 9, 15), "TH_BillToId", pid, "TH_AMOUNT", 300m);
+            Th("TH_Type", "PAYMENT", "TH_TripType", head, "TH_Prefix", "QA", "TH_ARReceiptNo", p, "TH_Date", new DateTime(2026, 9, 16), "TH_BillToId", pid, "TH_AMOUNT", 120m);
             Settlement(r, "DB SETTLEMENT", "RECEIPT", pid, new DateTime(2026, 9, 15), 300m);
             var f = Open<DAYBOOKREPORT>("dAYBOOKREPORTToolStripMenuItem");
             Ui.Type(f, "txtLEDGERID", pid);
@@ -400,7 +400,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         {
             // RPT-18 DAYBOOKHEADREPORT -> DAYBOOKHEADREPORTFORM
             string pid = Party("DH " + U()), head = DaybookHead();
-            string ge = No("GE"), r = No("R");
+            string ge = No("QE"), r = No("QR");
             Th("TH_Type", "GE", "TH_EntryType", "Dr", "TH_TripType", head, "TH_No", ge, "TH_ARReceiptNo", ge, "TH_Date", new DateTime(2026, 9, 20), "TH_BillToId", pid, "TH_AMOUNT", 80m);
             Th("TH_Type", "RECEIPT", "TH_TripType", head, "TH_ARReceiptNo", r, "TH_Date", new DateTime(2026, 9, 20), "TH_BillToId", pid, "TH_AMOUNT", 60m);
             var f = Open<DAYBOOKHEADREPORT>("dAYBOOKHEADREPORTToolStripMenuItem");
@@ -429,7 +429,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             // RPT-14 PARTYOUTSTANDINGFORM -> PARTYOUTSTANDINGLEDGERFORM (POFDATA)
             string party = "PO " + U(), pid = Party(party);
             Opening(pid, 100m, 0m);
-            string bill = No("BL"), rec = No("AR"), old = No("BL");
+            string bill = No("QB"), rec = No("QR"), old = No("QB");
             Th("TH_Type", "ARBILL", "TH_No", bill, "TH_ARReceiptNo", bill, "TH_Date", new DateTime(2026, 10, 10), "TH_BillToId", pid, "TH_DR", 1000m, "TH_AMOUNT", 1000m);
             Th("TH_Type", "AR", "TH_ARReceiptNo", rec, "TH_Date", new DateTime(2026, 10, 12), "TH_BillToId", pid, "TH_CR", 400m, "TH_AMOUNT", 400m);
             Th("TH_Type", "ARBILL", "TH_No", old, "TH_ARReceiptNo", old, "TH_Date", new DateTime(2026, 9, 1), "TH_BillToId", pid, "TH_DR", 50m, "TH_AMOUNT", 50m);
@@ -453,7 +453,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             // RPT-15 BANKOUTSTANDINGFORM -> BANKOUTSTANDINGLEDGERFORM
             string bank = "BANK " + U(), bid = "BK" + U(), pid = Party("BO " + U());
             Db.Exec("insert into PCSNP_PARTYMASTER(PartyId,PartyName,PartyForm,AccountNo,IFSCCode,Status,SubFirm) values(@i,@n,'BankMaster','123456789','SBIN0000001','Active',@f)", "@i", bid, "@n", bank, "@f", Firm);
-            string s1 = No("AR"), s0 = No("AR");
+            string s1 = No("QR"), s0 = No("QR");
             foreach (var x in new[] { Tuple.Create(s1, new DateTime(2026, 11, 20), 900m), Tuple.Create(s0, new DateTime(2026, 11, 2), 40m) })
                 Db.Exec("insert into PCSNP_SETTBILLMASTER(SETTBILLNO,SETTBILLDATE,SETTDBTYPE,SETTFORM,SETTBILLMODE,SETTBILLAMOUNT,SETTBILLPVID,SETTBANKID,SETTBANKNAME,SETTBILLSTATUS,SESSION,SUBFIRM,FIRM) values(@n,@d,'RECEIPT','AR SETTLEMENT','Cheque',@a,@p,@b,@bn,'COMPLETED',@s,@f,@f)",
                     "@n", x.Item1, "@d", x.Item2, "@a", x.Item3, "@p", pid, "@b", bid, "@bn", bank, "@s", Session, "@f", Firm);
@@ -477,7 +477,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             string group = "GRP " + U(), party = "CD " + U(), pid = "P" + U();
             Db.Exec("insert into PCSNP_PARTYMASTER(PartyId,PartyName,PartyForm,GroupType,Status,SubFirm) values(@i,@n,'PartyMaster',@g,'Active',@f)", "@i", pid, "@n", party, "@g", group, "@f", Firm);
             Opening(pid, 0m, 25m);
-            string bill = No("BL"), later = No("BL");
+            string bill = No("QB"), later = No("QB");
             Th("TH_Type", "ARBILL", "TH_No", bill, "TH_ARReceiptNo", bill, "TH_Date", new DateTime(2026, 10, 3), "TH_BillToId", pid, "TH_DR", 700m, "TH_AMOUNT", 700m);
             Th("TH_Type", "ARBILL", "TH_No", later, "TH_ARReceiptNo", later, "TH_Date", new DateTime(2026, 12, 3), "TH_BillToId", pid, "TH_DR", 10m, "TH_AMOUNT", 10m);
             var f = Open<DEBTORCREDITOROUTSTANDINGFORM>("cDOUTSTANDINGREPORTToolStripMenuItem");
@@ -498,9 +498,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         {
             // RPT-22 TRIPHISTORYDETAIL -> TRIPHISTORYDETAILFORM (OTH by vehicle provider)
             string prov = "VP " + U(), pid = Party(prov, "", "VEHICLE PROVIDER");
-            string t1 = No("TH"), t2 = No("TH");
-            Th("TH_Type", "Outward TH", "TH_No", t1, "TH_Prefix", "TH", "TH_Date", new DateTime(2026, 8, 8), "TH_VehicleNo", "UP32TD0001", "TH_VehicleProviderId", pid, "TH_VehicleProviderName", prov);
-            Th("TH_Type", "Inward TH", "TH_No", t2, "TH_Prefix", "TH", "TH_Date", new DateTime(2026, 8, 8), "TH_VehicleNo", "UP32TD0001", "TH_VehicleProviderId", pid, "TH_VehicleProviderName", prov);
+            string t1 = No("QT"), t2 = No("QT");
+            Th("TH_Type", "Outward TH", "TH_No", t1, "TH_Prefix", "QT", "TH_Date", new DateTime(2026, 8, 8), "TH_VehicleNo", "UP32TD0001", "TH_VehicleProviderId", pid, "TH_VehicleProviderName", prov);
+            Th("TH_Type", "Inward TH", "TH_No", t2, "TH_Prefix", "QT", "TH_Date", new DateTime(2026, 8, 8), "TH_VehicleNo", "UP32TD0001", "TH_VehicleProviderId", pid, "TH_VehicleProviderName", prov);
             var f = Open<TRIPHISTORYDETAIL>("tRANSACTIONHISTORYDETAILToolStripMenuItem");
             Pick(f, "cmbTHTYPE", "OTH");
             Ui.Get<ComboBox>(f, "cmbREPORTTYPE").SelectedItem = "VEHICLE PROVIDER";
@@ -520,7 +520,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         {
             // CREATECHALLAN -> CHALLANINFOFORM, SUPPLYCREDIT -> SUPPLYCREDITINFOFORM (RPT-23)
             string pid = Party("SC " + U());
-            string ch = No("CH"), sc = No("SC");
+            string ch = No("QH"), sc = No("QK");
             Th("TH_Type", "CHALLAN", "TH_No", ch, "TH_Date", new DateTime(2026, 8, 9), "TH_BillToId", pid, "TH_PARTICULAR", "SAND", "TH_VehicleNo", "UP32CH0001");
             string grit = "GRIT " + U();
             Db.Exec("insert into PCSNP_PRODUCTMASTER(PRODUCTID,PRODUCTNAME,UOM) values(@i,@n,'TON')", "@i", "PR" + U(), "@n", grit);

@@ -192,7 +192,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
                     Save(first, "SALE", first.F is SALEENTRYTWO ? new[] { "SALE BILL SAVED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES" } : new[] { "SALE ENTRY SAVED SUCCESSFULLY" });
                     Doc d = Line(open());
                     Ui.Get<DateTimePicker>(d.F, "dateINVOICE").Value = DateTime.Today.AddDays(-1);
-                    Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "btnSAVE"), "OK").Single(), Does.StartWith("Invoice date is not in sequence.").And.Contain("on or after " + DateTime.Today.ToString("dd-MMM-yyyy")), d.F.GetType().Name);
+                    Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "btnSAVE"), "OK").Single(), Does.StartWith("Invoice date is not in sequence.\n\nInvoice date must be ").And.Contain(DateTime.Today.ToString("dd-MMM-yyyy")), d.F.GetType().Name);
                     Assert.That(Db.Scalar("select count(*) from PCSNP_TRIPHISTORY where TH_PARTICULAR=@p", "@p", d.Item), Is.EqualTo(0));
                 }
             }

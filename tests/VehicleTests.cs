@@ -69,6 +69,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Ui.Call(sf, "dgvLIST_CellDoubleClick", g, new DataGridViewCellEventArgs(0, row.Index));
         }
 
+        /// <summary>Loads record no through the screen's search button (help); the load says nothing.</summary>
+        static void Load(Form f, string help, string no)
+        {
+            Assert.That(Dialogs.Answer(() => Pick(() => Ui.Call(f, help, f, EventArgs.Empty), no)), Is.Empty, "loading " + no);
+        }
+
         static void PickVehicle(Form f, string vehicle)
         {
             Ui.Type(f, "txtVEHICLENO", vehicle);
@@ -82,9 +88,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         }
 
         [Test]
-        public void MaintenanceBillWithItemsIsSavedToTheLedgerFoundAndDeleted()
+        public void MaintenanceBillWithItemsIsSavedToTheLedgerFoundModifiedAndDeleted()
         {
-            // VEH-01, VEH-02 (VEHICLEMAINTENANCETWO, the default)
+            // VEH-01, VEH-02 find / modify / delete (VEHICLEMAINTENANCETWO, the default)
             string owner = Party("VO"), v = Vehicle(owner);
             VEHICLEMAINTENANCETWO f = Open<VEHICLEMAINTENANCETWO>("vEHICLEMAINTENANCEToolStripMenuItem");
             Ui.Type(f, "txtVEHICLENO", "NOSUCH" + v);
@@ -114,9 +120,18 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Convert.ToDecimal(ar.Rows[0]["TH_CR"]), Is.EqualTo(0m), "this variant takes no settlements (its settlement inputs are hidden)");
 
             Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
-            Dialogs.Answer(() => Pick(() => Ui.Call(f, "pbMAINTENANCEHELP_Click", f, EventArgs.Empty), no));
+            Load(f, "pbMAINTENANCEHELP_Click", no);
             Assert.That(Ui.Get<TextBox>(f, "txtMAINTENANCENO").Text, Is.EqualTo(no));
-            Dialogs.Answer(() => Ui.Click(f, "btnDELETE"), "Yes", "OK");
+            Assert.That(Ui.Get<DataGridView>(f, "dgvITEM").Rows.Count, Is.EqualTo(2));
+            PickVehicle(f, v);
+            Ui.Type(f, "txtAMOUNT", "300");
+            Ui.Type(f, "txtREMARK", "TYRE");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADD")), Is.Empty);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "VEHCILE MAINTENACE RECORD UPDATED SUCCESSFULLY" }));
+            Assert.That(Db.Table("select TH_AMOUNT from PCSNP_TRIPHISTORY where TH_Type='VM' and TH_No=@n order by TH_AMOUNT", "@n", no).Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0])), Is.EqualTo(new[] { 300m, 500m, 1500m }));
+            Assert.That(Convert.ToDecimal(Db.Scalar("select TH_DR from PCSNP_TRIPHISTORY where TH_Type='ARVM' and TH_No=@n", "@n", no)), Is.EqualTo(2300m));
+            Load(f, "pbMAINTENANCEHELP_Click", no);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE")), Is.EqualTo(new[] { "VEHCILE MAINTENACE RECORD DELETED SUCCESSFULLY" }));
             Assert.That(Db.Table("select TH_THStatus from PCSNP_TRIPHISTORY where TH_Type='VM' and TH_No=@n", "@n", no).Rows.Cast<DataRow>().Select(r => r[0]), Is.All.EqualTo("D"));
         }
 

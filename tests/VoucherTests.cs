@@ -124,6 +124,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Ui.Call(sf, "dgvLIST_CellDoubleClick", g, new DataGridViewCellEventArgs(0, row.Index));
         }
 
+        /// <summary>Loads record no through the screen's search button (help); the load says nothing.</summary>
+        static void Load(Form f, string help, string no)
+        {
+            Assert.That(Dialogs.Answer(() => Pick(() => Ui.Call(f, help, f, EventArgs.Empty), no)), Is.Empty, "loading " + no);
+        }
+
         /// <summary>Saves a cash receipt of amount from party through the receipt screen; returns its number.</summary>
         static string Receipt(RECEIPTVOUCHERTWO f, string party, string amount)
         {
@@ -140,20 +146,30 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         static RECEIPTVOUCHERTWO FindReceipt(RECEIPTVOUCHERTWO f, string no)
         {
             Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
-            // Under Mono the load stops at the cheque date: its DateTimePicker takes only text in
-            // its own format (see the report); the number stays picked.
-            Dialogs.Answer(() => Pick(() => Ui.Call(f, "pbBILLHELP_Click", f, EventArgs.Empty), no));
+            Load(f, "pbBILLHELP_Click", no);
             Assert.That(Ui.Get<TextBox>(f, "txtARRECEIPTNO").Text, Is.EqualTo(no));
             return f;
         }
 
         [Test]
-        public void ReceiptIsFoundAndDeleted()
+        public void ReceiptIsFoundModifiedAndDeleted()
         {
             // ACC-02
             string party = Party("RM");
             RECEIPTVOUCHERTWO f = Open<RECEIPTVOUCHERTWO>("rECEIPTVOUCHERToolStripMenuItem");
             string no = Receipt(f, party, "1500");
+            FindReceipt(f, no);
+            Assert.That(Ui.Get<TextBox>(f, "txtPVID").Text, Is.EqualTo(party));
+            Ui.Type(f, "txtRECEIPTAMOUNT", "1800");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE"), "OK", "No"), Is.EqualTo(new[] { "AR RECEIPT UPDATED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES" }));
+            DataTable ar = Db.Table("select TH_AMOUNT,TH_CR,TH_THStatus from PCSNP_TRIPHISTORY where TH_Type='AR' and TH_ARReceiptNo=@n", "@n", no);
+            Assert.That(ar.Rows.Count, Is.EqualTo(1));
+            Assert.That(Convert.ToDecimal(ar.Rows[0]["TH_CR"]), Is.EqualTo(1800m));
+            Assert.That(Convert.ToDecimal(ar.Rows[0]["TH_AMOUNT"]), Is.EqualTo(1800m));
+            DataTable sett = Db.Table("select SETTBILLMODE,SETTBILLAMOUNT from PCSNP_SETTBILLMASTER where SETTFORM='AR SETTLEMENT' and SETTBILLNO=@n", "@n", no);
+            Assert.That(sett.Rows.Count, Is.EqualTo(1), "the settlement is replaced, not added");
+            Assert.That(sett.Rows[0]["SETTBILLMODE"], Is.EqualTo("Cash"));
+            Assert.That(Convert.ToDecimal(sett.Rows[0]["SETTBILLAMOUNT"]), Is.EqualTo(1800m));
             FindReceipt(f, no);
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE"), "Yes", "OK"), Is.EqualTo(new[] { "ARE YOU SURE WANT TO DELETE?", "AR RECEIPT DELETED SUCCESSFULLY" }));
             Assert.That(Db.Scalar("select TH_THStatus from PCSNP_TRIPHISTORY where TH_Type='AR' and TH_ARReceiptNo=@n", "@n", no), Is.EqualTo("D"));
@@ -269,16 +285,16 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Convert.ToDecimal(Db.Scalar("select sum(SETTBILLAMOUNT) from PCSNP_SETTBILLMASTER where SETTFORM='AS SETTLEMENT' and SETTBILLNO=@n", "@n", no)), Is.EqualTo(800m));
 
             Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
-            Dialogs.Answer(() => Pick(() => Ui.Call(f, "pbBILLHELP_Click", f, EventArgs.Empty), no));
+            Load(f, "pbBILLHELP_Click", no);
             Assert.That(Ui.Get<TextBox>(f, "txtASPAYMENTNO").Text, Is.EqualTo(no));
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE"), "Yes", "OK"), Is.EqualTo(new[] { "ARE YOU SURE WANT TO DELETE?", "AS PAYMENT DELETED SUCCESSFULLY" }));
             Assert.That(Db.Scalar("select TH_THStatus from PCSNP_TRIPHISTORY where TH_Type='AS' and TH_ARReceiptNo=@n", "@n", no), Is.EqualTo("D"));
         }
 
         [Test]
-        public void PaymentIsViewedWithItsHistory()
+        public void PaymentIsViewedWithItsHistoryAndModified()
         {
-            // ACC-07
+            // ACC-07, ACC-05 modify
             string party = Party("PH", "Creditor");
             PAYMENTVOUCHERTWO f = Open<PAYMENTVOUCHERTWO>("pAYMENTVOUCHERToolStripMenuItem");
             PickParty(f, party);
@@ -291,10 +307,20 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             DataGridView g = Ui.Get<DataGridView>(Ui.Open<PAYMENTVOUCHERHISTORY>(), "dgvHISTORY");
             Assert.That(g.Rows.Count, Is.EqualTo(1));
             Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
-            Dialogs.Answer(() => Pick(() => Ui.Call(f, "pbBILLHELP_Click", f, EventArgs.Empty), no));
+            Load(f, "pbBILLHELP_Click", no);
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "toolStripView")), Is.Empty);
             var rd = (CrystalDecisions.CrystalReports.Engine.ReportDocument)Ui.Get<CrystalDecisions.Windows.Forms.CrystalReportViewer>(Ui.Open<REPORT.VIEWVOUCHERPRINTFORM>(), "crystalReportViewer1").ReportSource;
             Assert.That(rd.Tables[0].Rows[0]["TH_ARReceiptNo"], Is.EqualTo(no));
+            Assert.That(Ui.Get<TextBox>(f, "txtPVID").Text, Is.EqualTo(party));
+            Ui.Type(f, "txtPAYMENTAMOUNT", "700");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE"), "OK", "No"), Is.EqualTo(new[] { "AS PAYMENT UPDATED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES" }));
+            DataTable t = Db.Table("select TH_DR,TH_THStatus from PCSNP_TRIPHISTORY where TH_Type='AS' and TH_ARReceiptNo=@n", "@n", no);
+            Assert.That(t.Rows.Count, Is.EqualTo(1));
+            Assert.That(Convert.ToDecimal(t.Rows[0]["TH_DR"]), Is.EqualTo(700m));
+            DataTable sett = Db.Table("select SETTBILLMODE,SETTBILLAMOUNT from PCSNP_SETTBILLMASTER where SETTFORM='AS SETTLEMENT' and SETTBILLNO=@n", "@n", no);
+            Assert.That(sett.Rows.Count, Is.EqualTo(1));
+            Assert.That(sett.Rows[0]["SETTBILLMODE"], Is.EqualTo("Cash"));
+            Assert.That(Convert.ToDecimal(sett.Rows[0]["SETTBILLAMOUNT"]), Is.EqualTo(700m));
         }
 
         [Test]
@@ -319,7 +345,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Db.Scalar("select SETTDBTYPE from PCSNP_SETTBILLMASTER where SETTFORM='JOURNAL VOUCHER' and SETTBILLNO=@n", "@n", no), Is.EqualTo("PAYMENT"));
 
             Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
-            Dialogs.Answer(() => Pick(() => Ui.Call(f, "pbBILLHELP_Click", f, EventArgs.Empty), no));
+            Load(f, "pbBILLHELP_Click", no);
             Assert.That(Ui.Get<TextBox>(f, "txtJOURNALNO").Text, Is.EqualTo(no));
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE"), "Yes", "OK").Last(), Is.EqualTo("JOURNAL VOUCHER ENTRY DELETED SUCCESSFULLY"));
             Assert.That(Db.Scalar("select TH_THStatus from PCSNP_TRIPHISTORY where TH_Type='JOURNAL' and TH_ARReceiptNo=@n", "@n", no), Is.EqualTo("D"));
@@ -365,6 +391,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             mode.Text = "Cheque";
             mode.Text = "Cash";
             Assert.That(decimal.Parse(Ui.Get<Label>(f, "label16").Text, CultureInfo.InvariantCulture), Is.EqualTo(cash - 300m), "the cash balance");
+            Ui.Type(f, "txtPVID", party);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnTRANSACTIONHISTORY")), Is.Empty);
+            DataGridView g = Ui.Get<DataGridView>(Ui.Open<RECEIPTPAYMENTHISTORY>(), "dgvHISTORY");
+            Assert.That(g.Rows.Count, Is.EqualTo(1));
+            Assert.That(g.Rows[0].Cells["SETTBILLNO"].Value, Is.EqualTo(t.Rows[0]["TH_ARReceiptNo"]));
         }
 
         [Test]
@@ -379,7 +410,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Ui.Get<ComboBox>(f, "cmbDBTYPE").Text = "RECEIPT";
             Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
             Ui.Get<ComboBox>(f, "cmbDBTYPE").Text = "RECEIPT";
-            Dialogs.Answer(() => Pick(() => Ui.Call(f, "pbBILLHELP_Click", f, EventArgs.Empty), no));
+            Load(f, "pbBILLHELP_Click", no);
             Assert.That(Ui.Get<TextBox>(f, "txtREFERENCENO").Text, Is.EqualTo(no));
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "toolStripView")), Is.Empty);
             var rd = (CrystalDecisions.CrystalReports.Engine.ReportDocument)Ui.Get<CrystalDecisions.Windows.Forms.CrystalReportViewer>(Ui.Open<REPORT.VIEWVOUCHERPRINTFORM>(), "crystalReportViewer1").ReportSource;
@@ -413,7 +444,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
 
             Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
             Ui.Get<ComboBox>(f, "cmbDBTYPE").Text = "PAYMENT";
-            Dialogs.Answer(() => Pick(() => Ui.Call(f, "pbBILLHELP_Click", f, EventArgs.Empty), no));
+            Load(f, "pbBILLHELP_Click", no);
             Assert.That(Ui.Get<TextBox>(f, "txtREFERENCENO").Text, Is.EqualTo(no));
             Ui.Get<ComboBox>(f, "cmbSETTMODE").Text = "Bank Transfer";
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE"), "Yes", "OK").Last(), Is.EqualTo("INTER BANK TRANSFER ENTRY DELETE SUCCESSFULLY"));
@@ -452,7 +483,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             string no = (string)t.Rows[0]["TH_No"];
 
             Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
-            Dialogs.Answer(() => Pick(() => Ui.Call(f, "pbREFHELP_Click", f, EventArgs.Empty), no));
+            Load(f, "pbREFHELP_Click", no);
             Assert.That(Ui.Get<TextBox>(f, "txtREFERENCENO").Text, Is.EqualTo(no));
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE"), "Yes", "OK").Last(), Is.EqualTo("GENERAL ENTRY DELETED SUCCESSFULLY"));
             Assert.That(Db.Scalar("select TH_THStatus from PCSNP_TRIPHISTORY where TH_Type='GE' and TH_No=@n", "@n", no), Is.EqualTo("D"));
