@@ -4,35 +4,39 @@
 -- per firm only. GETPAYMENTSERIES/GETRECEIPTSERIES and their GETCURR forms are the names that
 -- DAYBOOKMANAGEMENT builds from its type combo.
 
--- Shows the next number of the 'AR Receipt' series (per session, sub-firm and firm) without using it up.
-CREATE PROCEDURE GETARRECEIPTSERIES
+-- The two procedures every series procedure below hands on to. SERIES_SHOW shows the next number
+-- without using it up (with its prefix where @WithPrefix is 1); SERIES_TAKE hands out the current
+-- number for a save and advances the series by one. The update only succeeds while the number is
+-- still the one read, so two saves at the same moment never get the same number. @PerFirm 1: the
+-- series is kept per firm only (no session or sub-firm).
+CREATE PROCEDURE SERIES_SHOW
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
     @SubFirm nvarchar(200) = NULL,
     @Firm nvarchar(200) = NULL,
+    @PerFirm int = 0,
+    @WithPrefix int = 0,
     @CurrPrefix varchar(30) = NULL OUTPUT,
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
     SET @CurrPrefix = NULL
     SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
+    SELECT TOP 1 @CurrPrefix = Prefix,
+        @CurrNo = CASE WHEN @WithPrefix = 1 THEN ISNULL(Prefix, '') ELSE '' END + CONVERT(varchar(30), Reference_No)
     FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'AR Receipt')
-      AND Session = @Session
-      AND SubFirm = @SubFirm
+    WHERE Transaction_Description = @Transaction_Description
       AND Firm = @Firm
+      AND (@PerFirm = 1 OR (Session = @Session AND SubFirm = @SubFirm))
 END
 GO
 
--- Hands out the current number of the 'AR Receipt' series (per session, sub-firm and firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
-CREATE PROCEDURE GETCURRARRECEIPTSERIES
+CREATE PROCEDURE SERIES_TAKE
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
     @SubFirm nvarchar(200) = NULL,
     @Firm nvarchar(200) = NULL,
+    @PerFirm int = 0,
     @CurrPrefix varchar(30) = NULL OUTPUT,
     @CurrNo varchar(30) = NULL OUTPUT
 AS
@@ -49,24 +53,52 @@ BEGIN
         SET @Prefix = NULL
         SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
         FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'AR Receipt')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
+        WHERE Transaction_Description = @Transaction_Description
           AND Firm = @Firm
+          AND (@PerFirm = 1 OR (Session = @Session AND SubFirm = @SubFirm))
         IF @No IS NULL
             RETURN
         UPDATE PCSNP_TRANSACTION
         SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'AR Receipt')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
+        WHERE Transaction_Description = @Transaction_Description
           AND Firm = @Firm
+          AND (@PerFirm = 1 OR (Session = @Session AND SubFirm = @SubFirm))
           AND CONVERT(int, Reference_No) = @No
         IF @@ROWCOUNT > 0
             SET @Done = 1
     END
     SET @CurrPrefix = @Prefix
     SET @CurrNo = CONVERT(varchar(30), @No)
+END
+GO
+
+-- Shows the next number of the 'AR Receipt' series (per session, sub-firm and firm) without using it up.
+CREATE PROCEDURE GETARRECEIPTSERIES
+    @Transaction_Description nvarchar(500) = NULL,
+    @Session nvarchar(50) = NULL,
+    @SubFirm nvarchar(200) = NULL,
+    @Firm nvarchar(200) = NULL,
+    @CurrPrefix varchar(30) = NULL OUTPUT,
+    @CurrNo varchar(30) = NULL OUTPUT
+AS
+BEGIN
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'AR Receipt')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
+END
+GO
+
+-- Hands out the current number of the 'AR Receipt' series (per session, sub-firm and firm) for a save and advances it.
+CREATE PROCEDURE GETCURRARRECEIPTSERIES
+    @Transaction_Description nvarchar(500) = NULL,
+    @Session nvarchar(50) = NULL,
+    @SubFirm nvarchar(200) = NULL,
+    @Firm nvarchar(200) = NULL,
+    @CurrPrefix varchar(30) = NULL OUTPUT,
+    @CurrNo varchar(30) = NULL OUTPUT
+AS
+BEGIN
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'AR Receipt')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -80,20 +112,12 @@ CREATE PROCEDURE GETASPAYMENTSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'AS Payment')
-      AND Session = @Session
-      AND SubFirm = @SubFirm
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'AS Payment')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'AS Payment' series (per session, sub-firm and firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'AS Payment' series (per session, sub-firm and firm) for a save and advances it.
 CREATE PROCEDURE GETCURRASPAYMENTSERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -103,36 +127,8 @@ CREATE PROCEDURE GETCURRASPAYMENTSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'AS Payment')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'AS Payment')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'AS Payment')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -146,20 +142,12 @@ CREATE PROCEDURE GETBANKENTRYSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'BANK ENTRY')
-      AND Session = @Session
-      AND SubFirm = @SubFirm
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'BANK ENTRY')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'BANK ENTRY' series (per session, sub-firm and firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'BANK ENTRY' series (per session, sub-firm and firm) for a save and advances it.
 CREATE PROCEDURE GETCURRBANKENTRYSERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -169,36 +157,8 @@ CREATE PROCEDURE GETCURRBANKENTRYSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'BANK ENTRY')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'BANK ENTRY')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'BANK ENTRY')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -214,20 +174,12 @@ CREATE PROCEDURE GETBILLSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = ISNULL(Prefix, '') + CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'Bill')
-      AND Session = @Session
-      AND SubFirm = @SubFirm
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'Bill')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 1, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'Bill' series (per session, sub-firm and firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'Bill' series (per session, sub-firm and firm) for a save and advances it.
 CREATE PROCEDURE GETCURRBILLSERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -237,36 +189,8 @@ CREATE PROCEDURE GETCURRBILLSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'Bill')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'Bill')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'Bill')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -280,20 +204,12 @@ CREATE PROCEDURE GETCNREFERENCESERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'CN Reference')
-      AND Session = @Session
-      AND SubFirm = @SubFirm
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'CN Reference')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'CN Reference' series (per session, sub-firm and firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'CN Reference' series (per session, sub-firm and firm) for a save and advances it.
 CREATE PROCEDURE GETCURRCNREFERENCESERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -303,36 +219,8 @@ CREATE PROCEDURE GETCURRCNREFERENCESERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'CN Reference')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'CN Reference')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'CN Reference')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -346,20 +234,12 @@ CREATE PROCEDURE GETCONSIGNMENTNOTESERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'CONSIGNMENT NOTE')
-      AND Session = @Session
-      AND SubFirm = @SubFirm
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'CONSIGNMENT NOTE')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'CONSIGNMENT NOTE' series (per session, sub-firm and firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'CONSIGNMENT NOTE' series (per session, sub-firm and firm) for a save and advances it.
 CREATE PROCEDURE GETCURRCONSIGNMENTNOTESERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -369,36 +249,8 @@ CREATE PROCEDURE GETCURRCONSIGNMENTNOTESERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'CONSIGNMENT NOTE')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'CONSIGNMENT NOTE')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'CONSIGNMENT NOTE')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -412,20 +264,12 @@ CREATE PROCEDURE GETBILTYSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'BILTY')
-      AND Session = @Session
-      AND SubFirm = @SubFirm
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'BILTY')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'BILTY' series (per session, sub-firm and firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'BILTY' series (per session, sub-firm and firm) for a save and advances it.
 CREATE PROCEDURE GETCURRBILTYSERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -435,36 +279,8 @@ CREATE PROCEDURE GETCURRBILTYSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'BILTY')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'BILTY')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'BILTY')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -478,20 +294,12 @@ CREATE PROCEDURE GETCONSIGNMENTSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'CONSIGNMENT')
-      AND Session = @Session
-      AND SubFirm = @SubFirm
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'CONSIGNMENT')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'CONSIGNMENT' series (per session, sub-firm and firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'CONSIGNMENT' series (per session, sub-firm and firm) for a save and advances it.
 CREATE PROCEDURE GETCURRCONSIGNMENTSERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -501,36 +309,8 @@ CREATE PROCEDURE GETCURRCONSIGNMENTSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'CONSIGNMENT')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'CONSIGNMENT')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'CONSIGNMENT')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -544,20 +324,12 @@ CREATE PROCEDURE GETDAYBOOKSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    -- The screen shows only @CurrNo and keeps the head's name only while the id it shows is
-    -- the one GETCURRDAYBOOKSERIES hands out at the save, so @CurrNo carries the prefix too.
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = Prefix + CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'DAYBOOK HEAD')
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'DAYBOOK HEAD')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 1, 1, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'DAYBOOK HEAD' series (per firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'DAYBOOK HEAD' series (per firm) for a save and advances it.
 CREATE PROCEDURE GETCURRDAYBOOKSERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -567,32 +339,8 @@ CREATE PROCEDURE GETCURRDAYBOOKSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'DAYBOOK HEAD')
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'DAYBOOK HEAD')
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'DAYBOOK HEAD')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 1, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -606,20 +354,12 @@ CREATE PROCEDURE GETDNREFERENCESERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'DN Reference')
-      AND Session = @Session
-      AND SubFirm = @SubFirm
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'DN Reference')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'DN Reference' series (per session, sub-firm and firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'DN Reference' series (per session, sub-firm and firm) for a save and advances it.
 CREATE PROCEDURE GETCURRDNREFERENCESERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -629,36 +369,8 @@ CREATE PROCEDURE GETCURRDNREFERENCESERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'DN Reference')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'DN Reference')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'DN Reference')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -672,18 +384,12 @@ CREATE PROCEDURE GETEMPLOYEESERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'EMPLOYEE CODE')
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'EMPLOYEE CODE')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 1, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'EMPLOYEE CODE' series (per firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'EMPLOYEE CODE' series (per firm) for a save and advances it.
 CREATE PROCEDURE GETCURREMPLOYEESERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -693,32 +399,8 @@ CREATE PROCEDURE GETCURREMPLOYEESERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'EMPLOYEE CODE')
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'EMPLOYEE CODE')
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'EMPLOYEE CODE')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 1, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -732,20 +414,12 @@ CREATE PROCEDURE GETEMPSALREFSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'Salary Reference')
-      AND Session = @Session
-      AND SubFirm = @SubFirm
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'Salary Reference')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'Salary Reference' series (per session, sub-firm and firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'Salary Reference' series (per session, sub-firm and firm) for a save and advances it.
 CREATE PROCEDURE GETCURREMPSALREFSERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -755,36 +429,8 @@ CREATE PROCEDURE GETCURREMPSALREFSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'Salary Reference')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'Salary Reference')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'Salary Reference')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -798,20 +444,12 @@ CREATE PROCEDURE GETGEREFERENCESERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'GE Reference')
-      AND Session = @Session
-      AND SubFirm = @SubFirm
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'GE Reference')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'GE Reference' series (per session, sub-firm and firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'GE Reference' series (per session, sub-firm and firm) for a save and advances it.
 CREATE PROCEDURE GETCURRGEREFERENCESERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -821,36 +459,8 @@ CREATE PROCEDURE GETCURRGEREFERENCESERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'GE Reference')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'GE Reference')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'GE Reference')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -864,20 +474,12 @@ CREATE PROCEDURE GETINWARDREFERENCESERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'Inward Reference')
-      AND Session = @Session
-      AND SubFirm = @SubFirm
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'Inward Reference')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'Inward Reference' series (per session, sub-firm and firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'Inward Reference' series (per session, sub-firm and firm) for a save and advances it.
 CREATE PROCEDURE GETCURRINWARDREFERENCESERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -887,36 +489,8 @@ CREATE PROCEDURE GETCURRINWARDREFERENCESERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'Inward Reference')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'Inward Reference')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'Inward Reference')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -930,20 +504,12 @@ CREATE PROCEDURE GETJOURNALVOUCHERSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'Journal Voucher')
-      AND Session = @Session
-      AND SubFirm = @SubFirm
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'Journal Voucher')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'Journal Voucher' series (per session, sub-firm and firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'Journal Voucher' series (per session, sub-firm and firm) for a save and advances it.
 CREATE PROCEDURE GETCURRJOURNALVOUCHERSERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -953,36 +519,8 @@ CREATE PROCEDURE GETCURRJOURNALVOUCHERSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'Journal Voucher')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'Journal Voucher')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'Journal Voucher')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -996,20 +534,12 @@ CREATE PROCEDURE GETMAINTENANCESERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'VEHICLE MAINTENANCE')
-      AND Session = @Session
-      AND SubFirm = @SubFirm
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'VEHICLE MAINTENANCE')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'VEHICLE MAINTENANCE' series (per session, sub-firm and firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'VEHICLE MAINTENANCE' series (per session, sub-firm and firm) for a save and advances it.
 CREATE PROCEDURE GETCURRMAINTENANCESERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -1019,36 +549,8 @@ CREATE PROCEDURE GETCURRMAINTENANCESERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'VEHICLE MAINTENANCE')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'VEHICLE MAINTENANCE')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'VEHICLE MAINTENANCE')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -1062,20 +564,12 @@ CREATE PROCEDURE GETPRREFERENCESERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'PR Reference')
-      AND Session = @Session
-      AND SubFirm = @SubFirm
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'PR Reference')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'PR Reference' series (per session, sub-firm and firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'PR Reference' series (per session, sub-firm and firm) for a save and advances it.
 CREATE PROCEDURE GETCURRPRREFERENCESERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -1085,36 +579,8 @@ CREATE PROCEDURE GETCURRPRREFERENCESERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'PR Reference')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'PR Reference')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'PR Reference')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -1130,20 +596,12 @@ CREATE PROCEDURE GETSRREFERENCESERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = ISNULL(Prefix, '') + CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'SR Reference')
-      AND Session = @Session
-      AND SubFirm = @SubFirm
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'SR Reference')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 1, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'SR Reference' series (per session, sub-firm and firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'SR Reference' series (per session, sub-firm and firm) for a save and advances it.
 CREATE PROCEDURE GETCURRSRREFERENCESERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -1153,36 +611,8 @@ CREATE PROCEDURE GETCURRSRREFERENCESERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'SR Reference')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'SR Reference')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'SR Reference')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -1196,20 +626,12 @@ CREATE PROCEDURE GETTRIPSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'OUTWARD TRIP HISTORY')
-      AND Session = @Session
-      AND SubFirm = @SubFirm
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'OUTWARD TRIP HISTORY')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'OUTWARD TRIP HISTORY' series (per session, sub-firm and firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'OUTWARD TRIP HISTORY' series (per session, sub-firm and firm) for a save and advances it.
 CREATE PROCEDURE GETCURRTRIPSERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -1219,36 +641,8 @@ CREATE PROCEDURE GETCURRTRIPSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'OUTWARD TRIP HISTORY')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'OUTWARD TRIP HISTORY')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'OUTWARD TRIP HISTORY')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -1262,20 +656,12 @@ CREATE PROCEDURE GETTYREFITMENTSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'TF Reference')
-      AND Session = @Session
-      AND SubFirm = @SubFirm
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'TF Reference')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'TF Reference' series (per session, sub-firm and firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'TF Reference' series (per session, sub-firm and firm) for a save and advances it.
 CREATE PROCEDURE GETCURRTYREFITMENTSERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -1285,36 +671,8 @@ CREATE PROCEDURE GETCURRTYREFITMENTSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'TF Reference')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'TF Reference')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'TF Reference')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -1328,20 +686,12 @@ CREATE PROCEDURE GETTYREMAINTENANCESERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'TM Reference')
-      AND Session = @Session
-      AND SubFirm = @SubFirm
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'TM Reference')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'TM Reference' series (per session, sub-firm and firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'TM Reference' series (per session, sub-firm and firm) for a save and advances it.
 CREATE PROCEDURE GETCURRTYREMAINTENANCESERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -1351,36 +701,8 @@ CREATE PROCEDURE GETCURRTYREMAINTENANCESERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'TM Reference')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'TM Reference')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'TM Reference')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -1394,20 +716,12 @@ CREATE PROCEDURE GETTYRESCRAPSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'TS Reference')
-      AND Session = @Session
-      AND SubFirm = @SubFirm
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'TS Reference')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'TS Reference' series (per session, sub-firm and firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'TS Reference' series (per session, sub-firm and firm) for a save and advances it.
 CREATE PROCEDURE GETCURRTYRESCRAPSERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -1417,36 +731,8 @@ CREATE PROCEDURE GETCURRTYRESCRAPSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'TS Reference')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'TS Reference')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'TS Reference')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -1460,20 +746,12 @@ CREATE PROCEDURE GETTYRETAKEOUTSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'TTO Reference')
-      AND Session = @Session
-      AND SubFirm = @SubFirm
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'TTO Reference')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'TTO Reference' series (per session, sub-firm and firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'TTO Reference' series (per session, sub-firm and firm) for a save and advances it.
 CREATE PROCEDURE GETCURRTYRETAKEOUTSERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -1483,36 +761,8 @@ CREATE PROCEDURE GETCURRTYRETAKEOUTSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'TTO Reference')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'TTO Reference')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'TTO Reference')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -1526,20 +776,12 @@ CREATE PROCEDURE GETPAYMENTSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'PAYMENT')
-      AND Session = @Session
-      AND SubFirm = @SubFirm
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'PAYMENT')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'PAYMENT' series (per session, sub-firm and firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'PAYMENT' series (per session, sub-firm and firm) for a save and advances it.
 CREATE PROCEDURE GETCURRPAYMENTSERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -1549,36 +791,8 @@ CREATE PROCEDURE GETCURRPAYMENTSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'PAYMENT')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'PAYMENT')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'PAYMENT')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
@@ -1592,20 +806,12 @@ CREATE PROCEDURE GETRECEIPTSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    SELECT TOP 1 @CurrPrefix = Prefix, @CurrNo = CONVERT(varchar(30), Reference_No)
-    FROM PCSNP_TRANSACTION
-    WHERE Transaction_Description = ISNULL(@Transaction_Description, 'RECEIPT')
-      AND Session = @Session
-      AND SubFirm = @SubFirm
-      AND Firm = @Firm
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'RECEIPT')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'RECEIPT' series (per session, sub-firm and firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'RECEIPT' series (per session, sub-firm and firm) for a save and advances it.
 CREATE PROCEDURE GETCURRRECEIPTSERIES
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -1615,42 +821,12 @@ CREATE PROCEDURE GETCURRRECEIPTSERIES
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'RECEIPT')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'RECEIPT')
-          AND Session = @Session
-          AND SubFirm = @SubFirm
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'RECEIPT')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
 
--- Hands out the current number of the 'Visitor Code' series (per firm) for a save and advances
--- the series by one. The update only succeeds while the number is still the one read, so two
--- saves at the same moment never get the same number.
+-- Hands out the current number of the 'Visitor Code' series (per firm) for a save and advances it.
 CREATE PROCEDURE GETCURRVISITORID
     @Transaction_Description nvarchar(500) = NULL,
     @Session nvarchar(50) = NULL,
@@ -1660,31 +836,7 @@ CREATE PROCEDURE GETCURRVISITORID
     @CurrNo varchar(30) = NULL OUTPUT
 AS
 BEGIN
-    DECLARE @No int
-    DECLARE @Prefix varchar(30)
-    DECLARE @Done int
-    SET @Done = 0
-    SET @CurrPrefix = NULL
-    SET @CurrNo = NULL
-    WHILE @Done = 0
-    BEGIN
-        SET @No = NULL
-        SET @Prefix = NULL
-        SELECT TOP 1 @Prefix = Prefix, @No = CONVERT(int, Reference_No)
-        FROM PCSNP_TRANSACTION
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'Visitor Code')
-          AND Firm = @Firm
-        IF @No IS NULL
-            RETURN
-        UPDATE PCSNP_TRANSACTION
-        SET Reference_No = @No + 1
-        WHERE Transaction_Description = ISNULL(@Transaction_Description, 'Visitor Code')
-          AND Firm = @Firm
-          AND CONVERT(int, Reference_No) = @No
-        IF @@ROWCOUNT > 0
-            SET @Done = 1
-    END
-    SET @CurrPrefix = @Prefix
-    SET @CurrNo = CONVERT(varchar(30), @No)
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'Visitor Code')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 1, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO
