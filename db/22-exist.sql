@@ -71,7 +71,7 @@ END
 GO
 
 -- A live challan with this number, consignor, from-location, consignee and to-location in the
--- session, sub-firm and firm.
+-- session, sub-firm and firm, not yet taken into a consignment note (TH_CTB 'Y').
 CREATE PROCEDURE SP_CHALLAN_EXIST
     @Action nvarchar(50) = NULL,
     @TH_No nvarchar(50) = NULL,
@@ -90,6 +90,7 @@ BEGIN
                WHERE TH_No = @TH_No AND TH_Type = ISNULL(@TH_Type, 'Consignment') AND TH_THStatus = 'C'
                  AND TH_FPartyId = @TH_FPartyId AND TH_FLocation = @TH_FLocation
                  AND TH_TPartyId = @TH_TPartyId AND TH_TLocation = @TH_TLocation
+                 AND ISNULL(TH_CTB, 'N') <> 'Y'
                  AND Session = @Session AND SubFirm = @SubFirm AND Firm = @Firm)
         SET @result = 'Exist'
     ELSE

@@ -686,8 +686,9 @@ BEGIN
 END
 GO
 
--- Consignment note (TH_Type 'Consignment Note'): '1' inserts one line row per call, '2'
--- cancels the note, '3' answers 'CONSIGNMENT NOTE NO. ALREADY EXIST' for a live note number.
+-- Consignment note (TH_Type 'Consignment Note'): '1' inserts one line row per call and marks its
+-- challan, '2' cancels the note and releases its challans, '3' answers 'CONSIGNMENT NOTE NO.
+-- ALREADY EXIST' for a live note number.
 CREATE PROCEDURE SP_CONSIGNMENTNOTE_MASTER
     @Action nvarchar(500) = NULL,
     @TH_No nvarchar(500) = NULL,
@@ -738,7 +739,14 @@ BEGIN
         WHERE TH_No = @TH_No AND TH_Type = @TH_Type AND TH_THStatus = 'C'
           AND Session = @Session AND SubFirm = @SubFirm AND Firm = @Firm
         IF @@ROWCOUNT > 0
+        BEGIN
+            -- The note's challans are released, as a bill's delete releases its bilties.
+            UPDATE PCSNP_TRIPHISTORY
+            SET TH_CTB = 'N', TH_CTBNO = ''
+            WHERE TH_CTBNO = @TH_No AND TH_Type = 'Consignment'
+              AND Session = @Session AND SubFirm = @SubFirm AND Firm = @Firm
             SET @result = 'CONSIGNMENT NOTE DELETED SUCCESSFULLY'
+        END
         ELSE
             SET @result = 'CONSIGNMENT NOTE NOT FOUND'
         RETURN
@@ -800,6 +808,12 @@ BEGIN
              CONVERT(decimal(18,3), NULLIF(LTRIM(RTRIM(@TH_GrossWeight)), '')),
              @TH_Remark,
              ISNULL(@TH_THStatus, 'C'), GETDATE())
+        -- The challan of the line is marked as taken into this note (TH_CTB 'Y', the note's
+        -- number in TH_CTBNO), as the bilty-to-bill screen marks its bilties.
+        UPDATE PCSNP_TRIPHISTORY
+        SET TH_CTB = 'Y', TH_CTBNO = @TH_No
+        WHERE TH_No = @TH_BiltyNo AND TH_Type = 'Consignment' AND TH_THStatus = 'C'
+          AND Session = @Session AND SubFirm = @SubFirm AND Firm = @Firm
         SET @result = 'CONSIGNMENT NOTE SAVED SUCCESSFULLY'
         RETURN
     END

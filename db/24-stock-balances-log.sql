@@ -158,7 +158,8 @@ END
 GO
 
 -- Closing balance of a bank account in the old session: its opening balance plus the payment
--- and minus the receipt settlements through that bank (as the bank ledger report reads them).
+-- and minus the receipt settlements through that bank, and the other way round where the bank
+-- is the other bank of a settlement (SETTOBANKID), as the bank ledger report reads them.
 CREATE PROCEDURE SP_SSNOPNBALBANK
     @OpnType nvarchar(100) = NULL,
     @OpnPCode nvarchar(50) = NULL,
@@ -177,6 +178,8 @@ BEGIN
     DECLARE @OpnCr decimal(18,2)
     DECLARE @Dr decimal(18,2)
     DECLARE @Cr decimal(18,2)
+    DECLARE @ODr decimal(18,2)
+    DECLARE @OCr decimal(18,2)
     DECLARE @Net decimal(18,2)
 
     SELECT @OpnDr = SUM(ISNULL(OpnDebit, 0)), @OpnCr = SUM(ISNULL(OpnCredit, 0))
@@ -190,7 +193,13 @@ BEGIN
     WHERE SETTBANKID = @OpnPCode AND ISNULL(SETTBILLSTATUS, '') <> 'CANCELLED'
       AND SESSION = @OpnSession AND SUBFIRM = @OpnSubFirm AND FIRM = @OpnFirm
 
-    SET @Net = ISNULL(@OpnDr, 0) - ISNULL(@OpnCr, 0) + ISNULL(@Dr, 0) - ISNULL(@Cr, 0)
+    SELECT @ODr = SUM(CASE WHEN SETTDBTYPE = 'RECEIPT' THEN ISNULL(SETTBILLAMOUNT, 0) ELSE 0 END),
+           @OCr = SUM(CASE WHEN SETTDBTYPE = 'PAYMENT' THEN ISNULL(SETTBILLAMOUNT, 0) ELSE 0 END)
+    FROM PCSNP_SETTBILLMASTER
+    WHERE SETTOBANKID = @OpnPCode AND ISNULL(SETTBILLSTATUS, '') <> 'CANCELLED'
+      AND SESSION = @OpnSession AND SUBFIRM = @OpnSubFirm AND FIRM = @OpnFirm
+
+    SET @Net = ISNULL(@OpnDr, 0) - ISNULL(@OpnCr, 0) + ISNULL(@Dr, 0) - ISNULL(@Cr, 0) + ISNULL(@ODr, 0) - ISNULL(@OCr, 0)
     SET @FOpnActive = 'Active'
     IF @Net < 0
     BEGIN

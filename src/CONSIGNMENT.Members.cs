@@ -233,6 +233,34 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 con.Close();
             }
         }
+        private string MATERIALEXIST()
+        {
+            try
+            {
+                cmd = new SqlCommand("SP_PARTICULAR_EXIST", con);
+                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.Parameters.AddWithValue("@Action", "MATERIAL");
+                cmd.Parameters.AddWithValue("@Particular", txtMATERIAL.Text.Trim());
+                cmd.Parameters.Add("@result", SqlDbType.VarChar, 50);
+                cmd.Parameters["@result"].Direction = ParameterDirection.Output;
+                con.Open();
+                cmd.ExecuteNonQuery();
+                con.Close();
+                return (cmd.Parameters["@result"].Value).ToString();
+            }
+            catch (SqlException)
+            {
+                return "Does Not Exist";
+            }
+            catch (Exception)
+            {
+                return "Does Not Exist";
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
         private string CONSIGNMENTEXIST()
         {
             try
@@ -362,6 +390,54 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             {
                 con.Close();
             }
+        }
+
+        /// <summary>
+        /// Takes the material, quantity and POG into the item grid as one line, not yet converted
+        /// (bill and invoice flags "N"), as the consignment note screen adds its line: the material
+        /// must exist and the quantity mustn't be empty. A loaded challan's grid is bound to
+        /// dtCONSIGNMENT, so its new line goes into that table.
+        /// </summary>
+        private void GETCALCULATE()
+        {
+            if (MATERIALEXIST().Equals("Does Not Exist"))
+            {
+                toolTipTitle.ToolTipTitle = "WRONG INPUT";
+                toolTipTitle.Show("MATERIAL DOESN'T EXIST", txtMATERIAL);
+                dgvMaterialList.DataSource = null;
+                dgvMaterialList.Visible = false;
+                txtMATERIAL.Focus();
+                txtMATERIAL.Select(0, txtMATERIAL.Text.Trim().ToString().Length);
+                return;
+            }
+            if (string.IsNullOrEmpty(txtQUANTITY.Text.Trim()))
+            {
+                toolTipTitle.ToolTipTitle = "EMPTY";
+                toolTipTitle.Show("QUANTITY SHOULDN'T EMPTY", txtQUANTITY);
+                txtQUANTITY.Focus();
+                return;
+            }
+            if (dgvCONSIGNMENT.DataSource == null)
+            {
+                dgvCONSIGNMENT.Rows.Add("", txtMATERIAL.Text.Trim(), txtQUANTITY.Text.Trim(), txtPOG.Text.Trim(), "N", "", "N", "");
+            }
+            else
+            {
+                DataRow drow = dtCONSIGNMENT.NewRow();
+                drow["TH_PARTICULAR"] = txtMATERIAL.Text.Trim();
+                drow["TH_QUANTITY"] = txtQUANTITY.Text.Trim();
+                drow["TH_POG"] = txtPOG.Text.Trim();
+                drow["TH_CTB"] = "N";
+                drow["TH_CTBNO"] = "";
+                drow["TH_CTI"] = "N";
+                drow["TH_CTINO"] = "";
+                dtCONSIGNMENT.Rows.Add(drow);
+            }
+            dgvCONSIGNMENT.ClearSelection();
+            txtMATERIAL.Text = "";
+            txtQUANTITY.Text = "0";
+            txtPOG.Text = "";
+            txtMATERIAL.Focus();
         }
     }
 }

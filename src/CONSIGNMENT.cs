@@ -475,6 +475,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             }
                         }
                     }
+                    else if (txtPOG.Focused)
+                    {
+                        // Enter on the POG takes the material, quantity and POG into the item grid
+                        // and goes back to the material for the next line.
+                        e.SuppressKeyPress = true;
+                        GETCALCULATE();
+                    }
                     else
                     {
                         e.SuppressKeyPress = true;

@@ -33,13 +33,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
 
         static string Tip(Form f) { return Ui.Get<ToolTip>(f, "toolTipTitle").ToolTipTitle; }
 
-        // A live challan (TH_Type 'Consignment') of the session: no handler of the challan screen adds
-        // an item line to a new challan, so it is put in place as the challan screen's save writes it.
-        static string Challan(BiltyTests.M m, string from, string to, string ctb = "N")
+        // A live challan (TH_Type 'Consignment') of the session, put in place as the challan
+        // screen's save writes it.
+        static string Challan(BiltyTests.M m, string from, string to)
         {
             string no = "CH" + m.U;
-            Db.Exec("insert into PCSNP_TRIPHISTORY (TH_No, TH_Date, TH_VehicleNo, TH_FPartyId, TH_FPartyName, TH_FLocation, TH_TPartyId, TH_TPartyName, TH_TLocation, TH_PARTICULAR, TH_QUANTITY, TH_CTB, TH_InvoiceDate, TH_Type, TH_THStatus, Session, SubFirm, Firm) values (@n, @d, @v, @f, @fn, @fl, @t, @tn, @tl, @p, 5, @ctb, @d, 'Consignment', 'C', '2026-2027', 'DEMO TRANSPORT', 'DEMO TRANSPORT')",
-                "@n", no, "@d", DateTime.Today, "@v", m.Veh, "@f", m.From, "@fn", "NAME " + m.From, "@fl", from, "@t", m.To, "@tn", "NAME " + m.To, "@tl", to, "@p", m.Mat, "@ctb", ctb);
+            Db.Exec("insert into PCSNP_TRIPHISTORY (TH_No, TH_Date, TH_VehicleNo, TH_FPartyId, TH_FPartyName, TH_FLocation, TH_TPartyId, TH_TPartyName, TH_TLocation, TH_PARTICULAR, TH_QUANTITY, TH_CTB, TH_InvoiceDate, TH_Type, TH_THStatus, Session, SubFirm, Firm) values (@n, @d, @v, @f, @fn, @fl, @t, @tn, @tl, @p, 5, 'N', @d, 'Consignment', 'C', '2026-2027', 'DEMO TRANSPORT', 'DEMO TRANSPORT')",
+                "@n", no, "@d", DateTime.Today, "@v", m.Veh, "@f", m.From, "@fn", "NAME " + m.From, "@fl", from, "@t", m.To, "@tn", "NAME " + m.To, "@tl", to, "@p", m.Mat);
             return no;
         }
 
@@ -119,6 +119,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Convert.ToDecimal(r["TH_QUANTITY"]), Is.EqualTo(6m));
             Assert.That(Convert.ToDecimal(r["TH_InvoiceValue"]), Is.EqualTo(5000m));
             Assert.That(Ui.Get<TextBox>(f, "txtCNNO").Text, Is.EqualTo((next + 1).ToString()), "the form shows the next number");
+            DataRow c = ChallanRows("CH" + m.U).Rows[0];
+            Assert.That(new[] { c["TH_CTB"], c["TH_CTBNO"] }, Is.EqualTo(new object[] { "Y", no }), "the challan is taken into the note");
         }
 
         [Test]
@@ -185,6 +187,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             FindNote(f, no);
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE")), Is.EqualTo(new[] { "CONSIGNMENT NOTE DELETED SUCCESSFULLY" }));
             Assert.That(Note(no).Rows[0]["TH_THStatus"], Is.EqualTo("D"));
+            Assert.That(ChallanRows("CH" + m.U).Rows[0]["TH_CTB"], Is.EqualTo("N"), "its challan is released");
         }
 
         [Test]
@@ -282,11 +285,21 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(mine, Is.EqualTo(new[] { m.No + (type == "CTB" ? "Y" : "N") }));
         }
 
-        [Test]
-        public void ChallanScreenChecksItsFieldsAndWantsAnItem()
+        // An item line as the challan screen takes it: material, quantity and POG, then Enter on the POG.
+        static List<string> Item(CONSIGNMENT f, string material, string quantity, string pog)
         {
-            // BLT-10 as far as CONSIGNMENT's own code goes: its checks run; no handler of the
-            // first commit adds an item line, so the save stops at "SHOULD BE ON ITEM IN CHALLAN"
+            Ui.Type(f, "txtMATERIAL", material);
+            Ui.Type(f, "txtQUANTITY", quantity);
+            Ui.Type(f, "txtPOG", pog);
+            return Dialogs.Answer(() => Ui.Call(f, "CONSIGNMENT_KeyDown", f, new KeyEventArgs(Keys.Enter)));
+        }
+
+        [Test]
+        public void NewChallanChecksItsFieldsAndIsSavedWithTwoItems()
+        {
+            // BLT-10: the checks run and an empty item grid stops the save; an unknown material and
+            // an empty quantity are refused for an item line; two lines saved, BLT-11 loaded back
+            // and a third line added to it
             CONSIGNMENT f = Open<CONSIGNMENT>("cONSIGNMENTToolStripMenuItem");
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnRESET")), Is.Empty, "the reset asks the CONSIGNMENT series");
             BiltyTests.M m = BiltyTests.Seed();
@@ -308,6 +321,29 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Ui.Type(f, "txtBILTYNO", "CH" + m.U);
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "SHOULD BE ON ITEM IN CHALLAN" }));
             Assert.That(Db.Scalar("select count(*) from PCSNP_TRIPHISTORY where TH_VehicleNo=@v", "@v", m.Veh).ToString(), Is.EqualTo("0"));
+
+            DataGridView grid = Ui.Get<DataGridView>(f, "dgvCONSIGNMENT");
+            foreach (var c in new[] { new { Material = "NOMAT" + m.U, Quantity = "5", Title = "WRONG INPUT", Field = "txtMATERIAL" }, new { Material = m.Mat, Quantity = "", Title = "EMPTY", Field = "txtQUANTITY" } })
+            {
+                Assert.That(Item(f, c.Material, c.Quantity, "BOXES"), Is.Empty);
+                Assert.That(Tip(f), Is.EqualTo(c.Title));
+                Assert.That(f.ActiveControl.Name, Is.EqualTo(c.Field));
+            }
+            Assert.That(Item(f, m.Mat, "5", "BOXES"), Is.Empty);
+            Assert.That(Item(f, m.Mat, "7", "BAGS"), Is.Empty);
+            Assert.That(f.ActiveControl.Name, Is.EqualTo("txtMATERIAL"), "back to the material for the next line");
+            Assert.That(grid.Rows.Count, Is.EqualTo(2));
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "CONSIGNMENT SAVED SUCCESSFULLY" }));
+            string no = (string)Db.Scalar("select TH_No from PCSNP_TRIPHISTORY where TH_Type='Consignment' and TH_VehicleNo=@v", "@v", m.Veh);
+            DataTable t = ChallanRows(no);
+            Assert.That(t.Rows.Cast<DataRow>().Select(r => new[] { r["TH_PARTICULAR"], Convert.ToDecimal(r["TH_QUANTITY"]), r["TH_POG"], r["TH_CTB"], r["TH_DropLocation"] }),
+                Is.EqualTo(new[] { new object[] { m.Mat, 5m, "BOXES", "N", "DROP" + m.U }, new object[] { m.Mat, 7m, "BAGS", "N", "DROP" + m.U } }));
+            FindChallan(f, no);
+            Assert.That(Ui.Get<TextBox>(f, "txtVEHICLENO").Text, Is.EqualTo(m.Veh));
+            Assert.That(grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].FormattedValue), Is.EqualTo(new[] { "BOXES", "BAGS" }));
+            Assert.That(Item(f, m.Mat, "9", "TINS"), Is.Empty);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "CONSIGNMENT SAVED SUCCESSFULLY" }));
+            Assert.That(ChallanRows(no).Rows.Cast<DataRow>().Select(r => r["TH_POG"]), Is.EqualTo(new[] { "BOXES", "BAGS", "TINS" }));
         }
 
         // BLT-11: modify mode, the challan number typed into the search box, the first of the list taken.
@@ -358,13 +394,22 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         }
 
         [Test]
-        public void ChallanInAConsignmentNoteIsNeitherModifiedNorDeleted()
+        public void ChallanInAConsignmentNoteIsNeitherTakenAgainNorModifiedNorDeleted()
         {
-            // BLT-10 refused by @Action 6 ("ALREADY SETTLED"), BLT-12 refused for a challan taken into a note
-            CONSIGNMENT f = Open<CONSIGNMENT>("cONSIGNMENTToolStripMenuItem");
+            // BLT-13 a challan in a live note is not taken into a second one; BLT-10 refused by
+            // @Action 6 ("ALREADY SETTLED"), BLT-12 refused for a challan taken into a note
+            CONSIGNMENTNOTEDETAIL n = Open<CONSIGNMENTNOTEDETAIL>("cONSIGNMENTNOTEToolStripMenuItem");
             BiltyTests.M m = BiltyTests.Seed();
-            Locations(m);
-            string ch = Challan(m, "FROM" + m.U, "TO" + m.U, "Y");
+            SavedNote(n, m);
+            string ch = "CH" + m.U;
+            Ui.Get<ToolTip>(n, "toolTipTitle").ToolTipTitle = "";
+            Assert.That(Line(n, m, ch, "INV2" + m.U), Is.Empty);
+            Assert.That(Tip(n), Is.EqualTo("WRONG INPUT"));
+            Assert.That(n.ActiveControl.Name, Is.EqualTo("txtCHALLANNO"));
+            Assert.That(Ui.Get<DataGridView>(n, "dgvCONSIGNMENTNOTE").Rows.Count, Is.EqualTo(0));
+
+            Assert.That(Dialogs.Answer(() => Ui.Click(Application.OpenForms.OfType<LOGIN>().Last(), "cONSIGNMENTToolStripMenuItem")), Is.Empty);
+            CONSIGNMENT f = Ui.Open<CONSIGNMENT>();
             FindChallan(f, ch);
             Ui.Type(f, "txtREMARK", "CHANGED");
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.Empty);

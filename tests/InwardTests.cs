@@ -73,7 +73,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Series(), Is.EqualTo(next + 1));
 
             // INW-01 modify: the note typed again under its reference with a new freight rate.
-            // (LOADBILTYDETAIL stops at the date under Mono: see the report.)
             Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
             Dialogs.Answer(() => Ui.Type(f, "txtREFERENCENO", no));
             FillBilty(f, m);

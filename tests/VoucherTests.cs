@@ -490,7 +490,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         }
 
         [Test]
-        public void ClosingBalanceOfAPartyIsCarriedIntoTheNewSession()
+        public void ClosingBalanceOfAPartyAndABankIsCarriedIntoTheNewSession()
         {
             // ACC-16
             const string old = "2025-2026";
@@ -519,6 +519,23 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Convert.ToDecimal(a["OpnDebit"]), Is.EqualTo(1000m));
             Assert.That(b["OpnBalType"], Is.EqualTo("Cr"));
             Assert.That(Convert.ToDecimal(b["OpnCredit"]), Is.EqualTo(500m));
+
+            // two banks of Dr 1000 and an inter-transfer of 3000 between them in the old session, as
+            // the transfer screen writes it: each carries what the bank ledger gives it
+            string banks = Id("GRP"), from = Party("BK", "Bank Account", "BankMaster"), to = Party("BK", "Bank Account", "BankMaster");
+            Db.Exec("insert into PCSNP_GROUPMASTER(GroupName) values(@g)", "@g", banks);
+            foreach (string p in new[] { from, to })
+                Db.Exec("insert into PCSNP_POPNBAL(OpnType,OpnPForm,OpnPCode,OpnBalType,OpnDebit,OpnCredit,OpnActive,OpnSession,OpnSubFirm,OpnFirm) values(@g,'BankMaster',@p,'Dr',1000,0,'Active',@s,@f,@f)",
+                    "@g", banks, "@p", p, "@s", old, "@f", Firm);
+            Db.Exec("insert into PCSNP_SETTBILLMASTER(SETTDBTYPE,SETTDBHEAD,SETTFORM,SETTBILLNO,SETTBILLDATE,SETTBILLMODE,SETTBILLAMOUNT,SETTBANKID,SETTOBANKID,SETTBILLSTATUS,SESSION,SUBFIRM,FIRM) values('PAYMENT','BANK ENTRY','BANK ENTRY',@n,'2025-06-01T00:00:00','Bank Transfer',3000,@b,@o,'COMPLETED',@s,@f,@f)",
+                "@n", Id("BE"), "@b", from, "@o", to, "@s", old, "@f", Firm);
+            Ui.Get<ComboBox>(f, "cmbTYPE").Text = "BANK";
+            Ui.Get<ComboBox>(f, "cmbGROUP").Text = banks;
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnTRANSFER")), Is.EqualTo(new[] { banks + " Balance Transfer Successfully" }));
+            t = Db.Table("select OpnPCode,OpnBalType,OpnDebit,OpnCredit from PCSNP_POPNBAL where OpnType=@g and OpnSession=@s", "@g", banks, "@s", Ssn);
+            DataRow c = t.Select("OpnPCode='" + from + "'").Single(), d = t.Select("OpnPCode='" + to + "'").Single();
+            Assert.That(new object[] { c["OpnBalType"], Convert.ToDecimal(c["OpnDebit"]), d["OpnBalType"], Convert.ToDecimal(d["OpnCredit"]) },
+                Is.EqualTo(new object[] { "Dr", 4000m, "Cr", 2000m }));
         }
 
         [Test]

@@ -3,7 +3,7 @@
 // T-SQL is parsed with Microsoft.SqlServer.TransactSql.ScriptDom and translated to SQLite; stored
 // procedures are kept in the database and run by walking their statements.
 //
-//   dotnet SqlServer.dll --port 14330 --db /path/tms.db [--schema /work/main/db] [--catalog TRANSPORTMANAGEMENTSOFTWARE]
+//   dotnet SqlServer.dll --port 14330 --db /path/tms.db [--schema db] [--catalog TRANSPORTMANAGEMENTSOFTWARE]
 //
 //   --port     TCP port on 127.0.0.1 (required)
 //   --db       SQLite database file; it persists between runs like a real server's database
