@@ -366,7 +366,8 @@ GO
 
 -- Inward bilty (TH_Type 'Inward Bilty'), keyed by the reference number in TH_No; the bilty
 -- number travels in TH_InwardInvoiceNo. '1' saves (update when live, else insert), '5' is the
--- weight edit, '3' cancels. The account row and settlements are written by the screen itself.
+-- weight edit, '3' cancels, '4' asks whether the bill-to party's invoice number is already live.
+-- The account row and settlements are written by the screen itself.
 CREATE PROCEDURE SP_INWARDBILTY_MASTER
     @Action nvarchar(500) = NULL,
     @TH_No nvarchar(500) = NULL,
@@ -406,6 +407,18 @@ CREATE PROCEDURE SP_INWARDBILTY_MASTER
     @TH_MUid nvarchar(500) = NULL
 AS
 BEGIN
+    IF @Action = '4'
+    BEGIN
+        IF EXISTS (SELECT 1 FROM PCSNP_TRIPHISTORY
+                   WHERE TH_InwardInvoiceNo = @TH_InwardInvoiceNo AND TH_BillToId = @TH_BillToId AND TH_Type = @TH_Type
+                     AND TH_THStatus = ISNULL(@TH_THStatus, 'C')
+                     AND Session = @Session AND SubFirm = @SubFirm AND Firm = @Firm)
+            SET @result = 'INVOICE NO. ALREADY EXIST'
+        ELSE
+            SET @result = 'Does Not Exist'
+        RETURN
+    END
+
     IF @Action = '3'
     BEGIN
         UPDATE PCSNP_TRIPHISTORY

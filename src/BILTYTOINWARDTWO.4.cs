@@ -290,7 +290,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         dgvBILL[38, prowindex].Value = "0";
                         dgvBILL[39, prowindex].Value = string.IsNullOrEmpty(txtUNLOADINGCHG.Text.Trim()) ? "0" : txtUNLOADINGCHG.Text.Trim();
                         dgvBILL[40, prowindex].Value = txtRSTNO.Text.Trim();
-                        dgvBILL[41, prowindex].Value = txtADBLUE.Text.Trim();
+                        dgvBILL[41, prowindex].Value = string.IsNullOrEmpty(txtADBLUE.Text.Trim()) ? "0" : txtADBLUE.Text.Trim();
                     }
                     else
                     {
@@ -467,7 +467,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         dgvBILL[38, row].Value = "0";
                         dgvBILL[39, row].Value = string.IsNullOrEmpty(txtUNLOADINGCHG.Text.Trim()) ? "0" : txtUNLOADINGCHG.Text.Trim();
                         dgvBILL[40, row].Value = txtRSTNO.Text.Trim();
-                        dgvBILL[41, row].Value = txtADBLUE.Text.Trim();
+                        dgvBILL[41, row].Value = string.IsNullOrEmpty(txtADBLUE.Text.Trim()) ? "0" : txtADBLUE.Text.Trim();
                     }
                 }
                 else
@@ -655,7 +655,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 dgvBILL[38, row].Value = "0";
                                 dgvBILL[39, row].Value = string.IsNullOrEmpty(txtUNLOADINGCHG.Text.Trim()) ? "0" : txtUNLOADINGCHG.Text.Trim();
                                 dgvBILL[40, row].Value = txtRSTNO.Text.Trim();
-                                dgvBILL[41, row].Value = txtADBLUE.Text.Trim();
+                                dgvBILL[41, row].Value = string.IsNullOrEmpty(txtADBLUE.Text.Trim()) ? "0" : txtADBLUE.Text.Trim();
                             }
                             else
                             {
@@ -823,7 +823,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             dgvBILL[38, prowindex].Value = "0";
                             dgvBILL[39, prowindex].Value = string.IsNullOrEmpty(txtUNLOADINGCHG.Text.Trim()) ? "0" : txtUNLOADINGCHG.Text.Trim();
                             dgvBILL[40, prowindex].Value = txtRSTNO.Text.Trim();
-                            dgvBILL[41, prowindex].Value = txtADBLUE.Text.Trim();
+                            dgvBILL[41, prowindex].Value = string.IsNullOrEmpty(txtADBLUE.Text.Trim()) ? "0" : txtADBLUE.Text.Trim();
                             }
 
                         }
@@ -1009,7 +1009,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             dRow["TH_UnLoadingRate"] = "0";
                             dRow["TH_UnLoadingAmount"] = string.IsNullOrEmpty(txtUNLOADINGCHG.Text.Trim()) ? "0" : txtUNLOADINGCHG.Text.Trim();
                             dRow["TH_AltSlipNo"] = txtRSTNO.Text.Trim();
-                            dRow["TH_DEFAMT"] = txtADBLUE.Text.Trim();
+                            dRow["TH_DEFAMT"] = string.IsNullOrEmpty(txtADBLUE.Text.Trim()) ? "0" : txtADBLUE.Text.Trim();
 
                             // Adding the row to the bound table makes it show in dgvBILL through
                             // the binding. No cell is written by index in this branch.
@@ -1186,7 +1186,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         dgvBILL[38, prowindex].Value = "0";
                         dgvBILL[39, prowindex].Value = string.IsNullOrEmpty(txtUNLOADINGCHG.Text.Trim()) ? "0" : txtUNLOADINGCHG.Text.Trim();
                         dgvBILL[40, prowindex].Value = txtRSTNO.Text.Trim();
-                        dgvBILL[41, prowindex].Value = txtADBLUE.Text.Trim();
+                        dgvBILL[41, prowindex].Value = string.IsNullOrEmpty(txtADBLUE.Text.Trim()) ? "0" : txtADBLUE.Text.Trim();
 
 
 

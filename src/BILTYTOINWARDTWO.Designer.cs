@@ -6,6 +6,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         private void InitializeComponent()
         {
             this.pbBILLHELP = new System.Windows.Forms.PictureBox();
+            this.toolStrip1 = new System.Windows.Forms.ToolStrip();
+            this.toolStripClose = new System.Windows.Forms.ToolStripButton();
+            this.toolStripPrint = new System.Windows.Forms.ToolStripButton();
+            this.btnSAVE = new System.Windows.Forms.Button();
+            this.btnDELETE = new System.Windows.Forms.Button();
+            this.btnCLOSE = new System.Windows.Forms.Button();
+            this.pbPRINT = new System.Windows.Forms.PictureBox();
             this.rbtnMODIFY = new System.Windows.Forms.RadioButton();
             this.rbtnNEW = new System.Windows.Forms.RadioButton();
             this.dateBill = new System.Windows.Forms.DateTimePicker();
@@ -166,7 +173,64 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             ((System.ComponentModel.ISupportInitialize)(this.dgvBillToList)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvSourceList)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvDestinationList)).BeginInit();
+            this.toolStrip1.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // toolStrip1
+            // 
+            this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripClose, this.toolStripPrint });
+            this.toolStrip1.Name = "toolStrip1";
+            // 
+            // toolStripClose
+            // 
+            this.toolStripClose.Name = "toolStripClose";
+            this.toolStripClose.Text = "CLOSE";
+            this.toolStripClose.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripClose.Click += new System.EventHandler(this.toolStripClose_Click);
+            // 
+            // toolStripPrint
+            // 
+            this.toolStripPrint.Name = "toolStripPrint";
+            this.toolStripPrint.Text = "PRINT";
+            this.toolStripPrint.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripPrint.Click += new System.EventHandler(this.toolStripPrint_Click);
+            // 
+            // btnSAVE
+            // 
+            this.btnSAVE.Location = new System.Drawing.Point(230, 804);
+            this.btnSAVE.Size = new System.Drawing.Size(100, 30);
+            this.btnSAVE.Name = "btnSAVE";
+            this.btnSAVE.Text = "SAVE";
+            this.btnSAVE.TabIndex = 65;
+            this.btnSAVE.Click += new System.EventHandler(this.btnSAVE_Click);
+            // 
+            // btnDELETE
+            // 
+            this.btnDELETE.Location = new System.Drawing.Point(340, 804);
+            this.btnDELETE.Size = new System.Drawing.Size(100, 30);
+            this.btnDELETE.Name = "btnDELETE";
+            this.btnDELETE.Text = "DELETE";
+            this.btnDELETE.TabIndex = 66;
+            this.btnDELETE.Click += new System.EventHandler(this.btnDELETE_Click);
+            // 
+            // btnCLOSE
+            // 
+            this.btnCLOSE.Location = new System.Drawing.Point(450, 804);
+            this.btnCLOSE.Size = new System.Drawing.Size(100, 30);
+            this.btnCLOSE.Name = "btnCLOSE";
+            this.btnCLOSE.Text = "CLOSE";
+            this.btnCLOSE.TabIndex = 67;
+            this.btnCLOSE.Click += new System.EventHandler(this.btnCLOSE_Click);
+            // 
+            // pbPRINT
+            // 
+            this.pbPRINT.Location = new System.Drawing.Point(560, 808);
+            this.pbPRINT.Size = new System.Drawing.Size(22, 22);
+            this.pbPRINT.Name = "pbPRINT";
+            this.pbPRINT.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pbPRINT.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pbPRINT.TabStop = false;
+            this.pbPRINT.Click += new System.EventHandler(this.pbPRINT_Click);
             // 
             // pbBILLHELP
             // 
@@ -1207,6 +1271,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.Controls.Add(this.txtSOURCEID);
             this.Controls.Add(this.txtSOURCENAME);
             this.Controls.Add(this.btnPREVIEW);
+            this.Controls.Add(this.btnSAVE);
+            this.Controls.Add(this.btnDELETE);
+            this.Controls.Add(this.btnCLOSE);
+            this.Controls.Add(this.pbPRINT);
             this.Controls.Add(this.txtSHORTAGE);
             this.Controls.Add(this.txtOTHEXP);
             this.Controls.Add(this.txtREMARK);
@@ -1278,6 +1346,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.Controls.Add(lbltxtROUNDOFFCaption);
             this.Controls.Add(lbltxtNETAMOUNTCaption);
             this.Controls.Add(lbltxtREMARKCaption);
+            this.Controls.Add(this.toolStrip1);
             this.AutoScroll = true;
             this.Name = "BILTYTOINWARDTWO";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
@@ -1289,6 +1358,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             ((System.ComponentModel.ISupportInitialize)(this.dgvBillToList)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvSourceList)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvDestinationList)).EndInit();
+            this.toolStrip1.ResumeLayout(false);
+            this.toolStrip1.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

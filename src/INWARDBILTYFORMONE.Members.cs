@@ -193,11 +193,39 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 con.Close();
             }
         }
-        // btnSAVE_Click asks this for "INVOICE NO. ALREADY EXIST"; the first commit holds no check
-        // behind it (no procedure action answers it), so the invoice number is never taken as used.
         private string INWARDBILTYEXIST()
         {
-            return "Does Not Exist";
+            try
+            {
+                cmd = new SqlCommand("SP_INWARDBILTY_MASTER", con);
+                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.Parameters.AddWithValue("@Action", "4");
+                cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtBILTYNO.Text.Trim());
+                cmd.Parameters.AddWithValue("@TH_BillToId", txtBILLTOID.Text.Trim());
+                cmd.Parameters.AddWithValue("@TH_Type", "Inward Bilty");
+                cmd.Parameters.AddWithValue("@TH_THStatus", "C");
+                cmd.Parameters.AddWithValue("@Session", session);
+                cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
+                cmd.Parameters.AddWithValue("@Firm", organization);
+                cmd.Parameters.Add("@result", SqlDbType.VarChar, 50);
+                cmd.Parameters["@result"].Direction = ParameterDirection.Output;
+                con.Open();
+                cmd.ExecuteNonQuery();
+                con.Close();
+                return (cmd.Parameters["@result"].Value).ToString();
+            }
+            catch (SqlException)
+            {
+                return "Does Not Exist";
+            }
+            catch (Exception)
+            {
+                return "Does Not Exist";
+            }
+            finally
+            {
+                con.Close();
+            }
         }
         private void DEFOWNERTRANSPORT()
         {

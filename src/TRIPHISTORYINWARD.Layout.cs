@@ -42,6 +42,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         private ComboBox cmbFUELTYPE;
         private TextBox txtTRIPREMARK;
         private PictureBox pbREFERSH;
+        private Button btnADDTHTRIP;
         private ComboBox cmbEXTRALABEL2;
         private TextBox txtEXTRALABEL3;
         private TextBox txtEXTRALABEL4;
@@ -108,6 +109,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             cmbFUELTYPE = new ComboBox();
             txtTRIPREMARK = new TextBox();
             pbREFERSH = new PictureBox();
+            btnADDTHTRIP = new Button();
             cmbEXTRALABEL2 = new ComboBox();
             txtEXTRALABEL3 = new TextBox();
             txtEXTRALABEL4 = new TextBox();
@@ -476,6 +478,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             pbREFERSH.BorderStyle = BorderStyle.FixedSingle;
             pbREFERSH.Cursor = Cursors.Hand;
             pbREFERSH.Click += pbREFERSH_Click;
+            // btnADDTHTRIP
+            btnADDTHTRIP.Name = "btnADDTHTRIP";
+            btnADDTHTRIP.Location = new Point(1056, 254);
+            btnADDTHTRIP.Size = new Size(90, 26);
+            btnADDTHTRIP.Text = "ADD";
+            btnADDTHTRIP.Click += btnADDTHTRIP_Click;
             // cmbEXTRALABEL2
             cmbEXTRALABEL2.Name = "cmbEXTRALABEL2";
             cmbEXTRALABEL2.Location = new Point(770, 284);
@@ -691,6 +699,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             Controls.Add(cmbFUELTYPE);
             Controls.Add(txtTRIPREMARK);
             Controls.Add(pbREFERSH);
+            Controls.Add(btnADDTHTRIP);
             Controls.Add(cmbEXTRALABEL2);
             Controls.Add(txtEXTRALABEL3);
             Controls.Add(txtEXTRALABEL4);

@@ -11,13 +11,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         SqlConnection con;
         SqlCommand cmd;
         SqlDataAdapter da;
-        DataSet ds;
+        DataSet ds, dsTXN, dsTSN, dsETAX, dsFACTOR1, dsFACTOR2;
         DataTable dt;
         DataLAccess dlac = new DataLAccess();
         string userid, password, gettype, session, organization = "", date, userlevel, buid, mname;
-        string tooltipresult = "", helptext = "", seriesprefix = "", mandateonetrip = "Y", tripdate = "", tripdateenb = "Y", statetype = "";
+        string tooltipresult = "", helptext = "", seriesprefix = "", mandateonetrip = "Y", tripdate = "", tripdateenb = "Y", statetype = "INTRA";
         string ctbtype = "", passtype = "", fromdate = "", todate = "", pvtype = "", thid = "", subvalue1 = "";
-        string stax = "", taxon = "", taxon1 = "", cumtype = "", Structaxtype = "";
+        string stax = "", taxon = "", taxon1 = "", tsn = "", cumtype = "", Structaxtype = "";
         double calTaxAmt, calVAT, calVAT1, calVAT2, caldiscount, cessamt, cessper, gettt, nontax, quantity, rate, settamount, total, totamount, tottrip, value, vat, vat1, vat2;
         int row, throwindex = -1, id;
 
@@ -232,6 +232,115 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             catch (SqlException ex) { MessageBox.Show(ex.Message.ToString()); }
             catch (Exception ex) { MessageBox.Show(ex.Message.ToString()); }
             finally { con.Close(); }
+        }
+        // The tax settings of the tax chosen in cmbTAX, read before a trip line is worked out.
+        private void GetGST()
+        {
+            try
+            {
+                vat1 = 0;
+                vat2 = 0;
+                string query3 = "select TaxOn from PCSNP_TAXSTRUCTURE where Tax_Structure_Code=@Tax_Structure_Code";
+                da = new SqlDataAdapter(query3, con);
+                da.SelectCommand.Parameters.AddWithValue("@Tax_Structure_Code", cmbTAX.Text.Trim());
+                dsTXN = new DataSet();
+                da.Fill(dsTXN, "PCSNP_TAXSTRUCTURE");
+                if (dsTXN.Tables["PCSNP_TAXSTRUCTURE"].Rows.Count > 0)
+                {
+                    taxon = dsTXN.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["TaxOn"].ToString();
+                    if (taxon == "On Tax")
+                    {
+                        string query = "select Tax_Serial_No from PCSNP_TAXSTRUCTURE where Tax_Structure_Code=@Tax_Structure_Code";
+                        da = new SqlDataAdapter(query, con);
+                        da.SelectCommand.Parameters.AddWithValue("@Tax_Structure_Code", cmbTAX.Text.Trim());
+                        dsTSN = new DataSet();
+                        da.Fill(dsTSN, "PCSNP_TAXSTRUCTURE");
+                        tsn = dsTSN.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["Tax_Serial_No"].ToString();
+                        if (tsn != "0" && !string.IsNullOrEmpty(tsn))
+                        {
+                            string query4 = "select Status,Factor,STax,TaxOn,Cummulative_Type,Tax_Type from PCSNP_TAXSTRUCTURE where S_No=@S_No";
+                            da = new SqlDataAdapter(query4, con);
+                            da.SelectCommand.Parameters.AddWithValue("@S_No", tsn);
+                            dsETAX = new DataSet();
+                            da.Fill(dsETAX, "PCSNP_TAXSTRUCTURE");
+                            if (dsETAX.Tables["PCSNP_TAXSTRUCTURE"].Rows.Count > 0)
+                            {
+                                taxon1 = dsETAX.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["TaxOn"].ToString();
+                                stax = dsETAX.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["STax"].ToString();
+                                cumtype = dsETAX.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["Cummulative_Type"].ToString();
+                                Structaxtype = dsETAX.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["Tax_Type"].ToString();
+                                string et = dsETAX.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["Factor"].ToString();
+                                vat1 = string.IsNullOrEmpty(et) ? 0 : Convert.ToDouble(et);
+                            }
+                            else
+                            {
+                                vat1 = 0;
+                                Structaxtype = "N-NonTaxable";
+                            }
+                            string query2 = "select Factor,TaxOn from PCSNP_TAXSTRUCTURE where Tax_Structure_Code=@Tax_Structure_Code";
+                            da = new SqlDataAdapter(query2, con);
+                            da.SelectCommand.Parameters.AddWithValue("@Tax_Structure_Code", cmbTAX.Text.Trim());
+                            dsFACTOR1 = new DataSet();
+                            da.Fill(dsFACTOR1, "PCSNP_TAXSTRUCTURE");
+                            if (dsFACTOR1.Tables["PCSNP_TAXSTRUCTURE"].Rows.Count > 0)
+                            {
+                                taxon = dsFACTOR1.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["TaxOn"].ToString();
+                                string ef = dsFACTOR1.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["Factor"].ToString();
+                                vat2 = string.IsNullOrEmpty(ef) ? 0 : Convert.ToDouble(ef);
+                            }
+                            vat = vat1 + vat2;
+                        }
+                        else
+                        {
+                            vat = 0;
+                        }
+                    }
+                    else
+                    {
+                        string query2 = "select Factor,TaxOn,STax,Cummulative_Type,Tax_Type from PCSNP_TAXSTRUCTURE where Tax_Structure_Code=@Tax_Structure_Code";
+                        da = new SqlDataAdapter(query2, con);
+                        da.SelectCommand.Parameters.AddWithValue("@Tax_Structure_Code", cmbTAX.Text.Trim());
+                        dsFACTOR2 = new DataSet();
+                        da.Fill(dsFACTOR2, "PCSNP_TAXSTRUCTURE");
+                        if (dsFACTOR2.Tables["PCSNP_TAXSTRUCTURE"].Rows.Count > 0)
+                        {
+                            taxon = dsFACTOR2.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["TaxOn"].ToString();
+                            stax = dsFACTOR2.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["STax"].ToString();
+                            cumtype = dsFACTOR2.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["Cummulative_Type"].ToString();
+                            Structaxtype = dsFACTOR2.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["Tax_Type"].ToString();
+                            string ef = dsFACTOR2.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["Factor"].ToString();
+                            vat = string.IsNullOrEmpty(ef) ? 0 : Convert.ToDouble(ef);
+                        }
+                        else
+                        {
+                            vat = 0;
+                            Structaxtype = "N-NonTaxable";
+                        }
+                    }
+                }
+                else
+                {
+                    vat = 0;
+                    Structaxtype = "N-NonTaxable";
+                }
+            }
+            catch (SqlException)
+            {
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+        // ADD: the tax settings first, then the line (ADDTRIP), then the amounts of the grid.
+        private void btnADDTHTRIP_Click(object sender, EventArgs e)
+        {
+            GetGST();
+            ADDTRIP();
+            CALCULATEINWARDAMOUNT();
         }
         private void GETINWAREDREFERENCESERIESBIND()
         {

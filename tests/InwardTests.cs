@@ -27,6 +27,38 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             return Convert.ToInt32(Db.Scalar("select Reference_No from PCSNP_TRANSACTION where Transaction_Description='Inward Reference' and Session='2026-2027'"));
         }
 
+        // ---------------- TRP-03 inward trip line ----------------
+
+        [Test]
+        public void InwardTripLineTakesTheTaxOfThePickedParty()
+        {
+            LOGIN login = App.SignIn();
+            TRIPHISTORYINWARD f = TripTests.Open<TRIPHISTORYINWARD>(login, "tRIPHISTORYINWARDToolStripMenuItem");
+            TripTests.M m = TripTests.Seed();
+            Db.Exec("update PCSNP_PARTYMASTER set StateType='INTRA' where PartyId=@p", "@p", m.Party);
+            Ui.Type(f, "txtVEHICLENO", m.Veh);
+            TextBox party = Ui.Get<TextBox>(f, "txtVEHPROID");
+            Ui.Type(f, "txtVEHPROID", m.Party);
+            Ui.Call(f, "txtVEHPROID_KeyUp", party, new KeyEventArgs(Keys.A));
+            Ui.Call(f, "txtVEHPROID_KeyDown", party, new KeyEventArgs(Keys.Return));
+            Assert.That(Ui.Get<TextBox>(f, "txtVEHPRONAME").Text, Is.EqualTo("NAME " + m.Party));
+            ComboBox tax = Ui.Get<ComboBox>(f, "cmbTAX");
+            tax.SelectedIndex = tax.FindStringExact("GST18");
+            Assert.That(tax.Text, Is.EqualTo("GST18"), "the INTRA party's taxes");
+            Ui.Type(f, "txtFROMLOCATION", m.From);
+            Ui.Type(f, "txtTOLOCATION", m.To);
+            Ui.Type(f, "txtMATERIAL", m.Mat);
+            Ui.Type(f, "txtTOTTRIP", "3");
+            Ui.Type(f, "txtQTY", "4");
+            Ui.Type(f, "txtTRIPRATE", "100");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADDTHTRIP")), Is.Empty);
+            DataGridViewRow r = Ui.Get<DataGridView>(f, "dgvTHDETAIL").Rows.Cast<DataGridViewRow>().Single();
+            // cells: 8 quantity, 12 gross, 13 tax, 14 taxable, 16 rate, 17/18 SGST, 19/20 CGST
+            Assert.That(new[] { 8, 12, 13, 14, 16, 17, 18, 19, 20 }.Select(i => Convert.ToDecimal(r.Cells[i].Value)),
+                Is.EqualTo(new[] { 12m, 1200m, 216m, 1200m, 18m, 9m, 108m, 9m, 108m }));
+            Assert.That(Ui.Get<TextBox>(f, "txtNETAMOUNT").Text, Is.EqualTo("1416.00"));
+        }
+
         // ---------------- INW-01 to INW-03 inward bilty ----------------
 
         static void FillBilty(Form f, TripTests.M m)
@@ -106,6 +138,15 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.Empty);
             Assert.That(f.ActiveControl, Is.SameAs(Ui.Get<TextBox>(f, "txtBILLTOID")), "BILL TO DOESN'T EXIST");
             Assert.That(Db.Scalar("select count(*) from PCSNP_TRIPHISTORY where TH_InwardInvoiceNo=@i", "@i", "INV" + m.U).ToString(), Is.EqualTo("0"));
+
+            // the bill-to party's invoice number already live on another inward bilty
+            Db.Exec("insert into PCSNP_TRIPHISTORY (TH_No, TH_InwardInvoiceNo, TH_Date, TH_BillToId, TH_Type, TH_THStatus, Session, SubFirm, Firm) values (@n, @i, @d, @p, 'Inward Bilty', 'C', '2026-2027', 'DEMO TRANSPORT', 'DEMO TRANSPORT')",
+                "@n", "IBX" + m.U, "@i", "INV" + m.U, "@d", DateTime.Today, "@p", m.Party);
+            Ui.Type(f, "txtBILLTOID", m.Party);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.Empty);
+            Assert.That(Ui.Get<ToolTip>(f, "toolTipTitle").ToolTipTitle, Is.EqualTo("DUPLICATE ENTRY"));
+            Assert.That(f.ActiveControl, Is.SameAs(Ui.Get<TextBox>(f, "txtBILTYNO")), "INVOICE NO. ALREADY EXIST");
+            Assert.That(Db.Scalar("select count(*) from PCSNP_TRIPHISTORY where TH_InwardInvoiceNo=@i", "@i", "INV" + m.U).ToString(), Is.EqualTo("1"));
         }
         // ---------------- INW-04 to INW-07 inward bill ----------------
 
@@ -140,6 +181,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADD")), Is.Empty);
             DataGridView g = Ui.Get<DataGridView>(f, "dgvBILL");
             Assert.That(g.Rows.Count, Is.EqualTo(2));
+            // two lines of 10 at 100 under the first tax of an INTRA bill (GST12)
+            Assert.That(new[] { "txtTOTQTY", "txtTAXAMT", "txtSGST", "txtCGST", "txtIGST", "txtGROSSAMOUNT", "txtNETAMOUNT" }.Select(x => Ui.Get<TextBox>(f, x).Text),
+                Is.EqualTo(new[] { "20", "2000.00", "120.00", "120.00", "0.00", "2240.00", "2240.00" }));
 
             // INW-06 preview.
             Ui.Type(f, "txtINVOICENO", "INV" + m.U);
@@ -173,6 +217,49 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         }
 
         [Test]
+        public void InwardBillFromTwoInwardBiltiesIsSavedFoundAndDeleted()
+        {
+            LOGIN login = App.SignIn();
+            BILTYTOINWARDTWO f = OpenBill(login);
+            TripTests.M m = TripTests.Seed();
+            int next = Series();
+            List<int> ids = new List<int>();
+            foreach (string b in new[] { "IA" + m.U, "IC" + m.U })
+            {
+                Db.Exec("insert into PCSNP_TRIPHISTORY (TH_No, TH_InwardInvoiceNo, TH_Date, TH_VehicleNo, TH_BillToId, TH_BillToName, TH_FLocation, TH_TMaterial, TH_LRWeight, TH_RecvdWeight, TH_FreightWeight, TH_FreightRate, TH_Type, TH_THStatus, Session, SubFirm, Firm) values (@n, @i, @d, @v, @p, @pn, @l, @m, 10, 10, 10, 100, 'Inward Bilty', 'C', '2026-2027', 'DEMO TRANSPORT', 'DEMO TRANSPORT')",
+                    "@n", b, "@i", "INV" + b, "@d", DateTime.Today, "@v", m.Veh, "@p", m.Party, "@pn", "NAME " + m.Party, "@l", m.From, "@m", m.Mat);
+                ids.Add(Convert.ToInt32(Db.Scalar("select TH_ID from PCSNP_TRIPHISTORY where TH_No=@n and TH_Type='Inward Bilty'", "@n", b)));
+                // the inward bilty handed to the bill as its picker hands one (nothing opens a picker here)
+                Assert.That(Dialogs.Answer(() => f.PASSCTB(ids.Last().ToString(), DateTime.Today.ToString("dd/MM/yyyy"), "INV" + b, m.Veh, m.Party, "NAME " + m.Party, m.Party, "NAME " + m.Party, m.Mat,
+                    "10", "10", "0", "10", "100", "", "0", "0", "0", "0", "0", "0", "0", "Billed", "9965", "GST12", "False", "False", "False", "False", "False")), Is.Empty);
+            }
+            Ui.Type(f, "txtINVOICENO", "BILL" + m.U);
+            Ui.Type(f, "txtBILLTOID", m.Party);
+            Ui.Type(f, "txtBILLTONAME", "NAME " + m.Party);
+            Assert.That(Ui.Get<TextBox>(f, "txtNETAMOUNT").Text, Is.EqualTo("2240.00"));
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE"), "OK", "Yes"), Is.EqualTo(new[] { "INWARD BILL SAVED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES" }));
+            string no = "IB" + next;
+            DataTable t = Db.Table("select * from PCSNP_TRIPHISTORY where TH_No=@n order by TH_ID", "@n", no);
+            Assert.That(t.Rows.Cast<DataRow>().Select(r => r["TH_Type"].ToString()), Is.EqualTo(new[] { "INWARD BILL", "INWARD BILL", "ASINWARDBILL" }));
+            Assert.That(t.Rows[0]["TH_InwardInvoiceNo"], Is.EqualTo("BILL" + m.U));
+            Assert.That(Convert.ToDecimal(t.Rows[1]["TH_SGSTAMT"]), Is.EqualTo(60m));
+            Assert.That(Convert.ToDecimal(t.Rows[2]["TH_CR"]), Is.EqualTo(2240m), "the payable to the bill-to party");
+            Assert.That(Db.Table("select TH_CTI, TH_CTINO from PCSNP_TRIPHISTORY where TH_ID in (@a, @b)", "@a", ids[0], "@b", ids[1]).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]), Is.All.EqualTo("Y " + no));
+            Assert.That(BillingTests.Printed(), Does.Contain("INGROUP.rpt").And.Contain("INVIC" + m.U));
+            Assert.That(Db.Scalar("select count(*) from PCSNP_OPERATIONALLOG where FormName='INWARD BILL' and FormTransactionNo=@n", "@n", no).ToString(), Is.EqualTo("1"));
+
+            // INW-05 found through SEARCHFORM, then deleted: the bilties are free again.
+            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            Ui.Click(f, "pbBILLHELP");
+            BillingTests.Pick(no);
+            Assert.That(Ui.Get<DataGridView>(f, "dgvBILL").Rows.Count, Is.EqualTo(2));
+            Assert.That(Ui.Get<TextBox>(f, "txtNETAMOUNT").Text, Is.EqualTo("2240.00"));
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE"), "Yes", "OK").Last(), Is.EqualTo("INWARD BILL DELETED SUCCESSFULLY"));
+            Assert.That(Db.Scalar("select count(*) from PCSNP_TRIPHISTORY where TH_No=@n", "@n", no).ToString(), Is.EqualTo("0"));
+            Assert.That(Db.Table("select TH_CTI from PCSNP_TRIPHISTORY where TH_ID in (@a, @b)", "@a", ids[0], "@b", ids[1]).Rows.Cast<DataRow>().Select(r => r[0]), Is.All.EqualTo("N"));
+        }
+
+        [Test]
         public void InwardBillLoadsAndPrints()
         {
             LOGIN login = App.SignIn();
@@ -188,9 +275,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             DataGridView g = Ui.Get<DataGridView>(f, "dgvBILL");
             Assert.That(g.Rows.Count, Is.EqualTo(2));
 
-            // INW-07: GETPRINT prints the bill to the default printer.
+            // INW-07: the print button prints the loaded bill (GETPRINT) to the default printer.
             int before = System.IO.Directory.GetFiles(Harness.PrinterDir).Length;
-            Assert.That(Dialogs.Answer(() => Ui.Call(f, "GETPRINT")), Is.Empty);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "pbPRINT")), Is.Empty);
             string[] files = System.IO.Directory.GetFiles(Harness.PrinterDir).OrderBy(x => System.IO.File.GetLastWriteTime(x)).ToArray();
             Assert.That(files.Length, Is.EqualTo(before + 1));
             string text = System.IO.File.ReadAllText(files.Last());

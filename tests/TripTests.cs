@@ -148,7 +148,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Ui.Type(f, "txtTOTTRIP", "2");
             Ui.Type(f, "txtQTY", qty);
             Ui.Type(f, "txtTRIPRATE", rate);
-            Assert.That(Dialogs.Answer(() => Ui.Call(f, "ADDTRIP")), Is.Empty);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADDTHTRIP")), Is.Empty);
         }
 
         static DataTable Inward(M m, string type)
@@ -209,7 +209,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Ui.Type(f, "txtFROMLOCATION", "NOWHERE" + m.U);
             Ui.Type(f, "txtTOLOCATION", m.To);
             Ui.Type(f, "txtMATERIAL", m.Mat);
-            Dialogs.Answer(() => Ui.Call(f, "ADDTRIP"));
+            Dialogs.Answer(() => Ui.Click(f, "btnADDTHTRIP"));
             Assert.That(Ui.Get<DataGridView>(f, "dgvTHDETAIL").Rows.Count, Is.EqualTo(0));
             Assert.That(f.ActiveControl, Is.SameAs(Ui.Get<TextBox>(f, "txtFROMLOCATION")), "FROM LOCATION DOESN'T EXIST");
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "MUST BE ONE TRIP DETAIL IN A TRIP" }));
