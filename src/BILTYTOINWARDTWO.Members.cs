@@ -9,8 +9,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         /// <summary>
         /// Saves the inward bill on the form under its reference number: one INWARD BILL row per
         /// grid line (the columns the preview writes), the bilty of each line marked as converted
-        /// to inward bill (TH_CTI), and the account row of the bill-to party (ASINWARDBILL). A
-        /// modify replaces the rows of the reference number. The checks are the preview's.
+        /// to inward bill (TH_CTI). The party's account row is the inward bilty's own (ASINWARDBILTY),
+        /// so the bill writes none. A modify replaces the rows of the reference number. The checks
+        /// are the preview's.
         /// </summary>
         private void btnSAVE_Click(object sender, EventArgs e)
         {
@@ -62,20 +63,17 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     }
                     if (rbtnMODIFY.Checked == true)
                     {
-                        // The bill and its account row are written again from the form.
-                        foreach (string type in new[] { "INWARD BILL", "ASINWARDBILL" })
-                        {
-                            string delsql = "delete from PCSNP_TRIPHISTORY where TH_No=@TH_No and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                            cmd = new SqlCommand(delsql, con);
-                            cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Type", type);
-                            cmd.Parameters.AddWithValue("@Session", session);
-                            cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
-                            cmd.Parameters.AddWithValue("@Firm", organization);
-                            con.Open();
-                            cmd.ExecuteNonQuery();
-                            con.Close();
-                        }
+                        // The bill is written again from the form.
+                        string delsql = "delete from PCSNP_TRIPHISTORY where TH_No=@TH_No and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
+                        cmd = new SqlCommand(delsql, con);
+                        cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
+                        cmd.Parameters.AddWithValue("@TH_Type", "INWARD BILL");
+                        cmd.Parameters.AddWithValue("@Session", session);
+                        cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
+                        cmd.Parameters.AddWithValue("@Firm", organization);
+                        con.Open();
+                        cmd.ExecuteNonQuery();
+                        con.Close();
                     }
 
                     for (int i = 0; i < dgvBILL.Rows.Count; i++)
@@ -175,46 +173,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         con.Close();
                     }
 
-                    // The payable to the bill-to party, while part of the bill is unsettled: TH_CR
-                    // the net amount, TH_DR the settled amount.
-                    if (settamount < Convert.ToDouble(txtNETAMOUNT.Text.Trim()))
-                    {
-                        string inssql = "insert into PCSNP_TRIPHISTORY(TH_Prefix,TH_No,TH_ARRECEIPTNO,TH_InwardInvoiceNo,TH_Date,TH_BillToId,TH_BillToName,TH_PType,TH_TAXAMT,TH_NONTAXAMT,TH_SGSTAMT,TH_CGSTAMT,TH_IGSTAMT,TH_ROUNDOFF,TH_GROSSAMOUNT,TH_TDSROUNDOFF,TH_AMOUNT,TH_DR,TH_CR,TH_TripType,TH_Type,TH_Remark,TH_THStatus,TH_AddDate,TH_UId,Session,SubFirm,Firm)" +
-                            "values(@TH_Prefix,@TH_No,@TH_ARRECEIPTNO,@TH_InwardInvoiceNo,@TH_Date,@TH_BillToId,@TH_BillToName,@TH_PType,@TH_TAXAMT,@TH_NONTAXAMT,@TH_SGSTAMT,@TH_CGSTAMT,@TH_IGSTAMT,@TH_ROUNDOFF,@TH_GROSSAMOUNT,@TH_TDSROUNDOFF,@TH_AMOUNT,@TH_DR,@TH_CR,@TH_TripType,@TH_Type,@TH_Remark,@TH_THStatus,@TH_AddDate,@TH_UId,@Session,@SubFirm,@Firm)";
-                        cmd = new SqlCommand(inssql, con);
-                        cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
-                        cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtINVOICENO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBill.Text));
-                        cmd.Parameters.AddWithValue("@TH_BillToId", txtBILLTOID.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_BillToName", txtBILLTONAME.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_PType", pvtype);
-                        cmd.Parameters.AddWithValue("@TH_TAXAMT", txtTAXAMT.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_NONTAXAMT", txtNONTAXAMT.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_SGSTAMT", txtSGST.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_CGSTAMT", txtCGST.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_IGSTAMT", txtIGST.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_ROUNDOFF", txtROUNDOFF.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_GROSSAMOUNT", Convert.ToInt32(txtGROSSAMOUNT.Text.Trim().Length) > 0 ? Convert.ToDecimal(txtGROSSAMOUNT.Text.Trim()) : 0);
-                        cmd.Parameters.AddWithValue("@TH_TDSROUNDOFF", rndoffatertds.ToString("0.00"));
-                        cmd.Parameters.AddWithValue("@TH_AMOUNT", txtNETAMOUNT.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_DR", settamount);
-                        cmd.Parameters.AddWithValue("@TH_CR", txtNETAMOUNT.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_TripType", "INWARD BILL");
-                        cmd.Parameters.AddWithValue("@TH_Type", "ASINWARDBILL");
-                        cmd.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                        cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
-                        cmd.Parameters.AddWithValue("@TH_Uid", buid);
-                        cmd.Parameters.AddWithValue("@Session", session);
-                        cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
-                        cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
-                        cmd.ExecuteNonQuery();
-                        con.Close();
-                    }
-
                     //INSERT LOG
                     CAPTUREOPERATIONALLOG(rbtnNEW.Checked == true ? "ADD" : "MODIFY");
 
@@ -280,22 +238,18 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 con.Close();
                             }
 
-                            // Delete removes the rows of the bill and its account row; cancel
-                            // keeps them with status "D".
-                            foreach (string type in new[] { "INWARD BILL", "ASINWARDBILL" })
-                            {
-                                string INVDELETE = dialogResult == DialogResult.Yes ? "delete from TELRONO_TRIPHISTORY where TH_No=@TH_No and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm" : "update TELRONO_TRIPHISTORY set TH_THStatus=@TH_THStatus where TH_No=@TH_No and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                                cmd = new SqlCommand(INVDELETE, con);
-                                cmd.Parameters.AddWithValue("@TH_THStatus", "D");
-                                cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Type", type);
-                                cmd.Parameters.AddWithValue("@Session", session);
-                                cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
-                                cmd.Parameters.AddWithValue("@Firm", organization);
-                                con.Open();
-                                cmd.ExecuteNonQuery();
-                                con.Close();
-                            }
+                            // Delete removes the rows of the bill; cancel keeps them with status "D".
+                            string INVDELETE = dialogResult == DialogResult.Yes ? "delete from TELRONO_TRIPHISTORY where TH_No=@TH_No and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm" : "update TELRONO_TRIPHISTORY set TH_THStatus=@TH_THStatus where TH_No=@TH_No and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
+                            cmd = new SqlCommand(INVDELETE, con);
+                            cmd.Parameters.AddWithValue("@TH_THStatus", "D");
+                            cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
+                            cmd.Parameters.AddWithValue("@TH_Type", "INWARD BILL");
+                            cmd.Parameters.AddWithValue("@Session", session);
+                            cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
+                            cmd.Parameters.AddWithValue("@Firm", organization);
+                            con.Open();
+                            cmd.ExecuteNonQuery();
+                            con.Close();
 
                             string SETTBILLMASTERDELETE = dialogResult == DialogResult.Yes ? "delete from TELRONO_SETTBILLMASTER where SETTBILLNO=@SETTBILLNO and SETTFORM=@SETTFORM and SESSION=@SESSION and SUBFIRM=@SUBFIRM and FIRM=@FIRM" : "update TELRONO_SETTBILLMASTER set SETTBILLSTATUS=@SETTBILLSTATUS where SETTBILLNO=@SETTBILLNO and SETTFORM=@SETTFORM and SESSION=@SESSION and SUBFIRM=@SUBFIRM and FIRM=@FIRM";
                             cmd = new SqlCommand(SETTBILLMASTERDELETE, con);

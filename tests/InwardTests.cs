@@ -239,10 +239,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE"), "OK", "Yes"), Is.EqualTo(new[] { "INWARD BILL SAVED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES" }));
             string no = "IB" + next;
             DataTable t = Db.Table("select * from PCSNP_TRIPHISTORY where TH_No=@n order by TH_ID", "@n", no);
-            Assert.That(t.Rows.Cast<DataRow>().Select(r => r["TH_Type"].ToString()), Is.EqualTo(new[] { "INWARD BILL", "INWARD BILL", "ASINWARDBILL" }));
+            Assert.That(t.Rows.Cast<DataRow>().Select(r => r["TH_Type"].ToString()), Is.EqualTo(new[] { "INWARD BILL", "INWARD BILL" }));
             Assert.That(t.Rows[0]["TH_InwardInvoiceNo"], Is.EqualTo("BILL" + m.U));
             Assert.That(Convert.ToDecimal(t.Rows[1]["TH_SGSTAMT"]), Is.EqualTo(60m));
-            Assert.That(Convert.ToDecimal(t.Rows[2]["TH_CR"]), Is.EqualTo(2240m), "the payable to the bill-to party");
             Assert.That(Db.Table("select TH_CTI, TH_CTINO from PCSNP_TRIPHISTORY where TH_ID in (@a, @b)", "@a", ids[0], "@b", ids[1]).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]), Is.All.EqualTo("Y " + no));
             Assert.That(BillingTests.Printed(), Does.Contain("INGROUP.rpt").And.Contain("INVIC" + m.U));
             Assert.That(Db.Scalar("select count(*) from PCSNP_OPERATIONALLOG where FormName='INWARD BILL' and FormTransactionNo=@n", "@n", no).ToString(), Is.EqualTo("1"));
