@@ -584,6 +584,36 @@ BEGIN
 END
 GO
 
+-- Shows the next number of the 'IS Reference' series (per session, sub-firm and firm) without using it up.
+CREATE PROCEDURE GETISREFERENCESERIES
+    @Transaction_Description nvarchar(500) = NULL,
+    @Session nvarchar(50) = NULL,
+    @SubFirm nvarchar(200) = NULL,
+    @Firm nvarchar(200) = NULL,
+    @CurrPrefix varchar(30) = NULL OUTPUT,
+    @CurrNo varchar(30) = NULL OUTPUT
+AS
+BEGIN
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'IS Reference')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
+END
+GO
+
+-- Hands out the current number of the 'IS Reference' series (per session, sub-firm and firm) for a save and advances it.
+CREATE PROCEDURE GETCURRISREFERENCESERIES
+    @Transaction_Description nvarchar(500) = NULL,
+    @Session nvarchar(50) = NULL,
+    @SubFirm nvarchar(200) = NULL,
+    @Firm nvarchar(200) = NULL,
+    @CurrPrefix varchar(30) = NULL OUTPUT,
+    @CurrNo varchar(30) = NULL OUTPUT
+AS
+BEGIN
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'IS Reference')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
+END
+GO
+
 -- Shows the next number of the 'SR Reference' series (per session, sub-firm and firm) without using it up.
 -- The number comes with its prefix, as the screen checks it against the prefix (BillDateInSequence);
 -- the save takes the number from the GETCURR procedure.
@@ -672,6 +702,36 @@ CREATE PROCEDURE GETCURRTYREFITMENTSERIES
 AS
 BEGIN
     SET @Transaction_Description = ISNULL(@Transaction_Description, 'TF Reference')
+    EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
+END
+GO
+
+-- Shows the next number of the 'TP Reference' series (per session, sub-firm and firm) without using it up.
+CREATE PROCEDURE GETTYREPURCHASESERIES
+    @Transaction_Description nvarchar(500) = NULL,
+    @Session nvarchar(50) = NULL,
+    @SubFirm nvarchar(200) = NULL,
+    @Firm nvarchar(200) = NULL,
+    @CurrPrefix varchar(30) = NULL OUTPUT,
+    @CurrNo varchar(30) = NULL OUTPUT
+AS
+BEGIN
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'TP Reference')
+    EXEC SERIES_SHOW @Transaction_Description, @Session, @SubFirm, @Firm, 0, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
+END
+GO
+
+-- Hands out the current number of the 'TP Reference' series (per session, sub-firm and firm) for a save and advances it.
+CREATE PROCEDURE GETCURRTYREPURCHASESERIES
+    @Transaction_Description nvarchar(500) = NULL,
+    @Session nvarchar(50) = NULL,
+    @SubFirm nvarchar(200) = NULL,
+    @Firm nvarchar(200) = NULL,
+    @CurrPrefix varchar(30) = NULL OUTPUT,
+    @CurrNo varchar(30) = NULL OUTPUT
+AS
+BEGIN
+    SET @Transaction_Description = ISNULL(@Transaction_Description, 'TP Reference')
     EXEC SERIES_TAKE @Transaction_Description, @Session, @SubFirm, @Firm, 0, @CurrPrefix OUTPUT, @CurrNo OUTPUT
 END
 GO

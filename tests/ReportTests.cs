@@ -583,6 +583,45 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
         }
 
+        static void WeighSlip(Form f, int rst, string vehicle, string gross, string tare)
+        {
+            Ui.Type(f, "txtRSTNO", rst.ToString());
+            Ui.Type(f, "txtCHALLANNO", rst.ToString());
+            Ui.Type(f, "txtVEHICLENO", vehicle);
+            Ui.Type(f, "txtCUSTOMER", "CUSTOMER");
+            Ui.Type(f, "txtMATERIAL", "SAND");
+            Ui.Type(f, "txtGROSSWT", gross);
+            Ui.Type(f, "txtTAREWT", tare);
+        }
+
+        [Test]
+        public void WeighingSlipSavedHereIsFoundByTheSlipReport()
+        {
+            int rst = rnd.Next(100000, 900000);
+            var f = Open<WEIGHINGSLIPFORM>("wEIGHINGSLIPToolStripMenuItem");
+            WeighSlip(f, rst, "UP32WS1001", "30500", "10250");
+            Assert.That(Ui.Get<TextBox>(f, "txtNETWT").Text, Is.EqualTo("20250"));
+            Assert.That(Ui.Get<TextBox>(f, "txtNETWTWORD").Text, Is.EqualTo("TWENTY THOUSAND TWO HUNDRED FIFTY"));
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "WEIGHING SLIP SAVED SUCCESSFULLY" }));
+            WeighSlip(f, rst + 1, "UP32WS1002", "115000", "15000");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "WEIGHING SLIP SAVED SUCCESSFULLY" }));
+            // an RST no. the weighbridge has used already is refused
+            WeighSlip(f, rst, "UP32WS1003", "9000", "3000");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.Empty);
+            Assert.That(Ui.Get<ToolTip>(f, "toolTip").ToolTipTitle, Is.EqualTo("ALREADY EXIST"));
+            Assert.That(Db.Scalar("select count(*) from PCSNP_WEIGHINGSLIP where RSTNo=@r", "@r", rst.ToString()), Is.EqualTo(1));
+
+            var find = Open<FINDWEIGHINGSLIPFORM>("wEIGHINGSLIPREPORTToolStripMenuItem");
+            Ui.Type(find, "txtFROMRSTNO", rst.ToString());
+            Ui.Type(find, "txtTORSTNO", (rst + 1).ToString());
+            Assert.That(Dialogs.Answer(() => Ui.Click(find, "btnVIEW")), Is.Empty);
+            var rows = Ui.Get<DataGridView>(find, "dgvWSREPORT").Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem).Row).ToList();
+            Assert.That(rows.Select(r => r["VehicleNo"]), Is.EqualTo(new[] { "UP32WS1001", "UP32WS1002" }));
+            Assert.That(rows.Select(r => r["NetWt"] + " " + r["NetWtWord"]), Is.EqualTo(new[] { "20250 TWENTY THOUSAND TWO HUNDRED FIFTY", "100000 ONE LAKH" }));
+            Assert.That(rows[0]["WeighBridge_Name"], Is.EqualTo("DEMO TRANSPORT"));
+            Assert.That(rows[0]["Uid"], Is.EqualTo("admin"));
+        }
+
         static void SlipJobs(Form f, string wb, int rst)
         {
             Ui.Get<MaskedTextBox>(f, "maskedTBWSFromDate").Text = "20/08/2026";

@@ -279,5 +279,62 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE"), "Yes", "OK"), Is.Empty);
             Assert.That(Tip(f), Is.EqualTo("EMPTY"));
         }
+
+        // picks the item from the issue screen's list and adds the line for the vehicle
+        static void Issue(Form f, string vehicle, string item, string qty)
+        {
+            Ui.Type(f, "txtVEHICLENO", vehicle);
+            Ui.Type(f, "txtPARTICULAR", item);
+            Ui.Call(f, "txtPARTICULAR_KeyUp", f, new KeyEventArgs(Keys.A));
+            Ui.Call(f, "txtPARTICULAR_KeyDown", f, new KeyEventArgs(Keys.Enter));
+            Ui.Type(f, "txtQUANTITY", qty);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADD")), Is.Empty);
+        }
+
+        static void FindIssue(Form f, string no)
+        {
+            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            Ui.Click(f, "pbREFHELP");
+            Pick(no);
+        }
+
+        [Test]
+        public void IssueEntryTakesTheStockOutAndIsFoundModifiedAndDeleted()
+        {
+            // ISSUE ENTRY opens ISSUEINVOICEONE while PCSNP_DEFAULTFORM has no 'ISSUE ENTRY' row
+            string party = Party("PARTY"), veh = Vehicle(), fuel = Product("FUEL", 50), part = Product("SPARE PARTS", 20);
+            ISSUEINVOICEONE f = OpenAs<ISSUEINVOICEONE>("iSSUEENTRYToolStripMenuItem", null, null);
+            Ui.Type(f, "txtSUPPLIERID", party);
+            Issue(f, veh, fuel, "5");
+            Issue(f, veh, part, "2");
+            // a vehicle not in the master refuses the line
+            Ui.Type(f, "txtVEHICLENO", "XX" + U());
+            Ui.Type(f, "txtPARTICULAR", fuel);
+            Ui.Type(f, "txtMRP", "100");
+            Ui.Type(f, "txtQUANTITY", "1");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADD")), Is.Empty);
+            Assert.That(Tip(f), Is.EqualTo("WRONG INPUT"));
+            Assert.That(Ui.Get<TextBox>(f, "txtGROSSAMOUNT").Text, Is.EqualTo("700.00"));
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "ISSUE ENTRY SAVED SUCCESSFULLY" }));
+
+            DataTable r = Db.Table("select * from PCSNP_TRIPHISTORY where TH_Type='ISSUE' and TH_BillToId=@p order by TH_ID", "@p", party);
+            string no = (string)r.Rows[0]["TH_No"];
+            Assert.That(no, Does.StartWith("IS"));
+            Assert.That(r.Rows.Cast<DataRow>().Select(x => x["TH_PARTICULAR"] + " " + x["TH_VehicleNo"] + " " + x["TH_TripType"] + " " + Convert.ToDecimal(x["TH_QUANTITY"]).ToString("0") + " " + Convert.ToDecimal(x["TH_AMOUNT"]).ToString("0")),
+                Is.EqualTo(new[] { fuel + " " + veh + " FUEL 5 500", part + " " + veh + " SPARE PARTS 2 200" }));
+            Assert.That(new[] { Qoh(fuel), Qoh(part) }, Is.EqualTo(new[] { 45m, 18m }));
+
+            FindIssue(f, no);
+            Assert.That(Ui.Get<DataGridView>(f, "dgvITEM").Rows.Count, Is.EqualTo(2));
+            Assert.That(Ui.Get<TextBox>(f, "txtSUPPLIERID").Text, Is.EqualTo(party));
+            Issue(f, veh, fuel, "8");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "ISSUE ENTRY UPDATED SUCCESSFULLY" }));
+            Assert.That(new[] { Qoh(fuel), Qoh(part) }, Is.EqualTo(new[] { 42m, 18m }));
+
+            FindIssue(f, no);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE")), Is.EqualTo(new[] { "ISSUE ENTRY DELETED SUCCESSFULLY" }));
+            Assert.That(Db.Table("select TH_THStatus from PCSNP_TRIPHISTORY where TH_No=@n and TH_Type='ISSUE'", "@n", no).Rows.Cast<DataRow>().Select(x => x[0]), Is.EqualTo(new[] { "D", "D" }));
+            Assert.That(new[] { Qoh(fuel), Qoh(part) }, Is.EqualTo(new[] { 50m, 20m }));
+        }
     }
 }

@@ -36,7 +36,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             return v;
         }
 
-        /// <summary>A tyre bought (TP row, as the missing purchase screen would write it).</summary>
+        /// <summary>A tyre bought (a TP row, as TYREPURCHASEENTRY writes one).</summary>
         static string Purchased()
         {
             string t = "TY" + U();
@@ -434,6 +434,76 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Dialogs.Answer(() => Ui.Click(s, "btnSAVE")), Is.EqualTo(new[] { "TYRE SCRAP ENTRY UPDATED SUCCESSFULLY" }));
             Assert.That(Db.Table("select TR_TyreNo from PCSNP_TYREHISTORY where TR_No=@n and TR_Type='TS'", "@n", "TS" + ts).Rows.Cast<DataRow>().Select(r => r[0]), Is.EqualTo(new[] { t4 }));
             Assert.That(new[] { Status(t3, "TTO"), Status(t4, "TTO") }, Is.EqualTo(new[] { "22", "11" }));
+        }
+
+        /// <summary>Types a tyre line on the purchase screen and adds it.</summary>
+        static void AddTyre(Form f, string tyre)
+        {
+            Ui.Type(f, "txtTYRENO", tyre);
+            Ui.Type(f, "txtTYRESIZE", "10.00R20");
+            Ui.Type(f, "txtTYRECOMPANY", "MRF");
+            Ui.Type(f, "txtAMOUNT", "18000");
+            Ui.Click(f, "btnADD");
+        }
+
+        /// <summary>Buys the tyres from a new supplier, picked from the screen's list, and returns the supplier.</summary>
+        static string Buy(params string[] tyres)
+        {
+            string supp = BillingTests.Party("SUPPLIER");
+            TYREPURCHASEENTRY f = Open<TYREPURCHASEENTRY>("tYREPURCHASEToolStripMenuItem");
+            Ui.Type(f, "txtINVOICENO", "INV" + U());
+            Ui.Type(f, "txtSUPPLIERID", supp);
+            Ui.Call(f, "txtSUPPLIERID_KeyUp", f, new KeyEventArgs(Keys.A));
+            Ui.Call(f, "txtSUPPLIERID_KeyDown", f, new KeyEventArgs(Keys.Enter));
+            foreach (string t in tyres) AddTyre(f, t);
+            Assert.That(Ui.Get<TextBox>(f, "txtTOTALTYRE").Text, Is.EqualTo(tyres.Length.ToString()));
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "TYRE PURCHASE ENTRY SAVED SUCCESSFULLY" }));
+            return supp;
+        }
+
+        [Test]
+        public void TyresBoughtHereAreFittedAndALiveTyreIsNotBoughtAgain()
+        {
+            string v = Vehicle(), t1 = "TY" + U(), t2 = "TY" + U();
+            int tp = Series("TP Reference");
+            string supp = Buy(t1, t2);
+            DataTable r = Db.Table("select * from PCSNP_TYREHISTORY where TR_Type='TP' and TR_No=@n order by TR_ID", "@n", "TP" + tp);
+            Assert.That(r.Rows.Cast<DataRow>().Select(x => x["TR_TyreNo"]), Is.EqualTo(new[] { t1, t2 }));
+            Assert.That(r.Rows[1]["TR_BillToId"], Is.EqualTo(supp));
+            Assert.That(r.Rows[1]["TR_BillToName"], Is.EqualTo("SUPPLIER " + supp));
+            Assert.That(r.Rows[1]["TR_Size"], Is.EqualTo("10.00R20"));
+            Assert.That(r.Rows[1]["TR_Company"], Is.EqualTo("MRF"));
+            Assert.That(r.Rows[1]["TR_Amount"], Is.EqualTo("18000"));
+            Assert.That(r.Rows[1]["TR_Status"], Is.EqualTo("C"));
+            Assert.That(Series("TP Reference"), Is.EqualTo(tp + 1));
+
+            // the fitment takes a tyre bought here, with its size and company
+            Assert.That(Fit(t1, v), Is.EqualTo(new[] { "TYRE FITMENT ENTRY SAVED SUCCESSFULLY" }));
+            Assert.That(Db.Scalar("select TR_Company from PCSNP_TYREHISTORY where TR_TyreNo=@t and TR_Type='TF'", "@t", t1), Is.EqualTo("MRF"));
+
+            // a tyre still live is refused
+            TYREPURCHASEENTRY f = Open<TYREPURCHASEENTRY>("tYREPURCHASEToolStripMenuItem");
+            AddTyre(f, t2);
+            Assert.That(Tip(f), Is.EqualTo("ALREADY EXIST"));
+            Assert.That(Ui.Get<DataGridView>(f, "dgvTYREPURCHASE").Rows.Count, Is.EqualTo(0));
+        }
+
+        [Test]
+        public void TyrePurchaseIsFoundModifiedAndDeleted()
+        {
+            string t1 = "TY" + U(), t2 = "TY" + U();
+            int tp = Series("TP Reference");
+            string supp = Buy(t1), no = "TP" + tp;
+            TYREPURCHASEENTRY f = Open<TYREPURCHASEENTRY>("tYREPURCHASEToolStripMenuItem");
+            Load(f, no);
+            Assert.That(Ui.Get<DataGridView>(f, "dgvTYREPURCHASE").Rows.Count, Is.EqualTo(1));
+            Assert.That(Ui.Get<TextBox>(f, "txtSUPPLIERID").Text, Is.EqualTo(supp));
+            AddTyre(f, t2);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "TYRE PURCHASE ENTRY UPDATED SUCCESSFULLY" }));
+            Assert.That(Db.Table("select TR_TyreNo from PCSNP_TYREHISTORY where TR_No=@n and TR_Type='TP' and TR_BillToId=@s", "@n", no, "@s", supp).Rows.Cast<DataRow>().Select(x => x[0]), Is.EquivalentTo(new[] { t1, t2 }));
+            Load(f, no);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE")), Is.EqualTo(new[] { "TYRE PURCHASE ENTRY DELETED SUCCESSFULLY" }));
+            Assert.That(Db.Table("select TR_Status from PCSNP_TYREHISTORY where TR_No=@n and TR_Type='TP'", "@n", no).Rows.Cast<DataRow>().Select(x => x[0]), Is.EqualTo(new[] { "D", "D" }));
         }
     }
 }
