@@ -1,18 +1,10 @@
-using System;
-using System.Windows.Forms;
-
 namespace TRANSPORTMANAGEMENTSOFTWARE
 {
     /// <summary>
-    /// Opened from LOGIN; nothing in the sources says what this screen does, so it is a plain
-    /// window of this name with only the members its callers use.
+    /// LOGIN opens this for Admin and T users; it does the same job as USERPERMISSIONTWO, which
+    /// is the fuller of the two, so it is that screen.
     /// </summary>
-    public class USERPERMISSIONONE : Form
+    public class USERPERMISSIONONE : USERPERMISSIONTWO
     {
-
-        public USERPERMISSIONONE()
-        {
-            this.Text = "USERPERMISSIONONE";
-        }
     }
 }

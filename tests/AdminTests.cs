@@ -299,24 +299,24 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(said, Is.EqualTo(new[] { "Are you really sure about to delete session...all session data will be lost", "Backup Database directory doesn't Exist. Please create first." }));
             Assert.That(Db.Scalar("select count(*) from PCSNP_SESSION where Session='2026-2027'").ToString(), Is.EqualTo("1"));
         }
-            // ADM-03 (and ADM-12 from its rows): a non-admin user with USER PERMISSION grants another user menus in USERPERMISSIONTWO; that user then sees just those.
+        // ADM-03 (and ADM-12 from its rows): the admin creates a user and grants it menus in USERPERMISSIONONE (which is USERPERMISSIONTWO); a non-admin user with USER PERMISSION changes them in USERPERMISSIONTWO; the created user then sees just those.
         [Test]
         public void UserPermissionsAreSavedAndShapeTheMenus()
         {
             string a = "ua" + U().ToLower(), b = "ub" + U().ToLower();
-            foreach (string u in new[] { a, b })
-            {
-                Db.Exec("insert into TELRONO_LOGIN(User_Id,Password,Type,Status,Logged) values(@u,@p,'User','Active','0')", "@u", u, "@p", TRANSPORTMANAGEMENTSOFTWARE.CLASS.EDPassword.Encrypt("pw" + u));
-                Db.Exec("insert into PCSNP_CREATEUSER(UserId,Status) values(@u,'Active')", "@u", u);
-            }
+            Db.Exec("insert into TELRONO_LOGIN(User_Id,Password,Type,Status,Logged) values(@u,@p,'User','Active','0')", "@u", a, "@p", TRANSPORTMANAGEMENTSOFTWARE.CLASS.EDPassword.Encrypt("pw" + a));
+            Db.Exec("insert into PCSNP_CREATEUSER(UserId,Status) values(@u,'Active')", "@u", a);
             foreach (string m in new[] { "up", "cmpm", "cf" })
                 if (Db.Scalar("select count(*) from TELRONO_ACTIVEFEATURE where Module_Name=@m and Active='True'", "@m", m).ToString() == "0")
                     Db.Exec("insert into TELRONO_ACTIVEFEATURE(Module_Name,Active,Firm) values(@m,'True','DEMO TRANSPORT')", "@m", m);
             Db.Exec("insert into PCSNP_USERPERMISSION(MenuName,IsActive,IsTrue,UserId) values('USER PERMISSION','Active',1,@u)", "@u", a);
 
-            LOGIN login = App.SignIn(a, "pw" + a);
-            Assert.That(Ui.Get<ToolStripMenuItem>(login, "uSERPERMISSIONToolStripMenuItem").Available, Is.True);
-            USERPERMISSIONTWO f = Open<USERPERMISSIONTWO>(login, "uSERPERMISSIONToolStripMenuItem");
+            LOGIN login = App.SignIn();
+            CREATEUSER cu = Open<CREATEUSER>(login, "cREATEUSERToolStripMenuItem");
+            Ui.Type(cu, "txtUSERID", b);
+            Ui.Type(cu, "txtPASSWORD", "pw" + b);
+            Assert.That(Dialogs.Answer(() => Ui.Click(cu, "btnSAVE")), Is.EqualTo(new[] { "USER SAVED SUCCESSFULLY" }));
+            USERPERMISSIONTWO f = Open<USERPERMISSIONONE>(login, "uSERPERMISSIONToolStripMenuItem");
             CheckedListBox menus = Ui.Get<CheckedListBox>(f, "chkMENU");
             Assert.That(menus.Items.Count, Is.EqualTo(Convert.ToInt32(Db.Scalar("select count(*) from PCSNP_FORM where FormFalse<>'Admin'"))));
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSave")), Is.EqualTo(new[] { "User Id Shouldn't Empty" }));
@@ -332,8 +332,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(cm["IsTrue"].ToString() + cm["IsActive"], Is.EqualTo("TrueActive"));
             Assert.That(cf["IsTrue"].ToString() + cf["IsActive"], Is.EqualTo("FalseInActive"));
 
-            // choosing the user again shows the saved ticks; a second save updates instead of adding rows
-            Ui.Click(f, "btnDeselectAll");
+            // the non-admin user's screen shows the saved ticks; a second save updates instead of adding rows
+            login = App.SignIn(a, "pw" + a);
+            Assert.That(Ui.Get<ToolStripMenuItem>(login, "uSERPERMISSIONToolStripMenuItem").Available, Is.True);
+            f = Open<USERPERMISSIONTWO>(login, "uSERPERMISSIONToolStripMenuItem");
+            Assert.That(f, Is.Not.InstanceOf<USERPERMISSIONONE>());
+            menus = Ui.Get<CheckedListBox>(f, "chkMENU");
             Pick(f, "cmbUID", b);
             Assert.That(menus.CheckedItems.Cast<string>().ToArray(), Is.EqualTo(new[] { "COMPANY MODIFICATION" }));
             menus.SetItemChecked(menus.Items.IndexOf("CREATE FIRM"), true);
@@ -343,9 +347,125 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
 
             Db.Exec("update PCSNP_USERPERMISSION set IsTrue=0 where UserId=@u and MenuName='CREATE FIRM'", "@u", b);
             login = App.SignIn(b, "pw" + b);
+            Assert.That(login.lbluserlevel.Text, Is.EqualTo("User"));
             Assert.That(Ui.Get<ToolStripMenuItem>(login, "cOMPANYMODIFICATIONToolStripMenuItem").Available, Is.True);
             Assert.That(Ui.Get<ToolStripMenuItem>(login, "cREATEFIRMToolStripMenuItem").Available, Is.False);
             Assert.That(Ui.Get<ToolStripMenuItem>(login, "uSERPERMISSIONToolStripMenuItem").Available, Is.False);
+        }
+
+        // CREATE USER: two users are created with the login row the sign-in reads (id and password as EDPassword stores them); a taken id is refused.
+        [Test]
+        public void UsersAreCreatedAndATakenIdIsRefused()
+        {
+            LOGIN login = App.SignIn();
+            CREATEUSER f = Open<CREATEUSER>(login, "cREATEUSERToolStripMenuItem");
+            string[] users = { "ca" + U().ToLower(), "cb" + U().ToLower() };
+            foreach (string u in users)
+            {
+                Ui.Type(f, "txtUSERID", u);
+                Ui.Type(f, "txtPASSWORD", "pw" + u);
+                Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "USER SAVED SUCCESSFULLY" }));
+                DataTable l = Db.Table("select Password,Type,Status,Logged from TELRONO_LOGIN where User_Id=@u", "@u", TRANSPORTMANAGEMENTSOFTWARE.CLASS.EDPassword.Encrypt(u));
+                Assert.That(l.Rows.Count, Is.EqualTo(1));
+                Assert.That(l.Rows[0]["Password"], Is.EqualTo(TRANSPORTMANAGEMENTSOFTWARE.CLASS.EDPassword.Encrypt("pw" + u)));
+                Assert.That(l.Rows[0]["Type"] + "/" + l.Rows[0]["Status"] + "/" + l.Rows[0]["Logged"], Is.EqualTo("User/Active/0"));
+                Assert.That(Db.Scalar("select Status from PCSNP_CREATEUSER where UserId=@u", "@u", u), Is.EqualTo("Active"));
+            }
+            DataGridView grid = Ui.Get<DataGridView>(f, "dgvUSER");
+            Assert.That(users.All(u => grid.Rows.Cast<DataGridViewRow>().Any(r => r.Cells[0].FormattedValue.ToString() == u)), Is.True, "both are listed");
+            object logins = Db.Scalar("select count(*) from TELRONO_LOGIN");
+            Ui.Type(f, "txtUSERID", "admin");
+            Ui.Type(f, "txtPASSWORD", "pw");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.Empty, "the admin's id: refused at the tooltip");
+            Assert.That(Db.Scalar("select count(*) from TELRONO_LOGIN"), Is.EqualTo(logins));
+            Assert.That(Db.Scalar("select count(*) from PCSNP_CREATEUSER where UserId='admin'").ToString(), Is.EqualTo("0"));
+        }
+
+        // DATABASE BACKUP writes a backup into the folder PCSNP_DRIVE names; with no such folder it says so.
+        [Test]
+        public void DatabaseIsBackedUpIntoTheDriveFolder()
+        {
+            LOGIN login = App.SignIn();
+            DATABASEBACKUP f = Open<DATABASEBACKUP>(login, "dATABASEBACKUPToolStripMenuItem");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnBACKUP")), Is.EqualTo(new[] { "Backup Database directory doesn't Exist. Please create first." }));
+            f.Dispose();
+            string folder = Path.Combine(Harness.RunDir, "dbbackup" + U()) + "/";
+            Directory.CreateDirectory(folder);
+            Db.Exec("insert into PCSNP_DRIVE(Drive) values(@d)", "@d", folder);
+            try
+            {
+                f = Open<DATABASEBACKUP>(login, "dATABASEBACKUPToolStripMenuItem");
+                Assert.That(Ui.Get<Label>(f, "lblDRIVE").Text, Is.EqualTo(folder));
+                Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnBACKUP")), Is.EqualTo(new[] { "Database Backup Saved Successfully" }));
+                string[] baks = Directory.GetFiles(folder, "TRANSPORTMANAGEMENTSOFTWARE*.bak");
+                Assert.That(baks.Length, Is.EqualTo(1));
+                Assert.That(new FileInfo(baks[0]).Length, Is.GreaterThan(0));
+            }
+            finally { Db.Exec("delete from PCSNP_DRIVE where Drive=@d", "@d", folder); }
+        }
+
+        // ADM-16, its viewer: the log rows of a date range are listed, of every form or of the one chosen; a reversed range lists none.
+        [Test]
+        public void OperationalLogListsRowsByDateAndForm()
+        {
+            string n1 = "OL" + U(), n2 = "OL" + U(), n3 = "OL" + U();
+            foreach (var r in new[] { Tuple.Create(n1, "EMPLOYEE MASTER", "2015-07-10 10:30"), Tuple.Create(n2, "TYRE FITMENT", "2015-07-11 18:45"), Tuple.Create(n3, "EMPLOYEE MASTER", "2015-07-20 09:00") })
+                Db.Exec("insert into PCSNP_OPERATIONALLOG(LogDate,FormName,FormOperation,FormTransactionNo,OperationalId,FormMachineName,FormAmount,FormSession,FormSubFirm,FormFirm) values(@d,@f,'ADD',@n,'admin','PC1','0.00','2026-2027','DEMO TRANSPORT','DEMO TRANSPORT')",
+                    "@d", DateTime.Parse(r.Item3, CultureInfo.InvariantCulture), "@f", r.Item2, "@n", r.Item1);
+            LOGIN login = App.SignIn();
+            OperationalLogDetail f = Open<OperationalLogDetail>(login, "oPERATIONALLOGToolStripMenuItem");
+            DataGridView grid = Ui.Get<DataGridView>(f, "dgvLOG");
+            Func<string[]> listed = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].FormattedValue.ToString()).ToArray();
+            Ui.Get<DateTimePicker>(f, "dateFROM").Value = new DateTime(2015, 7, 10);
+            Ui.Get<DateTimePicker>(f, "dateTO").Value = new DateTime(2015, 7, 11);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSEARCH")), Is.Empty);
+            Assert.That(listed(), Is.EqualTo(new[] { n1, n2 }), "the to-date's evening is in");
+            Assert.That(grid.Rows[0].Cells[1].FormattedValue + "/" + grid.Rows[0].Cells[2].FormattedValue + "/" + grid.Rows[0].Cells[4].FormattedValue, Is.EqualTo("EMPLOYEE MASTER/ADD/admin"));
+
+            ComboBox forms = Ui.Get<ComboBox>(f, "cmbFORMNAME");
+            forms.SelectedIndex = Enumerable.Range(0, forms.Items.Count).First(i => forms.GetItemText(forms.Items[i]) == "EMPLOYEE MASTER");
+            Ui.Get<DateTimePicker>(f, "dateTO").Value = new DateTime(2015, 7, 31);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSEARCH")), Is.Empty);
+            Assert.That(listed(), Is.EqualTo(new[] { n1, n3 }));
+
+            Ui.Get<DateTimePicker>(f, "dateFROM").Value = new DateTime(2015, 7, 31);
+            Ui.Get<DateTimePicker>(f, "dateTO").Value = new DateTime(2015, 7, 1);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSEARCH")), Is.Empty);
+            Assert.That(listed(), Is.Empty);
+        }
+
+        // ADM-13, its rows: messages are kept in force until their date, an empty one refused, DELETE takes one out; the sign-in shows the one left.
+        [Test]
+        public void CustomMessagesAreKeptAndShownAtSignIn()
+        {
+            string m1 = "Permit renewal " + U(), m2 = "Office closed " + U();
+            try
+            {
+                LOGIN login = App.SignIn();
+                CUSTOMMESSAGECONFIG f = Open<CUSTOMMESSAGECONFIG>(login, "cONFIGURECUSTOMMESSAGEToolStripMenuItem");
+                object kept = Db.Scalar("select count(*) from PCSNP_CUSTOMMESSAGE");
+                Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.Empty, "no message: refused at the tooltip");
+                Assert.That(Db.Scalar("select count(*) from PCSNP_CUSTOMMESSAGE"), Is.EqualTo(kept));
+                foreach (var m in new[] { Tuple.Create(m1, 3), Tuple.Create(m2, 10) })
+                {
+                    Ui.Type(f, "txtMESSAGE", m.Item1);
+                    Ui.Get<DateTimePicker>(f, "dateVALID").Value = DateTime.Today.AddDays(m.Item2);
+                    Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "MESSAGE SAVED SUCCESSFULLY" }));
+                }
+                DataTable t = Db.Table("select VALIDDATE,STATUS from PCSNP_CUSTOMMESSAGE where MESSAGE=@m", "@m", m1);
+                Assert.That(Convert.ToDateTime(t.Rows[0]["VALIDDATE"]).Date, Is.EqualTo(DateTime.Today.AddDays(3)));
+                Assert.That(t.Rows[0]["STATUS"], Is.EqualTo("C"));
+                DataGridView grid = Ui.Get<DataGridView>(f, "dgvMESSAGE");
+                CellClick(f, "dgvMESSAGE_CellContentClick", "dgvMESSAGE", 2, RowOf(grid, 0, m2));
+                Assert.That(Db.Scalar("select STATUS from PCSNP_CUSTOMMESSAGE where MESSAGE=@m", "@m", m2), Is.EqualTo("D"));
+                Assert.That(grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue.ToString()), Is.EqualTo(new[] { m1 }));
+
+                App.SignIn();
+                var toasts = Application.OpenForms.OfType<ToastForm>().Select(x => Ui.Get<Label>(x, "lblMessage").Text).ToList();
+                Assert.That(toasts.Any(x => x.Contains(m1)), Is.True, string.Join(" | ", toasts));
+                Assert.That(toasts.Any(x => x.Contains(m2)), Is.False);
+            }
+            finally { Db.Exec("delete from PCSNP_CUSTOMMESSAGE where MESSAGE in (@a,@b)", "@a", m1, "@b", m2); }
         }
 
         /// <summary>

@@ -119,8 +119,16 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void InactiveUserIsRefused()
         {
+            // the admin sets the user InActive in CREATE USER
             string uid = User(new string[0]);
-            Db.Exec("update TELRONO_LOGIN set Status='InActive' where User_Id=@u", "@u", uid);
+            LOGIN admin = App.SignIn();
+            CREATEUSER cu = null;
+            Dialogs.Answer(() => { Ui.Click(admin, "cREATEUSERToolStripMenuItem"); cu = Ui.Open<CREATEUSER>(); });
+            DataGridView users = Ui.Get<DataGridView>(cu, "dgvUSER");
+            int row = users.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].FormattedValue.ToString() == uid).Index;
+            Assert.That(Dialogs.Answer(() => Ui.Call(cu, "dgvUSER_CellContentClick", users, new DataGridViewCellEventArgs(2, row))), Is.Empty);
+            Assert.That(users.Rows[row].Cells[1].FormattedValue, Is.EqualTo("InActive"));
+            Assert.That(Db.Scalar("select Status from PCSNP_CREATEUSER where UserId=@u", "@u", uid), Is.EqualTo("InActive"));
             LOGIN login = new LOGIN();
             Dialogs.Answer(() => { login.Show(); Application.DoEvents(); });
             Dialogs.Answer(() => Ui.Call(login, "LOGINLOAD"));
@@ -128,6 +136,32 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Ui.Type(login, "txtPWD", "pw" + uid);
             Assert.That(Dialogs.Answer(() => Ui.Click(login, "btnLogin")), Is.EqualTo(new[] { "USER IS INACTIVE" }));
             Assert.That(login.panel2.Visible, Is.False);
+        }
+
+        [Test]
+        public void ChangedPasswordTakesOverAtTheNextSignIn()
+        {
+            // a wrong old password is refused; the next sign-in takes the new one and refuses the old
+            string uid = User(new[] { "cpwd" }, "CHANGE PASSWORD");
+            LOGIN login = App.SignIn(uid, "pw" + uid);
+            CHANGEPASSWORD f = null;
+            Assert.That(Dialogs.Answer(() => { Ui.Click(login, "cHANGEPASSWORDToolStripMenuItem"); f = Ui.Open<CHANGEPASSWORD>(); }), Is.Empty);
+            Assert.That(Ui.Get<TextBox>(f, "txtUSERID").Text, Is.EqualTo(uid));
+            Ui.Type(f, "txtOLDPASSWORD", "wrong");
+            Ui.Type(f, "txtNEWPASSWORD", "new" + uid);
+            Ui.Type(f, "txtCONFIRMPASSWORD", "new" + uid);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.Empty, "refused at the tooltip");
+            Assert.That(Db.Scalar("select Password from TELRONO_LOGIN where User_Id=@u", "@u", uid), Is.EqualTo(EDPassword.Encrypt("pw" + uid)));
+            Ui.Type(f, "txtOLDPASSWORD", "pw" + uid);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "PASSWORD CHANGED SUCCESSFULLY" }));
+
+            login = new LOGIN();
+            Dialogs.Answer(() => { login.Show(); Application.DoEvents(); });
+            Dialogs.Answer(() => Ui.Call(login, "LOGINLOAD"));
+            Ui.Type(login, "txtUID", uid);
+            Ui.Type(login, "txtPWD", "pw" + uid);
+            Assert.That(Dialogs.Answer(() => Ui.Click(login, "btnLogin")), Is.EqualTo(new[] { "INVALID USER ID OR PASSWORD" }));
+            Assert.That(App.SignIn(uid, "new" + uid).lbluid.Text, Is.EqualTo(uid));
         }
 
         [Test]
@@ -238,6 +272,30 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
                 Assert.That(toasts.Any(t => t.Contains(old)), Is.False);
             }
             finally { Db.Exec("delete from PCSNP_CUSTOMMESSAGE where MESSAGE like @m or MESSAGE=@o", "@m", msg + "%", "@o", old); }
+        }
+
+        [Test]
+        public void CustomMessageDialogAtSignInWhenSet()
+        {
+            // ADM-13: SHWCMSG=Y, so one CUSTOMMESSAGE dialog shows the current messages instead of toasts; an expired one is left out.
+            string msg = "Renew permits " + U(), other = "Pay road tax " + U(), old = "Old notice " + U();
+            Db.Exec("insert into PCSNP_CUSTOMMESSAGE(MESSAGE,STATUS,VALIDDATE) values(@m,'C',@d)", "@m", msg + "\\nby Friday", "@d", DateTime.Today.AddDays(5));
+            Db.Exec("insert into PCSNP_CUSTOMMESSAGE(MESSAGE,STATUS,VALIDDATE) values(@m,'C',@d)", "@m", other, "@d", DateTime.Today);
+            Db.Exec("insert into PCSNP_CUSTOMMESSAGE(MESSAGE,STATUS,VALIDDATE) values(@m,'C',@d)", "@m", old, "@d", DateTime.Today.AddDays(-1));
+            BillingTests.SetIni("SHWCMSG", "Y");
+            try
+            {
+                App.SignIn();
+                Assert.That(Application.OpenForms.OfType<ToastForm>().Count(), Is.EqualTo(0));
+                string shown = Ui.Get<TextBox>(Ui.Open<CUSTOMMESSAGE>(), "txtMESSAGE").Text;
+                Assert.That(shown, Does.Contain(msg + Environment.NewLine + "by Friday").And.Contain(other));
+                Assert.That(shown, Does.Not.Contain(old));
+            }
+            finally
+            {
+                BillingTests.SetIni("SHWCMSG", "N");
+                Db.Exec("delete from PCSNP_CUSTOMMESSAGE where MESSAGE like @m or MESSAGE in (@t,@o)", "@m", msg + "%", "@t", other, "@o", old);
+            }
         }
     }
 }
