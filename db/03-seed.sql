@@ -115,6 +115,11 @@ INSERT INTO [PCSNP_TYPEID] ([TYPENAME], [TYPE]) VALUES ('TAX INVOICE', 'BILL');
 INSERT INTO [PCSNP_TYPEID] ([TYPENAME], [TYPE]) VALUES ('CLOSEDXML', 'BILTYTOBILL');
 GO
 
+-- Account groups: the two a party's type falls back to in the vouchers when it has no opening balance.
+INSERT INTO [PCSNP_GROUPMASTER] ([GroupName]) VALUES ('Debtor');
+INSERT INTO [PCSNP_GROUPMASTER] ([GroupName]) VALUES ('Creditor');
+GO
+
 -- Units of measure.
 INSERT INTO [PCSNP_UOM] ([UOM_Code], [Status]) VALUES ('NOS', 'Active');
 INSERT INTO [PCSNP_UOM] ([UOM_Code], [Status]) VALUES ('KG', 'Active');

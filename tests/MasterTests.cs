@@ -1,0 +1,207 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using NUnit.Framework;
+
+namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
+{
+    [TestFixture]
+    public class MasterTests
+    {
+        CultureInfo before;
+
+        [SetUp]
+        public void Culture() { before = Thread.CurrentThread.CurrentCulture; Thread.CurrentThread.CurrentCulture = new CultureInfo("en-IN"); }
+
+        [TearDown]
+        public void Close() { Ui.CloseAll(); Thread.CurrentThread.CurrentCulture = before; }
+
+        static string U() { return Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper(); }
+
+        static LOGIN login;
+
+        static T Open<T>(string menu) where T : Form
+        {
+            login = App.SignIn();
+            List<string> said = Dialogs.Answer(() => Ui.Click(login, menu));
+            Assert.That(said, Is.Empty, menu + " said: " + string.Join(" / ", said));
+            return Ui.Open<T>();
+        }
+
+        static string Tip(Form f, string field = "tooltip") { return Ui.Get<ToolTip>(f, field).ToolTipTitle; }
+
+        static int Count(string sql, params object[] nameValues) { return Convert.ToInt32(Db.Scalar(sql, nameValues)); }
+
+        /// <summary>Picks the row whose first cell is key in the SEARCHFORM the help opened.</summary>
+        static void Pick(string key)
+        {
+            SEARCHFORM sf = Ui.Open<SEARCHFORM>();
+            Ui.Type(sf, "txtSearchTerm", key);
+            Ui.Call(sf, "txtSearchTerm_KeyUp", sf, new KeyEventArgs(Keys.A));
+            DataGridView g = Ui.Get<DataGridView>(sf, "dgvLIST");
+            DataGridViewRow row = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == key);
+            g.CurrentCell = row.Cells[0];
+            Assert.That(Dialogs.Answer(() => Ui.Call(sf, "dgvLIST_CellDoubleClick", g, new DataGridViewCellEventArgs(0, row.Index))), Is.Empty);
+        }
+
+        /// <summary>A party typed into the party master and saved; returns its id.</summary>
+        static string NewParty(PARTYMASTER f, bool owner = false)
+        {
+            string id = "P" + U();
+            Ui.Type(f, "txtPARTYID", id);
+            Ui.Type(f, "txtPARTYNAME", "NAME " + id);
+            Ui.Type(f, "txtMOBNO", "9876543210");
+            Ui.Type(f, "txtCITY", "KANPUR");
+            Ui.Type(f, "txtGSTIN", "09ABCDE1234F1Z5");
+            Ui.Get<ComboBox>(f, "cmbSTATETYPE").Text = owner ? "INTER" : "INTRA";
+            Ui.Get<CheckBox>(f, "chkDEFOWNER").Checked = owner;
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "PARTY RECORD SAVED SUCCESSFULLY" }));
+            return id;
+        }
+
+        [Test]
+        public void PartiesAreSavedLoadedRenamedInTheirDocumentsAndDeactivated()
+        {
+            PARTYMASTER f = Open<PARTYMASTER>("pARTYMASTERToolStripMenuItem");
+            string a = NewParty(f, true), b = NewParty(f);
+            DataRow r = Db.Table("select * from PCSNP_PARTYMASTER where PartyId=@i", "@i", a).Rows[0];
+            Assert.That(new[] { r["PartyForm"], r["PartyName"], r["StateType"], r["GroupType"], r["DefOwner"], r["DefTransport"], r["Status"], r["GSTIN"] },
+                Is.EqualTo(new object[] { "PartyMaster", "NAME " + a, "INTER", "Debtor", "True", "False", "Active", "09ABCDE1234F1Z5" }));
+            Assert.That(Db.Scalar("select DefOwner from PCSNP_PARTYMASTER where PartyId=@i", "@i", b), Is.EqualTo("False"));
+            Db.Exec("insert into PCSNP_TRIPHISTORY(TH_No,TH_Type,TH_FPartyId,TH_FPartyName,TH_BillToId,TH_BillToName) values(@n,'BILTY',@i,@o,@i,@o)", "@n", "B" + U(), "@i", a, "@o", "NAME " + a);
+
+            // loaded for modify from the party profile of SEARCHFORM, renamed in its documents too
+            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            Ui.Call(f, "pbPARTYHELP_Click", f, EventArgs.Empty);
+            Pick(a);
+            Assert.That(Ui.Get<TextBox>(f, "txtPARTYNAME").Text, Is.EqualTo("NAME " + a));
+            Assert.That(Ui.Get<CheckBox>(f, "chkDEFOWNER").Checked, Is.True);
+            Assert.That(Ui.Get<ComboBox>(f, "cmbSTATETYPE").Text, Is.EqualTo("INTER"));
+            Ui.Type(f, "txtPARTYNAME", "RENAMED " + a);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE"), "Yes", "OK"), Is.EqualTo(new[] { "Do you want to update ledger in all transaction?", "PARTY RECORD UPDATED SUCCESSFULLY" }));
+            Assert.That(Db.Scalar("select PartyName from PCSNP_PARTYMASTER where PartyId=@i", "@i", a), Is.EqualTo("RENAMED " + a));
+            DataRow doc = Db.Table("select TH_FPartyName,TH_BillToName from PCSNP_TRIPHISTORY where TH_BillToId=@i", "@i", a).Rows[0];
+            Assert.That(new[] { doc[0], doc[1] }, Is.EqualTo(new[] { "RENAMED " + a, "RENAMED " + a }));
+
+            // the delete icon of the list makes the party inactive
+            DataGridView list = Ui.Get<DataGridView>(f, "dgvPARTY");
+            int row = list.Rows.Cast<DataGridViewRow>().First(x => x.Cells[1].FormattedValue.ToString() == b).Index;
+            Ui.Call(f, "dgvPARTY_CellContentClick", list, new DataGridViewCellEventArgs(8, row));
+            Assert.That(Db.Scalar("select Status from PCSNP_PARTYMASTER where PartyId=@i", "@i", b), Is.EqualTo("InActive"));
+            Assert.That(Count("select count(*) from PCSNP_OPERATIONALLOG where FormName='PARTY MASTER' and FormTransactionNo=@i", "@i", a), Is.EqualTo(2));
+        }
+
+        [Test]
+        public void PartyWithAnIdInUseOrWithoutNameIsRefused()
+        {
+            string employee = "E" + U();
+            Db.Exec("insert into PCSNP_PARTYMASTER(PartyId,PartyName,Status,PartyForm) values(@i,'AN EMPLOYEE','Active','EmployeeMaster')", "@i", employee);
+            PARTYMASTER f = Open<PARTYMASTER>("pARTYMASTERToolStripMenuItem");
+            int rows = Count("select count(*) from PCSNP_PARTYMASTER");
+            Ui.Type(f, "txtPARTYID", employee);
+            Ui.Type(f, "txtPARTYNAME", "A PARTY");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.Empty);
+            Assert.That(Tip(f), Is.EqualTo("DUPLICATE"), "ids are unique across parties, employees and banks");
+            Ui.Type(f, "txtPARTYID", "P" + U());
+            Ui.Type(f, "txtPARTYNAME", "");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.Empty);
+            Assert.That(Tip(f), Is.EqualTo("EMPTY"));
+            Assert.That(Count("select count(*) from PCSNP_PARTYMASTER"), Is.EqualTo(rows));
+        }
+
+        [Test]
+        public void BanksAreSavedLoadedAndModifiedAndAnIdInUseIsRefused()
+        {
+            BANKMASTER f = Open<BANKMASTER>("bANKMASTERToolStripMenuItem");
+            string a = "BK" + U(), b = "BK" + U();
+            foreach (string id in new[] { a, b })
+            {
+                Ui.Type(f, "txtBANKID", id);
+                f.cmbBankName.Text = "STATE BANK " + id;
+                Ui.Type(f, "txtACCOUNTNO", "3000111222");
+                Ui.Type(f, "txtIFSCCODE", "SBIN0001234");
+                Ui.Type(f, "txtCITY", "LUCKNOW");
+                Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "BANK RECORD SAVED SUCCESSFULLY" }));
+            }
+            DataRow r = Db.Table("select * from PCSNP_PARTYMASTER where PartyId=@i", "@i", a).Rows[0];
+            Assert.That(new[] { r["PartyForm"], r["PartyName"], r["AccountNo"], r["IFSCCode"], r["GroupType"], r["SubFirm"], r["Status"] },
+                Is.EqualTo(new object[] { "BankMaster", "STATE BANK " + a, "3000111222", "SBIN0001234", "Debtor", "", "Active" }));
+
+            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            Ui.Call(f, "pbBANKHELP_Click", f, EventArgs.Empty);
+            Pick(b);
+            Assert.That(f.cmbBankName.Text, Is.EqualTo("STATE BANK " + b));
+            Assert.That(Ui.Get<TextBox>(f, "txtIFSCCODE").Text, Is.EqualTo("SBIN0001234"));
+            Ui.Type(f, "txtACCOUNTNO", "3000999888");
+            Ui.Get<ComboBox>(f, "cmbFIRM").Text = "DEMO TRANSPORT";
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "BANK RECORD UPDATED SUCCESSFULLY" }));
+            r = Db.Table("select AccountNo,SubFirm from PCSNP_PARTYMASTER where PartyId=@i", "@i", b).Rows[0];
+            Assert.That(new[] { r[0], r[1] }, Is.EqualTo(new[] { "3000999888", "DEMO TRANSPORT" }));
+
+            Ui.Get<RadioButton>(f, "rbtnNEW").Checked = true;
+            Ui.Type(f, "txtBANKID", a);
+            f.cmbBankName.Text = "ANOTHER BANK";
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.Empty);
+            Assert.That(Tip(f), Is.EqualTo("DUPLICATE"));
+            Assert.That(Count("select count(*) from PCSNP_PARTYMASTER where PartyId=@i", "@i", a), Is.EqualTo(1));
+        }
+
+        [Test]
+        public void GroupsAreAddedAndRemovedAndADuplicateIsRefused()
+        {
+            CREATEGROUP f = Open<CREATEGROUP>("gROUPMASTERoolStripMenuItem");
+            ComboBox name = Ui.Get<ComboBox>(f, "cmbGROUP");
+            string a = "SUNDRY " + U(), b = "TRANSPORTERS " + U();
+            foreach (string g in new[] { a, b })
+            {
+                name.Text = g;
+                Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnOK")), Is.EqualTo(new[] { "GROUP SAVED SUCCESSFULLY" }));
+            }
+            name.Text = "Debtor";
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnOK")), Is.Empty);
+            Assert.That(Tip(f, "toolTip"), Is.EqualTo("DUPLICATE"), "the seeded group");
+            Assert.That(Count("select count(*) from PCSNP_GROUPMASTER where GroupName in (@a,@b,'Debtor')", "@a", a, "@b", b), Is.EqualTo(3));
+
+            DataGridView grid = Ui.Get<DataGridView>(f, "dgvGROUP");
+            int row = grid.Rows.Cast<DataGridViewRow>().First(x => x.Cells[1].FormattedValue.ToString() == a).Index;
+            Ui.Call(f, "dgvGROUP_CellContentClick", grid, new DataGridViewCellEventArgs(2, row));
+            Assert.That(Count("select count(*) from PCSNP_GROUPMASTER where GroupName=@a", "@a", a), Is.EqualTo(0));
+            Assert.That(grid.Rows.Cast<DataGridViewRow>().Select(x => x.Cells[1].FormattedValue.ToString()), Has.Member(b).And.No.Member(a));
+        }
+
+        [Test]
+        public void OpeningBalanceOfAPartyIsSetSeenByTheReceiptVoucherAndDeleted()
+        {
+            PARTYMASTER f = Open<PARTYMASTER>("pARTYMASTERToolStripMenuItem");
+            string party = NewParty(f);
+            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            Ui.Type(f, "txtPARTYID", party);
+            Ui.Click(f, "btnSETOPNBAL");
+            SETOPENINGBALANCE o = Ui.Open<SETOPENINGBALANCE>();
+            Assert.That(Ui.Get<TextBox>(o, "txtPCODE").Text, Is.EqualTo(party));
+            Assert.That(Ui.Get<ComboBox>(o, "cmbFIRM").Text, Is.EqualTo("DEMO TRANSPORT"));
+            Ui.Type(o, "txtOPNBAL", "1500");
+            Ui.Get<ComboBox>(o, "cmbOPNBALTYPE").Text = "Cr";
+            Assert.That(Dialogs.Answer(() => Ui.Click(o, "btnSAVE")), Is.EqualTo(new[] { "OPENING BALANCE SAVED SUCCESSFULLY" }));
+            DataRow r = Db.Table("select * from PCSNP_POPNBAL where OpnPCode=@p", "@p", party).Rows[0];
+            Assert.That(new[] { r["OpnPForm"], r["OpnType"], r["OpnBalType"], r["OpnActive"], r["OpnSession"], r["OpnSubFirm"], r["OpnFirm"] },
+                Is.EqualTo(new object[] { "PartyMaster", "Debtor", "Cr", "Active", "2026-2027", "DEMO TRANSPORT", "DEMO TRANSPORT" }));
+            Assert.That(Convert.ToDecimal(r["OpnCredit"]), Is.EqualTo(1500m));
+
+            // the receipt voucher counts it into the party's balance
+            Assert.That(Dialogs.Answer(() => Ui.Click(login, "rECEIPTVOUCHERToolStripMenuItem")), Is.Empty);
+            RECEIPTVOUCHERTWO v = Ui.Open<RECEIPTVOUCHERTWO>();
+            Ui.Type(v, "txtPVID", party);
+            Ui.Call(v, "txtPVID_KeyUp", Ui.Get<TextBox>(v, "txtPVID"), new KeyEventArgs(Keys.A));
+            Ui.Call(v, "txtPVID_KeyDown", Ui.Get<TextBox>(v, "txtPVID"), new KeyEventArgs(Keys.Enter));
+            Assert.That(Ui.Get<TextBox>(v, "txtPREVBALAMT").Text, Is.EqualTo("1500.00"));
+
+            Assert.That(Dialogs.Answer(() => Ui.Click(o, "btnDELETE"), "Yes", "OK"), Is.EqualTo(new[] { "ARE YOU SURE WANT TO DELETE?", "OPENING BALANCE DELETED SUCCESSFULLY" }));
+            Assert.That(Count("select count(*) from PCSNP_POPNBAL where OpnPCode=@p", "@p", party), Is.EqualTo(0));
+        }
+    }
+}
