@@ -525,11 +525,11 @@ CREATE TABLE [PCSNP_PRODUCTMASTER] (
     [PRODUCTID] nvarchar(100) NULL,
     [PRODUCTNAME] nvarchar(200) NULL,
     [PURRATE] decimal(18,2) NULL,
-    [PURTAX] decimal(18,2) NULL,
+    [PURTAX] nvarchar(100) NULL,
     [QOH] nvarchar(100) NULL,
     [SALERATE] decimal(18,2) NULL,
     [SHORTNAME] nvarchar(200) NULL,
-    [TAX] decimal(18,2) NULL,
+    [TAX] nvarchar(100) NULL,
     [TYPE] nvarchar(100) NULL,
     [UOM] nvarchar(100) NULL
 );
@@ -1028,6 +1028,7 @@ CREATE TABLE [PCSNP_VEHICLEMASTER] (
     [VEHICLENO] nvarchar(100) NULL,
     [VEHICLEOWNER] nvarchar(100) NULL,
     [VEHICLEOWNERID] nvarchar(100) NULL,
+    [VEHICLEQTY] decimal(18,2) NULL,
     [VEHICLESTATUS] nvarchar(100) NULL,
     [VEHICLETYPE] nvarchar(100) NULL,
     [VEHICLEUOM] nvarchar(100) NULL,

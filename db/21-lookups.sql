@@ -9,7 +9,7 @@
 --   LEDGER OTHER  0 PartyId, 1 PartyName, 2 City, 3 MobileNo, 4 GroupType, 5 PartyForm,
 --                 6 GSTIN, 7 StateType
 --   VEHICLE       0 VEHICLENO, 1 VEHICLETYPE, 2 VEHICLEOWNERID, 3 VEHICLEOWNER, 4 VOCONTACT,
---                 5 quantity (the vehicle master keeps none: 0), 6 VEHICLEUOM
+--                 5 VEHICLEQTY (the vehicle's quantity, 0 when none), 6 VEHICLEUOM
 --   DRIVER        0 driver id, 1 driver name, 2 mobile, 3 licence (employees and driver master)
 --   MATERIAL      0 material name (product master)
 --   PARTICULAR    0 PRODUCTNAME, 1 UOM, 2 TYPE, 3 HSN
@@ -54,7 +54,7 @@ BEGIN
     IF @Action = 'VEHICLE'
     BEGIN
         SELECT VEHICLENO, VEHICLETYPE, VEHICLEOWNERID, VEHICLEOWNER, VOCONTACT,
-               CONVERT(decimal(18,2), 0) AS VEHICLEQTY, VEHICLEUOM
+               ISNULL(VEHICLEQTY, 0) AS VEHICLEQTY, VEHICLEUOM
         FROM PCSNP_VEHICLEMASTER
         WHERE ISNULL(VEHICLESTATUS, 'Active') <> 'InActive'
           AND (VEHICLENO LIKE @Like OR VEHICLEOWNER LIKE @Like)

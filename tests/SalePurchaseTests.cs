@@ -279,5 +279,85 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE"), "Yes", "OK"), Is.Empty);
             Assert.That(Tip(f), Is.EqualTo("EMPTY"));
         }
+
+        static int RowOf(DataGridView g, int column, string value)
+        {
+            return g.Rows.Cast<DataGridViewRow>().First(r => r.Cells[column].FormattedValue.ToString() == value).Index;
+        }
+
+        [Test]
+        public void MaterialsAndLocationsAreAddedRefusedTwiceAndRemoved()
+        {
+            // CREATEMATERIAL (LOGIN "CREATE MATERIAL/LOCATION"): the bilty's material list and the
+            // route's location list read what it keeps
+            LOGIN login = App.SignIn();
+            CREATEMATERIAL f = Open<CREATEMATERIAL>(login, "cREATEPARTICULARLOCATIONToolStripMenuItem");
+            string coal = "COAL" + U(), sand = "SAND" + U(), kanpur = "KANPUR" + U(), agra = "AGRA" + U();
+            foreach (var list in new[] { new { Tab = "tbMaterial", Box = "txtMATERIAL", Save = "btnMATERIALSAVE", Grid = "dgvMaterial", Keep = coal, Drop = sand },
+                                         new { Tab = "tbLocation", Box = "txtLOCATION", Save = "btnLOCATIONSAVE", Grid = "dgvLocation", Keep = kanpur, Drop = agra } })
+            {
+                Ui.Get<TabControl>(f, "tcMATERIALLOCATION").SelectedTab = Ui.Get<TabPage>(f, list.Tab);
+                foreach (string name in new[] { list.Keep, list.Drop, list.Keep })
+                {
+                    Ui.Type(f, list.Box, name);
+                    Assert.That(Dialogs.Answer(() => Ui.Click(f, list.Save)), Is.Empty);
+                }
+                Assert.That(Ui.Get<ToolTip>(f, "tooltiptitle").ToolTipTitle, Is.EqualTo("ALREADY EXIST"), list.Keep + " twice");
+                DataGridView g = Ui.Get<DataGridView>(f, list.Grid);
+                Ui.Call(f, list.Grid + "_CellContentClick", g, new DataGridViewCellEventArgs(1, RowOf(g, 0, list.Drop)));
+                string[] shown = g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue.ToString()).ToArray();
+                Assert.That(shown.Count(x => x == list.Keep), Is.EqualTo(1));
+                Assert.That(shown, Does.Not.Contain(list.Drop));
+            }
+
+            Form bilty = Open<BILTYFORMSIX>(login, "bILTYToolStripMenuItem");
+            Ui.Type(bilty, "txtMATERIAL", coal);
+            Ui.Call(bilty, "txtMATERIAL_KeyUp", Ui.Get<TextBox>(bilty, "txtMATERIAL"), new KeyEventArgs(Keys.A));
+            Assert.That(Ui.Get<DataGridView>(bilty, "dgvMaterialList").Rows.Count, Is.EqualTo(1));
+            CREATEROUTE route = Open<CREATEROUTE>(login, "cREATEROUTEToolStripMenuItem");
+            AutoCompleteStringCollection from = Ui.Get<TextBox>(route, "txtFROM").AutoCompleteCustomSource;
+            Assert.That(from.Contains(kanpur) && !from.Contains(agra), Is.True);
+        }
+
+        [Test]
+        public void ProductsAreSavedModifiedRefusedTwiceAndCountTheirOpeningStock()
+        {
+            // PARTICULARMASTER (LOGIN "CREATE PRODUCT"): the purchase takes its tax and adds to the
+            // opening stock
+            string type = "LUBRICANT" + U(), oil = "ENGINE OIL " + U(), grease = "GREASE " + U(), oilId = "P" + U(), greaseId = "P" + U();
+            Db.Exec("insert into PCSNP_TYPEID(TYPENAME,TYPE) values(@n,'PRODUCT')", "@n", type);
+            LOGIN login = App.SignIn();
+            PARTICULARMASTER f = Open<PARTICULARMASTER>(login, "cREATEPRODUCTToolStripMenuItem");
+            Func<string, string, string, List<string>> save = (id, name, stock) =>
+            {
+                Ui.Type(f, "txtPRODUCTID", id);
+                Ui.Type(f, "txtPRODUCTNAME", name);
+                Ui.Get<ComboBox>(f, "cmbTYPE").Text = type;
+                Ui.Get<ComboBox>(f, "cmbPURTAX").Text = "GST12";
+                Ui.Type(f, "txtSALERATE", "150");
+                Ui.Type(f, "txtOPNBAL", stock);
+                return Dialogs.Answer(() => Ui.Click(f, "btnSAVE"));
+            };
+            Assert.That(save(oilId, oil, "20"), Is.EqualTo(new[] { "PRODUCT RECORD SAVED SUCCESSFULLY" }));
+            Assert.That(save(greaseId, grease, "5"), Is.EqualTo(new[] { "PRODUCT RECORD SAVED SUCCESSFULLY" }));
+            Assert.That(save("P" + U(), oil, "1"), Is.Empty);
+            Assert.That(Ui.Get<ToolTip>(f, "tooltip").ToolTipTitle, Is.EqualTo("ALREADY EXIST"), "a second product named " + oil);
+            Assert.That(Db.Scalar("select count(*) from PCSNP_PRODUCTMASTER where PRODUCTNAME=@n", "@n", oil).ToString(), Is.EqualTo("1"));
+
+            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            DataGridView g = Ui.Get<DataGridView>(f, "dgvPRODUCT");
+            Ui.Call(f, "dgvPRODUCT_CellContentClick", g, new DataGridViewCellEventArgs(0, RowOf(g, 0, greaseId)));
+            Assert.That(Ui.Get<TextBox>(f, "txtPRODUCTNAME").Text, Is.EqualTo(grease));
+            Ui.Type(f, "txtOPNBAL", "8");
+            Ui.Get<CheckBox>(f, "chkPRODEF").Checked = true;
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "PRODUCT RECORD UPDATED SUCCESSFULLY" }));
+            Assert.That(Qoh(grease), Is.EqualTo(8m));
+            Assert.That(Db.Scalar("select PRODUCTNAME from PCSNP_PRODUCTMASTER where PRODEF=1"), Is.EqualTo(grease));
+            Assert.That(Db.Scalar("select PURTAX from PCSNP_PRODUCTMASTER where PRODUCTID=@i", "@i", oilId), Is.EqualTo("GST12"));
+
+            Doc d = Line(OpenAs<PURCHASEENTRYONE>("pURCHASEENTRYToolStripMenuItem", null, null), oil);
+            Save(d, "PURCHASE", "PURCHASE ENTRY SAVED SUCCESSFULLY");
+            Assert.That(Qoh(oil), Is.EqualTo(25m), "20 opening + 5 bought");
+        }
     }
 }

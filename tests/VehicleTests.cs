@@ -204,5 +204,53 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             StringAssert.Contains("INSURANCE", rows[0]["VehicleExpiredDocument"].ToString());
             Assert.That(rd.Tables[0].Select("VehicleNo='" + valid + "'"), Is.Empty);
         }
+
+        [Test]
+        public void VehicleMasterSavesModifiesAndDeactivatesVehiclesAndRefusesADuplicateNumber()
+        {
+            // VEHICLEMASTERONE (no 'VEHICLE MASTER' default form): the trip's vehicle list and the
+            // expiry reminder read what it keeps
+            string owner = Party("VO"), a = Id("UP32"), b = Id("UP32");
+            VEHICLEMASTERONE f = Open<VEHICLEMASTERONE>("vEHICLEMASTERToolStripMenuItem");
+            Func<string, List<string>> save = v =>
+            {
+                Ui.Type(f, "txtVEHICLENO", v);
+                Ui.Get<ComboBox>(f, "cmbVEHICLETYPE").Text = "TRAILER";
+                Ui.Type(f, "txtVEHICLEOWNERID", owner);
+                Ui.Type(f, "txtVEHICLEQTY", "25");
+                return Dialogs.Answer(() => Ui.Click(f, "btnSAVE"));
+            };
+            Assert.That(save(a), Is.EqualTo(new[] { "VEHICLE RECORD SAVED SUCCESSFULLY" }));
+            Assert.That(save(b), Is.EqualTo(new[] { "VEHICLE RECORD SAVED SUCCESSFULLY" }));
+            Assert.That(save(a), Is.Empty);
+            Assert.That(Ui.Get<ToolTip>(f, "tooltip").ToolTipTitle, Is.EqualTo("ALREADY EXIST"), "the number saved twice");
+            Assert.That(Db.Scalar("select count(*) from PCSNP_VEHICLEMASTER where VEHICLENO=@v", "@v", a).ToString(), Is.EqualTo("1"));
+
+            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            DataGridView g = Ui.Get<DataGridView>(f, "dgvVEHICLE");
+            Func<string, int> row = v => g.Rows.Cast<DataGridViewRow>().First(r => r.Cells[1].FormattedValue.ToString() == v).Index;
+            Ui.Call(f, "dgvVEHICLE_CellContentClick", g, new DataGridViewCellEventArgs(1, row(b)));
+            Assert.That(Ui.Get<TextBox>(f, "txtVEHICLEOWNER").Text, Is.EqualTo("NAME " + owner));
+            Ui.Type(f, "txtVEHICLEQTY", "30");
+            DateTimePicker insured = Ui.Get<DateTimePicker>(f, "dateINSREGDATE");
+            insured.Value = DateTime.Today.AddDays(-5);
+            insured.Checked = true;
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "VEHICLE RECORD UPDATED SUCCESSFULLY" }));
+            DataRow saved = Db.Table("select VEHICLETYPE,VEHICLEOWNER,VEHICLEQTY,CHKIRD,CHKFRD,VEHICLESTATUS from PCSNP_VEHICLEMASTER where VEHICLENO=@v", "@v", b).Rows[0];
+            Assert.That(new[] { saved["VEHICLETYPE"], saved["VEHICLEOWNER"], Convert.ToDecimal(saved["VEHICLEQTY"]), saved["CHKIRD"], saved["CHKFRD"], saved["VEHICLESTATUS"] },
+                Is.EqualTo(new object[] { "TRAILER", "NAME " + owner, 30m, "True", "False", "Active" }));
+            Ui.Call(f, "dgvVEHICLE_CellContentClick", g, new DataGridViewCellEventArgs(8, row(a)));
+            Assert.That(Db.Scalar("select VEHICLESTATUS from PCSNP_VEHICLEMASTER where VEHICLENO=@v", "@v", a), Is.EqualTo("InActive"));
+
+            TRIPHISTORYOUTWARD trip = Open<TRIPHISTORYOUTWARD>("tRIPHISTORYOUTWARDToolStripMenuItem");
+            PickVehicle(trip, b);
+            Assert.That(Ui.Get<ComboBox>(trip, "cmbVEHICLETYPE").Text, Is.EqualTo("TRAILER"));
+            Assert.That(Convert.ToDecimal(Ui.Get<TextBox>(trip, "txtQTY").Text), Is.EqualTo(30m), "the vehicle's quantity");
+            LOGIN login = App.SignIn();
+            Assert.That(Dialogs.Answer(() => Ui.Click(login, "lblWarning")), Is.Empty);
+            DataTable expired = Report<REPORT.VEHICLEEXPIREDDOCUMENTFORM>().Tables[0];
+            Assert.That(expired.Select("VehicleNo='" + b + "'").Single()["VehicleExpiredDocument"].ToString(), Does.StartWith("INSURANCE"));
+            Assert.That(expired.Select("VehicleNo='" + a + "'"), Is.Empty, "no document checked, and deactivated");
+        }
     }
 }
