@@ -13,10 +13,14 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
     /// "N"; only the bill-to party's when its id is filled) and, on a double-click or Enter, fills
     /// the bill-to and source boxes with the bilty's from party, the destination boxes with its to
     /// party, adds the chosen bilties to the bill through the caller's PASSCTB, and closes.
+    /// Opened from BILTYTOINWARDTWO it lists the live inward bilties not yet in an inward bill
+    /// (TH_CTI empty or "N"; only the bill-to party's when its id is filled), fills the bill-to
+    /// boxes with the bilty's bill-to party and hands each chosen one to the inward PASSCTB.
     /// </summary>
     public class BILTYCONVERTTOBILLTWO : Form
     {
         private BILTYTOBILLTWO bILTYTOBILLTWO;
+        private BILTYTOINWARDTWO bILTYTOINWARDTWO;
         private SqlConnection con;
         private SqlDataAdapter da;
         private DataTable dt;
@@ -45,6 +49,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.Load += new EventHandler(this.BILTYCONVERTTOBILLTWO_Load);
         }
 
+        public BILTYCONVERTTOBILLTWO(BILTYTOINWARDTWO bILTYTOINWARDTWO) : this((BILTYTOBILLTWO)null)
+        {
+            this.bILTYTOINWARDTWO = bILTYTOINWARDTWO;
+        }
+
         public void CTBDATA(TextBox billtoid, TextBox billtoname, TextBox sourceid, TextBox sourcename, TextBox destinationid, TextBox destinationname, string statetype, int weightdecimal, string ssn, ComboBox sbfm, string fm)
         {
             txtBILLTOID = billtoid;
@@ -64,9 +73,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         {
             try
             {
-                string query = "select TH_ID,TH_No,TH_Date,TH_VehicleNo,TH_FPartyId,TH_FPartyName,TH_TPartyId,TH_TPartyName,TH_TMaterial,TH_LRWeight,TH_RecvdWeight,TH_LWPER,TH_BillWeight,TH_BillRate,TH_SlipNo,TH_FuelAmt,TH_DEFAMT,TH_DriverTripAmt,TH_LoadingRate,TH_LoadingAmount,TH_UnLoadingRate,TH_UnLoadingAmount,TH_TripType,TH_HSNSAC,TH_TAXCODE,TH_AdjustFuel,TH_AdjustCash,TH_FromWP,TH_ToWP from PCSNP_TRIPHISTORY where (NULLIF(TH_CTB, '') is null or TH_CTB='N') and TH_Type=@TH_Type and TH_THStatus=@TH_THStatus and (@FPartyId='' or TH_FPartyId=@FPartyId) and Session=@Session and SubFirm=@SubFirm and Firm=@Firm order by TH_Date";
+                string query = bILTYTOINWARDTWO != null ? "select TH_ID,TH_No,TH_InwardInvoiceNo,TH_Date,TH_VehicleNo,TH_FPartyId,TH_FPartyName,TH_BillToId,TH_BillToName,TH_TMaterial,TH_LRWeight,TH_RecvdWeight,TH_FreightRate,TH_SlipNo,TH_TripType from PCSNP_TRIPHISTORY where (NULLIF(TH_CTI, '') is null or TH_CTI='N') and TH_Type=@TH_Type and TH_THStatus=@TH_THStatus and (@FPartyId='' or TH_BillToId=@FPartyId) and Session=@Session and SubFirm=@SubFirm and Firm=@Firm order by TH_Date" : "select TH_ID,TH_No,TH_Date,TH_VehicleNo,TH_FPartyId,TH_FPartyName,TH_TPartyId,TH_TPartyName,TH_TMaterial,TH_LRWeight,TH_RecvdWeight,TH_LWPER,TH_BillWeight,TH_BillRate,TH_SlipNo,TH_FuelAmt,TH_DEFAMT,TH_DriverTripAmt,TH_LoadingRate,TH_LoadingAmount,TH_UnLoadingRate,TH_UnLoadingAmount,TH_TripType,TH_HSNSAC,TH_TAXCODE,TH_AdjustFuel,TH_AdjustCash,TH_FromWP,TH_ToWP from PCSNP_TRIPHISTORY where (NULLIF(TH_CTB, '') is null or TH_CTB='N') and TH_Type=@TH_Type and TH_THStatus=@TH_THStatus and (@FPartyId='' or TH_FPartyId=@FPartyId) and Session=@Session and SubFirm=@SubFirm and Firm=@Firm order by TH_Date";
                 da = new SqlDataAdapter(query, con);
-                da.SelectCommand.Parameters.AddWithValue("@TH_Type", "Bilty");
+                da.SelectCommand.Parameters.AddWithValue("@TH_Type", bILTYTOINWARDTWO != null ? "Inward Bilty" : "Bilty");
                 da.SelectCommand.Parameters.AddWithValue("@TH_THStatus", "C");
                 da.SelectCommand.Parameters.AddWithValue("@FPartyId", txtBILLTOID.Text.Trim());
                 da.SelectCommand.Parameters.AddWithValue("@Session", session);
@@ -93,6 +102,18 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 if (rowindex < 0 || rowindex >= dgvBILTY.Rows.Count)
                     continue;
                 DataGridViewRow row = dgvBILTY.Rows[rowindex];
+                if (bILTYTOINWARDTWO != null)
+                {
+                    // An inward bilty holds no to party, moisture, bill weight, charges or tax: its
+                    // freight is the LR weight at the freight rate.
+                    txtBILLTOID.Text = row.Cells["TH_BillToId"].FormattedValue.ToString();
+                    txtBILLTONAME.Text = row.Cells["TH_BillToName"].FormattedValue.ToString();
+                    bILTYTOINWARDTWO.PASSCTB(V(row, "TH_ID"), Convert.ToDateTime(row.Cells["TH_Date"].Value).ToString("dd/MM/yyyy"), V(row, "TH_InwardInvoiceNo"), V(row, "TH_VehicleNo"),
+                        V(row, "TH_FPartyId"), V(row, "TH_FPartyName"), "", "", V(row, "TH_TMaterial"),
+                        V(row, "TH_LRWeight"), V(row, "TH_RecvdWeight"), "", V(row, "TH_LRWeight"), V(row, "TH_FreightRate"), V(row, "TH_SlipNo"),
+                        "", "", "", "", "", "", "", V(row, "TH_TripType"), "", "", "False", "False", "False", "False", "False");
+                    continue;
+                }
                 txtBILLTOID.Text = row.Cells["TH_FPartyId"].FormattedValue.ToString();
                 txtBILLTONAME.Text = row.Cells["TH_FPartyName"].FormattedValue.ToString();
                 txtSOURCEID.Text = row.Cells["TH_FPartyId"].FormattedValue.ToString();

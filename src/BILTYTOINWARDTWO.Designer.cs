@@ -13,6 +13,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.btnDELETE = new System.Windows.Forms.Button();
             this.btnCLOSE = new System.Windows.Forms.Button();
             this.pbPRINT = new System.Windows.Forms.PictureBox();
+            this.btnBILTYCTB = new System.Windows.Forms.Button();
             this.rbtnMODIFY = new System.Windows.Forms.RadioButton();
             this.rbtnNEW = new System.Windows.Forms.RadioButton();
             this.dateBill = new System.Windows.Forms.DateTimePicker();
@@ -231,6 +232,15 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.pbPRINT.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pbPRINT.TabStop = false;
             this.pbPRINT.Click += new System.EventHandler(this.pbPRINT_Click);
+            // 
+            // btnBILTYCTB
+            // 
+            this.btnBILTYCTB.Location = new System.Drawing.Point(600, 804);
+            this.btnBILTYCTB.Size = new System.Drawing.Size(100, 30);
+            this.btnBILTYCTB.Name = "btnBILTYCTB";
+            this.btnBILTYCTB.Text = "BILTYCTB";
+            this.btnBILTYCTB.TabIndex = 68;
+            this.btnBILTYCTB.Click += new System.EventHandler(this.btnBILTYCTB_Click);
             // 
             // pbBILLHELP
             // 
@@ -1275,6 +1285,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.Controls.Add(this.btnDELETE);
             this.Controls.Add(this.btnCLOSE);
             this.Controls.Add(this.pbPRINT);
+            this.Controls.Add(this.btnBILTYCTB);
             this.Controls.Add(this.txtSHORTAGE);
             this.Controls.Add(this.txtOTHEXP);
             this.Controls.Add(this.txtREMARK);

@@ -101,7 +101,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_SACCODE", dgvBILL.Rows[i].Cells[10].FormattedValue.ToString());
                         cmd.Parameters.AddWithValue("@TH_GrossWeight", dgvBILL.Rows[i].Cells[11].FormattedValue.ToString());
                         cmd.Parameters.AddWithValue("@TH_TareWeight", dgvBILL.Rows[i].Cells[12].FormattedValue.ToString());
-                        cmd.Parameters.AddWithValue("@TH_LWPER", dgvBILL.Rows[i].Cells[13].FormattedValue.ToString());
+                        // The moisture box is blank after each added line (the screen resets it to ""): a blank goes in as 0.
+                        cmd.Parameters.AddWithValue("@TH_LWPER", !string.IsNullOrEmpty(dgvBILL.Rows[i].Cells[13].FormattedValue.ToString()) ? dgvBILL.Rows[i].Cells[13].FormattedValue.ToString() : "0");
                         cmd.Parameters.AddWithValue("@TH_NetWeight", dgvBILL.Rows[i].Cells[14].FormattedValue.ToString());
                         cmd.Parameters.AddWithValue("@TH_LRWeight", dgvBILL.Rows[i].Cells[14].FormattedValue.ToString());
                         cmd.Parameters.AddWithValue("@TH_RecvdWeight", dgvBILL.Rows[i].Cells[14].FormattedValue.ToString());
@@ -319,6 +320,26 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             if (Location == DialogResult.OK)
             {
                 this.Close();
+            }
+        }
+
+        /// <summary>
+        /// Opens the bilty picker on the inward bilties not yet in an inward bill; it hands each
+        /// chosen one to PASSCTB. A new bill starts from empty grids, a loaded one keeps its lines.
+        /// </summary>
+        private void btnBILTYCTB_Click(object sender, EventArgs e)
+        {
+            if (!string.IsNullOrEmpty(txtREFERENCENO.Text.Trim()))
+            {
+                if (rbtnNEW.Checked)
+                {
+                    dgvBILL.DataSource = null;
+                    dgvBILL.Rows.Clear();
+                    RECALCULATE();
+                }
+                BILTYCONVERTTOBILLTWO objForm1 = new BILTYCONVERTTOBILLTWO(this);
+                objForm1.CTBDATA(txtBILLTOID, txtBILLTONAME, txtSOURCEID, txtSOURCENAME, txtDESTINATIONID, txtDESTINATIONNAME, statetype, alloweddecimalw, session, cmbFIRM, organization);
+                objForm1.Show();
             }
         }
     }

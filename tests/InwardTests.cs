@@ -194,6 +194,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             var rd = (CrystalDecisions.CrystalReports.Engine.ReportDocument)Ui.Get<CrystalDecisions.Windows.Forms.CrystalReportViewer>(p, "crystalReportViewer1").ReportSource;
             Assert.That(rd.FileName, Does.EndWith("INGROUP.rpt"));
             Assert.That(rd.Tables.Sum(x => x.Rows.Count), Is.GreaterThanOrEqualTo(2));
+
+            // the lines' moisture boxes were left blank
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE"), "OK", "No").First(), Is.EqualTo("INWARD BILL SAVED SUCCESSFULLY"));
         }
 
         [Test]
@@ -225,23 +228,29 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             List<int> ids = new List<int>();
             foreach (string b in new[] { "IA" + m.U, "IC" + m.U })
             {
-                Db.Exec("insert into PCSNP_TRIPHISTORY (TH_No, TH_InwardInvoiceNo, TH_Date, TH_VehicleNo, TH_BillToId, TH_BillToName, TH_FLocation, TH_TMaterial, TH_LRWeight, TH_RecvdWeight, TH_FreightWeight, TH_FreightRate, TH_Type, TH_THStatus, Session, SubFirm, Firm) values (@n, @i, @d, @v, @p, @pn, @l, @m, 10, 10, 10, 100, 'Inward Bilty', 'C', '2026-2027', 'DEMO TRANSPORT', 'DEMO TRANSPORT')",
-                    "@n", b, "@i", "INV" + b, "@d", DateTime.Today, "@v", m.Veh, "@p", m.Party, "@pn", "NAME " + m.Party, "@l", m.From, "@m", m.Mat);
+                Db.Exec("insert into PCSNP_TRIPHISTORY (TH_No, TH_InwardInvoiceNo, TH_Date, TH_VehicleNo, TH_BillToId, TH_BillToName, TH_FPartyId, TH_FPartyName, TH_TMaterial, TH_LRWeight, TH_RecvdWeight, TH_FreightWeight, TH_FreightRate, TH_TripType, TH_Type, TH_THStatus, Session, SubFirm, Firm) values (@n, @i, @d, @v, @p, @pn, @p, @pn, @m, 10, 10, 0, 100, 'Billed', 'Inward Bilty', 'C', '2026-2027', 'DEMO TRANSPORT', 'DEMO TRANSPORT')",
+                    "@n", b, "@i", "INV" + b, "@d", DateTime.Today, "@v", m.Veh, "@p", m.Party, "@pn", "NAME " + m.Party, "@m", m.Mat);
                 ids.Add(Convert.ToInt32(Db.Scalar("select TH_ID from PCSNP_TRIPHISTORY where TH_No=@n and TH_Type='Inward Bilty'", "@n", b)));
-                // the inward bilty handed to the bill as its picker hands one (nothing opens a picker here)
-                Assert.That(Dialogs.Answer(() => f.PASSCTB(ids.Last().ToString(), DateTime.Today.ToString("dd/MM/yyyy"), "INV" + b, m.Veh, m.Party, "NAME " + m.Party, m.Party, "NAME " + m.Party, m.Mat,
-                    "10", "10", "0", "10", "100", "", "0", "0", "0", "0", "0", "0", "0", "Billed", "9965", "GST12", "False", "False", "False", "False", "False")), Is.Empty);
             }
-            Ui.Type(f, "txtINVOICENO", "BILL" + m.U);
+            // the bill-to party's two inward bilties chosen in the picker with Enter
             Ui.Type(f, "txtBILLTOID", m.Party);
-            Ui.Type(f, "txtBILLTONAME", "NAME " + m.Party);
-            Assert.That(Ui.Get<TextBox>(f, "txtNETAMOUNT").Text, Is.EqualTo("2240.00"));
+            Ui.Click(f, "btnBILTYCTB");
+            BILTYCONVERTTOBILLTWO picker = Ui.Open<BILTYCONVERTTOBILLTWO>();
+            DataGridView g = Ui.Get<DataGridView>(picker, "dgvBILTY");
+            Assert.That(g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TH_ID"].Value), Is.EqualTo(ids));
+            g.CurrentCell = g.Rows[0].Cells[0];
+            g.SelectAll();
+            Assert.That(Dialogs.Answer(() => Ui.Call(picker, "dgvBILTY_KeyDown", g, new KeyEventArgs(Keys.Return))), Is.Empty);
+            Assert.That(Ui.Get<TextBox>(f, "txtBILLTONAME").Text, Is.EqualTo("NAME " + m.Party));
+            Ui.Type(f, "txtINVOICENO", "BILL" + m.U);
+            // two lines of 10 at 100; an inward bilty carries no tax code (NT)
+            Assert.That(Ui.Get<TextBox>(f, "txtNETAMOUNT").Text, Is.EqualTo("2000.00"));
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE"), "OK", "Yes"), Is.EqualTo(new[] { "INWARD BILL SAVED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES" }));
             string no = "IB" + next;
             DataTable t = Db.Table("select * from PCSNP_TRIPHISTORY where TH_No=@n order by TH_ID", "@n", no);
             Assert.That(t.Rows.Cast<DataRow>().Select(r => r["TH_Type"].ToString()), Is.EqualTo(new[] { "INWARD BILL", "INWARD BILL" }));
             Assert.That(t.Rows[0]["TH_InwardInvoiceNo"], Is.EqualTo("BILL" + m.U));
-            Assert.That(Convert.ToDecimal(t.Rows[1]["TH_SGSTAMT"]), Is.EqualTo(60m));
+            Assert.That(t.Rows.Cast<DataRow>().Select(r => r["TH_BiltyNo"] + " " + Convert.ToDecimal(r["TH_GROSSAMOUNT"])), Is.EqualTo(new[] { "INVIA" + m.U + " 1000.00", "INVIC" + m.U + " 1000.00" }));
             Assert.That(Db.Table("select TH_CTI, TH_CTINO from PCSNP_TRIPHISTORY where TH_ID in (@a, @b)", "@a", ids[0], "@b", ids[1]).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]), Is.All.EqualTo("Y " + no));
             Assert.That(BillingTests.Printed(), Does.Contain("INGROUP.rpt").And.Contain("INVIC" + m.U));
             Assert.That(Db.Scalar("select count(*) from PCSNP_OPERATIONALLOG where FormName='INWARD BILL' and FormTransactionNo=@n", "@n", no).ToString(), Is.EqualTo("1"));
@@ -251,7 +260,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Ui.Click(f, "pbBILLHELP");
             BillingTests.Pick(no);
             Assert.That(Ui.Get<DataGridView>(f, "dgvBILL").Rows.Count, Is.EqualTo(2));
-            Assert.That(Ui.Get<TextBox>(f, "txtNETAMOUNT").Text, Is.EqualTo("2240.00"));
+            Assert.That(Ui.Get<TextBox>(f, "txtNETAMOUNT").Text, Is.EqualTo("2000.00"));
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE"), "Yes", "OK").Last(), Is.EqualTo("INWARD BILL DELETED SUCCESSFULLY"));
             Assert.That(Db.Scalar("select count(*) from PCSNP_TRIPHISTORY where TH_No=@n", "@n", no).ToString(), Is.EqualTo("0"));
             Assert.That(Db.Table("select TH_CTI from PCSNP_TRIPHISTORY where TH_ID in (@a, @b)", "@a", ids[0], "@b", ids[1]).Rows.Cast<DataRow>().Select(r => r[0]), Is.All.EqualTo("N"));
