@@ -53,7 +53,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         static bool Has(Form f, string name) { return Ui.All(f).Any(x => x.Name == name); }
 
         // Types a bilty: the weight goes into the net weight (SIX) or the LR/received/freight weights.
-        static void Fill(Form f, M m, string weight = "24.5")
+        internal static void Fill(Form f, M m, string weight = "24.5")
         {
             Ui.Type(f, "txtVEHICLENO", m.Veh);
             Ui.Type(f, "txtFROMPARTYID", m.From);

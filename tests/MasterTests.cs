@@ -203,5 +203,77 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Dialogs.Answer(() => Ui.Click(o, "btnDELETE"), "Yes", "OK"), Is.EqualTo(new[] { "ARE YOU SURE WANT TO DELETE?", "OPENING BALANCE DELETED SUCCESSFULLY" }));
             Assert.That(Count("select count(*) from PCSNP_POPNBAL where OpnPCode=@p", "@p", party), Is.EqualTo(0));
         }
+
+        [Test]
+        public void MastersTypedOnTheirScreensTakeABiltyIntoABillSeenInThePartyLedger()
+        {
+            // issue 18 "done when": no SQL; the bill is settled by a cheque on the bank made here
+            string u = U(), group = "CARRIERS " + u, coal = "COAL" + u, bank = "BK" + u;
+            login = App.SignIn();
+            CREATEGROUP g = BillingTests.Open<CREATEGROUP>(login, "gROUPMASTERoolStripMenuItem");
+            Ui.Get<ComboBox>(g, "cmbGROUP").Text = group;
+            Assert.That(Dialogs.Answer(() => Ui.Click(g, "btnOK")), Is.EqualTo(new[] { "GROUP SAVED SUCCESSFULLY" }));
+            PARTYMASTER p = BillingTests.Open<PARTYMASTER>(login, "pARTYMASTERToolStripMenuItem");
+            Ui.Get<ComboBox>(p, "cmbGROUP").Text = group;
+            string a = NewParty(p), b = NewParty(p);
+            Assert.That(Ui.Get<DataGridView>(p, "dgvPARTY").Rows.Cast<DataGridViewRow>().Count(r => r.Cells[6].FormattedValue.ToString() == group), Is.EqualTo(2));
+            VEHICLEMASTERONE v = BillingTests.Open<VEHICLEMASTERONE>(login, "vEHICLEMASTERToolStripMenuItem");
+            foreach (string no in new[] { "UP32" + u, "UP33" + u })
+            {
+                Ui.Type(v, "txtVEHICLENO", no);
+                Ui.Get<ComboBox>(v, "cmbVEHICLETYPE").Text = "TRUCK";
+                Ui.Type(v, "txtVEHICLEOWNERID", b);
+                Assert.That(Dialogs.Answer(() => Ui.Click(v, "btnSAVE")), Is.EqualTo(new[] { "VEHICLE RECORD SAVED SUCCESSFULLY" }));
+            }
+            CREATEMATERIAL m = BillingTests.Open<CREATEMATERIAL>(login, "cREATEPARTICULARLOCATIONToolStripMenuItem");
+            Ui.Type(m, "txtMATERIAL", coal);
+            Assert.That(Dialogs.Answer(() => Ui.Click(m, "btnMATERIALSAVE")), Is.Empty);
+            Ui.Get<TabControl>(m, "tcMATERIALLOCATION").SelectedTab = Ui.Get<TabPage>(m, "tbLocation");
+            foreach (string place in new[] { "KANPUR" + u, "AGRA" + u })
+            {
+                Ui.Type(m, "txtLOCATION", place);
+                Assert.That(Dialogs.Answer(() => Ui.Click(m, "btnLOCATIONSAVE")), Is.Empty);
+            }
+            // a product needs a product type, which OTHER MASTER keeps
+            OTHERMASTER o = BillingTests.Open<OTHERMASTER>(login, "oTHERMASTERToolStripMenuItem");
+            Ui.Get<TabControl>(o, "tabOTHERMASTER").SelectedTab = Ui.Get<TabPage>(o, "tbPDBILLTYPE");
+            Ui.Get<ComboBox>(o, "cmbTYPENAME").Text = "SPARES " + u;
+            Assert.That(Dialogs.Answer(() => Ui.Click(o, "btnOK")), Is.EqualTo(new[] { "PRODUCT/BILL/ACCOUNT TYPE SAVED SUCCESSFULLY" }));
+            PARTICULARMASTER pr = BillingTests.Open<PARTICULARMASTER>(login, "cREATEPRODUCTToolStripMenuItem");
+            Ui.Type(pr, "txtPRODUCTID", "PR" + u);
+            Ui.Type(pr, "txtPRODUCTNAME", "FILTER " + u);
+            Ui.Get<ComboBox>(pr, "cmbTYPE").Text = "SPARES " + u;
+            Assert.That(Dialogs.Answer(() => Ui.Click(pr, "btnSAVE")), Is.EqualTo(new[] { "PRODUCT RECORD SAVED SUCCESSFULLY" }));
+            BANKMASTER k = BillingTests.Open<BANKMASTER>(login, "bANKMASTERToolStripMenuItem");
+            Ui.Type(k, "txtBANKID", bank);
+            k.cmbBankName.Text = "STATE BANK " + u;
+            Assert.That(Dialogs.Answer(() => Ui.Click(k, "btnSAVE")), Is.EqualTo(new[] { "BANK RECORD SAVED SUCCESSFULLY" }));
+
+            BILTYFORMSIX bilty = BillingTests.Open<BILTYFORMSIX>(login, "bILTYToolStripMenuItem");
+            BiltyTests.Fill(bilty, new BiltyTests.M { Veh = "UP32" + u, From = a, To = b, Trans = b, Owner = b, Mat = coal, No = "B" + u }, "10");
+            Ui.Type(bilty, "txtBILLWEIGHT", "10");
+            Ui.Type(bilty, "txtBillRate", "500");
+            Assert.That(Dialogs.Answer(() => Ui.Click(bilty, "btnSAVE"), "No"), Is.EqualTo(new[] { "BILTY SAVED SUCCESSFULLY" }));
+            BILTYTOBILLTWO bill = BillingTests.Open<BILTYTOBILLTWO>(login, "gENERATEBILLToolStripMenuItem");
+            Ui.Type(bill, "txtBILLTOID", a);
+            Ui.Click(bill, "btnBILTYCTB");
+            BILTYCONVERTTOBILLTWO picker = Ui.Open<BILTYCONVERTTOBILLTWO>();
+            Assert.That(Dialogs.Answer(() => Ui.Call(picker, "dgvBILTY_CellDoubleClick", Ui.Get<DataGridView>(picker, "dgvBILTY"), new DataGridViewCellEventArgs(0, 0))), Is.Empty);
+            Ui.Get<ComboBox>(bill, "cmbSETTMODE").Text = "Cheque";
+            Ui.Type(bill, "txtCHEQUE", "123456");
+            Ui.Click(bill, "pbBANKHELP");
+            Pick(bank);
+            Ui.Type(bill, "txtSETTAMOUNT", "1000");
+            Ui.Click(bill, "btnSETTADD");
+            Assert.That(Dialogs.Answer(() => Ui.Click(bill, "btnSAVE"), "OK", "No"), Is.EqualTo(new[] { "BILL SAVED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES" }));
+
+            PARTYOUTSTANDINGFORM ledger = BillingTests.Open<PARTYOUTSTANDINGFORM>(login, "pARTYOUTSTANDINGREPORTToolStripMenuItem");
+            Ui.Click(ledger, "pbPARTYHELP");
+            Pick(a);
+            Assert.That(Dialogs.Answer(() => Ui.Click(ledger, "btnOK")), Is.Empty);
+            DataRow line = BillingTests.Shown<REPORT.PARTYOUTSTANDINGLEDGERFORM>().Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.That(new[] { line["TH_Type"], Convert.ToDecimal(line["TH_DR"]), Convert.ToDecimal(line["TH_CR"]) }, Is.EqualTo(new object[] { "ARBILL", 5000m, 1000m }), "10 x 500, 1000 by cheque");
+            Assert.That(Db.Scalar("select SETTBANKID from PCSNP_SETTBILLMASTER where SETTBILLNO=@n", "@n", line["TH_No"]), Is.EqualTo(bank));
+        }
     }
 }
