@@ -592,5 +592,63 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(f.IsDisposed || !f.Visible, Is.True);
             Assert.That(Convert.ToInt32(Db.Scalar("select count(*) from TELRONO_CITY")), Is.EqualTo(cities));
         }
+
+        // DEFAULT FORM: the variant chosen for a type is the screen LOGIN's menu item opens.
+        [Test]
+        public void DefaultFormChoosesTheScreenLoginOpens()
+        {
+            LOGIN login = App.SignIn();
+            DEFAULTFORM f = Open<DEFAULTFORM>(login, "dEFAULTFORMToolStripMenuItem");
+            DataGridView grid = Ui.Get<DataGridView>(f, "dgvDEFAULTFORM");
+            Assert.That(grid.Rows[RowOf(grid, 0, "CTB N-CTB")].Cells[1].Value, Is.EqualTo("CTBNCTBBILTYONE"), "a stored name LOGIN doesn't compare: its else branch");
+            Assert.That(grid.Rows[RowOf(grid, 0, "ISSUE ENTRY")].Cells[1].Value, Is.EqualTo("ISSUEINVOICEONE"), "no row: its else branch");
+            ComboBox type = Ui.Get<ComboBox>(f, "cmbFORMTYPE"), name = Ui.Get<ComboBox>(f, "cmbFORMNAME");
+            Action<string, string, string> choose = (t, n, said) =>
+            {
+                type.SelectedItem = t;
+                name.SelectedItem = n;
+                Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { said }));
+                Assert.That(Db.Table("select FormName from PCSNP_DEFAULTFORM where FormType=@t", "@t", t).Rows.Cast<DataRow>().Select(r => r[0]), Is.EqualTo(new[] { n }));
+            };
+            try
+            {
+                type.SelectedItem = "SALE BILL(DIRECT)";
+                Assert.That(name.Items.Cast<string>(), Is.EqualTo(new[] { "SALEENTRYONE", "SALEENTRYTWO" }));
+                Assert.That(name.Text, Is.EqualTo("SALEENTRYTWO"), "the seeded choice");
+                choose("SALE BILL(DIRECT)", "SALEENTRYONE", "DEFAULT FORM UPDATED SUCCESSFULLY");
+                choose("PAYMENT VOUCHER", "PAYMENTVOUCHERONE", "DEFAULT FORM UPDATED SUCCESSFULLY");
+                Assert.That(Db.Scalar("select OperationalId from PCSNP_OPERATIONALLOG where FormName='DEFAULT FORM' and FormTransactionNo='SALE BILL(DIRECT)' and FormReferenceNo='SALEENTRYONE'"), Is.EqualTo("admin"));
+                Open<SALEENTRYONE>(login, "sALEENTRYToolStripMenuItem").Dispose();
+                Open<PAYMENTVOUCHERONE>(login, "pAYMENTVOUCHERToolStripMenuItem").Dispose();
+                choose("SALE BILL(DIRECT)", "SALEENTRYTWO", "DEFAULT FORM UPDATED SUCCESSFULLY");
+                choose("PAYMENT VOUCHER", "PAYMENTVOUCHERTWO", "DEFAULT FORM UPDATED SUCCESSFULLY");
+                Open<SALEENTRYTWO>(login, "sALEENTRYToolStripMenuItem").Dispose();
+                Open<PAYMENTVOUCHERTWO>(login, "pAYMENTVOUCHERToolStripMenuItem").Dispose();
+                choose("ISSUE ENTRY", "ISSUEINVOICEONE", "DEFAULT FORM SAVED SUCCESSFULLY");
+                Assert.That(grid.Rows[RowOf(grid, 0, "SALE BILL(DIRECT)")].Cells[1].Value, Is.EqualTo("SALEENTRYTWO"));
+            }
+            finally
+            {
+                Db.Exec("update PCSNP_DEFAULTFORM set FormName='SALEENTRYTWO' where FormType='SALE BILL(DIRECT)'");
+                Db.Exec("update PCSNP_DEFAULTFORM set FormName='PAYMENTVOUCHERTWO' where FormType='PAYMENT VOUCHER'");
+                Db.Exec("delete from PCSNP_DEFAULTFORM where FormType='ISSUE ENTRY'");
+            }
+        }
+
+        [Test]
+        public void DefaultFormRefusesNoTypeOrNoName()
+        {
+            LOGIN login = App.SignIn();
+            DEFAULTFORM f = Open<DEFAULTFORM>(login, "dEFAULTFORMToolStripMenuItem");
+            ComboBox type = Ui.Get<ComboBox>(f, "cmbFORMTYPE"), name = Ui.Get<ComboBox>(f, "cmbFORMNAME");
+            string rows = Db.Scalar("select count(*) from PCSNP_DEFAULTFORM").ToString();
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.Empty, "no type: a tooltip");
+            Assert.That(Ui.Get<ToolTip>(f, "toolTip").ToolTipTitle, Is.EqualTo("EMPTY"));
+            type.SelectedItem = "SALE BILL(DIRECT)";
+            name.SelectedIndex = -1;
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.Empty, "no name: a tooltip");
+            Assert.That(Db.Scalar("select count(*) from PCSNP_DEFAULTFORM").ToString(), Is.EqualTo(rows));
+            Assert.That(Db.Scalar("select FormName from PCSNP_DEFAULTFORM where FormType='SALE BILL(DIRECT)'"), Is.EqualTo("SALEENTRYTWO"));
+        }
     }
 }
