@@ -7,9 +7,10 @@ using System.Windows.Forms;
 namespace TRANSPORTMANAGEMENTSOFTWARE
 {
     /// <summary>
-    /// Filter screen for REPORT.ISSUEPURCHASEFORM: report type, trip type, product type, particular,
-    /// party and vehicle ranges (picked through SEARCHFORM), dates, entry type, date type, report
-    /// kind, firm; SHOW opens the viewer through its ISSUEPURCHASEDATA.
+    /// Filter screen for REPORT.ISSUEPURCHASEFORM: report type (VEHICLE/PARTY), trip type, product
+    /// type, particular, party and vehicle ranges (picked through SEARCHFORM), dates, entry type
+    /// (ISSUE/PURCHASE), date type, report kind (DETAILED/SUMMARY), firm; SHOW opens the viewer
+    /// through its ISSUEPURCHASEDATA.
     /// </summary>
     public class ISSUEPURCHASEREPORT : Form
     {
@@ -48,7 +49,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             cmbETYPE.Location = new Point(150, 12);
             cmbETYPE.Name = "cmbETYPE";
             cmbETYPE.DropDownStyle = ComboBoxStyle.DropDownList;
-            cmbETYPE.Items.AddRange(new object[] { "VEHICLE", "BILL TO", "ALL" });
+            cmbETYPE.Items.AddRange(new object[] { "VEHICLE", "PARTY" });
             cmbETYPE.SelectedIndex = 0;
             cmbETYPE.Width = 200;
             this.Controls.Add(cmbETYPE);
@@ -70,7 +71,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             cmbPARTICULAR.Name = "cmbPARTICULAR";
             cmbPARTICULAR.Width = 200;
             this.Controls.Add(cmbPARTICULAR);
-            this.Controls.Add(new Label() { Text = "FROM VEHICLE PROVIDER", Location = new Point(12, 135), AutoSize = true });
+            this.Controls.Add(new Label() { Text = "FROM PARTY", Location = new Point(12, 135), AutoSize = true });
             txtFVP.Location = new Point(150, 132);
             txtFVP.Name = "txtFVP";
             txtFVP.Width = 200;
@@ -80,7 +81,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             pbFVPHELP.Location = new Point(355, 132);
             pbFVPHELP.Click += new EventHandler(this.pbFVPHELP_Click);
             this.Controls.Add(pbFVPHELP);
-            this.Controls.Add(new Label() { Text = "TO VEHICLE PROVIDER", Location = new Point(12, 165), AutoSize = true });
+            this.Controls.Add(new Label() { Text = "TO PARTY", Location = new Point(12, 165), AutoSize = true });
             txtTVP.Location = new Point(150, 162);
             txtTVP.Name = "txtTVP";
             txtTVP.Width = 200;
@@ -127,6 +128,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.Controls.Add(new Label() { Text = "ENTRY TYPE", Location = new Point(12, 315), AutoSize = true });
             cmbENTTYPE.Location = new Point(150, 312);
             cmbENTTYPE.Name = "cmbENTTYPE";
+            cmbENTTYPE.DropDownStyle = ComboBoxStyle.DropDownList;
+            cmbENTTYPE.Items.AddRange(new object[] { "ISSUE", "PURCHASE" });
+            cmbENTTYPE.SelectedIndex = 0;
             cmbENTTYPE.Width = 200;
             this.Controls.Add(cmbENTTYPE);
             this.Controls.Add(new Label() { Text = "DATE TYPE", Location = new Point(12, 345), AutoSize = true });
@@ -140,6 +144,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.Controls.Add(new Label() { Text = "REPORT", Location = new Point(12, 375), AutoSize = true });
             cmbRPTTYPE.Location = new Point(150, 372);
             cmbRPTTYPE.Name = "cmbRPTTYPE";
+            cmbRPTTYPE.DropDownStyle = ComboBoxStyle.DropDownList;
+            cmbRPTTYPE.Items.AddRange(new object[] { "DETAILED", "SUMMARY" });
+            cmbRPTTYPE.SelectedIndex = 0;
             cmbRPTTYPE.Width = 200;
             this.Controls.Add(cmbRPTTYPE);
             this.Controls.Add(new Label() { Text = "FIRM", Location = new Point(12, 405), AutoSize = true });

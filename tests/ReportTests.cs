@@ -545,13 +545,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         public void IssuePurchaseReportHandsItsCriteriaToItsViewer()
         {
             var f = Open<ISSUEPURCHASEREPORT>("iSSUEPURCHASEREPORTToolStripMenuItem");
-            Pick(f, "cmbETYPE", "BILL TO");
+            Pick(f, "cmbETYPE", "PARTY");
             Ui.Type(f, "txtFVP", "P1");
             Ui.Type(f, "txtTVP", "P9");
             Dates(f, new DateTime(2026, 5, 1), new DateTime(2026, 5, 31));
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnOK")), Is.Empty);
             var v = Ui.Open<REPORT.ISSUEPURCHASEFORM>();
-            Assert.That(Ui.Get<string>(v, "reportetype"), Is.EqualTo("BILL TO"));
+            Assert.That(Ui.Get<string>(v, "reportetype"), Is.EqualTo("PARTY"));
             Assert.That(Ui.Get<string>(v, "fromvehp"), Is.EqualTo("P1"));
             Assert.That(Ui.Get<string>(v, "tovehp"), Is.EqualTo("P9"));
             Assert.That(Ui.Get<string>(v, "fromdate"), Is.EqualTo("01 May 2026"));
@@ -669,6 +669,51 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
                 Assert.That(wbk.Worksheet(1).CellsUsed().Count(c => c.GetString() == "UP32WS0001"), Is.EqualTo(1));
             using (new FileStream(book, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
                 Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnEXCEL")), Is.EqualTo(new[] { "The file is currently open. Please close it before proceeding." }));
+        }
+
+        // ---------------- issue/purchase report ----------------
+
+        [Test]
+        public void IssuePurchaseReportListsTheVehiclesIssuesAndTheSuppliersPurchase()
+        {
+            // LOGIN's btnISSUEPURCHASEREPORT -> ISSUEPURCHASEREPORT -> ISSUEPURCHASEFORM: two issues and a
+            // purchase (two lines) as ISSUEINVOICEONE / PURCHASEENTRYONE write them
+            string u = U(), supplier = Party("IP " + u), veh = "IP" + u + "1", other = "IQ" + u;
+            var day = new DateTime(2027, 1, 14);
+            string i1 = No("IS"), i2 = No("IS"), i3 = No("IS"), p1 = No("PR");
+            Th("TH_Type", "ISSUE", "TH_No", i1, "TH_Prefix", "IS", "TH_Date", day, "TH_BillToId", supplier, "TH_VehicleNo", veh, "TH_PARTICULAR", "DIESEL", "TH_TripType", "FUEL", "TH_AMOUNT", "500", "TH_NONTAXAMT", "500");
+            Th("TH_Type", "ISSUE", "TH_No", i2, "TH_Prefix", "IS", "TH_Date", day, "TH_BillToId", supplier, "TH_VehicleNo", veh, "TH_PARTICULAR", "FILTER", "TH_TripType", "SPARE PARTS", "TH_AMOUNT", "200", "TH_NONTAXAMT", "200");
+            Th("TH_Type", "ISSUE", "TH_No", i3, "TH_Prefix", "IS", "TH_Date", day, "TH_BillToId", supplier, "TH_VehicleNo", other, "TH_PARTICULAR", "DIESEL", "TH_TripType", "FUEL", "TH_AMOUNT", "300");
+            foreach (var line in new[] { Tuple.Create("DIESEL", 448m), Tuple.Create("FILTER", 224m) })
+                Th("TH_Type", "PURCHASE", "TH_No", p1, "TH_Prefix", "PR", "TH_Date", day, "TH_ENTRYDATE", day, "TH_BillToId", supplier, "TH_VehicleNo", veh, "TH_PARTICULAR", line.Item1, "TH_TripType", "FUEL", "TH_AMOUNT", line.Item2.ToString());
+            Th("TH_Type", "ASPURCHASE", "TH_No", p1, "TH_Prefix", "PR", "TH_Date", day, "TH_ENTRYDATE", day, "TH_BillToId", supplier, "TH_TripType", "PURCHASE", "TH_AMOUNT", "672");
+
+            var f = Open<ISSUEPURCHASEREPORT>("btnISSUEPURCHASEREPORT");
+            Pick(f, "cmbENTTYPE", "ISSUE");
+            Pick(f, "cmbETYPE", "VEHICLE");
+            Pick(f, "cmbRPTTYPE", "DETAILED");
+            Ui.Type(f, "txtFVNO", veh);
+            Ui.Type(f, "txtTVNO", veh);
+            Dates(f, day, day);
+            var rd = Show<REPORT.ISSUEPURCHASEFORM>(f);
+            Assert.That(rd.FileName, Does.EndWith("ISSUEPURCHASEVEHICLEDETAILEDREPORT.rpt"));
+            Assert.That(rd.ParameterValues["HEADER"], Is.EqualTo("ISSUE VEHICLE DETAILED FROM 14 January 2027 TO 14 January 2027"));
+            Assert.That(rd.ParameterValues["FIRM"], Is.EqualTo(Firm));
+            Assert.That(rd.Tables[0].Rows.Cast<DataRow>().Select(r => r["TH_No"] + " " + r["TRIPPARTICULAR"] + " " + r["TH_TRIPTYPE"] + " " + D(r["TH_AMOUNT"])),
+                Is.EquivalentTo(new[] { i1 + " DIESEL FUEL 500", i2 + " FILTER SPARE PARTS 200" }), "the vehicle's issue lines, not its purchase nor the other vehicle's issue");
+
+            Pick(f, "cmbENTTYPE", "PURCHASE");
+            Pick(f, "cmbETYPE", "PARTY");
+            Pick(f, "cmbRPTTYPE", "SUMMARY");
+            Ui.Type(f, "txtFVNO", "");
+            Ui.Type(f, "txtTVNO", "");
+            Ui.Type(f, "txtFVP", supplier);
+            Ui.Type(f, "txtTVP", supplier);
+            rd = Show<REPORT.ISSUEPURCHASEFORM>(f);
+            Assert.That(rd.FileName, Does.EndWith("ISSUEPURCHASEPARTYSUMMARYREPORT.rpt"));
+            Assert.That(Col(rd, "TH_No").Distinct(), Is.EqualTo(new[] { p1 }), "the supplier's purchase lines only (no issue, no ledger row)");
+            Assert.That(Col(rd, "PartyName").Distinct(), Is.EqualTo(new[] { "IP " + u }));
+            Assert.That(rd.Tables[0].Rows.Cast<DataRow>().Sum(r => D(r["TH_AMOUNT"])), Is.EqualTo(672));
         }
     }
 }
