@@ -365,5 +365,139 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
                 Assert.That(rd.ParameterValues["FIRM"], Is.EqualTo("DEMO TRANSPORT"));
             }
         }
+            /// <summary>An advance typed into the advance entry and saved.</summary>
+        static void Advance(EMPLOYEEADVANCEENTRY f, string id, string amount)
+        {
+            Ui.Get<ComboBox>(f, "cmbEMPLOYEE").SelectedValue = id;
+            Ui.Type(f, "txtAMOUNT", amount);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "EMPLOYEE ADVANCE SAVED SUCCESSFULLY" }));
+        }
+
+        [Test]
+        public void AdvancesAreTheSalarySheetsAdvanceLessWhatItsSalaryDeducted()
+        {
+            string a = Employee(), b = Employee();
+            EMPLOYEEADVANCEENTRY f = Open<EMPLOYEEADVANCEENTRY>("eMPLOYEEADVANCEENTRYToolStripMenuItem");
+            Advance(f, a, "1000");
+            Advance(f, a, "500");
+            Advance(f, b, "700");
+            DataRow r = Db.Table("select * from PCSNP_EMPSALARYSHEET where EmpId=@i and Type='Advance' order by EmpSalId", "@i", a).Rows[0];
+            Assert.That(new[] { r["EmpName"], r["EmpPId"], r["EmpAdvance"], r["Session"], r["SubFirm"], r["Firm"] },
+                Is.EqualTo(new object[] { "NAME " + a, Db.Scalar("select PId from PCSNP_PARTYMASTER where PartyId=@i", "@i", a).ToString(), 1000m, "2026-2027", "DEMO TRANSPORT", "DEMO TRANSPORT" }));
+            // modify: b's advance picked from its list and raised; a's second advance deleted
+            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            DataGridView list = Ui.Get<DataGridView>(f, "dgvADVANCE");
+            Ui.Get<ComboBox>(f, "cmbEMPLOYEE").SelectedValue = b;
+            Ui.Call(f, "dgvADVANCE_CellClick", list, new DataGridViewCellEventArgs(1, 0));
+            Assert.That(Ui.Get<TextBox>(f, "txtAMOUNT").Text, Is.EqualTo("700.00"));
+            Ui.Type(f, "txtAMOUNT", "800");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "EMPLOYEE ADVANCE UPDATED SUCCESSFULLY" }));
+            Ui.Get<ComboBox>(f, "cmbEMPLOYEE").SelectedValue = a;
+            Assert.That(list.Rows.Cast<DataGridViewRow>().Select(x => x.Cells[2].FormattedValue), Is.EqualTo(new[] { "1000.00", "500.00" }));
+            Ui.Call(f, "dgvADVANCE_CellClick", list, new DataGridViewCellEventArgs(1, 1));
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE")), Is.EqualTo(new[] { "EMPLOYEE ADVANCE DELETED SUCCESSFULLY" }));
+            Assert.That(list.Rows.Count, Is.EqualTo(1));
+            Assert.That(Db.Scalar("select count(*) from PCSNP_OPERATIONALLOG where FormName='EMPLOYEE ADVANCE' and FormTransactionNo=@i", "@i", a).ToString(), Is.EqualTo("3"));
+
+            // the salary sheet takes them; a's salary deducts 400 of a's
+            EMPLOYEESALARYENTRYFORMTWO s = Open<EMPLOYEESALARYENTRYFORMTWO>("gENERATEEMPLOYEESALARYToolStripMenuItem");
+            DataGridView g = Ui.Get<DataGridView>(s, "dgvEMPLOYEESALARYENTRY");
+            Assert.That(Dialogs.Answer(() => Ui.Click(s, "btnGETADVANCE")), Is.Empty);
+            Assert.That(new[] { EmpRow(g, a).Cells[12].FormattedValue, EmpRow(g, b).Cells[12].FormattedValue }, Is.EqualTo(new[] { "1000.00", "800.00" }));
+            DataGridViewRow row = EmpRow(g, a);
+            foreach (DataGridViewRow x in g.Rows) x.Cells[0].Value = x == row;
+            Edit(s, g, row, 5, "30");
+            Edit(s, g, row, 12, "400");
+            Ui.Get<ComboBox>(s, "cmbFROMMONTH").SelectedIndex = 0;
+            Ui.Get<ComboBox>(s, "cmbTOMONTH").SelectedIndex = 0;
+            Assert.That(Dialogs.Answer(() => Ui.Click(s, "btnSAVE")), Is.EqualTo(new[] { "EMPLOYEE SALARY SAVED SUCCESSFULLY" }));
+            Assert.That(Dialogs.Answer(() => Ui.Click(s, "btnGETADVANCE")), Is.Empty);
+            Assert.That(new[] { EmpRow(g, a).Cells[12].FormattedValue, EmpRow(g, b).Cells[12].FormattedValue }, Is.EqualTo(new[] { "600.00", "800.00" }));
+        }
+
+        [Test]
+        public void AdvanceEntryRefusesNoEmployeeNoAmountAndAModifyOrDeleteWithoutAnAdvance()
+        {
+            string id = Employee();
+            EMPLOYEEADVANCEENTRY f = Open<EMPLOYEEADVANCEENTRY>("eMPLOYEEADVANCEENTRYToolStripMenuItem");
+            int rows = Convert.ToInt32(Db.Scalar("select count(*) from PCSNP_EMPSALARYSHEET"));
+            Ui.Type(f, "txtAMOUNT", "100");
+            Ui.Click(f, "btnSAVE");
+            Assert.That(Tip(f), Is.EqualTo("EMPTY"));
+            Ui.Get<ComboBox>(f, "cmbEMPLOYEE").SelectedValue = id;
+            Ui.Type(f, "txtAMOUNT", "");
+            Ui.Click(f, "btnSAVE");
+            Assert.That(Tip(f), Is.EqualTo("EMPTY"));
+            Ui.Type(f, "txtAMOUNT", "0");
+            Ui.Click(f, "btnSAVE");
+            Assert.That(Tip(f), Is.EqualTo("WRONG INPUT"));
+            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            Ui.Type(f, "txtAMOUNT", "100");
+            Ui.Click(f, "btnSAVE");
+            Assert.That(Tip(f), Is.EqualTo("NOT FOUND"));
+            Ui.Click(f, "btnDELETE");
+            Assert.That(Tip(f), Is.EqualTo("NOT FOUND"));
+            Assert.That(Db.Scalar("select count(*) from PCSNP_EMPSALARYSHEET"), Is.EqualTo(rows));
+        }
+
+        /// <summary>One month's salary parts typed into CONFIGURE EMPLOYEE SALARY and saved.</summary>
+        static void Configure(CONFIGUREEMPLOYEESALARY f, string id, string said, params string[] boxValues)
+        {
+            Ui.Get<ComboBox>(f, "cmbEMPLOYEE").SelectedValue = id;
+            Ui.Get<ComboBox>(f, "cmbMonth").SelectedItem = "November";
+            Ui.Get<ComboBox>(f, "cmbYear").SelectedItem = "2026";
+            for (int i = 0; i < boxValues.Length; i += 2) Ui.Type(f, boxValues[i], boxValues[i + 1]);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { said }));
+        }
+
+        [Test]
+        public void ConfiguredSalaryIsTheEmployeesSlipForThatMonth()
+        {
+            string a = Employee(), b = Employee();
+            CONFIGUREEMPLOYEESALARY f = Open<CONFIGUREEMPLOYEESALARY>("cONFIGUREEMPLOYEESALARYToolStripMenuItem");
+            Configure(f, a, "EMPLOYEE SALARY SAVED SUCCESSFULLY", "txtBS", "8000", "txtDA", "800", "txtHRA", "1200", "txtPROTAX", "200", "txtEPF", "960");
+            Configure(f, b, "EMPLOYEE SALARY SAVED SUCCESSFULLY", "txtBS", "9000");
+            // a's month again: its parts are loaded, and the save updates the one row
+            Ui.Get<ComboBox>(f, "cmbEMPLOYEE").SelectedValue = a;
+            Assert.That(new[] { Ui.Get<TextBox>(f, "txtDESG").Text, Ui.Get<TextBox>(f, "txtBS").Text, Ui.Get<TextBox>(f, "txtHRA").Text }, Is.EqualTo(new[] { "DRIVER", "8000", "1200" }));
+            Configure(f, a, "EMPLOYEE SALARY UPDATED SUCCESSFULLY", "txtBS", "8500");
+            Assert.That(Db.Scalar("select count(*) from PCSNP_EMPSS where SalEmp_Id=@i", "@i", a).ToString(), Is.EqualTo("1"));
+
+            foreach (var k in new[] { new[] { a, "8500", "800", "200" }, new[] { b, "9000", "0", "0" } })
+            {
+                SALARYVOUCHER sv = Open<SALARYVOUCHER>("sALARYVOUCHERSLIPToolStripMenuItem");
+                Ui.Click(sv, "pbEMPHELP");
+                Pick(k[0]);
+                sv.cmbMonth.SelectedItem = "November";
+                Ui.Get<ComboBox>(sv, "cmbYear").SelectedItem = "2026";
+                Ui.Get<ComboBox>(sv, "cmbTYPE").SelectedItem = "SALARY SLIP";
+                Assert.That(Dialogs.Answer(() => { Ui.Click(sv, "btnOK"); Application.DoEvents(); }), Is.Empty);
+                ReportDocument rd = Source(Ui.Open<REPORT.SALARYVOUCHERREPORT>(), "crystalReportViewer1");
+                Assert.That(rd.FileName, Does.EndWith("SALARYSLIPREPORT.rpt"));
+                DataRow r = rd.Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.That(new[] { r["SalEmp_Desg"], r["SalEmp_BS"], r["SalEmp_DA"] }, Is.EqualTo(new[] { "DRIVER", k[1], k[2] }), k[0]);
+                Assert.That(Convert.ToDecimal(r["SalEmp_ProTax"]), Is.EqualTo(Convert.ToDecimal(k[3])));
+                Assert.That(rd.ParameterValues["EMPCODE"], Is.EqualTo(k[0]));
+                Assert.That(rd.ParameterValues["MONTH"], Is.EqualTo("November"));
+            }
+        }
+
+        [Test]
+        public void ConfigureSalaryRefusesNoEmployeeNoBasicSalaryAndAPartNotANumber()
+        {
+            string id = Employee();
+            CONFIGUREEMPLOYEESALARY f = Open<CONFIGUREEMPLOYEESALARY>("cONFIGUREEMPLOYEESALARYToolStripMenuItem");
+            Ui.Click(f, "btnSAVE");
+            Assert.That(Tip(f), Is.EqualTo("EMPTY"));
+            Ui.Get<ComboBox>(f, "cmbEMPLOYEE").SelectedValue = id;
+            Ui.Type(f, "txtDA", "500");
+            Ui.Click(f, "btnSAVE");
+            Assert.That(Tip(f), Is.EqualTo("EMPTY"));
+            Ui.Type(f, "txtBS", "8000");
+            Ui.Type(f, "txtHRA", "1.2.0");
+            Ui.Click(f, "btnSAVE");
+            Assert.That(Tip(f), Is.EqualTo("WRONG INPUT"));
+            Assert.That(Db.Scalar("select count(*) from PCSNP_EMPSS where SalEmp_Id=@i", "@i", id).ToString(), Is.EqualTo("0"));
+        }
     }
 }
