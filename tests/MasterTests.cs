@@ -275,5 +275,103 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(new[] { line["TH_Type"], Convert.ToDecimal(line["TH_DR"]), Convert.ToDecimal(line["TH_CR"]) }, Is.EqualTo(new object[] { "ARBILL", 5000m, 1000m }), "10 x 500, 1000 by cheque");
             Assert.That(Db.Scalar("select SETTBANKID from PCSNP_SETTBILLMASTER where SETTBILLNO=@n", "@n", line["TH_No"]), Is.EqualTo(bank));
         }
+
+        static string[] Items(ComboBox c) { return c.Items.Cast<object>().Select(c.GetItemText).ToArray(); }
+
+        [Test]
+        public void SettlementModesAreOfferedByTheReceiptVoucherAndSetItsChequeAndBankBoxes()
+        {
+            SETTLEMENTMODEMASTER f = Open<SETTLEMENTMODEMASTER>("sETTLEMENTMASTERToolStripMenuItem");
+            string upi = "UPI " + U(), dd = "DD " + U();
+            Ui.Get<ComboBox>(f, "cmbSETTMODE").Text = upi;
+            Ui.Get<CheckBox>(f, "chkBANKINFO").Checked = true;
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnOK")), Is.EqualTo(new[] { "SETTLEMENT MODE SAVED SUCCESSFULLY" }));
+            Ui.Get<ComboBox>(f, "cmbSETTMODE").Text = dd;
+            Ui.Get<CheckBox>(f, "chkCHEQUEINFO").Checked = true;
+            Ui.Get<CheckBox>(f, "chkBANKINFO").Checked = true;
+            Ui.Get<CheckBox>(f, "chkLOCKINFO").Checked = true;
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnOK")), Is.EqualTo(new[] { "SETTLEMENT MODE SAVED SUCCESSFULLY" }));
+            DataRow r = Db.Table("select ChequeInfo,BankInfo,LockInfo from PCSNP_SETTLEMENTMASTER where Settlement_Code=@c", "@c", upi).Rows[0];
+            Assert.That(new[] { r[0], r[1], Convert.ToBoolean(r[2]) }, Is.EqualTo(new object[] { "False", "True", false }));
+
+            RECEIPTVOUCHERTWO v = BillingTests.Open<RECEIPTVOUCHERTWO>(login, "rECEIPTVOUCHERToolStripMenuItem");
+            ComboBox mode = Ui.Get<ComboBox>(v, "cmbSETTMODE");
+            Assert.That(Items(mode), Has.Member(upi).And.Member(dd));
+            Assert.That(Dialogs.Answer(() => mode.Text = upi), Is.Empty);
+            Assert.That(new[] { Ui.Get<PictureBox>(v, "pbBANKHELP").Enabled, Ui.Get<TextBox>(v, "txtCHEQUE").Enabled }, Is.EqualTo(new[] { true, false }), "bank only");
+            Assert.That(Dialogs.Answer(() => mode.Text = dd), Is.Empty);
+            Assert.That(new[] { Ui.Get<PictureBox>(v, "pbBANKHELP").Enabled, Ui.Get<TextBox>(v, "txtCHEQUE").Enabled }, Is.EqualTo(new[] { true, true }), "cheque and bank");
+        }
+
+        [Test]
+        public void UnitsAreOfferedByTheSaleBillAndTheProductMasterUntilMadeInActive()
+        {
+            UOMMASTER f = Open<UOMMASTER>("uOMMASTERToolStripMenuItem");
+            string box = "BOX" + U(), bag = "BAG" + U();
+            foreach (string u in new[] { box, bag })
+            {
+                Ui.Get<ComboBox>(f, "cmbUOM").Text = u;
+                Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnOK")), Is.EqualTo(new[] { "UOM SAVED SUCCESSFULLY" }));
+            }
+            DataGridView grid = Ui.Get<DataGridView>(f, "dgvUOM");
+            int row = grid.Rows.Cast<DataGridViewRow>().First(x => x.Cells[0].FormattedValue.ToString() == bag).Index;
+            Ui.Call(f, "dgvUOM_CellContentClick", grid, new DataGridViewCellEventArgs(2, row));
+            Assert.That(Db.Scalar("select Status from PCSNP_UOM where UOM_Code=@u", "@u", bag), Is.EqualTo("InActive"));
+
+            SALEENTRYTWO sale = BillingTests.Open<SALEENTRYTWO>(login, "sALEENTRYToolStripMenuItem");
+            Assert.That(Items(Ui.Get<ComboBox>(sale, "cmbUOM")), Has.Member(box).And.No.Member(bag));
+            PARTICULARMASTER product = BillingTests.Open<PARTICULARMASTER>(login, "cREATEPRODUCTToolStripMenuItem");
+            Assert.That(Items(Ui.Get<ComboBox>(product, "cmbUOM")), Has.Member(box).And.No.Member(bag));
+        }
+
+        [Test]
+        public void WorkNamesAreOfferedBySaleEntryOne()
+        {
+            Db.Exec("update PCSNP_DEFAULTFORM set FormName='SALEENTRYONE' where FormType='SALE BILL(DIRECT)'");
+            try
+            {
+                NAMEOFWORKMASTER f = Open<NAMEOFWORKMASTER>("wORKMASTERToolStripMenuItem");
+                string a = "LOADING " + U(), b = "UNLOADING " + U();
+                foreach (string w in new[] { a, b })
+                {
+                    Ui.Get<ComboBox>(f, "cmbWORK").Text = w;
+                    Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnOK")), Is.EqualTo(new[] { "WORK NAME SAVED SUCCESSFULLY" }));
+                }
+                SALEENTRYONE sale = BillingTests.Open<SALEENTRYONE>(login, "sALEENTRYToolStripMenuItem");
+                Ui.Click(sale, "pbWorkHelp");
+                Assert.That(Ui.Get<DataGridView>(sale, "dgvWORKMASTER").Rows.Cast<DataGridViewRow>().Select(x => x.Cells[0].FormattedValue.ToString()), Has.Member(a).And.Member(b));
+            }
+            finally { Db.Exec("update PCSNP_DEFAULTFORM set FormName='SALEENTRYTWO' where FormType='SALE BILL(DIRECT)'"); }
+        }
+
+        [Test]
+        public void SettlementUomAndWorkMastersRefuseEmptyAndDuplicateCodesAndCashStays()
+        {
+            string work = "PACKING " + U();
+            Db.Exec("insert into TELRONO_WORKMASTER(WorkName,WorkStatus) values(@w,'Active')", "@w", work);
+            login = App.SignIn();
+            var screens = new[] {
+                Tuple.Create((Form)BillingTests.Open<SETTLEMENTMODEMASTER>(login, "sETTLEMENTMASTERToolStripMenuItem"), "cmbSETTMODE", "Cheque", "select count(*) from PCSNP_SETTLEMENTMASTER"),
+                Tuple.Create((Form)BillingTests.Open<UOMMASTER>(login, "uOMMASTERToolStripMenuItem"), "cmbUOM", "NOS", "select count(*) from PCSNP_UOM"),
+                Tuple.Create((Form)BillingTests.Open<NAMEOFWORKMASTER>(login, "wORKMASTERToolStripMenuItem"), "cmbWORK", work, "select count(*) from TELRONO_WORKMASTER") };
+            foreach (var s in screens)
+            {
+                int rows = Count(s.Item4);
+                foreach (var typed in new[] { Tuple.Create(" ", "EMPTY"), Tuple.Create(s.Item3, "DUPLICATE") })
+                {
+                    Ui.Get<ComboBox>(s.Item1, s.Item2).Text = typed.Item1;
+                    Assert.That(Dialogs.Answer(() => Ui.Click(s.Item1, "btnOK")), Is.Empty);
+                    Assert.That(Tip(s.Item1, "toolTip"), Is.EqualTo(typed.Item2), s.Item1.Name + " '" + typed.Item1 + "'");
+                }
+                Assert.That(Count(s.Item4), Is.EqualTo(rows), s.Item1.Name);
+            }
+
+            // 'Cash' is named by the vouchers and the cash book: its REMOVE is refused
+            DataGridView grid = Ui.Get<DataGridView>(screens[0].Item1, "dgvSETTMODE");
+            int cash = grid.Rows.Cast<DataGridViewRow>().First(x => x.Cells[0].FormattedValue.ToString() == "Cash").Index;
+            Ui.Call(screens[0].Item1, "dgvSETTMODE_CellContentClick", grid, new DataGridViewCellEventArgs(4, cash));
+            Assert.That(Tip(screens[0].Item1, "toolTip"), Is.EqualTo("CASH"));
+            Assert.That(Count("select count(*) from PCSNP_SETTLEMENTMASTER where Settlement_Code='Cash'"), Is.EqualTo(1));
+        }
     }
 }
