@@ -81,6 +81,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             System.Windows.Forms.DataGridViewButtonColumn dgvITEM_REMOVE = new System.Windows.Forms.DataGridViewButtonColumn();
             System.Windows.Forms.DataGridViewTextBoxColumn dgvWORKMASTER_WorkName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            System.Windows.Forms.DataGridViewButtonColumn dgvWORKMASTER_SELECT = new System.Windows.Forms.DataGridViewButtonColumn();
             System.Windows.Forms.DataGridViewTextBoxColumn dgvITEM_TH_SNO = new System.Windows.Forms.DataGridViewTextBoxColumn();
             System.Windows.Forms.DataGridViewTextBoxColumn dgvITEM_TH_VehicleNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             System.Windows.Forms.DataGridViewTextBoxColumn dgvITEM_TH_PARTICULAR = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -667,6 +668,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             dgvWORKMASTER_WorkName.DataPropertyName = "WorkName";
             dgvWORKMASTER_WorkName.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.dgvWORKMASTER.Columns.Add(dgvWORKMASTER_WorkName);
+            // dgvWORKMASTER_CellClick picks the remark by a click in column 1.
+            dgvWORKMASTER_SELECT.HeaderText = "SELECT";
+            dgvWORKMASTER_SELECT.Text = "SELECT";
+            dgvWORKMASTER_SELECT.UseColumnTextForButtonValue = true;
+            this.dgvWORKMASTER.Columns.Add(dgvWORKMASTER_SELECT);
             this.dgvWORKMASTER.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvWORKMASTER_CellClick);
             this.dgvWORKMASTER.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvWORKMASTER_KeyDown);
             this.dgvWORKMASTER.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvWORKMASTER_DataBindingComplete);

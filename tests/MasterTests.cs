@@ -339,7 +339,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
                 }
                 SALEENTRYONE sale = BillingTests.Open<SALEENTRYONE>(login, "sALEENTRYToolStripMenuItem");
                 Ui.Click(sale, "pbWorkHelp");
-                Assert.That(Ui.Get<DataGridView>(sale, "dgvWORKMASTER").Rows.Cast<DataGridViewRow>().Select(x => x.Cells[0].FormattedValue.ToString()), Has.Member(a).And.Member(b));
+                DataGridView g = Ui.Get<DataGridView>(sale, "dgvWORKMASTER");
+                Assert.That(g.Rows.Cast<DataGridViewRow>().Select(x => x.Cells[0].FormattedValue.ToString()), Has.Member(a).And.Member(b));
+                int row = g.Rows.Cast<DataGridViewRow>().First(x => x.Cells[0].FormattedValue.ToString() == b).Index;
+                Ui.Call(sale, "dgvWORKMASTER_CellClick", g, new DataGridViewCellEventArgs(1, row));
+                Assert.That(Ui.Get<TextBox>(sale, "txtERREMARK").Text, Is.EqualTo(b));
             }
             finally { Db.Exec("update PCSNP_DEFAULTFORM set FormName='SALEENTRYTWO' where FormType='SALE BILL(DIRECT)'"); }
         }
