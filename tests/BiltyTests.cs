@@ -445,5 +445,61 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Ui.Get<DataGridView>(f, "dgvBILTY").Rows.Count, Is.EqualTo(1));
             Assert.That(Db.Scalar("select count(*) from PCSNP_TRIPHISTORY where TH_No=@n", "@n", m.No).ToString(), Is.EqualTo("1"));
         }
+
+        static BILTYPRINTONLY OpenPrintOnly()
+        {
+            LOGIN login = App.SignIn();
+            List<string> said = Dialogs.Answer(() => Ui.Click(login, "bILTYPRINTMANUALToolStripMenuItem"));
+            Assert.That(said, Is.Empty, "opening BILTY PRINT(MANUAL) said: " + string.Join(" / ", said));
+            return Ui.Open<BILTYPRINTONLY>();
+        }
+
+        // Types a bilty on BILTY PRINT(MANUAL), prints it and returns the printed text.
+        static string PrintTyped(BILTYPRINTONLY f, string lr, string veh, string gross, string tare, string freight)
+        {
+            Ui.Type(f, "txtLRNO", lr);
+            Ui.Type(f, "txtVEHICLENO", veh);
+            Ui.Type(f, "txtCONSIGNOR", "CONSIGNOR " + lr);
+            Ui.Type(f, "txtCONSIGNEE", "CONSIGNEE " + lr);
+            Ui.Type(f, "txtMATERIAL", "COAL");
+            Ui.Type(f, "txtGROSSWEIGHT", gross);
+            Ui.Type(f, "txtTAREWEIGHT", tare);
+            Ui.Type(f, "txtFREIGHT", freight);
+            int files = Directory.GetFiles(Harness.PrinterDir).Length;
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnPRINT")), Is.Empty);
+            return Directory.GetFiles(Harness.PrinterDir).OrderBy(File.GetLastWriteTimeUtc).Skip(files).Select(File.ReadAllText).LastOrDefault();
+        }
+
+        [Test]
+        public void TypedBiltiesArePrinted()
+        {
+            // BILTY PRINT(MANUAL): each typed bilty goes to the printer on BILTYPRINTONLY.rpt, nothing is kept
+            BILTYPRINTONLY f = OpenPrintOnly();
+            Ui.Get<ComboBox>(f, "cmbFIRM").Text = "DEMO TRANSPORT";
+            int rows = Convert.ToInt32(Db.Scalar("select count(*) from PCSNP_TRIPHISTORY"));
+            string one = PrintTyped(f, "M101", "JH01M101", "40", "15.5", "12000");
+            string two = PrintTyped(f, "M102", "JH01M102", "38", "14", "11000");
+            Assert.That(one, Does.Contain(@"C:\TMSOFTWAREREPORTS\BILTYPRINTONLY.rpt").And.Contain("LRNO = M101").And.Contain("VEHICLENO = JH01M101")
+                .And.Contain("CONSIGNOR = CONSIGNOR M101").And.Contain("NETWEIGHT = 24.50").And.Contain("FREIGHT = 12000").And.Contain("MATERIAL = COAL")
+                .And.Contain("SUBFIRM = DEMO TRANSPORT").And.Contain("FGSTINNO = 09AAAAA0000A1Z5"));
+            Assert.That(two, Does.Contain("LRNO = M102").And.Contain("CONSIGNEE = CONSIGNEE M102").And.Contain("NETWEIGHT = 24.00").And.Contain("FREIGHT = 11000"));
+            Assert.That(Convert.ToInt32(Db.Scalar("select count(*) from PCSNP_TRIPHISTORY")), Is.EqualTo(rows));
+        }
+
+        [Test]
+        public void BiltyPrintOnlyRefusesNoSubFirmOrLrNo()
+        {
+            BILTYPRINTONLY f = OpenPrintOnly();
+            int files = Directory.GetFiles(Harness.PrinterDir).Length;
+            Ui.Type(f, "txtLRNO", "M103");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnPRINT")), Is.Empty);
+            Assert.That(Ui.Get<ToolTip>(f, "toolTip").ToolTipTitle, Is.EqualTo("EMPTY"));
+            Assert.That(f.ActiveControl.Name, Is.EqualTo("cmbFIRM"));
+            Ui.Get<ComboBox>(f, "cmbFIRM").Text = "DEMO TRANSPORT";
+            Ui.Type(f, "txtLRNO", "");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnPRINT")), Is.Empty);
+            Assert.That(f.ActiveControl.Name, Is.EqualTo("txtLRNO"));
+            Assert.That(Directory.GetFiles(Harness.PrinterDir).Length, Is.EqualTo(files), "nothing printed");
+        }
     }
 }
