@@ -474,5 +474,159 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Ui.Get<DataGridView>(f, "dgvBILL").Rows.Count, Is.EqualTo(0));
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE"), "OK"), Is.EqualTo(new[] { "MUST BE ONE BILTY IN A INVOICE" }));
         }
+            // ---------------- TAX STRUCTURE and BILL FORMAT CONFIGURATION (issue 25) ----------------
+
+        static void TaxStructure(TAXSTRUCTURE t, string code, string sttype, string rate)
+        {
+            Ui.Type(t, "txtCODE", code);
+            Ui.Get<ComboBox>(t, "cmbSTTYPE").Text = sttype;
+            Ui.Type(t, "txtRATE", rate);
+            Assert.That(Dialogs.Answer(() => Ui.Click(t, "btnOK")), Is.EqualTo(new[] { "TAX STRUCTURE SAVED SUCCESSFULLY" }));
+        }
+
+        // the bill's bill-to party picked from its lookup list, which binds the party's taxes
+        static ComboBox BillTo(BILTYTOBILLTWO f, string party)
+        {
+            TextBox box = Ui.Get<TextBox>(f, "txtBILLTOID");
+            Ui.Type(f, "txtBILLTOID", party);
+            Ui.Call(f, "txtBILLTOID_KeyUp", box, new KeyEventArgs(Keys.A));
+            Ui.Call(f, "txtBILLTOID_KeyDown", box, new KeyEventArgs(Keys.Return));
+            return Ui.Get<ComboBox>(f, "cmbTAX");
+        }
+
+        // one typed line of 8 x 250 on the given tax; returns the grid row
+        static DataGridViewRow Line(BILTYTOBILLTWO f, string tax)
+        {
+            ComboBox cmb = Ui.Get<ComboBox>(f, "cmbTAX");
+            cmb.SelectedIndex = cmb.FindStringExact(tax);
+            Ui.Type(f, "txtSOURCEID", Party("FROM"));
+            Ui.Type(f, "txtDESTINATIONID", Party("TO"));
+            Ui.Type(f, "txtBILTYNO", "L" + U());
+            Ui.Type(f, "txtVEHICLENO", Vehicle());
+            Ui.Type(f, "txtMATERIAL", Product("MATERIAL"));
+            foreach (string w in new[] { "txtGROSSWEIGHT", "txtTAREWEIGHT", "txtNETWEIGHT" }) Ui.Type(f, w, "8");
+            Ui.Type(f, "txtRATE", "250");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADD")), Is.Empty);
+            DataGridView grid = Ui.Get<DataGridView>(f, "dgvBILL");
+            Assert.That(grid.Rows[grid.Rows.Count - 1].Cells[16].FormattedValue.ToString(), Is.EqualTo(tax));
+            return grid.Rows[grid.Rows.Count - 1];
+        }
+
+        static string[] Totals(BILTYTOBILLTWO f)
+        {
+            return new[] { "txtSGST", "txtCGST", "txtIGST", "txtNETAMOUNT" }.Select(x => Ui.Get<TextBox>(f, x).Text).ToArray();
+        }
+
+        [Test]
+        public void TaxStructuresTypedOnTheirScreenAreOfferedAndComputedByTheBill()
+        {
+            LOGIN login = App.SignIn();
+            TAXSTRUCTURE t = Open<TAXSTRUCTURE>(login, "tAXSTRUCTUREToolStripMenuItem");
+            TaxStructure(t, "GST3", "INTRA", "3");
+            TaxStructure(t, "IGST3", "INTER", "3");
+            // the seeded shape: GST3 is a CGST row 'On Tax' pointing at its SGST half
+            DataRow cg = Db.Table("select * from PCSNP_TAXSTRUCTURE where Tax_Structure_Code='GST3'").Rows.Cast<DataRow>().Single();
+            DataRow sg = Db.Table("select * from PCSNP_TAXSTRUCTURE where S_No=@s", "@s", cg["Tax_Serial_No"]).Rows.Cast<DataRow>().Single();
+            DataRow ig = Db.Table("select * from PCSNP_TAXSTRUCTURE where Tax_Structure_Code='IGST3'").Rows.Cast<DataRow>().Single();
+            string[] cols = { "Tax_Code", "Tax_Type", "STax", "TaxOn", "Cummulative_Type", "Status", "STType" };
+            Assert.That(cols.Select(c => cg[c]), Is.EqualTo(new[] { "CGST", "T-Taxable", "Extra", "On Tax", "Percentage", "A-Active", "INTRA" }));
+            Assert.That(cols.Select(c => sg[c]).Prepend(sg["Tax_Structure_Code"]), Is.EqualTo(new[] { "SGST1.5", "SGST", "T-Taxable", "Extra", "On Value", "Percentage", "A-Active", "SGST" }));
+            Assert.That(cols.Select(c => ig[c]).Append(ig["Tax_Serial_No"]), Is.EqualTo(new[] { "IGST", "T-Taxable", "Extra", "On Value", "Percentage", "A-Active", "INTER", "0" }));
+            Assert.That(new[] { cg["Factor"], sg["Factor"], ig["Factor"] }.Select(Convert.ToDecimal), Is.EqualTo(new[] { 1.5m, 1.5m, 3m }));
+            DataGridView list = Ui.Get<DataGridView>(t, "dgvTAX");
+            Assert.That(Convert.ToDecimal(list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[2].FormattedValue.ToString() == "GST3").Cells[6].Value), Is.EqualTo(3m));
+
+            // an INTRA party's bill offers GST3 (not IGST3) and splits it into CGST and SGST halves
+            BILTYTOBILLTWO f = Open<BILTYTOBILLTWO>(login, "gENERATEBILLToolStripMenuItem");
+            ComboBox tax = BillTo(f, Party("INTRA"));
+            Assert.That(tax.FindStringExact("GST3"), Is.GreaterThanOrEqualTo(0));
+            Assert.That(tax.FindStringExact("IGST3"), Is.EqualTo(-1));
+            DataGridViewRow row = Line(f, "GST3");
+            Assert.That(new[] { 20, 25, 27 }.Select(i => Convert.ToDecimal(row.Cells[i].Value)), Is.EqualTo(new[] { 60m, 30m, 30m }));
+            Assert.That(Totals(f), Is.EqualTo(new[] { "30.00", "30.00", "0.00", "2060.00" }), "8 x 250 + CGST 1.5% + SGST 1.5%");
+            Ui.Call(f, "dgvBILL_CellContentClick", Ui.Get<DataGridView>(f, "dgvBILL"), new DataGridViewCellEventArgs(0, 0));
+
+            // an INTER party's bill offers IGST3 and works out its 3% on the line, as IGST5 does;
+            // the bill's IGST total counts only the codes IGST5/12/18/28 by name, so IGST3's tax
+            // stays out of the IGST box and the net amount
+            string inter = Party("INTER");
+            Db.Exec("update PCSNP_PARTYMASTER set StateType='INTER' where PartyId=@p", "@p", inter);
+            tax = BillTo(f, inter);
+            Assert.That(tax.FindStringExact("IGST3"), Is.GreaterThanOrEqualTo(0));
+            Assert.That(tax.FindStringExact("GST3"), Is.EqualTo(-1));
+            row = Line(f, "IGST3");
+            Assert.That(new[] { 20, 25, 27 }.Select(i => Convert.ToDecimal(row.Cells[i].Value)), Is.EqualTo(new[] { 60m, 0m, 0m }));
+            Assert.That(Totals(f), Is.EqualTo(new[] { "0.00", "0.00", "0.00", "2000.00" }));
+            Line(f, "IGST5");
+            Assert.That(Totals(f), Is.EqualTo(new[] { "0.00", "0.00", "100.00", "4100.00" }), "IGST5 on the same line is counted");
+        }
+
+        static void BillFormat(BILLFORMATCONFIG c, string name, string type, string status)
+        {
+            Ui.Type(c, "txtFORMATNAME", name);
+            Ui.Get<ComboBox>(c, "cmbFORMATTYPE").Text = type;
+            Ui.Get<ComboBox>(c, "cmbSTATUS").Text = status;
+            Assert.That(Dialogs.Answer(() => Ui.Click(c, "btnOK")), Is.EqualTo(new[] { "BILL FORMAT SAVED SUCCESSFULLY" }));
+        }
+
+        static string[] Formats(Form bill)
+        {
+            return Ui.Get<ComboBox>(bill, "cmbBILLFORMAT").Items.Cast<DataRowView>().Select(r => r["FormatName"].ToString()).ToArray();
+        }
+
+        [Test]
+        public void BillFormatsAddedForABillTypeAreOfferedByThatBillWhileActive()
+        {
+            string outw = "FO" + U(), inw = "FI" + U(), off = "FX" + U();
+            LOGIN login = App.SignIn();
+            BILLFORMATCONFIG c = Open<BILLFORMATCONFIG>(login, "bILLFORMATCONFIGURATIONToolStripMenuItem");
+            BillFormat(c, outw, "OUTWARD BILL", "Active");
+            BillFormat(c, inw, "INWARD BILL", "Active");
+            BillFormat(c, off, "OUTWARD BILL", "InActive");
+            BILTYTOBILLTWO outbill = Open<BILTYTOBILLTWO>(login, "gENERATEBILLToolStripMenuItem");
+            Assert.That(Formats(outbill), Is.EqualTo(new[] { "GA5-B1", outw }));
+            Assert.That(Formats(Open<BILTYTOINWARDTWO>(login, "iNWARDBILLToolStripMenuItem")), Is.EqualTo(new[] { "GA5-B1", inw }));
+            // a format taken back from the list and saved InActive is no longer offered
+            DataGridView list = Ui.Get<DataGridView>(c, "dgvFORMAT");
+            int r = list.Rows.Cast<DataGridViewRow>().Single(x => x.Cells[1].FormattedValue.ToString() == outw).Index;
+            Ui.Call(c, "dgvFORMAT_CellContentClick", list, new DataGridViewCellEventArgs(1, r));
+            Ui.Get<ComboBox>(c, "cmbSTATUS").Text = "InActive";
+            Assert.That(Dialogs.Answer(() => Ui.Click(c, "btnOK")), Is.EqualTo(new[] { "BILL FORMAT UPDATED SUCCESSFULLY" }));
+            outbill.Dispose();
+            Assert.That(Formats(Open<BILTYTOBILLTWO>(login, "gENERATEBILLToolStripMenuItem")), Is.EqualTo(new[] { "GA5-B1" }));
+        }
+
+        [Test]
+        public void TaxStructureAndBillFormatWithoutCodeOrWithACodeInUseAreRefused()
+        {
+            LOGIN login = App.SignIn();
+            TAXSTRUCTURE t = Open<TAXSTRUCTURE>(login, "tAXSTRUCTUREToolStripMenuItem");
+            int rows = Convert.ToInt32(Db.Scalar("select count(*) from PCSNP_TAXSTRUCTURE"));
+            Ui.Type(t, "txtRATE", "4");
+            Assert.That(Dialogs.Answer(() => Ui.Click(t, "btnOK")), Is.Empty);
+            Assert.That(Tip(t), Is.EqualTo("EMPTY"));
+            Ui.Type(t, "txtCODE", "GST12");
+            Assert.That(Dialogs.Answer(() => Ui.Click(t, "btnOK")), Is.Empty);
+            Assert.That(Tip(t), Is.EqualTo("DUPLICATE"));
+            // a new code whose SGST half is a seeded one (SGST9 is GST18's half)
+            Ui.Type(t, "txtCODE", "G" + U());
+            Ui.Type(t, "txtRATE", "18");
+            Assert.That(Dialogs.Answer(() => Ui.Click(t, "btnOK")), Is.Empty);
+            Assert.That(Tip(t), Is.EqualTo("DUPLICATE"));
+            Ui.Type(t, "txtRATE", "X");
+            Assert.That(Dialogs.Answer(() => Ui.Click(t, "btnOK")), Is.Empty);
+            Assert.That(Tip(t), Is.EqualTo("WRONG INPUT"));
+            Assert.That(Convert.ToInt32(Db.Scalar("select count(*) from PCSNP_TAXSTRUCTURE")), Is.EqualTo(rows));
+
+            BILLFORMATCONFIG c = Open<BILLFORMATCONFIG>(login, "bILLFORMATCONFIGURATIONToolStripMenuItem");
+            rows = Convert.ToInt32(Db.Scalar("select count(*) from PCSNP_BILLFORMATCONFIG"));
+            Assert.That(Dialogs.Answer(() => Ui.Click(c, "btnOK")), Is.Empty);
+            Assert.That(Tip(c), Is.EqualTo("EMPTY"));
+            Ui.Type(c, "txtFORMATNAME", "GA5-B1");
+            Ui.Get<ComboBox>(c, "cmbFORMATTYPE").Text = "INWARD BILL";
+            Assert.That(Dialogs.Answer(() => Ui.Click(c, "btnOK")), Is.Empty);
+            Assert.That(Tip(c), Is.EqualTo("DUPLICATE"));
+            Assert.That(Convert.ToInt32(Db.Scalar("select count(*) from PCSNP_BILLFORMATCONFIG")), Is.EqualTo(rows));
+        }
     }
 }
