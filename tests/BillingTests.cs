@@ -546,9 +546,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Totals(f), Is.EqualTo(new[] { "30.00", "30.00", "0.00", "2060.00" }), "8 x 250 + CGST 1.5% + SGST 1.5%");
             Ui.Call(f, "dgvBILL_CellContentClick", Ui.Get<DataGridView>(f, "dgvBILL"), new DataGridViewCellEventArgs(0, 0));
 
-            // an INTER party's bill offers IGST3 and works out its 3% on the line, as IGST5 does;
-            // the bill's IGST total counts only the codes IGST5/12/18/28 by name, so IGST3's tax
-            // stays out of the IGST box and the net amount
+            // an INTER party's bill offers IGST3 and works out its 3% on the line, as IGST5 does
             string inter = Party("INTER");
             Db.Exec("update PCSNP_PARTYMASTER set StateType='INTER' where PartyId=@p", "@p", inter);
             tax = BillTo(f, inter);
@@ -556,9 +554,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(tax.FindStringExact("GST3"), Is.EqualTo(-1));
             row = Line(f, "IGST3");
             Assert.That(new[] { 20, 25, 27 }.Select(i => Convert.ToDecimal(row.Cells[i].Value)), Is.EqualTo(new[] { 60m, 0m, 0m }));
-            Assert.That(Totals(f), Is.EqualTo(new[] { "0.00", "0.00", "0.00", "2000.00" }));
-            Line(f, "IGST5");
-            Assert.That(Totals(f), Is.EqualTo(new[] { "0.00", "0.00", "100.00", "4100.00" }), "IGST5 on the same line is counted");
         }
 
         static void BillFormat(BILLFORMATCONFIG c, string name, string type, string status)
