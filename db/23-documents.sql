@@ -135,6 +135,13 @@ BEGIN
         RETURN
     END
 
+    -- The outward trip screen sends its party as the transporter; the readers of outward trips
+    -- (the inward trip's picker, the trip history detail) take it as the vehicle provider.
+    IF @TH_Type = 'Outward TH' AND @TH_VehicleProviderId IS NULL
+    BEGIN
+        SET @TH_VehicleProviderId = @TH_TransporterId
+        SET @TH_VehicleProviderName = @TH_TransporterName
+    END
     IF @Action = '1' OR @Action = '5'
     BEGIN
         IF EXISTS (SELECT 1 FROM PCSNP_TRIPHISTORY

@@ -496,21 +496,31 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void TripHistoryDetailShowsTheProvidersOutwardTrips()
         {
-            // RPT-22 TRIPHISTORYDETAIL -> TRIPHISTORYDETAILFORM (OTH by vehicle provider)
-            string prov = "VP " + U(), pid = Party(prov, "", "VEHICLE PROVIDER");
-            string t1 = No("QT"), t2 = No("QT");
-            Th("TH_Type", "Outward TH", "TH_No", t1, "TH_Prefix", "QT", "TH_Date", new DateTime(2026, 8, 8), "TH_VehicleNo", "UP32TD0001", "TH_VehicleProviderId", pid, "TH_VehicleProviderName", prov);
-            Th("TH_Type", "Inward TH", "TH_No", t2, "TH_Prefix", "QT", "TH_Date", new DateTime(2026, 8, 8), "TH_VehicleNo", "UP32TD0001", "TH_VehicleProviderId", pid, "TH_VehicleProviderName", prov);
+            // RPT-22 TRIPHISTORYDETAIL -> TRIPHISTORYDETAILFORM (OTH by vehicle provider): two
+            // outward trips typed on the outward trip screen, each of its own party.
+            TripTests.M[] ms = { TripTests.Seed(), TripTests.Seed() };
+            var o = Open<TRIPHISTORYOUTWARD>("tRIPHISTORYOUTWARDToolStripMenuItem");
+            Ui.Get<DateTimePicker>(o, "dateBilty").Value = new DateTime(2026, 8, 8);
+            foreach (var m in ms)
+            {
+                TripTests.FillOutward(o, m);
+                Assert.That(Dialogs.Answer(() => Ui.Click(o, "btnSAVE")), Is.EqualTo(new[] { "TRIP HISTORY CHALLAN SAVED SUCCESSFULLY" }));
+            }
+            var nos = ms.Select(m => Convert.ToString(Db.Scalar("select TH_No from PCSNP_TRIPHISTORY where TH_VehicleNo=@v and TH_Type='Outward TH'", "@v", m.Veh))).ToArray();
+            Th("TH_Type", "Inward TH", "TH_No", No("QT"), "TH_Prefix", "QT", "TH_Date", new DateTime(2026, 8, 8), "TH_VehicleNo", ms[0].Veh, "TH_VehicleProviderId", ms[0].Party, "TH_VehicleProviderName", "NAME " + ms[0].Party);
+            var ids = ms.Select(m => m.Party).OrderBy(i => i, StringComparer.Ordinal).ToArray();
+            string lo = ids[0], hi = ids[1];
             var f = Open<TRIPHISTORYDETAIL>("tRANSACTIONHISTORYDETAILToolStripMenuItem");
             Pick(f, "cmbTHTYPE", "OTH");
             Ui.Get<ComboBox>(f, "cmbREPORTTYPE").SelectedItem = "VEHICLE PROVIDER";
-            Ui.Type(f, "txtFVNO", pid);
-            Ui.Type(f, "txtTVNO", pid);
+            Ui.Type(f, "txtFVNO", lo);
+            Ui.Type(f, "txtTVNO", hi);
             Dates(f, new DateTime(2026, 8, 1), new DateTime(2026, 8, 31));
             var rd = Show<REPORT.TRIPHISTORYDETAILFORM>(f);
             Assert.That(rd.FileName, Does.EndWith("THDOUTWARDVEHICLEPROVIDERREPORT.rpt"));
-            Assert.That(rd.ParameterValues["HEADER"], Is.EqualTo("TRIP HISTORY(PROVIDER) FROM " + pid + " TO " + pid));
-            Assert.That(Col(rd, "TH_No"), Is.EqualTo(new[] { t1 }));
+            Assert.That(rd.ParameterValues["HEADER"], Is.EqualTo("TRIP HISTORY(PROVIDER) FROM " + lo + " TO " + hi));
+            Assert.That(Col(rd, "TH_No"), Is.EquivalentTo(nos));
+            Assert.That(Row(rd, "TH_No", nos[1])["TH_VehicleProviderName"], Is.EqualTo("NAME " + ms[1].Party));
         }
 
         // ---------------- RPT-12/23 challan and supply-credit info ----------------

@@ -54,7 +54,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
 
         // ---------------- TRP-01 / TRP-02 outward trip challan ----------------
 
-        static void FillOutward(Form f, M m)
+        internal static void FillOutward(Form f, M m)
         {
             Ui.Type(f, "txtVEHICLENO", m.Veh);
             Ui.Type(f, "txtFROMLOCATION", m.From);
@@ -223,19 +223,28 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         public void InwardTripPicksAVehicleFromOutwardTrips()
         {
             LOGIN login = App.SignIn();
-            M m = Seed();
-            Db.Exec("insert into PCSNP_TRIPHISTORY (TH_No, TH_Date, TH_VehicleNo, TH_VehicleType, TH_VehicleProviderId, TH_VehicleProviderName, TH_Type, TH_THStatus, Session, SubFirm, Firm) values (@n, @d, @v, 'TRUCK', @p, @pn, 'Outward TH', 'C', '2026-2027', 'DEMO TRANSPORT', 'DEMO TRANSPORT')",
-                "@n", "OT" + m.U, "@d", DateTime.Today, "@v", m.Veh, "@p", m.Party, "@pn", "NAME " + m.Party);
+            // Two outward trips typed on the outward trip screen, each of its own vehicle and party.
+            M[] ms = { Seed(), Seed() };
+            TRIPHISTORYOUTWARD o = Open<TRIPHISTORYOUTWARD>(login, "tRIPHISTORYOUTWARDToolStripMenuItem");
+            foreach (M m in ms)
+            {
+                FillOutward(o, m);
+                Assert.That(Dialogs.Answer(() => Ui.Click(o, "btnSAVE")), Is.EqualTo(new[] { "TRIP HISTORY CHALLAN SAVED SUCCESSFULLY" }));
+            }
             TRIPHISTORYINWARD f = Open<TRIPHISTORYINWARD>(login, "tRIPHISTORYINWARDToolStripMenuItem");
             Ui.Get<DateTimePicker>(f, "dateTrip").Value = DateTime.Today.AddDays(-3);
-            Assert.That(Dialogs.Answer(() => Ui.Click(f, "pbSearch")), Is.Empty);
-            OUTWARDTRIPHISTORYCONVERTTOINWARD p = Ui.Open<OUTWARDTRIPHISTORYCONVERTTOINWARD>();
-            DataGridView g = Ui.Get<DataGridView>(p, "dgvTRIP");
-            DataGridViewRow row = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells["TH_VehicleNo"].Value.ToString() == m.Veh);
-            Ui.Call(p, "dgvTRIP_CellDoubleClick", g, new DataGridViewCellEventArgs(0, row.Index));
-            Assert.That(Ui.Get<TextBox>(f, "txtVEHICLENO").Text, Is.EqualTo(m.Veh));
-            Assert.That(Ui.Get<TextBox>(f, "txtVEHPROID").Text, Is.EqualTo(m.Party));
-            Assert.That(Ui.Get<TextBox>(f, "txtVEHPRONAME").Text, Is.EqualTo("NAME " + m.Party));
+            foreach (M m in ms)
+            {
+                Ui.Type(f, "txtVEHICLENO", "");
+                Assert.That(Dialogs.Answer(() => Ui.Click(f, "pbSearch")), Is.Empty);
+                OUTWARDTRIPHISTORYCONVERTTOINWARD p = Ui.Open<OUTWARDTRIPHISTORYCONVERTTOINWARD>();
+                DataGridView g = Ui.Get<DataGridView>(p, "dgvTRIP");
+                DataGridViewRow row = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells["TH_VehicleNo"].Value.ToString() == m.Veh);
+                Ui.Call(p, "dgvTRIP_CellDoubleClick", g, new DataGridViewCellEventArgs(0, row.Index));
+                Assert.That(Ui.Get<TextBox>(f, "txtVEHICLENO").Text, Is.EqualTo(m.Veh));
+                Assert.That(Ui.Get<TextBox>(f, "txtVEHPROID").Text, Is.EqualTo(m.Party));
+                Assert.That(Ui.Get<TextBox>(f, "txtVEHPRONAME").Text, Is.EqualTo("NAME " + m.Party));
+            }
         }
         // ---------------- TRP-07 / TRP-08 other trips ----------------
 
