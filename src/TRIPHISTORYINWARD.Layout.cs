@@ -386,7 +386,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             cmbTAX.Name = "cmbTAX";
             cmbTAX.Location = new Point(162, 312);
             cmbTAX.Size = new Size(200, 22);
-            cmbTAX.DropDownStyle = ComboBoxStyle.DropDownList;
             cmbTAX.KeyDown += cmbTAX_KeyDown;
             cmbTAX.KeyPress += cmbTAX_KeyPress;
             // chkSLD

@@ -246,6 +246,50 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
                 Assert.That(Ui.Get<TextBox>(f, "txtVEHPRONAME").Text, Is.EqualTo("NAME " + m.Party));
             }
         }
+        [Test]
+        public void InwardTripModifyReplacesTheClickedLineWithItsSavedTax()
+        {
+            // ADD finds the line to replace by its date written dd/MM/yyyy in the machine's date
+            // separator against the picker's dd/MM/yyyy (the first commit's rule): a machine whose
+            // separator is '/'. Under en-IN ('-') ADD adds a second line instead (see README).
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            LOGIN login = App.SignIn();
+            TRIPHISTORYINWARD f = Open<TRIPHISTORYINWARD>(login, "tRIPHISTORYINWARDToolStripMenuItem");
+            int next = Series("Inward Reference");
+            M m = Seed();
+            Db.Exec("update PCSNP_PARTYMASTER set StateType='INTER' where PartyId=@p", "@p", m.Party);
+            Ui.Type(f, "txtINVOICENO", "INV" + m.U);
+            Ui.Type(f, "txtVEHICLENO", m.Veh);
+            TextBox party = Ui.Get<TextBox>(f, "txtVEHPROID");
+            Ui.Type(f, "txtVEHPROID", m.Party);
+            Ui.Call(f, "txtVEHPROID_KeyUp", party, new KeyEventArgs(Keys.A));
+            Ui.Call(f, "txtVEHPROID_KeyDown", party, new KeyEventArgs(Keys.Return));
+            ComboBox tax = Ui.Get<ComboBox>(f, "cmbTAX");
+            tax.SelectedIndex = tax.FindStringExact("IGST18");
+            AddInwardTrip(f, m, "10", "50");
+            Ui.Get<DateTimePicker>(f, "dateTrip").Value = DateTime.Today.AddDays(-1);
+            AddInwardTrip(f, m, "5", "40");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "INWARD TRIP HISTORY RECORD SAVED SUCCESSFULLY" }));
+
+            // Later, on a fresh screen (its tax list is of INTRA parties): the second line's rate changed.
+            f.Close();
+            f = Open<TRIPHISTORYINWARD>(login, "tRIPHISTORYINWARDToolStripMenuItem");
+            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            Assert.That(Dialogs.Answer(() => Ui.Type(f, "txtTRIPNO", "IB" + next)), Is.Empty);
+            DataGridView g = Ui.Get<DataGridView>(f, "dgvTHDETAIL");
+            Assert.That(g.Rows.Count, Is.EqualTo(2));
+            Ui.Call(f, "dgvTHDETAIL_CellClick", g, new DataGridViewCellEventArgs(3, 1));
+            Assert.That(Ui.Get<ComboBox>(f, "cmbTAX").Text, Is.EqualTo("IGST18"), "the line's saved tax");
+            Ui.Type(f, "txtTRIPRATE", "45");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADDTHTRIP")), Is.Empty);
+            Assert.That(g.Rows.Count, Is.EqualTo(2), "the line replaced");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "INWARD TRIP HISTORY RECORD UPDATED SUCCESSFULLY" }));
+            DataTable t = Db.Table("select * from PCSNP_TRIPHISTORY where TH_Type='Inward TH' and TH_InwardInvoiceNo=@i and TH_THStatus='C' order by TH_RATE", "@i", "INV" + m.U);
+            Assert.That(t.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["TH_RATE"])), Is.EqualTo(new[] { 45m, 50m }));
+            Assert.That(t.Rows.Cast<DataRow>().Select(r => r["TH_TAXCODE"].ToString()), Is.All.EqualTo("IGST18"));
+            Assert.That(Convert.ToDecimal(t.Rows[0]["TH_TAX"]), Is.EqualTo(81m), "18% of 2 trips x 5 x 45");
+        }
+
         // ---------------- TRP-07 / TRP-08 other trips ----------------
 
         static void AddSlip(Form f, M m, string slip)
