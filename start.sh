@@ -14,8 +14,8 @@ dotnet "$ROOT"/stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --port 14333 --db
 SERVER=$!
 trap 'kill $SERVER 2>/dev/null' EXIT
 until grep -q listening "$RUN/sqlserver.log" 2>/dev/null; do sleep 0.2; kill -0 $SERVER || exit 1; done
-# The firm works in Indian English (dates day first), as the code's date texts assume.
-export LANG=en_IN.UTF-8
+# Dates day first with a slash (dd/MM/yyyy), as the code's date texts and pickers assume.
+export LANG=en_GB.UTF-8
 export TMS_PRINTER_DIR="${TMS_PRINTER_DIR:-$RUN/printer}" TMS_EXCEL_DIR="${TMS_EXCEL_DIR:-$RUN/excel}"
 EXE="$ROOT/src/bin/Debug/net48/TRANSPORTMANAGEMENTSOFTWARE.exe"
 if [ -n "$DISPLAY" ]; then mono "$EXE"; else xvfb-run -a mono "$EXE"; fi

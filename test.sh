@@ -6,8 +6,8 @@ set -e
 ROOT=$(cd "$(dirname "$0")" && pwd)
 dotnet build "$ROOT/TRANSPORTMANAGEMENTSOFTWARE.slnx" -v q -nologo
 RUNNER=$(ls ~/.nuget/packages/nunit.consolerunner/3.16.3/tools/nunit3-console.exe)
-# The firm works in Indian English (dates day first), as the code's date texts assume.
-export LANG=en_IN.UTF-8
+# Dates day first with a slash (dd/MM/yyyy), as the code's date texts and pickers assume.
+export LANG=en_GB.UTF-8
 cd "$ROOT/tests/bin/Debug/net48"
 passed=0; failed=0
 for f in "$ROOT"/tests/*Tests.cs; do

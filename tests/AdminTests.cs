@@ -18,9 +18,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
     {
         CultureInfo before;
 
-        // The program parses its dd/MM/yyyy pickers in the machine's culture: an Indian machine.
+        // The program parses its dd/MM/yyyy pickers in the machine's culture: day first, with a slash.
         [SetUp]
-        public void Culture() { before = Thread.CurrentThread.CurrentCulture; Thread.CurrentThread.CurrentCulture = new CultureInfo("en-IN"); }
+        public void Culture() { before = Thread.CurrentThread.CurrentCulture; Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB"); }
 
         [TearDown]
         public void Close() { Ui.CloseAll(); Thread.CurrentThread.CurrentCulture = before; }

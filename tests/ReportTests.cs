@@ -586,7 +586,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Slip(wb, rst, day, "UP32WS0001");
             Slip(wb, rst + 1, day, "UP32WS0002");
             var f = Open<FINDWEIGHINGSLIPFORM>("wEIGHINGSLIPREPORTToolStripMenuItem");
-            // The date boxes are masked dd/MM/yyyy, read in the culture of an Indian desk.
+            // The date boxes are masked dd/MM/yyyy, read in the machine's culture (day first).
             var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
             try { SlipJobs(f, wb, rst); }

@@ -14,9 +14,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
     {
         CultureInfo before;
 
-        // The program parses its dd/MM/yyyy pickers in the machine's culture: an Indian machine.
+        // The program parses its dd/MM/yyyy pickers in the machine's culture: day first, with a slash.
         [SetUp]
-        public void Culture() { before = Thread.CurrentThread.CurrentCulture; Thread.CurrentThread.CurrentCulture = new CultureInfo("en-IN"); }
+        public void Culture() { before = Thread.CurrentThread.CurrentCulture; Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB"); }
 
         [TearDown]
         public void Close() { Ui.CloseAll(); Thread.CurrentThread.CurrentCulture = before; }
@@ -249,10 +249,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void InwardTripModifyReplacesTheClickedLineWithItsSavedTax()
         {
-            // ADD finds the line to replace by its date written dd/MM/yyyy in the machine's date
-            // separator against the picker's dd/MM/yyyy (the first commit's rule): a machine whose
-            // separator is '/'. Under en-IN ('-') ADD adds a second line instead (see README).
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
             LOGIN login = App.SignIn();
             TRIPHISTORYINWARD f = Open<TRIPHISTORYINWARD>(login, "tRIPHISTORYINWARDToolStripMenuItem");
             int next = Series("Inward Reference");

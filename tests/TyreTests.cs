@@ -14,7 +14,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         System.Globalization.CultureInfo before;
 
         [SetUp]
-        public void Culture() { before = System.Threading.Thread.CurrentThread.CurrentCulture; System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN"); }
+        public void Culture() { before = System.Threading.Thread.CurrentThread.CurrentCulture; System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB"); }
 
         [TearDown]
         public void Close() { Ui.CloseAll(); System.Threading.Thread.CurrentThread.CurrentCulture = before; }

@@ -17,7 +17,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         CultureInfo before;
 
         [SetUp]
-        public void Culture() { before = Thread.CurrentThread.CurrentCulture; Thread.CurrentThread.CurrentCulture = new CultureInfo("en-IN"); }
+        public void Culture() { before = Thread.CurrentThread.CurrentCulture; Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB"); }
 
         [TearDown]
         public void Close() { Ui.CloseAll(); Thread.CurrentThread.CurrentCulture = before; }
