@@ -288,7 +288,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             cmbFIRM.Location = new Point(162, 32);
             cmbFIRM.Size = new Size(260, 22);
             cmbFIRM.MaxLength = 110;
-            cmbFIRM.DropDownStyle = ComboBoxStyle.DropDownList;
             cmbFIRM.KeyDown += cmbFIRM_KeyDown;
             cmbFIRM.KeyPress += cmbFIRM_KeyPress;
             cmbFIRM.TextChanged += cmbFIRM_TextChanged;

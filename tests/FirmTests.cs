@@ -40,17 +40,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
 
         static List<string> Save(Form f, params string[] answers) { return Dialogs.Answer(() => Ui.Click(f, "btnSAVE"), answers); }
 
-        /// <summary>
-        /// Picks an item of the combo. .NET raises TextChanged when a drop-down list's pick changes
-        /// its text; Mono does not, so a screen's own TextChanged handler is called as .NET would.
-        /// </summary>
+        /// <summary>Picks an item of the combo.</summary>
         static void Choose(Form f, string combo, string text)
         {
             ComboBox c = Ui.Get<ComboBox>(f, combo);
             c.SelectedIndex = c.FindStringExact(text);
             Assert.That(c.Text, Is.EqualTo(text), combo + " offers " + text);
-            if (c.DropDownStyle == ComboBoxStyle.DropDownList && f.GetType().GetMethod(combo + "_TextChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) != null)
-                Ui.Call(f, combo + "_TextChanged", c, EventArgs.Empty);
         }
 
         /// <summary>A sub-firm row of this test only, as CREATE FIRM would add it.</summary>
