@@ -10,7 +10,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
     /// (SETTMODEBIND/BINDSETTMODE). ChequeInfo and BankInfo are kept as 'True'/'False', the text
     /// cmbSETTMODE_TextChanged compares to enable the cheque and bank boxes; LockInfo locks the
     /// amount of an older voucher on modify. A mode is added and removed as OTHERMASTER keeps its
-    /// type lists; 'Cash' stays, the vouchers and the cash book name it.
+    /// type lists.
     /// </summary>
     public partial class SETTLEMENTMODEMASTER : Form
     {
@@ -160,22 +160,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 if (e.ColumnIndex == 4)
                 {
                     code = dgvSETTMODE.Rows[e.RowIndex].Cells[0].FormattedValue.ToString();
-                    // The receipt and payment vouchers and the cash book compare 'Cash' by name.
-                    if (code.Equals("Cash"))
-                    {
-                        toolTip.ToolTipTitle = "CASH";
-                        toolTip.Show("CASH MODE CAN'T BE REMOVED", dgvSETTMODE);
-                    }
-                    else
-                    {
-                        cmd = new SqlCommand("delete from PCSNP_SETTLEMENTMASTER where Settlement_Code = @Settlement_Code", con);
-                        cmd.Parameters.AddWithValue("@Settlement_Code", code);
-                        con.Open();
-                        cmd.ExecuteNonQuery();
-                        con.Close();
-                        BINDSETTMODE();
-                        BINDDGVSETTMODE();
-                    }
+                    cmd = new SqlCommand("delete from PCSNP_SETTLEMENTMASTER where Settlement_Code = @Settlement_Code", con);
+                    cmd.Parameters.AddWithValue("@Settlement_Code", code);
+                    con.Open();
+                    cmd.ExecuteNonQuery();
+                    con.Close();
+                    BINDSETTMODE();
+                    BINDDGVSETTMODE();
                 }
             }
             catch (SqlException sqlex)

@@ -349,7 +349,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         }
 
         [Test]
-        public void SettlementUomAndWorkMastersRefuseEmptyAndDuplicateCodesAndCashStays()
+        public void SettlementUomAndWorkMastersRefuseEmptyAndDuplicateCodes()
         {
             string work = "PACKING " + U();
             Db.Exec("insert into TELRONO_WORKMASTER(WorkName,WorkStatus) values(@w,'Active')", "@w", work);
@@ -369,13 +369,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
                 }
                 Assert.That(Count(s.Item4), Is.EqualTo(rows), s.Item1.Name);
             }
-
-            // 'Cash' is named by the vouchers and the cash book: its REMOVE is refused
-            DataGridView grid = Ui.Get<DataGridView>(screens[0].Item1, "dgvSETTMODE");
-            int cash = grid.Rows.Cast<DataGridViewRow>().First(x => x.Cells[0].FormattedValue.ToString() == "Cash").Index;
-            Ui.Call(screens[0].Item1, "dgvSETTMODE_CellContentClick", grid, new DataGridViewCellEventArgs(4, cash));
-            Assert.That(Tip(screens[0].Item1, "toolTip"), Is.EqualTo("CASH"));
-            Assert.That(Count("select count(*) from PCSNP_SETTLEMENTMASTER where Settlement_Code='Cash'"), Is.EqualTo(1));
         }
     }
 }
