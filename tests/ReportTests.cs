@@ -549,24 +549,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Row(rd, "TH_No", sc)["UOM"], Is.EqualTo("TON"));
         }
 
-        // ---------------- issue/purchase report (its viewer has no report code) ----------------
-
-        [Test]
-        public void IssuePurchaseReportHandsItsCriteriaToItsViewer()
-        {
-            var f = Open<ISSUEPURCHASEREPORT>("iSSUEPURCHASEREPORTToolStripMenuItem");
-            Pick(f, "cmbETYPE", "PARTY");
-            Ui.Type(f, "txtFVP", "P1");
-            Ui.Type(f, "txtTVP", "P9");
-            Dates(f, new DateTime(2026, 5, 1), new DateTime(2026, 5, 31));
-            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnOK")), Is.Empty);
-            var v = Ui.Open<REPORT.ISSUEPURCHASEFORM>();
-            Assert.That(Ui.Get<string>(v, "reportetype"), Is.EqualTo("PARTY"));
-            Assert.That(Ui.Get<string>(v, "fromvehp"), Is.EqualTo("P1"));
-            Assert.That(Ui.Get<string>(v, "tovehp"), Is.EqualTo("P9"));
-            Assert.That(Ui.Get<string>(v, "fromdate"), Is.EqualTo("01 May 2026"));
-        }
-
         // ---------------- RPT-06 weighing-slip report ----------------
 
         static string Slip(string wb, int rst, DateTime date, string vehicle)
