@@ -10,7 +10,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
     /// Picker opened from TRIPHISTORYINWARD with its vehicle and vehicle provider boxes: lists the
     /// completed outward trips of the session and firm between the two dates (only that vehicle's
     /// when its number is filled) and, on a double-click or Enter, fills the vehicle number and
-    /// vehicle provider id and name, and closes.
+    /// type and vehicle provider id and name (the id brings the party's taxes), and closes.
     /// </summary>
     public class OUTWARDTRIPHISTORYCONVERTTOINWARD : Form
     {
@@ -94,6 +94,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 return;
             DataGridViewRow row = dgvTRIP.Rows[rowindex];
             txtVEHICLENO.Text = row.Cells["TH_VehicleNo"].FormattedValue.ToString();
+            tRIPHISTORYINWARD.cmbVEHICLETYPE.Text = row.Cells["TH_VehicleType"].FormattedValue.ToString();
             txtVEHPROID.Text = row.Cells["TH_VehicleProviderId"].FormattedValue.ToString();
             txtVEHPRONAME.Text = row.Cells["TH_VehicleProviderName"].FormattedValue.ToString();
             this.Close();

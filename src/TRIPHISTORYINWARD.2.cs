@@ -29,7 +29,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
         private void txtVEHPROID_TextChanged(object sender, EventArgs e)
         {
-
+            PARTYSTATETYPE();
         }
 
         private void txtVEHPRONAME_KeyDown(object sender, KeyEventArgs e)

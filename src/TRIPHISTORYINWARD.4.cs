@@ -310,8 +310,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             {
                 txtVEHPROID.Text = dgvTransporterList.Rows[0].Cells[0].FormattedValue.ToString();
                 txtVEHPRONAME.Text = dgvTransporterList.Rows[0].Cells[1].FormattedValue.ToString();
-                statetype = dgvTransporterList.Rows[0].Cells[6].FormattedValue.ToString();
-                BINDTAX();
 
                 dgvTransporterList.Focus();
                 dgvTransporterList.Visible = false;
@@ -401,8 +399,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // pressed.
                 txtVEHPROID.Text = dgvTransporterList.Rows[dgvTransporterList.CurrentCell.RowIndex].Cells[0].FormattedValue.ToString();
                 txtVEHPRONAME.Text = dgvTransporterList.Rows[dgvTransporterList.CurrentCell.RowIndex].Cells[1].FormattedValue.ToString();
-                statetype = dgvTransporterList.Rows[dgvTransporterList.CurrentCell.RowIndex].Cells[6].FormattedValue.ToString();
-                BINDTAX();
 
                 dgvTransporterList.Visible = false;
                 dateTrip.Focus();

@@ -24,7 +24,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         private DateTimePicker dateToSearch;
         private TextBox txtVEHICLENO;
         private PictureBox pbVEHICLENO;
-        private ComboBox cmbVEHICLETYPE;
+        internal ComboBox cmbVEHICLETYPE;
         private TextBox txtVEHPROID;
         private PictureBox pbVEHPROHELP;
         private TextBox txtVEHPRONAME;

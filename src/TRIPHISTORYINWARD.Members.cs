@@ -233,6 +233,25 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             catch (Exception ex) { MessageBox.Show(ex.Message.ToString()); }
             finally { con.Close(); }
         }
+        // The party's state type picks the taxes offered, however its id comes into the box (its
+        // list, the outward trip picker, a loaded trip); an unknown id keeps the list.
+        private void PARTYSTATETYPE()
+        {
+            try
+            {
+                da = new SqlDataAdapter("select ISNULL(StateType, 'INTRA') as StateType from PCSNP_PARTYMASTER where PartyId=@PartyId", con);
+                da.SelectCommand.Parameters.AddWithValue("@PartyId", txtVEHPROID.Text.Trim());
+                DataTable st = new DataTable(); da.Fill(st);
+                if (st.Rows.Count > 0)
+                {
+                    statetype = st.Rows[0]["StateType"].ToString();
+                    BINDTAX();
+                }
+            }
+            catch (SqlException ex) { MessageBox.Show(ex.Message.ToString()); }
+            catch (Exception ex) { MessageBox.Show(ex.Message.ToString()); }
+            finally { con.Close(); }
+        }
         // The tax settings of the tax chosen in cmbTAX, read before a trip line is worked out.
         private void GetGST()
         {

@@ -223,12 +223,16 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         public void InwardTripPicksAVehicleFromOutwardTrips()
         {
             LOGIN login = App.SignIn();
-            // Two outward trips typed on the outward trip screen, each of its own vehicle and party.
+            // Two outward trips typed on the outward trip screen, each of its own vehicle and party
+            // (the first INTRA, the second INTER).
             M[] ms = { Seed(), Seed() };
+            Db.Exec("update PCSNP_PARTYMASTER set StateType='INTRA' where PartyId=@p", "@p", ms[0].Party);
+            Db.Exec("update PCSNP_PARTYMASTER set StateType='INTER' where PartyId=@p", "@p", ms[1].Party);
             TRIPHISTORYOUTWARD o = Open<TRIPHISTORYOUTWARD>(login, "tRIPHISTORYOUTWARDToolStripMenuItem");
             foreach (M m in ms)
             {
                 FillOutward(o, m);
+                Ui.Get<ComboBox>(o, "cmbVEHICLETYPE").Text = "TRUCK";
                 Assert.That(Dialogs.Answer(() => Ui.Click(o, "btnSAVE")), Is.EqualTo(new[] { "TRIP HISTORY CHALLAN SAVED SUCCESSFULLY" }));
             }
             TRIPHISTORYINWARD f = Open<TRIPHISTORYINWARD>(login, "tRIPHISTORYINWARDToolStripMenuItem");
@@ -244,7 +248,16 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
                 Assert.That(Ui.Get<TextBox>(f, "txtVEHICLENO").Text, Is.EqualTo(m.Veh));
                 Assert.That(Ui.Get<TextBox>(f, "txtVEHPROID").Text, Is.EqualTo(m.Party));
                 Assert.That(Ui.Get<TextBox>(f, "txtVEHPRONAME").Text, Is.EqualTo("NAME " + m.Party));
+                Assert.That(Ui.Get<ComboBox>(f, "cmbTAX").FindStringExact("IGST18") >= 0, Is.EqualTo(m == ms[1]), "the picked party's taxes");
             }
+            // The INTER trip, picked last, is saved with IGST and its vehicle's type.
+            ComboBox tax = Ui.Get<ComboBox>(f, "cmbTAX");
+            tax.SelectedIndex = tax.FindStringExact("IGST18");
+            Ui.Type(f, "txtINVOICENO", "INV" + ms[1].U);
+            AddInwardTrip(f, ms[1], "10", "50");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "INWARD TRIP HISTORY RECORD SAVED SUCCESSFULLY" }));
+            DataRow saved = Inward(ms[1], "Inward TH").Rows[0];
+            Assert.That(new[] { saved["TH_TAXCODE"], saved["TH_VehicleType"] }, Is.EqualTo(new[] { "IGST18", "TRUCK" }));
         }
         [Test]
         public void InwardTripModifyReplacesTheClickedLineWithItsSavedTax()
@@ -267,11 +280,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             AddInwardTrip(f, m, "5", "40");
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "INWARD TRIP HISTORY RECORD SAVED SUCCESSFULLY" }));
 
-            // Later, on a fresh screen (its tax list is of INTRA parties): the second line's rate changed.
+            // Later, on a fresh screen (its tax list is of INTRA parties until the INTER trip loads):
+            // the second line's rate changed.
             f.Close();
             f = Open<TRIPHISTORYINWARD>(login, "tRIPHISTORYINWARDToolStripMenuItem");
             Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
             Assert.That(Dialogs.Answer(() => Ui.Type(f, "txtTRIPNO", "IB" + next)), Is.Empty);
+            Assert.That(Ui.Get<ComboBox>(f, "cmbTAX").FindStringExact("IGST18"), Is.GreaterThanOrEqualTo(0), "the loaded party's taxes");
             DataGridView g = Ui.Get<DataGridView>(f, "dgvTHDETAIL");
             Assert.That(g.Rows.Count, Is.EqualTo(2));
             Ui.Call(f, "dgvTHDETAIL_CellClick", g, new DataGridViewCellEventArgs(3, 1));
@@ -284,6 +299,16 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(t.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["TH_RATE"])), Is.EqualTo(new[] { 45m, 50m }));
             Assert.That(t.Rows.Cast<DataRow>().Select(r => r["TH_TAXCODE"].ToString()), Is.All.EqualTo("IGST18"));
             Assert.That(Convert.ToDecimal(t.Rows[0]["TH_TAX"]), Is.EqualTo(81m), "18% of 2 trips x 5 x 45");
+
+            // An INTRA party's trip loaded next offers the INTRA taxes.
+            M n = Seed();
+            Db.Exec("update PCSNP_PARTYMASTER set StateType='INTRA' where PartyId=@p", "@p", n.Party);
+            Db.Exec("insert into PCSNP_TRIPHISTORY (TH_No, TH_Date, TH_LEDGERENTRYDATE, TH_VehicleNo, TH_VehicleProviderId, TH_TAX, TH_TAXAMT, TH_NONTAXAMT, TH_Type, TH_THStatus, Session, SubFirm, Firm) values (@n, @d, @d, @v, @p, 0, 0, 0, 'Inward TH', 'C', '2026-2027', 'DEMO TRANSPORT', 'DEMO TRANSPORT')",
+                "@n", "IBI" + n.U, "@d", DateTime.Today, "@v", n.Veh, "@p", n.Party);
+            Assert.That(Dialogs.Answer(() => Ui.Type(f, "txtTRIPNO", "IBI" + n.U)), Is.Empty);
+            Assert.That(Ui.Get<TextBox>(f, "txtVEHPROID").Text, Is.EqualTo(n.Party));
+            ComboBox list = Ui.Get<ComboBox>(f, "cmbTAX");
+            Assert.That(new[] { list.FindStringExact("GST18") >= 0, list.FindStringExact("IGST18") >= 0 }, Is.EqualTo(new[] { true, false }), "the INTRA party's taxes");
         }
 
         // ---------------- TRP-07 / TRP-08 other trips ----------------
