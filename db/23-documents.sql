@@ -7,7 +7,8 @@
 
 -- Bilty (and outward challan, TH_Type 'Outward TH').
 -- @Action '1' saves: updates the live note with this number, transporter, type, session,
--- sub-firm and firm when there is one (the edit paths send the same code), else inserts it.
+-- sub-firm and firm when there is one (the edit paths send the same code), else inserts it; an
+-- outward trip, numbered from its firm's series, is found without its party, which a modify sets.
 -- '5' is the weight edit of an existing note. '3' cancels (status 'D'), refused once the note is
 -- in a bill. '4' answers 'BILTY NO. ALREADY EXIST' when the live note exists, '6' answers
 -- 'BILTY CONVERTED TO BILL' when it has been taken into an outward or inward bill.
@@ -145,7 +146,7 @@ BEGIN
     IF @Action = '1' OR @Action = '5'
     BEGIN
         IF EXISTS (SELECT 1 FROM PCSNP_TRIPHISTORY
-                   WHERE TH_No = @TH_No AND TH_TransporterId = @TH_TransporterId AND TH_Type = @TH_Type
+                   WHERE TH_No = @TH_No AND (TH_TransporterId = @TH_TransporterId OR @TH_Type = 'Outward TH') AND TH_Type = @TH_Type
                      AND TH_THStatus = 'C' AND Session = @Session AND SubFirm = @SubFirm AND Firm = @Firm)
         BEGIN
             UPDATE PCSNP_TRIPHISTORY
@@ -158,6 +159,7 @@ BEGIN
                 TH_FPartyName = ISNULL(@TH_FPartyName, TH_FPartyName),
                 TH_TPartyId = ISNULL(@TH_TPartyId, TH_TPartyId),
                 TH_TPartyName = ISNULL(@TH_TPartyName, TH_TPartyName),
+                TH_TransporterId = ISNULL(@TH_TransporterId, TH_TransporterId),
                 TH_TransporterName = ISNULL(@TH_TransporterName, TH_TransporterName),
                 TH_VehicleProviderId = ISNULL(@TH_VehicleProviderId, TH_VehicleProviderId),
                 TH_VehicleProviderName = ISNULL(@TH_VehicleProviderName, TH_VehicleProviderName),
@@ -211,7 +213,7 @@ BEGIN
                 TH_PARTICULAR = ISNULL(@TH_PARTICULAR, TH_PARTICULAR),
                 TH_FUELUOM = ISNULL(@TH_FUELUOM, TH_FUELUOM),
                 TH_ModifyDate = GETDATE()
-            WHERE TH_No = @TH_No AND TH_TransporterId = @TH_TransporterId AND TH_Type = @TH_Type
+            WHERE TH_No = @TH_No AND (TH_TransporterId = @TH_TransporterId OR @TH_Type = 'Outward TH') AND TH_Type = @TH_Type
               AND TH_THStatus = 'C' AND Session = @Session AND SubFirm = @SubFirm AND Firm = @Firm
             SET @result = 'BILTY UPDATED SUCCESSFULLY'
             RETURN

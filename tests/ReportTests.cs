@@ -37,16 +37,16 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             return f;
         }
 
-        static void Dates(Form f, DateTime from, DateTime to)
+        internal static void Dates(Form f, DateTime from, DateTime to)
         {
             Ui.Get<DateTimePicker>(f, "dateFROM").Value = from;
             Ui.Get<DateTimePicker>(f, "dateTO").Value = to;
         }
 
-        static void Pick(Form f, string combo, string text) { Ui.Get<ComboBox>(f, combo).Text = text; }
+        internal static void Pick(Form f, string combo, string text) { Ui.Get<ComboBox>(f, combo).Text = text; }
 
         /// <summary>Presses the screen's button and returns the report its viewer of type TV shows.</summary>
-        static ReportDocument Show<TV>(Form f, string button = "btnOK") where TV : Form
+        internal static ReportDocument Show<TV>(Form f, string button = "btnOK") where TV : Form
         {
             var said = Dialogs.Answer(() => Ui.Click(f, button));
             Assert.That(said, Is.Empty, "said: " + string.Join(" / ", said));
@@ -56,12 +56,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             return rd;
         }
 
-        static List<string> Col(ReportDocument rd, string col, int table = 0)
+        internal static List<string> Col(ReportDocument rd, string col, int table = 0)
         {
             return rd.Tables[table].Rows.Cast<DataRow>().Select(r => Convert.ToString(r[col])).ToList();
         }
 
-        static DataRow Row(ReportDocument rd, string col, string value, int table = 0)
+        internal static DataRow Row(ReportDocument rd, string col, string value, int table = 0)
         {
             var row = rd.Tables[table].Rows.Cast<DataRow>().FirstOrDefault(r => Convert.ToString(r[col]) == value);
             Assert.That(row, Is.Not.Null, value + " is not in the report's " + col);

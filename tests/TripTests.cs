@@ -92,19 +92,38 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Convert.ToDecimal(t.Rows[0]["TH_RATE"]), Is.EqualTo(450m));
             Assert.That(Series("OUTWARD TRIP HISTORY"), Is.EqualTo(next + 1), "the series advanced");
 
-            // TRP-01 modify: the challan typed again in modify mode with a new rate.
+            // TRP-01 modify: the challan typed again in modify mode with a new rate and another
+            // party; it stays one live trip, now of that party.
+            M c = Seed();
             Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
             FillOutward(f, m);
             Ui.Type(f, "txtBILTYNO", "TH" + next);
+            Ui.Type(f, "txtTRANSPORTID", c.Party);
+            Ui.Type(f, "txtTRANSPORTNAME", "NAME " + c.Party);
             Ui.Type(f, "txtTRIPRATE", "475");
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "TRIP HISTORY CHALLAN UPDATED SUCCESSFULLY" }));
-            t = Outward(m);
+            t = Db.Table("select * from PCSNP_TRIPHISTORY where TH_No=@n and TH_Type='Outward TH' and TH_THStatus='C'", "@n", "TH" + next);
             Assert.That(t.Rows.Count, Is.EqualTo(1));
+            Assert.That(t.Rows[0]["TH_TransporterId"], Is.EqualTo(c.Party));
+            Assert.That(t.Rows[0]["TH_VehicleProviderId"], Is.EqualTo(c.Party));
             Assert.That(Convert.ToDecimal(t.Rows[0]["TH_RATE"]), Is.EqualTo(475m));
+
+            // TRANSACTION HISTORY DETAIL (outward trips by provider, both parties' range) lists it once, under the new party.
+            DateTime day = Convert.ToDateTime(t.Rows[0]["TH_Date"]).Date;
+            string[] ids = new[] { m.Party, c.Party }.OrderBy(i => i, StringComparer.Ordinal).ToArray();
+            TRIPHISTORYDETAIL d = Open<TRIPHISTORYDETAIL>(login, "tRANSACTIONHISTORYDETAILToolStripMenuItem");
+            ReportTests.Pick(d, "cmbTHTYPE", "OTH");
+            Ui.Get<ComboBox>(d, "cmbREPORTTYPE").SelectedItem = "VEHICLE PROVIDER";
+            Ui.Type(d, "txtFVNO", ids[0]);
+            Ui.Type(d, "txtTVNO", ids[1]);
+            ReportTests.Dates(d, day, day);
+            var rd = ReportTests.Show<REPORT.TRIPHISTORYDETAILFORM>(d);
+            Assert.That(ReportTests.Col(rd, "TH_No").Count(n => n == "TH" + next), Is.EqualTo(1));
+            Assert.That(ReportTests.Row(rd, "TH_No", "TH" + next)["TH_VehicleProviderId"], Is.EqualTo(c.Party));
 
             // TRP-02 delete.
             Ui.Type(f, "txtBILTYNO", "TH" + next);
-            Ui.Type(f, "txtTRANSPORTID", m.Party);
+            Ui.Type(f, "txtTRANSPORTID", c.Party);
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE")), Is.EqualTo(new[] { "TRIP HISTORY CHALLAN DELETED SUCCESSFULLY" }));
             Assert.That(Outward(m).Rows[0]["TH_THStatus"], Is.EqualTo("D"));
         }
