@@ -356,7 +356,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.txtVEHICLENO.Location = new System.Drawing.Point(120, 360);
             this.txtVEHICLENO.Size = new System.Drawing.Size(150, 24);
             this.txtVEHICLENO.Name = "txtVEHICLENO";
-            this.txtVEHICLENO.TabIndex = 4;
+            this.txtVEHICLENO.TabIndex = 66;
             this.txtVEHICLENO.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtVEHICLENO_KeyPress);
             this.txtVEHICLENO.Leave += new System.EventHandler(this.txtVEHICLENO_Leave);
             this.txtVEHICLENO.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtVEHICLENO_KeyUp);
@@ -378,7 +378,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.txtTAREWEIGHT.Size = new System.Drawing.Size(150, 24);
             this.txtTAREWEIGHT.Name = "txtTAREWEIGHT";
             this.txtTAREWEIGHT.Text = "0";
-            this.txtTAREWEIGHT.TabIndex = 6;
+            this.txtTAREWEIGHT.TabIndex = 70;
             this.txtTAREWEIGHT.Leave += new System.EventHandler(this.txtTAREWEIGHT_Leave);
             this.txtTAREWEIGHT.TextChanged += new System.EventHandler(this.txtTAREWEIGHT_TextChanged);
             this.txtTAREWEIGHT.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtTAREWEIGHT_KeyPress);
@@ -388,7 +388,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.txtRATE.Location = new System.Drawing.Point(430, 150);
             this.txtRATE.Size = new System.Drawing.Size(150, 24);
             this.txtRATE.Name = "txtRATE";
-            this.txtRATE.TabIndex = 7;
+            this.txtRATE.TabIndex = 73;
             this.txtRATE.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtRATE_KeyPress);
             // 
             // txtNETWEIGHT
@@ -397,7 +397,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.txtNETWEIGHT.Size = new System.Drawing.Size(150, 24);
             this.txtNETWEIGHT.Name = "txtNETWEIGHT";
             this.txtNETWEIGHT.Text = "0.00";
-            this.txtNETWEIGHT.TabIndex = 8;
+            this.txtNETWEIGHT.TabIndex = 72;
             // 
             // dgvBILL
             // 
@@ -628,7 +628,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.btnADD.Size = new System.Drawing.Size(100, 30);
             this.btnADD.Name = "btnADD";
             this.btnADD.Text = "ADD";
-            this.btnADD.TabIndex = 33;
+            this.btnADD.TabIndex = 84;
             this.btnADD.Click += new System.EventHandler(this.btnADD_Click);
             // 
             // txtGROSSWEIGHT
@@ -637,7 +637,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.txtGROSSWEIGHT.Size = new System.Drawing.Size(150, 24);
             this.txtGROSSWEIGHT.Name = "txtGROSSWEIGHT";
             this.txtGROSSWEIGHT.Text = "0";
-            this.txtGROSSWEIGHT.TabIndex = 34;
+            this.txtGROSSWEIGHT.TabIndex = 69;
             this.txtGROSSWEIGHT.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtGROSSWEIGHT_KeyPress);
             this.txtGROSSWEIGHT.Leave += new System.EventHandler(this.txtGROSSWEIGHT_Leave);
             this.txtGROSSWEIGHT.TextChanged += new System.EventHandler(this.txtGROSSWEIGHT_TextChanged);
@@ -874,7 +874,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.txtBILTYNO.Location = new System.Drawing.Point(120, 90);
             this.txtBILTYNO.Size = new System.Drawing.Size(150, 24);
             this.txtBILTYNO.Name = "txtBILTYNO";
-            this.txtBILTYNO.TabIndex = 60;
+            this.txtBILTYNO.TabIndex = 65;
             this.txtBILTYNO.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtBILTYNO_KeyPress);
             // 
             // txtHSN
@@ -882,7 +882,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.txtHSN.Location = new System.Drawing.Point(120, 480);
             this.txtHSN.Size = new System.Drawing.Size(150, 24);
             this.txtHSN.Name = "txtHSN";
-            this.txtHSN.TabIndex = 61;
+            this.txtHSN.TabIndex = 68;
             // 
             // btnPREVIEW
             // 
@@ -890,7 +890,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.btnPREVIEW.Size = new System.Drawing.Size(100, 30);
             this.btnPREVIEW.Name = "btnPREVIEW";
             this.btnPREVIEW.Text = "PREVIEW";
-            this.btnPREVIEW.TabIndex = 62;
+            this.btnPREVIEW.TabIndex = 90;
             this.btnPREVIEW.Click += new System.EventHandler(this.btnPREVIEW_Click);
             // 
             // txtMATERIAL
@@ -898,7 +898,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.txtMATERIAL.Location = new System.Drawing.Point(120, 450);
             this.txtMATERIAL.Size = new System.Drawing.Size(150, 24);
             this.txtMATERIAL.Name = "txtMATERIAL";
-            this.txtMATERIAL.TabIndex = 63;
+            this.txtMATERIAL.TabIndex = 67;
             this.txtMATERIAL.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMATERIAL_KeyPress);
             this.txtMATERIAL.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtMATERIAL_KeyDown);
             this.txtMATERIAL.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.txtMATERIAL_PreviewKeyDown);
@@ -910,7 +910,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.txtINVPREFIX.Location = new System.Drawing.Point(120, 120);
             this.txtINVPREFIX.Size = new System.Drawing.Size(150, 24);
             this.txtINVPREFIX.Name = "txtINVPREFIX";
-            this.txtINVPREFIX.TabIndex = 64;
+            this.txtINVPREFIX.TabIndex = 91;
             // 
             // cmbHAULTINGAL
             // 
@@ -919,7 +919,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.cmbHAULTINGAL.Name = "cmbHAULTINGAL";
             this.cmbHAULTINGAL.Items.AddRange(new object[] {"+", "-"});
             this.cmbHAULTINGAL.Text = "+";
-            this.cmbHAULTINGAL.TabIndex = 65;
+            this.cmbHAULTINGAL.TabIndex = 92;
             this.cmbHAULTINGAL.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbHAULTINGAL_KeyPress);
             this.cmbHAULTINGAL.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbHAULTINGAL_KeyDown);
             this.cmbHAULTINGAL.TextChanged += new System.EventHandler(this.cmbHAULTINGAL_TextChanged);
@@ -931,7 +931,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.cmbOTHCHGAL.Name = "cmbOTHCHGAL";
             this.cmbOTHCHGAL.Items.AddRange(new object[] {"+", "-"});
             this.cmbOTHCHGAL.Text = "+";
-            this.cmbOTHCHGAL.TabIndex = 66;
+            this.cmbOTHCHGAL.TabIndex = 93;
             this.cmbOTHCHGAL.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbOTHCHGAL_KeyPress);
             this.cmbOTHCHGAL.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbOTHCHGAL_KeyDown);
             this.cmbOTHCHGAL.TextChanged += new System.EventHandler(this.cmbOTHCHGAL_TextChanged);
@@ -941,7 +941,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.txtHAULTING.Location = new System.Drawing.Point(791, 240);
             this.txtHAULTING.Size = new System.Drawing.Size(129, 24);
             this.txtHAULTING.Name = "txtHAULTING";
-            this.txtHAULTING.TabIndex = 67;
+            this.txtHAULTING.TabIndex = 94;
             this.txtHAULTING.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtHAULTING_KeyPress);
             this.txtHAULTING.TextChanged += new System.EventHandler(this.txtHAULTING_TextChanged);
             // 
@@ -950,7 +950,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.txtOTHCHG.Location = new System.Drawing.Point(791, 270);
             this.txtOTHCHG.Size = new System.Drawing.Size(129, 24);
             this.txtOTHCHG.Name = "txtOTHCHG";
-            this.txtOTHCHG.TabIndex = 68;
+            this.txtOTHCHG.TabIndex = 95;
             this.txtOTHCHG.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtOTHCHG_KeyPress);
             this.txtOTHCHG.TextChanged += new System.EventHandler(this.txtOTHCHG_TextChanged);
             // 
@@ -959,7 +959,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.txtEXTRALABEL3.Location = new System.Drawing.Point(740, 300);
             this.txtEXTRALABEL3.Size = new System.Drawing.Size(150, 24);
             this.txtEXTRALABEL3.Name = "txtEXTRALABEL3";
-            this.txtEXTRALABEL3.TabIndex = 69;
+            this.txtEXTRALABEL3.TabIndex = 96;
             // 
             // cmbEXTRAAL
             // 
@@ -968,7 +968,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.cmbEXTRAAL.Name = "cmbEXTRAAL";
             this.cmbEXTRAAL.Items.AddRange(new object[] {"+", "-"});
             this.cmbEXTRAAL.Text = "+";
-            this.cmbEXTRAAL.TabIndex = 70;
+            this.cmbEXTRAAL.TabIndex = 97;
             this.cmbEXTRAAL.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbEXTRAAL_KeyDown);
             this.cmbEXTRAAL.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbEXTRAAL_KeyPress);
             this.cmbEXTRAAL.TextChanged += new System.EventHandler(this.cmbEXTRAAL_TextChanged);
@@ -978,7 +978,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.txtEXTRA.Location = new System.Drawing.Point(791, 330);
             this.txtEXTRA.Size = new System.Drawing.Size(129, 24);
             this.txtEXTRA.Name = "txtEXTRA";
-            this.txtEXTRA.TabIndex = 71;
+            this.txtEXTRA.TabIndex = 98;
             this.txtEXTRA.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtEXTRA_KeyPress);
             this.txtEXTRA.TextChanged += new System.EventHandler(this.txtEXTRA_TextChanged);
             // 
@@ -987,14 +987,14 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.txtEXTRALABEL1.Location = new System.Drawing.Point(740, 360);
             this.txtEXTRALABEL1.Size = new System.Drawing.Size(150, 24);
             this.txtEXTRALABEL1.Name = "txtEXTRALABEL1";
-            this.txtEXTRALABEL1.TabIndex = 72;
+            this.txtEXTRALABEL1.TabIndex = 99;
             // 
             // txtEXTRALABEL2
             // 
             this.txtEXTRALABEL2.Location = new System.Drawing.Point(740, 390);
             this.txtEXTRALABEL2.Size = new System.Drawing.Size(150, 24);
             this.txtEXTRALABEL2.Name = "txtEXTRALABEL2";
-            this.txtEXTRALABEL2.TabIndex = 73;
+            this.txtEXTRALABEL2.TabIndex = 100;
             // 
             // txtDieselAmt
             // 
@@ -1017,7 +1017,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.cmbBILLFORMAT.Location = new System.Drawing.Point(120, 300);
             this.cmbBILLFORMAT.Size = new System.Drawing.Size(150, 24);
             this.cmbBILLFORMAT.Name = "cmbBILLFORMAT";
-            this.cmbBILLFORMAT.TabIndex = 76;
+            this.cmbBILLFORMAT.TabIndex = 101;
             this.cmbBILLFORMAT.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbBILLFORMAT_KeyDown);
             this.cmbBILLFORMAT.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbBILLFORMAT_KeyPress);
             // 
@@ -1033,7 +1033,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.txtDESCRIPTION.Location = new System.Drawing.Point(740, 450);
             this.txtDESCRIPTION.Size = new System.Drawing.Size(150, 24);
             this.txtDESCRIPTION.Name = "txtDESCRIPTION";
-            this.txtDESCRIPTION.TabIndex = 77;
+            this.txtDESCRIPTION.TabIndex = 102;
             // 
             // chkAdjCash
             // 
@@ -1088,7 +1088,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.txtMOIST.Size = new System.Drawing.Size(150, 24);
             this.txtMOIST.Name = "txtMOIST";
             this.txtMOIST.Text = "0";
-            this.txtMOIST.TabIndex = 84;
+            this.txtMOIST.TabIndex = 71;
             this.txtMOIST.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMOIST_KeyPress);
             this.txtMOIST.Leave += new System.EventHandler(this.txtMOIST_Leave);
             this.txtMOIST.TextChanged += new System.EventHandler(this.txtMOIST_TextChanged);

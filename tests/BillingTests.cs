@@ -179,7 +179,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             // BIL-01 (by line): a vehicle not in the master is refused, then the line is added
             string fp = Party("FROM"), tp = Party("TO"), mat = Product("MATERIAL");
             LOGIN login = App.SignIn();
-            BILTYTOBILLTWO f = Open<BILTYTOBILLTWO>(login, "gENERATEBILLToolStripMenuItem");
+            // the line's optional boxes (fuel, driver cash, loading, RST, AdBlue) are shown
+            string[] shown = { "BBVISBFUEL", "BBVISBCASH", "BBVISBLUL", "BBVISBRST", "BBVISBDEF" };
+            foreach (string k in shown) SetIni(k, "Y");
+            BILTYTOBILLTWO f;
+            try { f = Open<BILTYTOBILLTWO>(login, "gENERATEBILLToolStripMenuItem"); }
+            finally { foreach (string k in shown) SetIni(k, "N"); }
             Ui.Type(f, "txtSOURCEID", fp);
             Ui.Type(f, "txtDESTINATIONID", tp);
             Ui.Type(f, "txtBILTYNO", "L" + U());
@@ -213,6 +218,33 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             // the remove button of an unsaved line drops it
             Ui.Call(f, "dgvBILL_CellContentClick", grid, new DataGridViewCellEventArgs(0, 0));
             Assert.That(grid.Rows.Count, Is.EqualTo(0));
+            // two lines typed box to box with Enter from the header on, the moisture left blank
+            // (ADD cleared it): Enter passes it, its Leave puts 0, and the bill saves both lines
+            OutBill b = new OutBill { F = f, From = Party("BILLTO") };
+            Ui.Type(f, "txtBILLTOID", b.From);
+            Action enter = () => Ui.Call(f, "BILLINGFORM_KeyDown", f, new KeyEventArgs(Keys.Return));
+            Ui.Get<ComboBox>(f, "cmbBILLEDTYPE").Focus();
+            enter();
+            string[] boxes = { "txtBILTYNO", "txtVEHICLENO", "txtMATERIAL", "txtHSN", "txtGROSSWEIGHT", "txtTAREWEIGHT", "txtMOIST", "txtNETWEIGHT", "txtRATE" };
+            foreach (string rate in new[] { "250", "300" })
+            {
+                string[] typed = { "L" + U(), veh, mat, "9965", "10", "2", null, null, rate };
+                for (int i = 0; i < boxes.Length; i++)
+                {
+                    Assert.That(f.ActiveControl.Name, Is.EqualTo(boxes[i]), "Enter takes the line's boxes in the order they are typed");
+                    if (typed[i] != null) f.ActiveControl.Text = typed[i];
+                    enter();
+                }
+                List<string> rest = new List<string>();
+                for (; f.ActiveControl.Name != "btnADD" && rest.Count < 9; enter()) rest.Add(f.ActiveControl.Name);
+                Assert.That(rest, Is.EqualTo(new[] { "txtDieselAmt", "chkAdjFuel", "chkAdjCash", "txtDriverCash", "txtLOADINGCHG", "txtUNLOADINGCHG", "txtRSTNO", "txtADBLUE" }), "then the line's other boxes, then ADD");
+                Assert.That(new[] { "txtMOIST", "txtNETWEIGHT" }.Select(x => Ui.Get<TextBox>(f, x).Text), Is.EqualTo(new[] { "0", "8.00" }), "the blank moisture is 0 once Enter leaves it");
+                Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADD")), Is.Empty);
+            }
+            Assert.That(grid.Rows.Count, Is.EqualTo(2));
+            Assert.That(Save(b), Is.EqualTo(new[] { "BILL SAVED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES" }));
+            DataTable saved = Db.Table("select TH_LWPER,TH_NetWeight,TH_BillRate,TH_AMOUNT from PCSNP_TRIPHISTORY where TH_Type='BILL' and TH_No=@n order by TH_ID", "@n", b.Inv);
+            Assert.That(saved.Rows.Cast<DataRow>().Select(r => r.ItemArray.Select(Convert.ToDecimal)), Is.EqualTo(new[] { new[] { 0m, 8m, 250m, 4928m }, new[] { 0m, 8m, 300m, 4928m } }), "8 x 250 + 8 x 300 + GST 12%");
         }
 
         [Test]
