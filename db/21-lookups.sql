@@ -16,7 +16,8 @@
 --   FROMLOCATION, TOLOCATION, DROPLOCATION  0 location (location master and routes)
 --   BILTY, BILTYALL, BILTYFULL, BILTYONLY, BILTYFIRM  0 BiltyNo, 1 TransporterId,
 --                 2 TransporterName, 3 BiltyDate of live bilties of the session and firm
---                 (ONLY: not yet taken into a bill; FIRM: of the chosen sub-firm too)
+--                 (ONLY: not yet taken into a bill; FIRM: of the chosen sub-firm too);
+--                 OUTWARDTRIP the same of live outward trips (TH_Type 'Outward TH')
 --   CONSIGNMENTFIRM  0 ChallanNo, 1 ChallanDate, 2 consignor, 3 consignee of live challans
 CREATE PROCEDURE SP_LEDGERKEYUP
     @Action nvarchar(50) = NULL,
@@ -113,12 +114,12 @@ BEGIN
         RETURN
     END
 
-    IF @Action = 'BILTY' OR @Action = 'BILTYALL' OR @Action = 'BILTYFULL'
+    IF @Action = 'BILTY' OR @Action = 'BILTYALL' OR @Action = 'BILTYFULL' OR @Action = 'OUTWARDTRIP'
     BEGIN
         SELECT TH_No AS BiltyNo, TH_TransporterId AS TransporterId,
                TH_TransporterName AS TransporterName, TH_Date AS BiltyDate
         FROM PCSNP_TRIPHISTORY
-        WHERE TH_Type = 'Bilty' AND TH_THStatus = 'C'
+        WHERE TH_Type = CASE WHEN @Action = 'OUTWARDTRIP' THEN 'Outward TH' ELSE 'Bilty' END AND TH_THStatus = 'C'
           AND Session = @Session AND Firm = @Firm
           AND TH_No LIKE @Like AND TH_Date IS NOT NULL
         ORDER BY TH_ID DESC

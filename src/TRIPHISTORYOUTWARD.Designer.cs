@@ -232,6 +232,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.txtSEARCHBUILTYNO.Name = "txtSEARCHBUILTYNO";
             this.txtSEARCHBUILTYNO.Size = new System.Drawing.Size(220, 22);
             this.txtSEARCHBUILTYNO.TabIndex = 14;
+            this.txtSEARCHBUILTYNO.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSEARCHBUILTYNO_KeyDown);
+            this.txtSEARCHBUILTYNO.Leave += new System.EventHandler(this.txtSEARCHBUILTYNO_Leave);
             // 
             // txtTOTTRIP
             // 
@@ -308,6 +310,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.dgvSearchBuiltyNo.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvSearchBuiltyNo.ReadOnly = true;
             this.dgvSearchBuiltyNo.RowHeadersVisible = false;
+            this.dgvSearchBuiltyNo.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvSearchBuiltyNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvSearchBuiltyNo_KeyDown);
             // 
             // btnRESET
             // 

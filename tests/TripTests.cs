@@ -71,6 +71,18 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             return Db.Table("select * from PCSNP_TRIPHISTORY where TH_VehicleNo=@v and TH_Type='Outward TH'", "@v", m.Veh);
         }
 
+        // Modify mode: the number typed into the search box, the box left, Enter on the list.
+        static void FindOutward(Form f, string no)
+        {
+            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            Ui.Type(f, "txtSEARCHBUILTYNO", no);
+            Assert.That(Dialogs.Answer(() =>
+            {
+                Ui.Call(f, "txtSEARCHBUILTYNO_Leave", f, EventArgs.Empty);
+                Ui.Call(f, "dgvSearchBuiltyNo_KeyDown", f, new KeyEventArgs(Keys.Enter));
+            }), Is.Empty);
+        }
+
         [Test]
         public void OutwardTripSavesWithSeriesNumberModifiesAndDeletes()
         {
@@ -92,12 +104,15 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Convert.ToDecimal(t.Rows[0]["TH_RATE"]), Is.EqualTo(450m));
             Assert.That(Series("OUTWARD TRIP HISTORY"), Is.EqualTo(next + 1), "the series advanced");
 
-            // TRP-01 modify: the challan typed again in modify mode with a new rate and another
-            // party; it stays one live trip, now of that party.
+            // TRP-01 modify: the challan found by its number and loaded, saved with a new rate and
+            // another party; it stays one live trip, now of that party.
             M c = Seed();
-            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
-            FillOutward(f, m);
-            Ui.Type(f, "txtBILTYNO", "TH" + next);
+            FindOutward(f, "TH" + next);
+            Assert.That(Ui.Get<TextBox>(f, "txtTRANSPORTID").Text, Is.EqualTo(m.Party));
+            Assert.That(Ui.Get<TextBox>(f, "txtVEHICLENO").Text, Is.EqualTo(m.Veh));
+            Assert.That(Convert.ToDecimal(Ui.Get<TextBox>(f, "txtQTY").Text), Is.EqualTo(12m));
+            Assert.That(Convert.ToDecimal(Ui.Get<TextBox>(f, "txtTRIPRATE").Text), Is.EqualTo(450m));
+            Assert.That(Ui.Get<DateTimePicker>(f, "dateBilty").Value.Date, Is.EqualTo(Convert.ToDateTime(t.Rows[0]["TH_Date"]).Date));
             Ui.Type(f, "txtTRANSPORTID", c.Party);
             Ui.Type(f, "txtTRANSPORTNAME", "NAME " + c.Party);
             Ui.Type(f, "txtTRIPRATE", "475");
@@ -107,6 +122,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(t.Rows[0]["TH_TransporterId"], Is.EqualTo(c.Party));
             Assert.That(t.Rows[0]["TH_VehicleProviderId"], Is.EqualTo(c.Party));
             Assert.That(Convert.ToDecimal(t.Rows[0]["TH_RATE"]), Is.EqualTo(475m));
+            Assert.That(t.Rows[0]["TH_FLocation"], Is.EqualTo(m.From), "the loaded values saved back");
 
             // TRANSACTION HISTORY DETAIL (outward trips by provider, both parties' range) lists it once, under the new party.
             DateTime day = Convert.ToDateTime(t.Rows[0]["TH_Date"]).Date;
@@ -122,8 +138,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(ReportTests.Row(rd, "TH_No", "TH" + next)["TH_VehicleProviderId"], Is.EqualTo(c.Party));
 
             // TRP-02 delete.
-            Ui.Type(f, "txtBILTYNO", "TH" + next);
-            Ui.Type(f, "txtTRANSPORTID", c.Party);
+            FindOutward(f, "TH" + next);
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE")), Is.EqualTo(new[] { "TRIP HISTORY CHALLAN DELETED SUCCESSFULLY" }));
             Assert.That(Outward(m).Rows[0]["TH_THStatus"], Is.EqualTo("D"));
         }
@@ -150,10 +165,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "TRIP HISTORY CHALLAN SAVED SUCCESSFULLY" }));
             string no = Outward(m).Rows[0]["TH_No"].ToString();
             Db.Exec("update PCSNP_TRIPHISTORY set TH_CTB='Y' where TH_VehicleNo=@v and TH_Type='Outward TH'", "@v", m.Veh);
-            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
-            Ui.Type(f, "txtBILTYNO", no);
-            Ui.Type(f, "txtTRANSPORTID", m.Party);
-            Dialogs.Answer(() => Ui.Click(f, "btnDELETE"));
+            FindOutward(f, no);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE")), Is.EqualTo(new[] { "YOU CAN'T DELETE THIS CHALLAN..BECAUSE OF IT HAS BEEN USED IN EITHER OUTWARD BILL OR INWARD BILL" }));
             Assert.That(Outward(m).Rows[0]["TH_THStatus"], Is.EqualTo("C"));
         }
 
