@@ -232,7 +232,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.txtSEARCHBUILTYNO.Name = "txtSEARCHBUILTYNO";
             this.txtSEARCHBUILTYNO.Size = new System.Drawing.Size(220, 22);
             this.txtSEARCHBUILTYNO.TabIndex = 14;
-            this.txtSEARCHBUILTYNO.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSEARCHBUILTYNO_KeyDown);
             this.txtSEARCHBUILTYNO.Leave += new System.EventHandler(this.txtSEARCHBUILTYNO_Leave);
             // 
             // txtTOTTRIP

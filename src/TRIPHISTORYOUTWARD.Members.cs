@@ -55,14 +55,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
         }
 
-        private void txtSEARCHBUILTYNO_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Down)
-            {
-                this.ActiveControl = dgvSearchBuiltyNo;
-            }
-        }
-
         /// <summary>
         /// Enter takes the trip under the current cell: its number and party, then the rest of it
         /// through LOADTRIPDETAIL. Escape goes back to the search box.
