@@ -1087,7 +1087,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             this.txtMOIST.Location = new System.Drawing.Point(430, 90);
             this.txtMOIST.Size = new System.Drawing.Size(150, 24);
             this.txtMOIST.Name = "txtMOIST";
-            this.txtMOIST.Text = "0";
             this.txtMOIST.TabIndex = 71;
             this.txtMOIST.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMOIST_KeyPress);
             this.txtMOIST.Leave += new System.EventHandler(this.txtMOIST_Leave);

@@ -181,12 +181,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             LOGIN login = App.SignIn();
             // the line's optional boxes (fuel, driver cash, loading, RST, AdBlue) are shown
             string[] shown = { "BBVISBFUEL", "BBVISBCASH", "BBVISBLUL", "BBVISBRST", "BBVISBDEF" };
-            foreach (string k in shown) SetIni(k, "Y");
-            BILTYTOBILLTWO f;
-            try { f = Open<BILTYTOBILLTWO>(login, "gENERATEBILLToolStripMenuItem"); }
-            finally { foreach (string k in shown) SetIni(k, "N"); }
-            Ui.Type(f, "txtSOURCEID", fp);
-            Ui.Type(f, "txtDESTINATIONID", tp);
+            Func<BILTYTOBILLTWO> open = () =>
+            {
+                foreach (string k in shown) SetIni(k, "Y");
+                try { BILTYTOBILLTWO w = Open<BILTYTOBILLTWO>(login, "gENERATEBILLToolStripMenuItem"); Ui.Type(w, "txtSOURCEID", fp); Ui.Type(w, "txtDESTINATIONID", tp); return w; }
+                finally { foreach (string k in shown) SetIni(k, "N"); }
+            };
+            BILTYTOBILLTWO f = open();
             Ui.Type(f, "txtBILTYNO", "L" + U());
             Ui.Type(f, "txtVEHICLENO", "NO" + U());
             Ui.Type(f, "txtMATERIAL", mat);
@@ -218,8 +219,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             // the remove button of an unsaved line drops it
             Ui.Call(f, "dgvBILL_CellContentClick", grid, new DataGridViewCellEventArgs(0, 0));
             Assert.That(grid.Rows.Count, Is.EqualTo(0));
-            // two lines typed box to box with Enter from the header on, the moisture left blank
-            // (ADD cleared it): Enter passes it, its Leave puts 0, and the bill saves both lines
+            // two lines typed box to box with Enter from the header on in a newly opened window, the
+            // moisture left blank as it opens and as ADD clears it: Enter passes it, its Leave puts 0,
+            // and the bill saves both lines
+            f.Close();
+            f = open();
+            grid = Ui.Get<DataGridView>(f, "dgvBILL");
             OutBill b = new OutBill { F = f, From = Party("BILLTO") };
             Ui.Type(f, "txtBILLTOID", b.From);
             Action enter = () => Ui.Call(f, "BILLINGFORM_KeyDown", f, new KeyEventArgs(Keys.Return));
