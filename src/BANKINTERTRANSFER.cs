@@ -269,6 +269,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             catch (System.Data.SqlClient.SqlException sqe)
             {
                 MessageBox.Show(sqe.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw;
             }
             catch (Exception ex)
             {
@@ -322,10 +323,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     cmd.Parameters.AddWithValue("@SETTFORM", "BANK ENTRY");
                     cmd.Parameters.AddWithValue("@SETTBILLPREFIX", seriesprefix);
                     cmd.Parameters.AddWithValue("@SETTBILLNO", txtREFERENCENO.Text.Trim());
-                    // The picker shows dd/MM/yyyy, and this text is parsed under the current
-                    // culture. That culture must read the same order for the saved date to equal
-                    // the picked one.
-                    cmd.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateREFERENCE.Text));
+                    // The picker shows dd/MM/yyyy; its date value is saved directly, so the
+                    // current culture does not affect the saved date.
+                    cmd.Parameters.AddWithValue("@SETTBILLDATE", dateREFERENCE.Value.Date);
                     cmd.Parameters.AddWithValue("@SETTBILLMODE", cmbSETTMODE.Text.Trim());
                     // Empty text saves 0. Otherwise the text is parsed as a decimal, so "1250.5"
                     // saves 1250.5. A lone "." passes the key filter but fails to parse here, and
@@ -334,7 +334,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     cmd.Parameters.AddWithValue("@SETTCHEQUE", txtCHEQUE.Text.Trim());
                     // The cheque date is saved for every settlement mode, even while the cheque
                     // number box is disabled.
-                    cmd.Parameters.AddWithValue("@SETTCHEQUEDATE", Convert.ToDateTime(dateCHEQUE.Text));
+                    cmd.Parameters.AddWithValue("@SETTCHEQUEDATE", dateCHEQUE.Value.Date);
                     cmd.Parameters.AddWithValue("@SETTBANKID", lblFromBankId.Text.Trim());
                     cmd.Parameters.AddWithValue("@SETTBANKNAME", txtFROMBANKNAME.Text.Trim());
                     cmd.Parameters.AddWithValue("@SETTOBANKID", lblToBankId.Text.Trim());
@@ -381,11 +381,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     cmd.Parameters.AddWithValue("@SETTDBHEAD", "BANK ENTRY");
                     cmd.Parameters.AddWithValue("@SETTFORM", "BANK ENTRY");
                     cmd.Parameters.AddWithValue("@SETTBILLNO", txtREFERENCENO.Text.Trim());
-                    cmd.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateREFERENCE.Text));
+                    cmd.Parameters.AddWithValue("@SETTBILLDATE", dateREFERENCE.Value.Date);
                     cmd.Parameters.AddWithValue("@SETTBILLMODE", cmbSETTMODE.Text.Trim());
                     cmd.Parameters.AddWithValue("@SETTBILLAMOUNT", Convert.ToInt32(txtAMOUNT.Text.Trim().Length) > 0 ? Convert.ToDecimal(txtAMOUNT.Text.Trim()) : 0);
                     cmd.Parameters.AddWithValue("@SETTCHEQUE", txtCHEQUE.Text.Trim());
-                    cmd.Parameters.AddWithValue("@SETTCHEQUEDATE", Convert.ToDateTime(dateCHEQUE.Text));
+                    cmd.Parameters.AddWithValue("@SETTCHEQUEDATE", dateCHEQUE.Value.Date);
                     cmd.Parameters.AddWithValue("@SETTBANKID", lblFromBankId.Text.Trim());
                     cmd.Parameters.AddWithValue("@SETTBANKNAME", txtFROMBANKNAME.Text.Trim());
                     cmd.Parameters.AddWithValue("@SETTOBANKID", lblToBankId.Text.Trim());

@@ -434,12 +434,17 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Pick(() => Ui.Call(f, "pbTOBANKHELP_Click", f, EventArgs.Empty), from);
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.Empty, "the same bank on both sides is refused");
             Pick(() => Ui.Call(f, "pbTOBANKHELP_Click", f, EventArgs.Empty), to);
+            Ui.Get<DateTimePicker>(f, "dateREFERENCE").Value = new DateTime(2026, 5, 4);
+            Ui.Get<DateTimePicker>(f, "dateCHEQUE").Value = new DateTime(2026, 5, 14);
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US"); // the picked dates don't depend on the culture
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "BANK INTER TRANSFER ENTRY SAVED SUCCESSFULLY" }));
-            DataTable t = Db.Table("select SETTBILLNO,SETTDBTYPE,SETTOBANKID,SETTBILLAMOUNT,SETTBILLSTATUS from PCSNP_SETTBILLMASTER where SETTFORM='BANK ENTRY' and SETTBANKID=@b", "@b", from);
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            DataTable t = Db.Table("select SETTBILLNO,SETTDBTYPE,SETTOBANKID,SETTBILLAMOUNT,SETTBILLSTATUS,SETTBILLDATE,SETTCHEQUEDATE from PCSNP_SETTBILLMASTER where SETTFORM='BANK ENTRY' and SETTBANKID=@b", "@b", from);
             Assert.That(t.Rows.Count, Is.EqualTo(1));
             Assert.That(t.Rows[0]["SETTOBANKID"], Is.EqualTo(to));
             Assert.That(t.Rows[0]["SETTDBTYPE"], Is.EqualTo("PAYMENT"));
             Assert.That(Convert.ToDecimal(t.Rows[0]["SETTBILLAMOUNT"]), Is.EqualTo(5000m));
+            Assert.That(new[] { Convert.ToDateTime(t.Rows[0]["SETTBILLDATE"]).Date, Convert.ToDateTime(t.Rows[0]["SETTCHEQUEDATE"]).Date }, Is.EqualTo(new[] { new DateTime(2026, 5, 4), new DateTime(2026, 5, 14) }));
             string no = (string)t.Rows[0]["SETTBILLNO"];
 
             Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
