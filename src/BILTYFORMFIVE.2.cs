@@ -47,6 +47,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 txtUNLOADINGCHG.Text = "";
                 maskedTBLoadDate.Text = "";
                 maskedTBUnLoadDate.Text = "";
+                txtVEHICLENO.Text = "";
+                cmbVEHICLETYPE.Text = "";
+                dateBilty.Text = "";
+                timeIN.Text = "";
+                timeOUT.Text = "";
+                cmbBilledType.Text = "";
                 txtREMARK.Text = "";
                 // Outward/inward billing flags default to "N" with empty numbers, so the
                 // bill-number labels stay blank unless the note reports "Y".
