@@ -434,8 +434,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     cmd.Parameters.AddWithValue("@Firm", organization);
                     con.Open();
                     // CommandBehavior.CloseConnection ties the connection's lifetime to the
-                    // reader, but the finally block closes the reader before the caller receives
-                    // it, so the returned reader is already closed when it is used.
+                    // reader, so the caller closes the connection by closing the returned reader.
                     readerBilty = cmd.ExecuteReader(CommandBehavior.CloseConnection);
                     return readerBilty;
                 }
@@ -450,11 +449,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             finally
             {
-                // On the empty-text path readerBilty still holds whatever an earlier call left in
-                // it; if no reader was ever assigned, this Close call throws
-                // NullReferenceException out of the finally block.
-                readerBilty.Close();
-                con.Close();
+                // The connection is closed here only when no open reader is being handed back;
+                // an open reader closes it itself when the caller closes the reader.
+                if (readerBilty == null || readerBilty.IsClosed)
+                {
+                    con.Close();
+                }
             }
         }
         private void BindDataWithSqlDataReader(string searchTerm)
@@ -519,10 +519,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 {
                     // The filter text is wrapped in quotes inside a DataTable.Select expression,
                     // so single quotes are doubled to keep the expression well formed; typing
-                    // O'Neil becomes LIKE '%O''Neil%'. CopyToDataTable throws
-                    // InvalidOperationException when no rows match, and that exception is not a
-                    // SqlException, so it leaves this method uncaught.
-                    dtBILTYFILTER = dtBILTY.Select("BiltyNo LIKE '%" + txtSEARCHBUILTYNO.Text.Trim().Replace("'", "''") + "%'").CopyToDataTable();
+                    // O'Neil becomes LIKE '%O''Neil%'. CopyToDataTable throws on an empty set,
+                    // so null is returned when no rows match.
+                    DataRow[] rowsBILTY = dtBILTY.Select("BiltyNo LIKE '%" + txtSEARCHBUILTYNO.Text.Trim().Replace("'", "''") + "%'");
+                    dtBILTYFILTER = rowsBILTY.Length > 0 ? rowsBILTY.CopyToDataTable() : null;
                     return dtBILTYFILTER;
                 }
                 else
