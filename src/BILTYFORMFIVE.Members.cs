@@ -39,7 +39,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 biltyprint = MyIni.IniReadValue("SP", "BILTYPRINT");
                 alloweddecimal = Convert.ToInt32(MyIni.IniReadValue("SP", "DIBW"));
                 DEFOWNERTRANSPORT();
-                if (!gettype.Equals("Admin") || !gettype.Equals("T"))
+                if (!gettype.Equals("Admin") && !gettype.Equals("T"))
                 {
                     string q = "select MenuName,IsActive,IsTrue from PCSNP_USERPERMISSION where UserId=@UserId and MenuName IN ('MODIFY BILTY','MODIFY BILTY WEIGHT(ONLY)')";
                     da = new SqlDataAdapter(q, con);

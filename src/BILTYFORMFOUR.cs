@@ -192,7 +192,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // This call catches and reports its own errors, so a failure there does not stop
                 // the permission load below.
                 DEFOWNERTRANSPORT();
-                if (!gettype.Equals("Admin") || !gettype.Equals("T"))
+                if (!gettype.Equals("Admin") && !gettype.Equals("T"))
                 {
                     string OPERATORPERMISSION = @"select MenuName,IsActive,IsTrue from PCSNP_USERPERMISSION where UserId=@UserId and MenuName IN ('MODIFY BILTY','MODIFY BILTY WEIGHT(ONLY)','DELETE BILTY')";
                     da = new SqlDataAdapter(OPERATORPERMISSION, con);

@@ -40,7 +40,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 CLASS.IniFile ini = new CLASS.IniFile(@"C:\TMSOFTWAREREPORTS\SETTING.ini");
                 alloweddecimal = Convert.ToInt32(ini.IniReadValue("SP", "DIBW"));
                 DEFOWNERTRANSPORT();
-                if (!gettype.Equals("Admin") || !gettype.Equals("T"))
+                if (!gettype.Equals("Admin") && !gettype.Equals("T"))
                 {
                     string OPERATORPERMISSION = @"select MenuName,IsActive,IsTrue from PCSNP_USERPERMISSION where UserId=@UserId and MenuName IN ('MODIFY BILTY','MODIFY BILTY WEIGHT(ONLY)','DELETE BILTY')";
                     da = new SqlDataAdapter(OPERATORPERMISSION, con);

@@ -146,7 +146,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 DEFOWNERTRANSPORT();
 
                 //check trip history edit and delete is tru or false according to user wise
-                if (!gettype.Equals("Admin") || !gettype.Equals("T"))
+                if (!gettype.Equals("Admin") && !gettype.Equals("T"))
                 {
                     //select menu's from database
                     string sqlm = "select MenuName,IsActive,IsTrue from PCSNP_USERPERMISSION where UserId=@UserId and MenuName IN ('MODIFY BILTY','MODIFY BILTY WEIGHT(ONLY)','DELETE BILTY')";
