@@ -261,7 +261,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (SqlException)
             {
-                return "Does Not Exist";
+                throw;
             }
             catch (Exception)
             {
@@ -295,7 +295,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (SqlException)
             {
-                return "Does Not Exist";
+                throw;
             }
             catch (Exception)
             {

@@ -191,7 +191,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // Runs the permission lookup for the user passed in through DATA; gettype must be
                 // set before Load, or the Equals call throws and the shared handler below ends the
                 // rest of the load.
-                if (!gettype.Equals("Admin") || !gettype.Equals("T"))
+                if (!gettype.Equals("Admin") && !gettype.Equals("T"))
                 {
                     string qrydis = "select MenuName,IsActive,IsTrue from PCSNP_USERPERMISSION where UserId=@UserId and MenuName IN ('MODIFY BILTY','MODIFY BILTY WEIGHT(ONLY)','DELETE BILTY')";
                     da = new SqlDataAdapter(qrydis, con);
@@ -516,8 +516,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
         /// <summary>
         /// Action "4" looks up this bilty number for the chosen transporter. The lookup is limited
-        /// to type "Bilty", status "C", the current session and the organization. Errors give "Does
-        /// Not Exist".
+        /// to type "Bilty", status "C", the current session and the organization. Database errors
+        /// are passed to the caller; other errors give "Does Not Exist".
         /// </summary>
         private String BUILTYEXIST()
         {
@@ -546,7 +546,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (SqlException)
             {
-                return "Does Not Exist";
+                throw;
             }
             catch (Exception)
             {
@@ -588,7 +588,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (SqlException)
             {
-                return "Does Not Exist";
+                throw;
             }
             catch (Exception)
             {

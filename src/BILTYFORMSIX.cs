@@ -558,7 +558,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (SqlException ex)
             {
-                return "Does Not Exist";
+                throw;
             }
             catch (Exception ex)
             {
@@ -595,7 +595,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (SqlException ex)
             {
-                return "Does Not Exist";
+                throw;
             }
             catch (Exception ex)
             {

@@ -332,7 +332,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (SqlException)
             {
-                return "Does Not Exist";
+                throw;
             }
             catch (Exception)
             {
@@ -366,7 +366,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (SqlException)
             {
-                return "Does Not Exist";
+                throw;
             }
             catch (Exception)
             {

@@ -501,7 +501,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         /// <summary>
         /// Checks whether the note number is already used. The check is scoped to this transporter,
         /// type "Bilty", status "C", the current session and the organization, so the same number
-        /// under another transporter counts as new. Any exception returns "Does Not Exist".
+        /// under another transporter counts as new. A database error is passed to the caller;
+        /// other exceptions return "Does Not Exist".
         /// </summary>
         private string BUILTYEXIST()
         {
@@ -529,7 +530,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (SqlException)
             {
-                return "Does Not Exist";
+                throw;
             }
             catch (Exception)
             {
@@ -694,8 +695,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 txtBILTYNO.Focus();
                 return;
             }
-            // Only this exact result text blocks the add. "Does Not Exist", returned after a
-            // failed call, or any other text lets the note through.
+            // Only this exact result text blocks the add. Any other text lets the note through;
+            // a database error stops the add.
             if (BUILTYEXIST().Equals("BILTY NO. ALREADY EXIST"))
             {
                 toolTipTitle.ToolTipTitle = "DUPLICATE ENTRY";

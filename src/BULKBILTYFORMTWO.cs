@@ -512,7 +512,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (SqlException)
             {
-                return "Does Not Exist";
+                throw;
             }
             catch (Exception)
             {
@@ -646,8 +646,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 toolTipTitle.Show("Bilty No. Shouldn't Empty", txtBILTYNO);
                 txtBILTYNO.Focus(); return;
             }
-            // Only this exact result text counts as a duplicate; any other text, including "Does
-            // Not Exist" from a failure, lets the note be added.
+            // Only this exact result text counts as a duplicate; any other text lets the note be
+            // added, and a database error stops the add.
             if (BUILTYEXIST().Equals("BILTY NO. ALREADY EXIST"))
             {
                 toolTipTitle.ToolTipTitle = "DUPLICATE ENTRY";
