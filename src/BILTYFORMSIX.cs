@@ -203,7 +203,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // The defaults are filled before the permission check. A failure in the permission
                 // query therefore does not undo the default owner and transporter.
                 DEFOWNERTRANSPORT();
-                if (!gettype.Equals("Admin") || !gettype.Equals("T"))
+                if (!gettype.Equals("Admin") && !gettype.Equals("T"))
                 {
                     string q = "select MenuName,IsActive,IsTrue from PCSNP_USERPERMISSION where UserId=@UserId and MenuName IN ('MODIFY BILTY','MODIFY BILTY WEIGHT(ONLY)','DELETE BILTY')";
                     da = new SqlDataAdapter(q, con);
