@@ -239,6 +239,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 					// A date output comes back as a DateTime and goes to the picker as a value.
 					dateBilty.Value=Convert.ToDateTime(cmd.Parameters["@TH_Date"].Value);
 					txtVEHICLENO.Text=cmd.Parameters["@TH_VehicleNo"].Value.ToString();
+					cmbVEHICLETYPE.Text=cmd.Parameters["@TH_VehicleType"].Value.ToString();
 					
 					txtFROMPARTYID.Text=cmd.Parameters["@TH_FPartyId"].Value.ToString();
 					txtFROMPARTYNAME.Text=cmd.Parameters["@TH_FPartyName"].Value.ToString();
