@@ -173,7 +173,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // Runs before the permission lookup, so the default owner and transporter boxes
                 // are filled even if that lookup fails.
                 DEFOWNERTRANSPORT();
-                if (!gettype.Equals("Admin") || !gettype.Equals("T"))
+                if (!gettype.Equals("Admin") && !gettype.Equals("T"))
                 {
                     string cmdText = "select MenuName,IsActive,IsTrue from PCSNP_USERPERMISSION where UserId=@UserId and MenuName IN ('MODIFY BILTY','MODIFY BILTY WEIGHT(ONLY)','DELETE BILTY')";
                     da = new SqlDataAdapter(cmdText, con);
