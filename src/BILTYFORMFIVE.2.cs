@@ -155,6 +155,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // as an empty box rather than throwing.
                     dateBilty.Value = Convert.ToDateTime(cmd.Parameters["@TH_Date"].Value.ToString());
                     txtVEHICLENO.Text = cmd.Parameters["@TH_VehicleNo"].Value.ToString();
+                    cmbVEHICLETYPE.Text = cmd.Parameters["@TH_VehicleType"].Value.ToString();
                     txtFROMPARTYID.Text = cmd.Parameters["@TH_FPartyId"].Value.ToString();
                     txtFROMPARTYNAME.Text = cmd.Parameters["@TH_FPartyName"].Value.ToString();
                     txtTOPARTYID.Text = cmd.Parameters["@TH_TPartyId"].Value.ToString();

@@ -241,6 +241,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     dateBilty.Value = System.Convert.ToDateTime(cmd.Parameters["@TH_Date"].Value);
                     maskedTime.Text = cmd.Parameters["@TH_Time"].Value.ToString();
                     txtVEHICLENO.Text = cmd.Parameters["@TH_VehicleNo"].Value.ToString();
+                    cmbVEHICLETYPE.Text = cmd.Parameters["@TH_VehicleType"].Value.ToString();
 
                     txtFROMPARTYID.Text = cmd.Parameters["@TH_FPartyId"].Value.ToString();
                     txtFROMPARTYNAME.Text = cmd.Parameters["@TH_FPartyName"].Value.ToString();

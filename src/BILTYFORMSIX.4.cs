@@ -569,6 +569,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // "", so missing columns show as empty boxes.
                     dateBilty.Value = Convert.ToDateTime(cmd.Parameters["@TH_Date"].Value);
                     txtVEHICLENO.Text = cmd.Parameters["@TH_VehicleNo"].Value.ToString();
+                    cmbVEHICLETYPE.Text = cmd.Parameters["@TH_VehicleType"].Value.ToString();
                     txtFROMPARTYID.Text = cmd.Parameters["@TH_FPartyId"].Value.ToString();
                     txtFROMPARTYNAME.Text = cmd.Parameters["@TH_FPartyName"].Value.ToString();
                     txtTOPARTYID.Text = cmd.Parameters["@TH_TPartyId"].Value.ToString();

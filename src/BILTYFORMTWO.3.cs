@@ -242,6 +242,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // control to the catch below with the remaining fields half filled.
                     dateBilty.Value = Convert.ToDateTime(cmd.Parameters["@TH_Date"].Value.ToString());
                     txtVEHICLENO.Text = cmd.Parameters["@TH_VehicleNo"].Value.ToString();
+                    cmbVEHICLETYPE.Text = cmd.Parameters["@TH_VehicleType"].Value.ToString();
                     txtFROMPARTYID.Text = cmd.Parameters["@TH_FPartyId"].Value.ToString();
                     txtFROMPARTYNAME.Text = cmd.Parameters["@TH_FPartyName"].Value.ToString();
                     txtFROMLOCATION.Text = cmd.Parameters["@TH_FLocation"].Value.ToString();

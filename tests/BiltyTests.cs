@@ -208,6 +208,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             // BLT-03 then BLT-02 (admin: @Action 1 on the same row)
             Form f = Open(screen);
             M m = Created(f);
+            Db.Exec("update PCSNP_TRIPHISTORY set TH_VehicleType='TRUCK' where TH_VehicleNo=@v", "@v", m.Veh);
             Assert.That(Find(f, m.No), Is.Empty);
             Assert.That(new[] { Ui.Get<TextBox>(f, "txtVEHICLENO").Text, Ui.Get<TextBox>(f, "txtFROMPARTYID").Text, Ui.Get<TextBox>(f, "txtTOPARTYID").Text, Ui.Get<TextBox>(f, "txtMATERIAL").Text },
                 Is.EqualTo(new[] { m.Veh, m.From, m.To, m.Mat }));
@@ -220,6 +221,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(t.Rows[0]["TH_Remark"], Is.EqualTo("MODIFIED " + m.U));
             Assert.That(Convert.ToDecimal(t.Rows[0]["TH_FreightRate"]), Is.EqualTo(120m));
             Assert.That(Convert.ToDecimal(t.Rows[0]["TH_LRWeight"]), Is.EqualTo(24.5m));
+            Assert.That(t.Rows[0]["TH_VehicleType"], Is.EqualTo("TRUCK"), "the loaded vehicle type is saved back");
         }
 
         // A user (not Admin) with the BILTY menu and the given bilty rights; the BILTY menu of a
