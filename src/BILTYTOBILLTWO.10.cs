@@ -232,29 +232,29 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 // again. An empty or non-positive id in column 30 becomes 0, which
                                 // targets the record with id 0.
                                 string upqry = "update PCSNP_TRIPHISTORY set TH_CTB=@TH_CTB,TH_CTBNO=@TH_CTBNO where TH_Id=@TH_Id";
-                                cmd = new SqlCommand(upqry, con);
+                                con.Open();
+                                SqlTransaction tran = con.BeginTransaction();
+                                cmd = new SqlCommand(upqry, con, tran);
                                 cmd.Parameters.AddWithValue("@TH_CTB", "N");
                                 cmd.Parameters.AddWithValue("@TH_CTBNO", "");
                                 cmd.Parameters.AddWithValue("@TH_Id", string.IsNullOrEmpty(dgvBILL.Rows[e.RowIndex].Cells[30].FormattedValue.ToString()) == true ? 0 : Convert.ToInt32(dgvBILL.Rows[e.RowIndex].Cells[30].FormattedValue.ToString()) > 0 ? Convert.ToInt32(dgvBILL.Rows[e.RowIndex].Cells[30].FormattedValue.ToString()) : 0);
-                                con.Open();
                                 cmd.ExecuteNonQuery();
-                                con.Close();
 
                                 // The delete is limited to BILL-type rows of the current session,
                                 // sub-firm and firm. A matching id from another firm or session is
                                 // left alone.
                                 string delqry = "delete from PCSNP_TRIPHISTORY where TH_ID = @TH_ID and TH_Type='BILL' and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                                cmd = new SqlCommand(delqry, con);
+                                cmd = new SqlCommand(delqry, con, tran);
                                 cmd.Parameters.AddWithValue("@TH_ID", id.ToString());
                                 cmd.Parameters.AddWithValue("@Session", session);
                                 cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                                 cmd.Parameters.AddWithValue("@Firm", organization);
-                                con.Open();
                                 cmd.ExecuteNonQuery();
+                                tran.Commit();
                                 con.Close();
                                 // The grid row is removed only after both statements have run. If
-                                // either fails, the catch blocks hide the error and the row stays
-                                // visible.
+                                // either fails, neither change is kept, the error is shown and the
+                                // row stays visible.
                                 dgvBILL.Rows.RemoveAt(e.RowIndex);
                             }
                             if (dr == DialogResult.No)
@@ -271,8 +271,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     }
                 }
             }
-            catch (SqlException)
+            catch (SqlException ex)
             {
+                MessageBox.Show(ex.Message);
             }
             catch (Exception)
             {
