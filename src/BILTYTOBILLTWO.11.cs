@@ -416,11 +416,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     }
                 }
             }
-            catch (SqlException)
+            catch (SqlException ex)
             {
+                MessageBox.Show("BILL NOT FULLY UPDATED. PLEASE CHECK THE BILL AND ITS CONSIGNMENTS.\n" + ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("BILL NOT FULLY UPDATED. PLEASE CHECK THE BILL AND ITS CONSIGNMENTS.\n" + ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
