@@ -292,7 +292,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
                 }
                 else if (Convert.ToDouble(txtGROSSWEIGHT.Text.Trim()) > Convert.ToDouble(txtTAREWEIGHT.Text.Trim()))
                 {
-                    txtNETWEIGHT.Text = txtTAREWEIGHT.Text.Trim();
+                    CalculateWeights();
                 }
                 else
                 {
@@ -823,7 +823,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
         }
         /// <summary>
         /// Opening with FileShare.None fails while any other process holds the file. A missing file
-        /// raises FileNotFoundException, which is an IOException, so it also returns true.
+        /// is not locked and returns false.
         /// </summary>
         public static bool IsFileLocked(string filePath)
         {

@@ -219,6 +219,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             // the remove button of an unsaved line drops it
             Ui.Call(f, "dgvBILL_CellContentClick", grid, new DataGridViewCellEventArgs(0, 0));
             Assert.That(grid.Rows.Count, Is.EqualTo(0));
+            // leaving a tare below the gross shows the net weight: gross less tare, less the moisture
+            Ui.Type(f, "txtGROSSWEIGHT", "1000"); Ui.Type(f, "txtMOIST", "2"); Ui.Type(f, "txtTAREWEIGHT", "200");
+            Ui.Call(f, "txtTAREWEIGHT_Leave", f, EventArgs.Empty);
+            Assert.That(Ui.Get<TextBox>(f, "txtNETWEIGHT").Text, Is.EqualTo("784.00"));
             // two lines typed box to box with Enter from the header on in a newly opened window, the
             // moisture left blank as it opens and as ADD clears it: Enter passes it, its Leave puts 0,
             // and the bill saves both lines
