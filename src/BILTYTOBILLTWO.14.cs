@@ -233,16 +233,17 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // larger total font. Hidden columns stay hidden.
                     excelAppLICENSE.Columns.AutoFit();
                     // The workbook is only shown once everything is written. Any exception before
-                    // this line leaves the Excel instance running but not visible, because both
-                    // catch blocks swallow the error.
+                    // this line leaves the Excel instance running but not visible, and the error
+                    // is shown.
                     excelAppLICENSE.Visible = true;
                 }
             }
             catch (SqlException)
             {
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Export", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {

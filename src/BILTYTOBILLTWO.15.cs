@@ -12,7 +12,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         private void GENERATEXCELUSINGCLOSEDXML(DataGridView dgv, string filePath)
         {
             // Any exception in here, including a null cell value or an unparsable date or amount,
-            // ends the export with no file and no message.
+            // ends the export with no file and shows the error message.
             try
             {
                 // An empty bill grid writes no file at all.
@@ -252,8 +252,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Export", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
