@@ -12,9 +12,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
         /// <summary>
         /// Loads the bill numbered p into this form: trip lines, settlement entries, header options
-        /// and bill-to details. Any SqlException or other exception ends the load silently, so the
-        /// form can be left partly filled, and the finally block always closes the shared
-        /// connection.
+        /// and bill-to details. Any SqlException or other exception ends the load with a message, so
+        /// the form can be left partly filled, and the finally block clears the fuel and discount
+        /// flags and always closes the shared connection.
         /// </summary>
         public void PassBillNo(string p)
         {
@@ -352,9 +352,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 dateBill.Focus();
                 return;
             }
-            catch (SqlException) { return; }
-            catch (Exception) { return; }
-            finally { con.Close(); }
+            catch (SqlException ex) { MessageBox.Show(ex.Message); return; }
+            catch (Exception ex) { MessageBox.Show(ex.Message); return; }
+            finally { isFuelAct = false; isDiscAct = false; con.Close(); }
         }
 
         /// <summary>
