@@ -334,11 +334,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     }
                 }
             }
-            catch (SqlException)
+            catch (SqlException ex)
             {
+                MessageBox.Show(ex.Message);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -401,29 +403,29 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 chkAdjFuel.Visible = (bbvisbfuel.Equals("Y")) ? true : false;
                 // These column indices are the same positional columns bound during invoice
                 // reload. Moving a designer column changes which field is hidden here.
-                dgvBILL.Columns[31].Visible = (bbvisbfuel.Equals("Y")) ? true : false;
                 dgvBILL.Columns[32].Visible = (bbvisbfuel.Equals("Y")) ? true : false;
+                dgvBILL.Columns[33].Visible = (bbvisbfuel.Equals("Y")) ? true : false;
 
                 label41.Visible = (bbvisbcash.Equals("Y")) ? true : false;
                 txtDriverCash.Visible = (bbvisbcash.Equals("Y")) ? true : false;
                 chkAdjCash.Visible = (bbvisbcash.Equals("Y")) ? true : false;
-                dgvBILL.Columns[33].Visible = (bbvisbcash.Equals("Y")) ? true : false;
                 dgvBILL.Columns[34].Visible = (bbvisbcash.Equals("Y")) ? true : false;
+                dgvBILL.Columns[35].Visible = (bbvisbcash.Equals("Y")) ? true : false;
 
                 label43.Visible = (bbvisblul.Equals("Y")) ? true : false;
                 txtLOADINGCHG.Visible = (bbvisblul.Equals("Y")) ? true : false;
                 label44.Visible = (bbvisblul.Equals("Y")) ? true : false;
                 txtUNLOADINGCHG.Visible = (bbvisblul.Equals("Y")) ? true : false;
-                dgvBILL.Columns[36].Visible = (bbvisblul.Equals("Y")) ? true : false;
-                dgvBILL.Columns[38].Visible = (bbvisblul.Equals("Y")) ? true : false;
+                dgvBILL.Columns[37].Visible = (bbvisblul.Equals("Y")) ? true : false;
+                dgvBILL.Columns[39].Visible = (bbvisblul.Equals("Y")) ? true : false;
 
                 label45.Visible = (bbvisbrst.Equals("Y")) ? true : false;
                 txtRSTNO.Visible = (bbvisbrst.Equals("Y")) ? true : false;
-                dgvBILL.Columns[39].Visible = (bbvisbrst.Equals("Y")) ? true : false;
+                dgvBILL.Columns[40].Visible = (bbvisbrst.Equals("Y")) ? true : false;
 
                 label46.Visible = (bbvisbdef.Equals("Y")) ? true : false;
                 txtADBLUE.Visible = (bbvisbdef.Equals("Y")) ? true : false;
-                dgvBILL.Columns[40].Visible = (bbvisbdef.Equals("Y")) ? true : false;
+                dgvBILL.Columns[41].Visible = (bbvisbdef.Equals("Y")) ? true : false;
 
                 string query0 = "select TYPENAME from PCSNP_TYPEID WHERE TYPE=@TYPE";
                 da = new SqlDataAdapter(query0, con);
@@ -545,11 +547,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
                 this.ActiveControl = cmbFIRM;
             }
-            catch (SqlException)
+            catch (SqlException ex)
             {
+                MessageBox.Show(ex.Message);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {

@@ -145,6 +145,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(grid.Rows.Count, Is.EqualTo(1));
             Assert.That(grid.Rows[0].Cells[2].FormattedValue.ToString(), Is.EqualTo(b.BiltyNo));
             Assert.That(Ui.Get<TextBox>(b.F, "txtNETAMOUNT").Text, Is.EqualTo("5600.00"), "10 x 500 + GST 12%");
+            Assert.That(Enumerable.Range(0, grid.ColumnCount).Where(i => !grid.Columns[i].Visible).Select(i => grid.Columns[i].Name), Is.EqualTo(new[] { "TH_FuelAmt", "TH_AdjustFuel", "TH_DriverTripAmt", "TH_AdjustCash", "TH_LoadingAmount", "TH_UnLoadingAmount", "TH_AltSlipNo", "TH_DEFAMT" }), "the line boxes switched off hide their own columns");
             Ui.Get<ComboBox>(b.F, "cmbSETTMODE").Text = "Cash";
             Ui.Type(b.F, "txtSETTAMOUNT", "1000");
             Assert.That(Dialogs.Answer(() => Ui.Click(b.F, "btnSETTADD")), Is.Empty);
