@@ -134,10 +134,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             // "0.50".
                             cmd.Parameters.AddWithValue("@TH_TDSROUNDOFF", rndoffatertds.ToString("0.00")); cmd.Parameters.AddWithValue("@TH_ERTripRemark", txtDESCRIPTION.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_EntryType", cmbENTRYTYPE.Text.Trim()); cmd.Parameters.AddWithValue("@TH_Type", "BILL"); cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                            // Round-trips through a "dd/MM/yyyy" string so the stored date has no
-                            // time part. Parsing it back uses the current culture, so it depends
-                            // on that culture reading day first.
-                            cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy"))); cmd.Parameters.AddWithValue("@TH_Uid", buid);
+                            // Uses today's date so the stored date has no time part.
+                            cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Today); cmd.Parameters.AddWithValue("@TH_Uid", buid);
                             cmd.Parameters.AddWithValue("@Session", session); cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
                             // Each row opens and closes the connection on its own. If a later row
