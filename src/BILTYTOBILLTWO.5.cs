@@ -11,6 +11,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 {
     public partial class BILTYTOBILLTWO : Form
     {
+        private bool gstFailed;
+
         private void btnADD_Click(object sender, EventArgs e)
         {
             // The checks run in the order of the form. Only the first failing field is reported
@@ -130,6 +132,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // GetGST must run first: it sets vat and Structaxtype from the selected tax
                 // structure, and the calculation calls after it read those values for this entry.
                 GetGST();
+                if (gstFailed)
+                {
+                    MessageBox.Show("TAX STRUCTURE COULDN'T BE READ");
+                    return;
+                }
                 GETCALCULATE();
                 RECALCULATE();
 
@@ -168,6 +175,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         /// </summary>
         private void GetGST()
         {
+            gstFailed = false;
             try
             {
                 // Both partial rates are reset on every call, so a structure without a linked
@@ -309,10 +317,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (SqlException)
             {
+                gstFailed = true;
                 return;
             }
             catch (Exception)
             {
+                gstFailed = true;
                 return;
             }
             finally

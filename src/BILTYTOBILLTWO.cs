@@ -454,6 +454,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // Same order as in PASSCTB: tax and totals are worked out while the fields still
                 // hold the note, and the clearing follows.
                 GetGST();
+                if (gstFailed) { MessageBox.Show("TAX STRUCTURE COULDN'T BE READ"); return; }
                 GETCALCULATE();
                 RECALCULATE();
 
@@ -544,6 +545,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // they read from the fields still holds this note's values. Moving the clearing
                 // above them would feed them empty text.
                 GetGST();
+                if (gstFailed) { MessageBox.Show("TAX STRUCTURE COULDN'T BE READ"); return; }
                 GETCALCULATE();
                 RECALCULATE();
 
