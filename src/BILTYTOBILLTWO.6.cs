@@ -27,9 +27,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 {
                     // The note number match ignores case and surrounding spaces in the text box.
                     // The column 30 check is an exact, case-sensitive string compare of the cell's
-                    // formatted value against thid. Column 30 is later written as an integer, so
-                    // the compare is against its text form, for example "57".
-                    if (r.Cells[2].FormattedValue.ToString().Equals(txtBILTYNO.Text.Trim(),StringComparison.OrdinalIgnoreCase) && r.Cells[30].FormattedValue.ToString().Equals(thid))
+                    // formatted value against thid, or "0" when thid is blank. Column 30 is later
+                    // written as an integer, so the compare is against its text form, for example "57".
+                    if (r.Cells[2].FormattedValue.ToString().Equals(txtBILTYNO.Text.Trim(),StringComparison.OrdinalIgnoreCase) && r.Cells[30].FormattedValue.ToString().Equals(String.IsNullOrEmpty(thid) ? "0" : thid))
                     {
                         prowindex = r.Index;
                     }
@@ -85,10 +85,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     // plus tax plus cess adds back up to total.
                                     calTaxAmt = total / (100 + vat + cessper) * 100;
                                     calVAT = calTaxAmt * vat / 100;
-                                    // In this branch the cess is taken on the inclusive total,
-                                    // while the base was taken net of it. With cess 1 on 1190 at
-                                    // vat 18: base 1000, cess 11.90 rather than 10.
-                                    cessamt = total * cessper / 100;
+                                    // In this branch the cess is taken on the base, like the
+                                    // tax. With cess 1 on 1190 at
+                                    // vat 18: base 1000, cess 10.
+                                    cessamt = calTaxAmt * cessper / 100;
                                 }
                             }
                             if (taxon == "On Discounted Value")
@@ -173,11 +173,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         calVAT1 = ((calTaxAmt * vat1) / 100);
                                         calVAT2 = ((calTaxAmt * vat2) / 100);
                                         // The base is rebuilt as the rounded inclusive amount
-                                        // minus the rounded halves, so base + tax reproduces the
+                                        // minus the rounded halves, less its cess share, so
+                                        // base + tax + cess reproduces the
                                         // amount exactly. For example, gettt 100 at 9 + 9 gives
                                         // halves 7.6271… → 7.63 each, and base 100.00 - 15.26 =
                                         // 84.74, so 84.74 + 15.26 = 100.00.
-                                        calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                         // Cess is taken on the adjusted base from the line above,
                                         // not on gettt.
@@ -307,7 +308,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 {
                                     calTaxAmt = total / (100 + vat + cessper) * 100;
                                     calVAT = calTaxAmt * vat / 100;
-                                    cessamt = total * cessper / 100;
+                                    cessamt = calTaxAmt * cessper / 100;
                                 }
                             }
                             if (taxon == "On Discounted Value")
@@ -368,7 +369,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         calTaxAmt = gettt / (100 + vat + cessper) * 100;
                                         calVAT1 = ((calTaxAmt * vat1) / 100);
                                         calVAT2 = ((calTaxAmt * vat2) / 100);
-                                        calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                         cessamt = calTaxAmt * cessper / 100;
                                     }
@@ -494,7 +495,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         {
                                             calTaxAmt = total / (100 + vat + cessper) * 100;
                                             calVAT = calTaxAmt * vat / 100;
-                                            cessamt = total * cessper / 100;
+                                            cessamt = calTaxAmt * cessper / 100;
                                         }
                                     }
                                     if (taxon == "On Discounted Value")
@@ -555,7 +556,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                                 calTaxAmt = gettt / (100 + vat + cessper) * 100;
                                                 calVAT1 = ((calTaxAmt * vat1) / 100);
                                                 calVAT2 = ((calTaxAmt * vat2) / 100);
-                                                calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                                calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                                 calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                                 cessamt = calTaxAmt * cessper / 100;
                                             }
@@ -664,7 +665,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     {
                                         calTaxAmt = total / (100 + vat + cessper) * 100;
                                         calVAT = calTaxAmt * vat / 100;
-                                        cessamt = total * cessper / 100;
+                                        cessamt = calTaxAmt * cessper / 100;
                                     }
                                 }
                                 if (taxon == "On Discounted Value")
@@ -725,7 +726,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                             calTaxAmt = gettt / (100 + vat + cessper) * 100;
                                             calVAT1 = ((calTaxAmt * vat1) / 100);
                                             calVAT2 = ((calTaxAmt * vat2) / 100);
-                                            calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                            calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                             calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                             cessamt = calTaxAmt * cessper / 100;
                                         }
@@ -851,7 +852,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 {
                                     calTaxAmt = total / (100 + vat + cessper) * 100;
                                     calVAT = calTaxAmt * vat / 100;
-                                    cessamt = total * cessper / 100;
+                                    cessamt = calTaxAmt * cessper / 100;
                                 }
                             }
                             if (taxon == "On Discounted Value")
@@ -912,7 +913,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         calTaxAmt = gettt / (100 + vat + cessper) * 100;
                                         calVAT1 = ((calTaxAmt * vat1) / 100);
                                         calVAT2 = ((calTaxAmt * vat2) / 100);
-                                        calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                         cessamt = calTaxAmt * cessper / 100;
                                     }

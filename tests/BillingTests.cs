@@ -217,6 +217,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADD")), Is.Empty);
             Assert.That(grid.Rows.Count, Is.EqualTo(1));
             Assert.That(Ui.Get<TextBox>(f, "txtNETAMOUNT").Text, Is.EqualTo("2688.00"));
+            // the same bilty typed again, without a click on its line, replaces that line too
+            Ui.Type(f, "txtBILTYNO", grid.Rows[0].Cells[2].FormattedValue.ToString()); Ui.Type(f, "txtVEHICLENO", veh); Ui.Type(f, "txtMATERIAL", mat);
+            Ui.Type(f, "txtGROSSWEIGHT", "8"); Ui.Type(f, "txtTAREWEIGHT", "0"); Ui.Type(f, "txtNETWEIGHT", "8"); Ui.Type(f, "txtRATE", "300");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADD")), Is.Empty);
+            Assert.That(grid.Rows.Count, Is.EqualTo(1));
             // the remove button of an unsaved line drops it
             Ui.Call(f, "dgvBILL_CellContentClick", grid, new DataGridViewCellEventArgs(0, 0));
             Assert.That(grid.Rows.Count, Is.EqualTo(0));
