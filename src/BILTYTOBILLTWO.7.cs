@@ -311,7 +311,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             settamount = 0;
             for (int s = 0; s < dgvSETTMODE.Rows.Count; s++)
             {
-                settamount = settamount + Convert.ToDouble(dgvSETTMODE.Rows[s].Cells[2].FormattedValue);
+                double settrowamount;
+                if (double.TryParse(Convert.ToString(dgvSETTMODE.Rows[s].Cells[2].FormattedValue), out settrowamount))
+                {
+                    settamount = settamount + settrowamount;
+                }
             }
 
             label24.Text = "(" + settamount.ToString("0.00") + ")";
