@@ -18,6 +18,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         /// </summary>
         private void btnSAVE_Click(object sender, EventArgs e)
         {
+            SqlTransaction tran = null;
             try
             {
                 if (string.IsNullOrEmpty(txtINVOICENO.Text.Trim()))
@@ -157,6 +158,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             // number, date, bill-to, round-off, TDS, fuel, extra charges and net
                             // amount) are repeated on every line. For example, three consignments
                             // produce three rows that share the same TH_AMOUNT.
+                            con.Open();
+                            tran = con.BeginTransaction();
                             for (int i = 0; i < dgvBILL.Rows.Count; i++)
                             {
                                 string inssql = "insert into PCSNP_TRIPHISTORY(" +
@@ -275,23 +278,19 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_EntryType", cmbENTRYTYPE.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_Type", "BILL");
                                 cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                                // Formats today as dd/MM/yyyy and parses it back, which keeps only
-                                // the date part. The parse uses the current culture. On a
-                                // month-first culture, a day above 12 fails to parse and 05/04
-                                // becomes 4 May.
-                                cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                                // Takes today's date with only the date part kept. No text is
+                                // parsed, so the current culture does not affect it.
+                                cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                                 cmd.Parameters.AddWithValue("@TH_Uid", buid);
                                 cmd.Parameters.AddWithValue("@Session", session);
                                 cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                                 cmd.Parameters.AddWithValue("@Firm", organization);
-                                // Each statement opens the connection, runs and closes it again,
-                                // and no transaction spans the loop. Every row is committed as
-                                // soon as it runs. If a later row throws, the rows already written
-                                // stay in the table, and the error is shown by the catch blocks
-                                // below.
-                                con.Open();
+                                // Every statement runs in one transaction on the open connection.
+                                // Nothing is committed until all rows are written. If a later row
+                                // throws, the rows already written are rolled back, and the error
+                                // is shown by the catch blocks below.
+                                cmd.Transaction = tran;
                                 cmd.ExecuteNonQuery();
-                                con.Close();
 
                                 // Marks the source consignment row, found by its id from column
                                 // 30, as converted to bill. The update stores the invoice number
@@ -315,9 +314,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 // Uses the same id rule as TH_BILLTHID above, so the inserted bill
                                 // line and the updated source row always point at the same id.
                                 cmd.Parameters.AddWithValue("@TH_Id", string.IsNullOrEmpty(dgvBILL.Rows[i].Cells[30].FormattedValue.ToString()) ? 0 : (Convert.ToInt32(dgvBILL.Rows[i].Cells[30].FormattedValue.ToString()) > 0 ? Convert.ToInt32(dgvBILL.Rows[i].Cells[30].FormattedValue.ToString()) : 0));
-                                con.Open();
+                                cmd.Transaction = tran;
                                 cmd.ExecuteNonQuery();
-                                con.Close();
                             }
 
                             // One settlement row is written per payment line. Cell 0 is not read.
@@ -351,9 +349,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@SESSION", session);
                                 cmd.Parameters.AddWithValue("@SUBFIRM", cmbFIRM.Text.Trim());
                                 cmd.Parameters.AddWithValue("@FIRM", organization);
-                                con.Open();
+                                cmd.Transaction = tran;
                                 cmd.ExecuteNonQuery();
-                                con.Close();
 
                             }
 
@@ -405,16 +402,17 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_EntryType", cmbENTRYTYPE.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_Type", "ARBILL");
                                 cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                                cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                                cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                                 cmd.Parameters.AddWithValue("@TH_Uid", buid);
                                 cmd.Parameters.AddWithValue("@Session", session);
                                 cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                                 cmd.Parameters.AddWithValue("@Firm", organization);
-                                con.Open();
+                                cmd.Transaction = tran;
                                 cmd.ExecuteNonQuery();
-                                con.Close();
 
                             }
+                            tran.Commit();
+                            con.Close();
 
                             //INSERT LOG
                             CAPTUREOPERATIONALLOG("ADD");
@@ -514,8 +512,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
                             con.Open();
+                            tran = con.BeginTransaction();
+                            cmd.Transaction = tran;
                             cmd.ExecuteNonQuery();
-                            con.Close();
 
                             for (int i = 0; i < dgvBILL.Rows.Count; i++)
                             {
@@ -613,14 +612,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_EntryType", cmbENTRYTYPE.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_Type", "BILL");
                                 cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                                cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                                cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                                 cmd.Parameters.AddWithValue("@TH_Uid", buid);
                                 cmd.Parameters.AddWithValue("@Session", session);
                                 cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                                 cmd.Parameters.AddWithValue("@Firm", organization);
-                                con.Open();
+                                cmd.Transaction = tran;
                                 cmd.ExecuteNonQuery();
-                                con.Close();
 
                                 string upsql = "update PCSNP_TRIPHISTORY set TH_GrossWeight=@TH_GrossWeight,TH_TareWeight=@TH_TareWeight,TH_LWPER=@TH_LWPER,TH_NetWeight=@TH_NetWeight,TH_LRWeight=@TH_LRWeight,TH_RecvdWeight=@TH_RecvdWeight,TH_FreightWeight=@TH_FreightWeight,TH_BillWeight=@TH_BillWeight,TH_BillRate=@TH_BillRate,TH_FuelAmt=@TH_FuelAmt,TH_CTB=@TH_CTB,TH_CTBNO=@TH_CTBNO where TH_Id=@TH_Id";
                                 cmd = new SqlCommand(upsql, con);
@@ -637,9 +635,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_CTB", "Y");
                                 cmd.Parameters.AddWithValue("@TH_CTBNO", txtINVOICENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_Id", string.IsNullOrEmpty(dgvBILL.Rows[i].Cells[30].FormattedValue.ToString()) ? 0 : (Convert.ToInt32(dgvBILL.Rows[i].Cells[30].FormattedValue.ToString()) > 0 ? Convert.ToInt32(dgvBILL.Rows[i].Cells[30].FormattedValue.ToString()) : 0));
-                                con.Open();
+                                cmd.Transaction = tran;
                                 cmd.ExecuteNonQuery();
-                                con.Close();
 
                             }
 
@@ -653,9 +650,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@SESSION", session);
                             cmd.Parameters.AddWithValue("@SUBFIRM", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@FIRM", organization);
-                            con.Open();
+                            cmd.Transaction = tran;
                             cmd.ExecuteNonQuery();
-                            con.Close();
 
                             for (int i = 0; i < dgvSETTMODE.Rows.Count; i++)
                             {
@@ -685,9 +681,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@SESSION", session);
                                 cmd.Parameters.AddWithValue("@SUBFIRM", cmbFIRM.Text.Trim());
                                 cmd.Parameters.AddWithValue("@FIRM", organization);
-                                con.Open();
+                                cmd.Transaction = tran;
                                 cmd.ExecuteNonQuery();
-                                con.Close();
 
                             }
 
@@ -695,12 +690,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             if (settamount < Convert.ToDouble(txtNETAMOUNT.Text.Trim()))
                             {
                                 // Checks whether a receivable row already exists for this invoice
-                                // number. HasRows is read before the connection closes. Closing
-                                // the connection also closes the open reader, so the next command
+                                // number. HasRows is read before the reader closes. Closing
+                                // the reader frees the connection, so the next command
                                 // can use the same connection.
-                                con.Open();
                                 string selsql = "select TH_ARReceiptNo from PCSNP_TRIPHISTORY where TH_ARReceiptNo=@TH_ARReceiptNo and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                                cmd = new SqlCommand(selsql, con);
+                                cmd = new SqlCommand(selsql, con, tran);
                                 cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtINVOICENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_Type", "ARBILL");
                                 cmd.Parameters.AddWithValue("@Session", session);
@@ -708,7 +702,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@Firm", organization);
                                 SqlDataReader sdr = cmd.ExecuteReader();
                                 bool t = sdr != null && sdr.HasRows;
-                                con.Close();
+                                sdr.Close();
                                 if (t)
                                 {
                                     // Rewrites the existing receivable row in place. TH_Prefix,
@@ -746,16 +740,15 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     cmd.Parameters.AddWithValue("@TH_CR", settamount);
                                     cmd.Parameters.AddWithValue("@TH_EntryType", cmbENTRYTYPE.Text.Trim());
                                     cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                                    cmd.Parameters.AddWithValue("@TH_ModifyDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                                    cmd.Parameters.AddWithValue("@TH_ModifyDate", DateTime.Now.Date);
                                     cmd.Parameters.AddWithValue("@TH_MUid", buid);
                                     cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtINVOICENO.Text.Trim());
                                     cmd.Parameters.AddWithValue("@TH_Type", "ARBILL");
                                     cmd.Parameters.AddWithValue("@Session", session);
                                     cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                                     cmd.Parameters.AddWithValue("@Firm", organization);
-                                    con.Open();
+                                    cmd.Transaction = tran;
                                     cmd.ExecuteNonQuery();
-                                    con.Close();
                                 }
 
                                 else
@@ -800,14 +793,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     cmd.Parameters.AddWithValue("@TH_EntryType", cmbENTRYTYPE.Text.Trim());
                                     cmd.Parameters.AddWithValue("@TH_Type", "ARBILL");
                                     cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                                    cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                                    cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                                     cmd.Parameters.AddWithValue("@TH_Uid", buid);
                                     cmd.Parameters.AddWithValue("@Session", session);
                                     cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                                     cmd.Parameters.AddWithValue("@Firm", organization);
-                                    con.Open();
+                                    cmd.Transaction = tran;
                                     cmd.ExecuteNonQuery();
-                                    con.Close();
                                 }
                             }
                             else
@@ -816,9 +808,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 // not deleted. Only its DR, CR, entry type and status are
                                 // refreshed, so with a net of 5000 and 5000 settled it ends with
                                 // DR equal to CR. If no ARBILL row exists, none is created here.
-                                con.Open();
                                 string selsql = "select TH_ARReceiptNo from PCSNP_TRIPHISTORY where TH_ARReceiptNo=@TH_ARReceiptNo and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                                cmd = new SqlCommand(selsql, con);
+                                cmd = new SqlCommand(selsql, con, tran);
                                 cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtINVOICENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_Type", "ARBILL");
                                 cmd.Parameters.AddWithValue("@Session", session);
@@ -826,7 +817,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@Firm", organization);
                                 SqlDataReader sdr = cmd.ExecuteReader();
                                 bool t = sdr != null && sdr.HasRows;
-                                con.Close();
+                                sdr.Close();
                                 if (t)
                                 {
                                     string upsql = "update PCSNP_TRIPHISTORY set TH_DR=@TH_DR,TH_CR=@TH_CR,TH_EntryType=@TH_EntryType,TH_THStatus=@TH_THStatus where TH_ARReceiptNo=@TH_ARReceiptNo and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
@@ -840,12 +831,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     cmd.Parameters.AddWithValue("@Session", session);
                                     cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                                     cmd.Parameters.AddWithValue("@Firm", organization);
-                                    con.Open();
+                                    cmd.Transaction = tran;
                                     cmd.ExecuteNonQuery();
-                                    con.Close();
                                 }
                             }
                             ////RECEIPT END
+                            tran.Commit();
+                            con.Close();
 
                             //INSERT LOG
                             CAPTUREOPERATIONALLOG("MODIFY");
@@ -933,7 +925,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             catch (Exception ex)
             {
                 // This catch block reports format errors from the many Convert calls and any other
-                // failure. Rows written before the failure are not undone.
+                // failure. Rows written before the failure are rolled back in the finally block.
                 MessageBox.Show(ex.Message, "ERROR 4279", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -941,6 +933,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             {
                 // Makes sure the connection is closed even when a statement failed while it was
                 // still open.
+                if (tran != null && tran.Connection != null)
+                {
+                    tran.Rollback();
+                }
                 con.Close();
             }
         }

@@ -406,8 +406,15 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Ui.Type(b.F, "txtBILLTOID", "NOPARTY" + U());
             Assert.That(Save(b), Is.Empty);
             Assert.That(Tip(b.F), Is.EqualTo("WRONG INPUT"));
-            // no bilty in the invoice
+            // a settlement amount typed as 1,000: the save fails after the bill line is written and keeps nothing
             Ui.Type(b.F, "txtBILLTOID", b.From);
+            Ui.Get<ComboBox>(b.F, "cmbSETTMODE").Text = "Cash";
+            Ui.Type(b.F, "txtSETTAMOUNT", "1,000");
+            Ui.Click(b.F, "btnSETTADD");
+            Assert.That(Save(b).Single(), Does.StartWith("Error converting data type nvarchar to numeric."));
+            Assert.That(b.Inv, Is.Null, "no bill line kept");
+            Assert.That(Db.Scalar("select TH_CTB from PCSNP_TRIPHISTORY where TH_ID=@t", "@t", b.BiltyId), Is.EqualTo(DBNull.Value), "the bilty is not marked billed");
+            // no bilty in the invoice
             Ui.Get<DataGridView>(b.F, "dgvBILL").Rows.Clear();
             Assert.That(Save(b), Is.EqualTo(new[] { "MUST BE ONE BILTY IN A INVOICE" }));
             Assert.That(b.Inv, Is.Null, "nothing saved");
