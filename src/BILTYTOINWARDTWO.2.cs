@@ -222,9 +222,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (SqlException ex)
             {
+                MessageBox.Show(ex.Message, "Database Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -445,9 +447,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (SqlException ex)
             {
+                MessageBox.Show(ex.Message, "Database Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
