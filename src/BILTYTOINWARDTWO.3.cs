@@ -56,32 +56,32 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 label38.Visible = bbvisbfuel.Equals("Y") ? true : false;
                 txtDieselAmt.Visible = bbvisbfuel.Equals("Y") ? true : false;
                 chkAdjFuel.Visible = bbvisbfuel.Equals("Y") ? true : false;
-                // Grid columns are addressed by position, so these indexes (31 to 40) must follow
+                // Grid columns are addressed by position, so these indexes (32 to 41) must follow
                 // the column order of dgvBILL. Inserting a column earlier in the grid shifts which
                 // columns are hidden.
-                dgvBILL.Columns[31].Visible = bbvisbfuel.Equals("Y") ? true : false;
                 dgvBILL.Columns[32].Visible = bbvisbfuel.Equals("Y") ? true : false;
+                dgvBILL.Columns[33].Visible = bbvisbfuel.Equals("Y") ? true : false;
 
                 label28.Visible = bbvisbcash.Equals("Y") ? true : false;
                 txtDriverCash.Visible = bbvisbcash.Equals("Y") ? true : false;
                 chkAdjCash.Visible = bbvisbcash.Equals("Y") ? true : false;
-                dgvBILL.Columns[33].Visible = bbvisbcash.Equals("Y") ? true : false;
                 dgvBILL.Columns[34].Visible = bbvisbcash.Equals("Y") ? true : false;
+                dgvBILL.Columns[35].Visible = bbvisbcash.Equals("Y") ? true : false;
 
                 label43.Visible = bbvisblul.Equals("Y") ? true : false;
                 txtLOADINGCHG.Visible = bbvisblul.Equals("Y") ? true : false;
                 label44.Visible = bbvisblul.Equals("Y") ? true : false;
                 txtUNLOADINGCHG.Visible = bbvisblul.Equals("Y") ? true : false;
-                dgvBILL.Columns[36].Visible = bbvisblul.Equals("Y") ? true : false;
-                dgvBILL.Columns[38].Visible = bbvisblul.Equals("Y") ? true : false;
+                dgvBILL.Columns[37].Visible = bbvisblul.Equals("Y") ? true : false;
+                dgvBILL.Columns[39].Visible = bbvisblul.Equals("Y") ? true : false;
 
                 label45.Visible = bbvisbrst.Equals("Y") ? true : false;
                 txtRSTNO.Visible = bbvisbrst.Equals("Y") ? true : false;
-                dgvBILL.Columns[39].Visible = bbvisbrst.Equals("Y") ? true : false;
+                dgvBILL.Columns[40].Visible = bbvisbrst.Equals("Y") ? true : false;
 
                 label46.Visible = bbvisbdef.Equals("Y") ? true : false;
                 txtADBLUE.Visible = bbvisbdef.Equals("Y") ? true : false;
-                dgvBILL.Columns[40].Visible = bbvisbdef.Equals("Y") ? true : false;
+                dgvBILL.Columns[41].Visible = bbvisbdef.Equals("Y") ? true : false;
 
                 txtINVOICENO.Enabled = inwbauto == "Y" ? false : true;
 
@@ -747,11 +747,17 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     Structaxtype = "N-NonTaxable";
                 }
             }
-            catch (SqlException)
+            catch (SqlException ex)
             {
+                vat = 0;
+                Structaxtype = "N-NonTaxable";
+                MessageBox.Show(ex.Message);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                vat = 0;
+                Structaxtype = "N-NonTaxable";
+                MessageBox.Show(ex.Message);
             }
             finally
             {
