@@ -41,9 +41,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 {
                     // A row matches only if both hold: column 2 (bilty number) equals the trimmed
                     // bilty text, ignoring case, and column 30 (the stored thid) equals thid
-                    // exactly as text. The same bilty number under a different thid therefore
-                    // counts as a separate row.
-                    if (item23.Cells[2].FormattedValue.ToString().Equals(txtBILTYNO.Text.Trim(), StringComparison.OrdinalIgnoreCase) && item23.Cells[30].FormattedValue.ToString().Equals(thid))
+                    // as text, an empty thid being taken as "0". The same bilty number under a
+                    // different thid therefore counts as a separate row.
+                    if (item23.Cells[2].FormattedValue.ToString().Equals(txtBILTYNO.Text.Trim(), StringComparison.OrdinalIgnoreCase) && item23.Cells[30].FormattedValue.ToString().Equals(string.IsNullOrEmpty(thid) ? "0" : thid))
                     {
                         prowindex = item23.Index;
                     }
@@ -72,8 +72,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         }
                         // These are fields, not locals, so they are cleared here. Otherwise a tax
                         // mode that does not assign them would carry over figures from the
-                        // previous bilty. cessamt is not in this list and is only set inside the
-                        // percentage branches.
+                        // previous bilty.
+                        cessamt = 0.0;
                         gettt = 0.0;
                         calTaxAmt = 0.0;
                         nontax = 0.0;
@@ -106,7 +106,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     // only while vat + cessper is not -100.
                                     calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                     calVAT = (calTaxAmt * vat) / 100;
-                                    cessamt = (total * cessper) / 100;
+                                    cessamt = (calTaxAmt * cessper) / 100;
                                 }
                             }
                             // "On Discounted Value" taxes freight after caldiscount is subtracted.
@@ -313,6 +313,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         calVAT = 0.0;
                         calVAT1 = 0.0;
                         calVAT2 = 0.0;
+                        cessamt = 0.0;
 
                         if (cumtype == "Percentage")
                         {
@@ -328,7 +329,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 {
                                     calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                     calVAT = (calTaxAmt * vat) / 100;
-                                    cessamt = (total * cessper) / 100;
+                                    cessamt = (calTaxAmt * cessper) / 100;
                                 }
                             }
                             if (taxon == "On Discounted Value")
@@ -487,6 +488,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
                                 // Same freight and tax calculation as above, followed by appending
                                 // a row by index.
+                                cessamt = 0.0;
                                 quantity = Convert.ToDouble(txtNETWEIGHT.Text.Trim());
                                 rate = Convert.ToDouble(txtRATE.Text.Trim());
                                 if (cmbBILLEDTYPE.Text.Trim().Equals("Billed"))
@@ -518,7 +520,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         {
                                             calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                             calVAT = (calTaxAmt * vat) / 100;
-                                            cessamt = (total * cessper) / 100;
+                                            cessamt = (calTaxAmt * cessper) / 100;
                                         }
                                     }
                                     if (taxon == "On Discounted Value")
@@ -677,6 +679,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             calVAT = 0.0;
                             calVAT1 = 0.0;
                             calVAT2 = 0.0;
+                            cessamt = 0.0;
 
                             if (cumtype == "Percentage")
                             {
@@ -692,7 +695,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     {
                                         calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                         calVAT = (calTaxAmt * vat) / 100;
-                                        cessamt = (total * cessper) / 100;
+                                        cessamt = (calTaxAmt * cessper) / 100;
                                     }
                                 }
                                 if (taxon == "On Discounted Value")
@@ -847,6 +850,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             calVAT = 0.0;
                             calVAT1 = 0.0;
                             calVAT2 = 0.0;
+                            cessamt = 0.0;
 
                             if (cumtype == "Percentage")
                             {
@@ -862,7 +866,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     {
                                         calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                         calVAT = (calTaxAmt * vat) / 100;
-                                        cessamt = (total * cessper) / 100;
+                                        cessamt = (calTaxAmt * cessper) / 100;
                                     }
                                 }
                                 if (taxon == "On Discounted Value")
@@ -1038,6 +1042,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         calVAT = 0.0;
                         calVAT1 = 0.0;
                         calVAT2 = 0.0;
+                        cessamt = 0.0;
 
                         if (cumtype == "Percentage")
                         {
@@ -1053,7 +1058,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 {
                                     calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                     calVAT = (calTaxAmt * vat) / 100;
-                                    cessamt = (total * cessper) / 100;
+                                    cessamt = (calTaxAmt * cessper) / 100;
                                 }
                             }
                             if (taxon == "On Discounted Value")
@@ -1197,7 +1202,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
 
         }

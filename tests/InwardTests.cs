@@ -178,6 +178,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADD")), Is.Empty);
             AddLine(f, m, "B2" + m.U);
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADD")), Is.Empty);
+            // the same bilty added again replaces its line
+            AddLine(f, m, "B2" + m.U);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADD")), Is.Empty);
             DataGridView g = Ui.Get<DataGridView>(f, "dgvBILL");
             Assert.That(g.Rows.Count, Is.EqualTo(2));
             // two lines of 10 at 100 under the first tax of an INTRA bill (GST12)
