@@ -11,8 +11,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
     {
         /// <summary>
         /// Sums every bill row into the total boxes, applies the configured round-off and then
-        /// refreshes the net amount. A cell that cannot convert to a number makes the whole
-        /// recalculation stop silently, leaving earlier boxes updated and later ones untouched.
+        /// refreshes the net amount. A cell that is empty or cannot convert to a number counts
+        /// as zero.
         /// </summary>
         private void RECALCULATE()
         {
@@ -36,24 +36,24 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 string[] kl1amount;
                 for (int i = 0; i < dgvBILL.Rows.Count; ++i)
                 {
-                    totquantity += Convert.ToDouble(dgvBILL.Rows[i].Cells[14].FormattedValue);
+                    totquantity += CELLVALUE(dgvBILL.Rows[i].Cells[14].FormattedValue);
                     // Only the four listed IGST tax codes add to the IGST total; any other code in
                     // column 16 contributes nothing to it.
                     if (dgvBILL.Rows[i].Cells[16].FormattedValue.ToString().Equals("IGST5") || dgvBILL.Rows[i].Cells[16].FormattedValue.ToString().Equals("IGST12") || dgvBILL.Rows[i].Cells[16].FormattedValue.ToString().Equals("IGST18") || dgvBILL.Rows[i].Cells[16].FormattedValue.ToString().Equals("IGST28"))
                     {
-                        totigst += Convert.ToDouble(dgvBILL.Rows[i].Cells[20].FormattedValue);
+                        totigst += CELLVALUE(dgvBILL.Rows[i].Cells[20].FormattedValue);
                     }
-                    tottaxamt += Convert.ToDouble(dgvBILL.Rows[i].Cells[21].FormattedValue);
-                    totnontaxamt += Convert.ToDouble(dgvBILL.Rows[i].Cells[22].FormattedValue);
-                    totsgst += Convert.ToDouble(dgvBILL.Rows[i].Cells[25].FormattedValue);
-                    totcgst += Convert.ToDouble(dgvBILL.Rows[i].Cells[27].FormattedValue);
+                    tottaxamt += CELLVALUE(dgvBILL.Rows[i].Cells[21].FormattedValue);
+                    totnontaxamt += CELLVALUE(dgvBILL.Rows[i].Cells[22].FormattedValue);
+                    totsgst += CELLVALUE(dgvBILL.Rows[i].Cells[25].FormattedValue);
+                    totcgst += CELLVALUE(dgvBILL.Rows[i].Cells[27].FormattedValue);
                     // Diesel and cash are counted only when their flag column shows "True", so
                     // unticked rows add zero.
-                    gettotdiesel += dgvBILL.Rows[i].Cells[33].FormattedValue.ToString().Equals("True") ? Convert.ToDouble(dgvBILL.Rows[i].Cells[32].FormattedValue) : 0.00;
-                    gettotcash += dgvBILL.Rows[i].Cells[35].FormattedValue.ToString().Equals("True") ? Convert.ToDouble(dgvBILL.Rows[i].Cells[34].FormattedValue) : 0.00;
-                    gettotloading += Convert.ToDouble(dgvBILL.Rows[i].Cells[37].FormattedValue);
-                    gettotunloading += Convert.ToDouble(dgvBILL.Rows[i].Cells[39].FormattedValue);
-                    gettotadblue += Convert.ToDouble(dgvBILL.Rows[i].Cells[41].FormattedValue);
+                    gettotdiesel += dgvBILL.Rows[i].Cells[33].FormattedValue.ToString().Equals("True") ? CELLVALUE(dgvBILL.Rows[i].Cells[32].FormattedValue) : 0.00;
+                    gettotcash += dgvBILL.Rows[i].Cells[35].FormattedValue.ToString().Equals("True") ? CELLVALUE(dgvBILL.Rows[i].Cells[34].FormattedValue) : 0.00;
+                    gettotloading += CELLVALUE(dgvBILL.Rows[i].Cells[37].FormattedValue);
+                    gettotunloading += CELLVALUE(dgvBILL.Rows[i].Cells[39].FormattedValue);
+                    gettotadblue += CELLVALUE(dgvBILL.Rows[i].Cells[41].FormattedValue);
                 }
                 txtTOTQTY.Text = totquantity.ToString();
                 txtTAXAMT.Text = tottaxamt.ToString("0.00");
@@ -138,6 +138,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             {
 
             }
+        }
+
+        private static double CELLVALUE(object value)
+        {
+            double result;
+            return double.TryParse(Convert.ToString(value), out result) ? result : 0.00;
         }
 
         private void pbBILLHELP_Click(object sender, EventArgs e)

@@ -284,6 +284,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Dialogs.Answer(() => f.PassBillNo(no)), Is.Empty);
             DataGridView g = Ui.Get<DataGridView>(f, "dgvBILL");
             Assert.That(g.Rows.Count, Is.EqualTo(2));
+            // the lines' empty charge columns count as nothing
+            Assert.That(Ui.Get<TextBox>(f, "txtNETAMOUNT").Text, Is.EqualTo("2000.00"));
 
             // INW-07: the print button prints the loaded bill (GETPRINT) to the default printer.
             int before = System.IO.Directory.GetFiles(Harness.PrinterDir).Length;
