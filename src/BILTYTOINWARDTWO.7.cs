@@ -169,10 +169,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_Type", "INWARD BILL");
                         cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                        // Formatting and then re-parsing drops the time of day, so the stored
-                        // value is today's date at midnight. The parse expects the current culture
-                        // to read dd/MM/yyyy.
-                        cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                        // Taking the date part drops the time of day, so the stored value is
+                        // today's date at midnight. The value does not depend on the current
+                        // culture.
+                        cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                         cmd.Parameters.AddWithValue("@TH_Uid", buid);
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());

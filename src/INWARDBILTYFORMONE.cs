@@ -198,10 +198,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmdASIB.Parameters.AddWithValue("@TH_Type", "ASINWARDBILTY");
                         cmdASIB.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                         cmdASIB.Parameters.AddWithValue("@TH_THStatus", "C");
-                        // Turning the date into text and back removes the time of day.
-                        // Convert.ToDateTime reads the text with the current culture, so that
-                        // culture must accept the day/month/year order written here.
-                        cmdASIB.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                        // Taking the date part removes the time of day, whatever the current
+                        // culture.
+                        cmdASIB.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                         // The account entry records buid as its user, while the trip record above
                         // records userid.
                         cmdASIB.Parameters.AddWithValue("@TH_Uid", buid);
@@ -346,7 +345,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmdASIB.Parameters.AddWithValue("@TH_TripType", "Inward Bilty");
                                 cmdASIB.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_THStatus", "C");
-                                cmdASIB.Parameters.AddWithValue("@TH_ModifyDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                                cmdASIB.Parameters.AddWithValue("@TH_ModifyDate", DateTime.Now.Date);
                                 cmdASIB.Parameters.AddWithValue("@TH_MUid", buid);
                                 cmdASIB.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_Type", "ASINWARDBILTY");
@@ -379,7 +378,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmdASIB.Parameters.AddWithValue("@TH_Type", "ASINWARDBILTY");
                                 cmdASIB.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_THStatus", "C");
-                                cmdASIB.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                                cmdASIB.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                                 cmdASIB.Parameters.AddWithValue("@TH_Uid", buid);
                                 cmdASIB.Parameters.AddWithValue("@Session", session);
                                 cmdASIB.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
@@ -515,7 +514,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmdASIB.Parameters.AddWithValue("@TH_TripType", "Inward Bilty");
                                 cmdASIB.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_THStatus", "C");
-                                cmdASIB.Parameters.AddWithValue("@TH_ModifyDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                                cmdASIB.Parameters.AddWithValue("@TH_ModifyDate", DateTime.Now.Date);
                                 cmdASIB.Parameters.AddWithValue("@TH_MUid", buid);
                                 cmdASIB.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_Type", "ASINWARDBILTY");
@@ -548,7 +547,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmdASIB.Parameters.AddWithValue("@TH_Type", "ASINWARDBILTY");
                                 cmdASIB.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_THStatus", "C");
-                                cmdASIB.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                                cmdASIB.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                                 cmdASIB.Parameters.AddWithValue("@TH_Uid", buid);
                                 cmdASIB.Parameters.AddWithValue("@Session", session);
                                 cmdASIB.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
@@ -680,7 +679,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmdASIB.Parameters.AddWithValue("@TH_TripType", "Inward Bilty");
                                 cmdASIB.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_THStatus", "C");
-                                cmdASIB.Parameters.AddWithValue("@TH_ModifyDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                                cmdASIB.Parameters.AddWithValue("@TH_ModifyDate", DateTime.Now.Date);
                                 cmdASIB.Parameters.AddWithValue("@TH_MUid", buid);
                                 cmdASIB.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_Type", "ASINWARDBILTY");
@@ -713,7 +712,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmdASIB.Parameters.AddWithValue("@TH_Type", "ASINWARDBILTY");
                                 cmdASIB.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_THStatus", "C");
-                                cmdASIB.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                                cmdASIB.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                                 cmdASIB.Parameters.AddWithValue("@TH_Uid", buid);
                                 cmdASIB.Parameters.AddWithValue("@Session", session);
                                 cmdASIB.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
