@@ -68,6 +68,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // Add.
                     dgvBILTY.Rows.Add();
                     row = dgvBILTY.Rows.Count - 1;
+                    try
+                    {
 
                     dgvBILTY[1, row].Value = dateBilty.Text;
                     dgvBILTY[2, row].Value = (string.IsNullOrEmpty(maskedTime.Text.Replace(":", "").Replace(" ", "").Trim()) ? "" : maskedTime.Text);
@@ -94,6 +96,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     dgvBILTY[21, row].Value = (!string.IsNullOrEmpty(txtBHATTA.Text.Trim()) ? Convert.ToDecimal(txtBHATTA.Text.Trim()) : 0);
                     dgvBILTY[22, row].Value = (!string.IsNullOrEmpty(txtPUNCTURE.Text.Trim()) ? Convert.ToDecimal(txtPUNCTURE.Text.Trim()) : 0);
                     dgvBILTY[23, row].Value = (!string.IsNullOrEmpty(txtOTHEXPENSES.Text.Trim()) ? Convert.ToDecimal(txtOTHEXPENSES.Text.Trim()) : 0);
+                    }
+                    catch
+                    {
+                        // A trip that cannot be converted is not kept as a partly filled row.
+                        dgvBILTY.Rows.RemoveAt(row);
+                        throw;
+                    }
                 }
             }
             catch (Exception ex)

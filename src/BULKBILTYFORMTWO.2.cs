@@ -61,6 +61,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // Add branch: the new row is always the last one, so its index is Count - 1.
                     dgvBILTY.Rows.Add();
                     row = dgvBILTY.Rows.Count - 1;
+                    try
+                    {
 
                     dgvBILTY[1, row].Value = dateBilty.Text;
                     dgvBILTY[2, row].Value = txtVEHICLENO.Text.Trim();
@@ -82,6 +84,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     dgvBILTY[18, row].Value = !string.IsNullOrEmpty(txtUNLOADINGCHG.Text.Trim()) ? Convert.ToDecimal(txtUNLOADINGCHG.Text.Trim()) : 0;
                     dgvBILTY[19, row].Value = txtRSTNO.Text.Trim();
                     dgvBILTY[20, row].Value = !string.IsNullOrEmpty(txtADBLUE.Text.Trim()) ? Convert.ToDecimal(txtADBLUE.Text.Trim()) : 0;
+                    }
+                    catch
+                    {
+                        // A trip that cannot be converted is not kept as a partly filled row.
+                        dgvBILTY.Rows.RemoveAt(row);
+                        throw;
+                    }
                 }
 
             }

@@ -439,6 +439,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             M m = Seed();
             Head(f, m);
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "MUST BE ONE PARTICULAR IN A BULK BILTY" }));
+            // a weight of only the point the box lets in first: the error is shown and no line kept
+            Assert.That(AddLine(f, m.Veh, m.Owner, m.No, ".").Count, Is.EqualTo(1));
+            Assert.That(Ui.Get<DataGridView>(f, "dgvBILTY").Rows.Count, Is.EqualTo(0));
             Assert.That(AddLine(f, m.Veh, m.Owner, m.No, "20"), Is.Empty);
             Db.Exec("insert into PCSNP_TRIPHISTORY (TH_No, TH_TransporterId, TH_Type, TH_THStatus, Session, SubFirm, Firm) values (@n, @t, 'Bilty', 'C', '2026-2027', 'DEMO TRANSPORT', 'DEMO TRANSPORT')", "@n", m.No, "@t", m.Trans);
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "SOME BILTY DETAILS ALREADY EXIST..PLEASE EITHER REMOVE OR CORRECT" }));
