@@ -193,9 +193,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
                 DEFOWNERTRANSPORT();
 
-                // For an Admin user the first test is false but the second is true, so the
-                // condition holds for every value of gettype and the rights query always runs.
-                if (!gettype.Equals("Admin") || !gettype.Equals("T"))
+                // Admin and T users skip the rights query; every other user has the rights read
+                // from the permission table.
+                if (!gettype.Equals("Admin") && !gettype.Equals("T"))
                 {                  
                     string mtsqlcmd = "select MenuName,IsActive,IsTrue from PCSNP_USERPERMISSION where UserId=@UserId and MenuName IN ('MODIFY BILTY','MODIFY BILTY WEIGHT(ONLY)','DELETE BILTY')";
                     da = new SqlDataAdapter(mtsqlcmd, con);
