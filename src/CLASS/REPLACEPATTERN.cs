@@ -11,7 +11,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.CLASS
             '\\', '+','*','/','?','|','"'
         };
         /// <summary>
-        /// A null obj makes ToString throw, and the exception text is returned in place of a
+        /// A null obj makes ToString throw, and an empty string is returned in place of a
         /// cleaned value.
         /// </summary>
         public static string GetReplaceValue(object obj)
@@ -25,9 +25,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.CLASS
                 return obj.ToString();
 
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                return e.ToString();
+                return string.Empty;
             }
         }
     }
