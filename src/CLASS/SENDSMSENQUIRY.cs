@@ -79,7 +79,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.CLASS
             catch (Exception ex)
             {
                 ex.ToString();
-                return "SMS SEND";
+                return ex.Message;
             }
         }
 

@@ -59,7 +59,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.CLASS
                     url = url.Replace("@Message", HttpUtility.UrlEncode(smsg) ?? "");
 
                     // An empty or malformed address, a failed request or a non-success status all
-                    // end in the catch, which returns the same text.
+                    // end in the catch, which returns the error's message.
                     var httpWebRequest = (HttpWebResponse)WebRequest.Create(url).GetResponse();
                     var responseStream = httpWebRequest.GetResponseStream();
 
@@ -76,7 +76,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.CLASS
             catch (Exception ex)
             {
                 ex.ToString();
-                return "SMS SEND";
+                return ex.Message;
             }
         }
 
