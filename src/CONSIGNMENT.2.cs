@@ -145,6 +145,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 thctbno = "";
                 thcti = "N";
                 thctino = "";
+                dgvCONSIGNMENT.DataSource = null;
 
                 cmd = new SqlCommand("CONSIGNMENTSEARCH", con);
                 cmd.CommandType = CommandType.StoredProcedure;
@@ -210,6 +211,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // current culture's format.
                     dateBilty.Value = Convert.ToDateTime(cmd.Parameters["@TH_Date"].Value.ToString());
                     txtVEHICLENO.Text = cmd.Parameters["@TH_VehicleNo"].Value.ToString();
+                    cmbVEHICLETYPE.Text = cmd.Parameters["@TH_VehicleType"].Value.ToString();
                     txtFROMPARTYID.Text = cmd.Parameters["@TH_FPartyId"].Value.ToString();
                     txtFROMPARTYNAME.Text = cmd.Parameters["@TH_FPartyName"].Value.ToString();
                     txtFROMLOCATION.Text = cmd.Parameters["@TH_FLocation"].Value.ToString();

@@ -374,6 +374,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Locations(m);
             string ch = Challan(m, "FROM" + m.U, "TO" + m.U);
             Db.Exec("insert into PCSNP_TRIPHISTORY (TH_No, TH_Date, TH_VehicleNo, TH_PARTICULAR, TH_QUANTITY, TH_CTB, TH_Type, TH_THStatus, Session, SubFirm, Firm) values (@n, @d, @v, 'SECOND', 7, 'N', 'Consignment', 'C', '2026-2027', 'DEMO TRANSPORT', 'DEMO TRANSPORT')", "@n", ch, "@d", DateTime.Today, "@v", m.Veh);
+            Db.Exec("update PCSNP_TRIPHISTORY set TH_VehicleType='TRAILER' where TH_No=@n", "@n", ch);
             FindChallan(f, ch);
             Assert.That(new[] { Ui.Get<TextBox>(f, "txtBILTYNO").Text, Ui.Get<TextBox>(f, "txtVEHICLENO").Text, Ui.Get<TextBox>(f, "txtFROMPARTYID").Text, Ui.Get<TextBox>(f, "txtTOPARTYID").Text, Ui.Get<TextBox>(f, "txtTOLOCATION").Text },
                 Is.EqualTo(new[] { ch, m.Veh, m.From, m.To, "TO" + m.U }));
@@ -388,6 +389,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(new[] { t.Rows[0]["TH_PARTICULAR"], t.Rows[0]["TH_VehicleNo"], t.Rows[0]["TH_FPartyId"], t.Rows[0]["TH_Remark"], t.Rows[0]["TH_THStatus"] },
                 Is.EqualTo(new object[] { m.Mat, m.Veh, m.From, "MODIFIED " + m.U, "C" }));
             Assert.That(Convert.ToDecimal(t.Rows[0]["TH_QUANTITY"]), Is.EqualTo(5m));
+            Assert.That(t.Rows[0]["TH_VehicleType"], Is.EqualTo("TRAILER"), "the loaded vehicle type is saved back");
             FindChallan(f, ch);
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE")), Is.EqualTo(new[] { "CONSIGNMENT DELETED SUCCESSFULLY" }));
             Assert.That(ChallanRows(ch).Rows[0]["TH_THStatus"], Is.EqualTo("D"));
