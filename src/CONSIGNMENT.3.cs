@@ -755,7 +755,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         /// </summary>
         private void dgvCONSIGNMENT_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 8)
+            if (e.ColumnIndex == 8 && e.RowIndex >= 0)
             {
                 if (string.IsNullOrEmpty(dgvCONSIGNMENT.Rows[e.RowIndex].Cells[4].FormattedValue.ToString()) == true || dgvCONSIGNMENT.Rows[e.RowIndex].Cells[4].FormattedValue.ToString().Equals("N") == true)
                 {
