@@ -191,25 +191,27 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         {
                             // Modify works as delete-then-reinsert: every stored row for this
                             // challan number, type, session and firm is removed first, then the
-                            // grid rows are written back. Each statement opens and closes the
-                            // connection on its own, so a failure partway through the loop leaves
-                            // the challan with fewer rows than the grid held.
+                            // grid rows are written back. The delete and every insert share one
+                            // transaction on one open connection, so a failure partway through
+                            // rolls back and leaves the stored rows as they were.
                             string cmdtext = "delete from PCSNP_TRIPHISTORY where TH_No=@TH_No and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                            cmd = new SqlCommand(cmdtext, con);
+                            con.Open();
+                            SqlTransaction tran = con.BeginTransaction();
+                            try
+                            {
+                            cmd = new SqlCommand(cmdtext, con, tran);
                             cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_Type", "Consignment");
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
 
                             // The same insert action "1" as a new challan is used here, because
                             // the old rows were already removed above.
                             for (int i = 0; i < dgvCONSIGNMENT.Rows.Count; i++)
                             {
-                                cmd = new SqlCommand("SP_CONSIGNMENT_MASTER", con);
+                                cmd = new SqlCommand("SP_CONSIGNMENT_MASTER", con, tran);
                                 cmd.CommandType = CommandType.StoredProcedure;
                                 cmd.Parameters.AddWithValue("@Action", "1");
                                 cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
@@ -243,10 +245,19 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@Firm", organization);
                                 cmd.Parameters.Add("@result", System.Data.SqlDbType.VarChar, 50);
                                 cmd.Parameters["@result"].Direction = System.Data.ParameterDirection.Output;
-                                con.Open();
                                 cmd.ExecuteNonQuery();
-                                con.Close();
                             }
+                            tran.Commit();
+                            }
+                            catch
+                            {
+                                if (tran.Connection != null)
+                                {
+                                    tran.Rollback();
+                                }
+                                throw;
+                            }
+                            con.Close();
                             tooltipresult = cmd.Parameters["@result"].Value.ToString();
                         }
                         MessageBox.Show(tooltipresult, "Output", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -319,9 +330,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_THStatus", "D");
                                 cmd.Parameters.AddWithValue("@TH_Type", "Consignment");
                                 cmd.Parameters.AddWithValue("@Session", session);
-                                // Both @SubFirm and @Firm take organization here, while the save
-                                // and the check queries send the firm combo text as @SubFirm.
-                                cmd.Parameters.AddWithValue("@SubFirm", organization);
+                                // @SubFirm takes the firm combo text, as in the save and the check
+                                // queries, and @Firm takes organization.
+                                cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                                 cmd.Parameters.AddWithValue("@Firm", organization);
                                 cmd.Parameters.Add("@result", System.Data.SqlDbType.VarChar, 50);
                                 cmd.Parameters["@result"].Direction = System.Data.ParameterDirection.Output;
@@ -559,6 +570,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             dgvDestinationList.Visible = false;
             dgvToLocation.DataSource = null;
             dgvToLocation.Visible = false;
+            dgvDropLocation.DataSource = null;
+            dgvDropLocation.Visible = false;
+            txtDROPLOCATION.Text = "";
             dgvMaterialList.DataSource = null;
             dgvMaterialList.Visible = false;
             dgvSearchBuiltyNo.DataSource = null;
@@ -604,6 +618,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             dgvDestinationList.Visible = false;
             dgvToLocation.DataSource = null;
             dgvToLocation.Visible = false;
+            dgvDropLocation.DataSource = null;
+            dgvDropLocation.Visible = false;
+            txtDROPLOCATION.Text = "";
             dgvCONSIGNMENT.DataSource = null;
             dgvCONSIGNMENT.Rows.Clear();
             dgvMaterialList.DataSource = null;

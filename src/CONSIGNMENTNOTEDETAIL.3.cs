@@ -121,13 +121,14 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
                     cmd = new SqlCommand("SP_CONSIGNMENTNOTE_MASTER", con);
                     cmd.CommandType = CommandType.StoredProcedure;
                     // Action "2" with status "D" asks the procedure to mark this note as deleted.
-                    // The firm and sub-firm both receive the same organization value.
+                    // @SubFirm takes the firm combo text, as the save does, and @Firm takes
+                    // organization.
                     cmd.Parameters.AddWithValue("@Action", "2");
                     cmd.Parameters.AddWithValue("@TH_No", txtCNNO.Text.Trim());
                     cmd.Parameters.AddWithValue("@TH_THStatus", "D");
                     cmd.Parameters.AddWithValue("@TH_Type", "Consignment Note");
                     cmd.Parameters.AddWithValue("@Session", session);
-                    cmd.Parameters.AddWithValue("@SubFirm", organization);
+                    cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     cmd.Parameters.AddWithValue("@Firm", organization);
                     // The procedure reports its outcome in @result, up to 50 characters, and that
                     // text is shown to the user unchanged.

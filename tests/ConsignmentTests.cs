@@ -188,6 +188,17 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE")), Is.EqualTo(new[] { "CONSIGNMENT NOTE DELETED SUCCESSFULLY" }));
             Assert.That(Note(no).Rows[0]["TH_THStatus"], Is.EqualTo("D"));
             Assert.That(ChallanRows("CH" + m.U).Rows[0]["TH_CTB"], Is.EqualTo("N"), "its challan is released");
+
+            // a note of another sub-firm is deleted under that sub-firm
+            BiltyTests.M o = BiltyTests.Seed();
+            Ui.Get<RadioButton>(f, "rbtnNEW").Checked = true;
+            string other = SavedNote(f, o);
+            Db.Exec("update PCSNP_TRIPHISTORY set SubFirm=@s where TH_No in (@n, @c)", "@s", "SUB " + o.U, "@n", other, "@c", "CH" + o.U);
+            Ui.Get<ComboBox>(f, "cmbFIRM").Text = "SUB " + o.U;
+            FindNote(f, other);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE")), Is.EqualTo(new[] { "CONSIGNMENT NOTE DELETED SUCCESSFULLY" }));
+            Assert.That(Note(other).Rows[0]["TH_THStatus"], Is.EqualTo("D"));
+            Assert.That(ChallanRows("CH" + o.U).Rows[0]["TH_CTB"], Is.EqualTo("N"), "its challan is released");
         }
 
         [Test]
@@ -393,6 +404,16 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             FindChallan(f, ch);
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE")), Is.EqualTo(new[] { "CONSIGNMENT DELETED SUCCESSFULLY" }));
             Assert.That(ChallanRows(ch).Rows[0]["TH_THStatus"], Is.EqualTo("D"));
+
+            // a challan of another sub-firm is deleted under that sub-firm
+            string other = "CS" + m.U;
+            Db.Exec("insert into PCSNP_TRIPHISTORY (TH_No, TH_Date, TH_VehicleNo, TH_FPartyId, TH_PARTICULAR, TH_QUANTITY, TH_CTB, TH_InvoiceDate, TH_Type, TH_THStatus, Session, SubFirm, Firm) values (@n, @d, @v, @f, @p, 5, 'N', @d, 'Consignment', 'C', '2026-2027', @s, 'DEMO TRANSPORT')",
+                "@n", other, "@d", DateTime.Today, "@v", m.Veh, "@f", m.From, "@p", m.Mat, "@s", "SUB " + m.U);
+            Ui.Get<ComboBox>(f, "cmbFIRM").Text = "SUB " + m.U;
+            FindChallan(f, other);
+            Assert.That(Ui.Get<TextBox>(f, "txtBILTYNO").Text, Is.EqualTo(other));
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE")), Is.EqualTo(new[] { "CONSIGNMENT DELETED SUCCESSFULLY" }));
+            Assert.That(ChallanRows(other).Rows[0]["TH_THStatus"], Is.EqualTo("D"));
         }
 
         [Test]
