@@ -397,11 +397,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
 
-                        // The delete is committed on its own. If a later insert fails, the note is
-                        // left with only the lines inserted before the failure.
+                        // The delete and the inserts below run in one transaction. If a later
+                        // insert fails, closing the connection rolls it back and the stored lines stay.
                         con.Open();
+                        SqlTransaction modifyTransaction = con.BeginTransaction();
+                        cmd.Transaction = modifyTransaction;
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                         for (int i = 0; i < dgvCONSIGNMENTNOTE.Rows.Count; i++)
                         {
@@ -440,10 +441,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.Add("@result", SqlDbType.VarChar, 50);
                             cmd.Parameters["@result"].Direction = ParameterDirection.Output;
 
-                            con.Open();
+                            cmd.Transaction = modifyTransaction;
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
+
+                        modifyTransaction.Commit();
+                        con.Close();
 
                         tooltipresult = cmd.Parameters["@result"].Value.ToString();
                     }
