@@ -201,7 +201,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
         private void dgvCONSIGNMENTNOTE_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0 && !dgvCONSIGNMENTNOTE.Rows[e.RowIndex].IsNewRow)
             {
                 // Clicking content in the first column deletes that row from the grid.
                 dgvCONSIGNMENTNOTE.Rows.RemoveAt(e.RowIndex);
