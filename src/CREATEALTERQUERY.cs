@@ -186,7 +186,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         con.Close();
                         if (CQ == true)
                         {
-                            string strupque = "update PCSNP_CAQUERY set CAType=@CAType where CAQuery=@CAQuery";
+                            string strupque = "update PCSNP_CAQUERY set CAType=@CAType where CAQuery=@CAQuery and CAType=@CAType";
                             cmd = new SqlCommand(strupque, con);
                             cmd.Parameters.AddWithValue("@CAQuery", txtQuery.Text.Trim());
                             cmd.Parameters.AddWithValue("@CAType", "C");
@@ -204,7 +204,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@CAQuery", txtQuery.Text.Trim());
                             cmd.Parameters.AddWithValue("@CAType", "C");
                             cmd.Parameters.AddWithValue("@CAStatus", "0");
-                            cmd.Parameters.AddWithValue("@CADate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                            cmd.Parameters.AddWithValue("@CADate", DateTime.Now.Date);
                             con.Open();
                             cmd.ExecuteNonQuery();
                             con.Close();
@@ -219,13 +219,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         string chkCQ = "select * from PCSNP_CAQUERY where CAQuery=@CAQuery and CAType=@CAType";
                         cmd = new SqlCommand(chkCQ, con);
                         cmd.Parameters.AddWithValue("@CAQuery", txtQuery.Text.Trim());
-                        cmd.Parameters.AddWithValue("@CAType", "C");
+                        cmd.Parameters.AddWithValue("@CAType", "A");
                         readCAQuery = cmd.ExecuteReader();
                         bool CQ = readCAQuery.HasRows;
                         con.Close();
                         if (CQ == true)
                         {
-                            string strupque = "update PCSNP_CAQUERY set CAType=@CAType where CAQuery=@CAQuery";
+                            string strupque = "update PCSNP_CAQUERY set CAType=@CAType where CAQuery=@CAQuery and CAType=@CAType";
                             cmd = new SqlCommand(strupque, con);
                             cmd.Parameters.AddWithValue("@CAQuery", txtQuery.Text.Trim());
                             cmd.Parameters.AddWithValue("@CAType", "A");
@@ -243,7 +243,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@CAQuery", txtQuery.Text.Trim());
                             cmd.Parameters.AddWithValue("@CAType", "A");
                             cmd.Parameters.AddWithValue("@CAStatus", "0");
-                            cmd.Parameters.AddWithValue("@CADate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                            cmd.Parameters.AddWithValue("@CADate", DateTime.Now.Date);
                             con.Open();
                             cmd.ExecuteNonQuery();
                             con.Close();

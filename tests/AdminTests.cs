@@ -534,6 +534,14 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnRUN")), Is.Empty);
             Assert.That(Convert.ToDecimal(Db.Scalar("select TRVP from PCSNP_ROUTE where FROMLOCATION=@f", "@f", from)), Is.EqualTo(250m));
             Assert.That(Db.Scalar("select CAStatus from PCSNP_CAQUERY where CAQuery=@q", "@q", q), Is.EqualTo("1"));
+            // the same text saved as an alter query is a row of its own, found when saved again; the create query keeps its type
+            Ui.Get<RadioButton>(f, "rbtnAQUERY").Checked = true;
+            foreach (string answer in new[] { "QUERY SAVED SUCCESSFULLY", "QUERY UPDATED SUCCESSFULLY" })
+            {
+                Ui.Type(f, "txtQuery", q);
+                Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { answer }));
+            }
+            Assert.That(Db.Table("select CAType from PCSNP_CAQUERY where CAQuery=@q order by CAType", "@q", q).Rows.Cast<DataRow>().Select(r => r[0]), Is.EqualTo(new[] { "A", "C" }));
 
             string typed = "update PCSNP_ROUTE set TRFP=75 where FROMLOCATION='" + from + "'";
             Ui.Type(f, "txtQuery", typed);
