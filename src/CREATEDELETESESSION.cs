@@ -799,6 +799,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     {
                         chkSession.Checked = true;
                     }
+                    else
+                    {
+                        chkSession.Checked = false;
+                    }
                 }
                 else
                 {

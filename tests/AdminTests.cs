@@ -259,6 +259,15 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSave")), Is.EqualTo(new[] { "Session Already Exist" }));
             Assert.That(Db.Scalar("select count(*) from PCSNP_SESSION where Session='2026-2027'").ToString(), Is.EqualTo("1"));
             Assert.That(Db.Scalar("select Status from PCSNP_SESSION where Session='2026-2027'").ToString(), Is.EqualTo("True"));
+            // another existing session typed after the default one is shown and saved as not the default
+            Db.Exec("insert into PCSNP_SESSION(Session,StartDate,EndDate,SsnType,FileName,Status,Firm) values('2042-2043','2042-04-01','2043-03-31','AS','TRANSPORTMANAGEMENTSOFTWARE','False','DEMO TRANSPORT')");
+            foreach (string typed in new[] { "2026", "2026-2027", "2042-2043" })
+                Ui.Get<ComboBox>(f, "cmbSession").Text = typed;
+            Assert.That(Ui.Get<DateTimePicker>(f, "dateEnd").Value.Date, Is.EqualTo(new DateTime(2043, 3, 31)));
+            Assert.That(Ui.Get<CheckBox>(f, "chkSession").Checked, Is.False);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSave")), Is.EqualTo(new[] { "Session Already Exist" }));
+            Assert.That(Db.Scalar("select Status from PCSNP_SESSION where Session='2026-2027'").ToString(), Is.EqualTo("True"));
+            Db.Exec("delete from PCSNP_SESSION where Session='2042-2043'");
         }
 
         // ADM-02: the database is backed up to the drive folder, then the session's rows go; the program exits.
