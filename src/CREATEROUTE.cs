@@ -27,6 +27,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         DataTable dt;
         public string data;
         public int i, j;
+        private bool importrowfailed;
         ToolTip tooltip = new ToolTip();
 
         public CREATEROUTE()
@@ -705,6 +706,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 connection.Open();
                 OleDbDataReader rs = cmd.ExecuteReader();
                 string vehicletype = "", frmLocation = "", toLocation = "", trvp = "", trfp = "", trtp = "";
+                importrowfailed = false;
 
                 // insertdataintoroute catches its own exceptions, so a row that fails to write
                 // doesn't stop this loop or reach the catch blocks below.
@@ -738,7 +740,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     BINDDGV();
                 }
                 connection.Close();
-                MessageBox.Show("ROUTE IMPPORTED SUCCESSFULLY");
+                if (importrowfailed)
+                    MessageBox.Show("ROUTE IMPORTED WITH ERRORS; SOME ROWS WERE NOT SAVED");
+                else
+                    MessageBox.Show("ROUTE IMPPORTED SUCCESSFULLY");
             }
             catch (DataException ex)
             {
@@ -837,10 +842,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (SqlException ee)
             {
+                importrowfailed = true;
                 ee.ToString();
             }
             catch (Exception aa)
             {
+                importrowfailed = true;
                 aa.ToString();
             }
             finally
