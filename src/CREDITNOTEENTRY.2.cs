@@ -45,7 +45,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         // returned a row at line 29.
                         tsn = dsTSN.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["Tax_Serial_No"].ToString();
                         // A serial of "0" or empty means there is no linked base tax. vat is then
-                        // 0, and the structure's own Factor is not read.
+                        // the structure's own Factor alone.
                         if (tsn != "0" && !string.IsNullOrEmpty(tsn))
                         {
                             string CTAX = "select Status,Factor,STax,TaxOn,Cummulative_Type,Tax_Type from PCSNP_TAXSTRUCTURE where S_No=@sno";
@@ -107,7 +107,14 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         }
                         else
                         {
-                            vat = 0;
+                            string FCTROWN = "select Factor from PCSNP_TAXSTRUCTURE where Tax_Structure_Code=@code";
+                            da = new SqlDataAdapter(FCTROWN, con);
+                            da.SelectCommand.Parameters.AddWithValue("@code", cmbTAX.Text.Trim());
+                            dsFACTOR1 = new DataSet();
+                            da.Fill(dsFACTOR1, "PCSNP_TAXSTRUCTURE");
+                            string ownf = dsFACTOR1.Tables["PCSNP_TAXSTRUCTURE"].Rows.Count > 0 ? dsFACTOR1.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["Factor"].ToString() : "";
+                            vat2 = string.IsNullOrEmpty(ownf) ? 0 : Convert.ToDouble(ownf);
+                            vat = vat1 + vat2;
                         }
                     }
                     else

@@ -83,7 +83,14 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         }
                         else
                         {
-                            vat = 0;
+                            string myOWN = "select Factor from PCSNP_TAXSTRUCTURE where Tax_Structure_Code=@code";
+                            da = new System.Data.SqlClient.SqlDataAdapter(myOWN, con);
+                            da.SelectCommand.Parameters.AddWithValue("@code", cmbTAX.Text.Trim());
+                            dsFACTOR1 = new System.Data.DataSet();
+                            da.Fill(dsFACTOR1, "PCSNP_TAXSTRUCTURE");
+                            string OWNFACTOR = dsFACTOR1.Tables["PCSNP_TAXSTRUCTURE"].Rows.Count > 0 ? dsFACTOR1.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["Factor"].ToString() : "";
+                            vat2 = string.IsNullOrEmpty(OWNFACTOR) ? 0 : Convert.ToDouble(OWNFACTOR);
+                            vat = vat1 + vat2;
                         }
                     }
                     else

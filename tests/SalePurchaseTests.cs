@@ -249,6 +249,21 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Convert.ToDecimal(Row(d, "CREDIT NOTE")["TH_QUANTITY"]), Is.EqualTo(5m));
             Assert.That(Convert.ToDecimal(Row(d, "ARCN")["TH_CR"]), Is.EqualTo(672m));
             Assert.That(Qoh(d.Item), Is.EqualTo(55m));
+            OwnRateLine(d);
+        }
+
+        // after the GST12 line, a line under an "On Tax" structure with no base tax is charged its own 5%
+        static void OwnRateLine(Doc d)
+        {
+            string own = "ZOT" + U();
+            Db.Exec("insert into PCSNP_TAXSTRUCTURE(S_No,Tax_Structure_Code,Tax_Code,Tax_Type,STax,Factor,TaxOn,Cummulative_Type,TaxOnDiscount,Tax_Serial_No,Status,STType) values(@c,@c,'CGST','T-Taxable','Extra',5,'On Tax','Percentage','No','0','I-Inactive','INTRA')", "@c", own);
+            Ui.Get<ComboBox>(d.F, "cmbTAX").Text = own;
+            Ui.Type(d.F, "txtPARTICULAR", d.Item);
+            Ui.Type(d.F, "txtMRP", "150");
+            Ui.Type(d.F, "txtPURCOST", "120");
+            Ui.Type(d.F, "txtQUANTITY", "5");
+            Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "btnADD")), Is.Empty);
+            Assert.That(Ui.Get<TextBox>(d.F, "txtGROSSAMOUNT").Text, Is.EqualTo("630.00"), "5 x 120 + 5%");
         }
 
         [Test]
@@ -268,6 +283,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "btnDELETE"), "Yes", "OK").Last(), Is.EqualTo("DEBIT NOTE ENTRY DELETED SUCCESSFULLY"));
             Assert.That(Statuses(d), Is.EqualTo(new[] { "D", "D" }));
             Assert.That(Qoh(d.Item), Is.EqualTo(50m));
+            Ui.Get<RadioButton>(d.F, "rbtnNEW").Checked = true;
+            OwnRateLine(d);
         }
 
         [Test]
