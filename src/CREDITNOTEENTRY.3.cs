@@ -86,7 +86,7 @@ private void GETCALCULATE()
                         total = Convert.ToDouble(txtAMOUNT.Text.Trim());
                         // The working amounts are cleared so that a tax kind not chosen below does
                         // not keep the figures from the previous call.
-                        gettt = 0;
+                        gettt = 0; cessamt = 0;
                         calTaxAmt = 0; nontax = 0;
                         calVAT = 0; calVAT1 = 0; calVAT2 = 0;
                         // Only the "Percentage" kind computes tax. For any other kind the base and
@@ -114,9 +114,9 @@ private void GETCALCULATE()
                                     calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                     calVAT = (calTaxAmt * vat) / 100;
 
-                                    // In this branch cess is taken on the gross total, while the
-                                    // tax uses the backed-out base.
-                                    cessamt = (total * cessper) / 100;
+                                    // In this branch cess, like the tax, is taken on the
+                                    // backed-out base.
+                                    cessamt = (calTaxAmt * cessper) / 100;
                                 }
                             }
                             if (taxon == "On Discounted Value")
@@ -307,7 +307,7 @@ private void GETCALCULATE()
                         // Same steps as the update branch above. The only difference is that the
                         // result goes into a new grid row.
                         total = Convert.ToDouble(txtAMOUNT.Text.Trim());
-                        gettt = 0;
+                        gettt = 0; cessamt = 0;
                         calTaxAmt = 0; nontax = 0;
                         calVAT = 0; calVAT1 = 0; calVAT2 = 0;
                         if (cumtype == "Percentage")
@@ -326,7 +326,7 @@ private void GETCALCULATE()
 
                                     calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                     calVAT = (calTaxAmt * vat) / 100;
-                                    cessamt = (total * cessper) / 100;
+                                    cessamt = (calTaxAmt * cessper) / 100;
                                 }
                             }
                             if (taxon == "On Discounted Value")
@@ -495,7 +495,7 @@ private void GETCALCULATE()
                             }
                             // Same steps as the New-mode add branch.
                             total = Convert.ToDouble(txtAMOUNT.Text.Trim());
-                            gettt = 0;
+                            gettt = 0; cessamt = 0;
                             calTaxAmt = 0; nontax = 0;
                             calVAT = 0; calVAT1 = 0; calVAT2 = 0;
                             if (cumtype == "Percentage")
@@ -514,7 +514,7 @@ private void GETCALCULATE()
 
                                         calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                         calVAT = (calTaxAmt * vat) / 100;
-                                        cessamt = (total * cessper) / 100;
+                                        cessamt = (calTaxAmt * cessper) / 100;
                                     }
                                 }
                                 if (taxon == "On Discounted Value")
@@ -674,7 +674,7 @@ private void GETCALCULATE()
                         }
                         // Same steps as the New-mode add branch.
                         total = Convert.ToDouble(txtAMOUNT.Text.Trim());
-                        gettt = 0;
+                        gettt = 0; cessamt = 0;
                         calTaxAmt = 0; nontax = 0;
                         calVAT = 0; calVAT1 = 0; calVAT2 = 0;
                         if (cumtype == "Percentage")
@@ -693,7 +693,7 @@ private void GETCALCULATE()
 
                                     calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                     calVAT = (calTaxAmt * vat) / 100;
-                                    cessamt = (total * cessper) / 100;
+                                    cessamt = (calTaxAmt * cessper) / 100;
                                 }
                             }
                             if (taxon == "On Discounted Value")
@@ -848,7 +848,7 @@ private void GETCALCULATE()
                     }
                     // Same steps as the New-mode update branch.
                     total = Convert.ToDouble(txtAMOUNT.Text.Trim());
-                    gettt = 0;
+                    gettt = 0; cessamt = 0;
                     calTaxAmt = 0; nontax = 0;
                     calVAT = 0; calVAT1 = 0; calVAT2 = 0;
                     if (cumtype == "Percentage")
@@ -865,7 +865,7 @@ private void GETCALCULATE()
                             {
                                 calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                 calVAT = (calTaxAmt * vat) / 100;
-                                cessamt = (total * cessper) / 100;
+                                cessamt = (calTaxAmt * cessper) / 100;
                             }
                         }
                         if (taxon == "On Discounted Value")
