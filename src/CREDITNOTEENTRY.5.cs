@@ -78,11 +78,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             // line's insert runs.
                             cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
                             cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
-                            // Keeps only the date part. The string round trip drops the time, so a
-                            // save at 14:35 on a given day is stored as midnight of that day. The
-                            // text is written as dd/MM/yyyy and read back with the current
-                            // culture, so the two need to agree on day and month order.
-                            cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime((System.DateTime.Now).ToString("dd/MM/yyyy")));
+                            // Keeps only the date part. Today carries no time, so a
+                            // save at 14:35 on a given day is stored as midnight of that day. No
+                            // text is parsed, so the culture's day and month order does not
+                            // matter.
+                            cmd.Parameters.AddWithValue("@TH_AddDate", System.DateTime.Today);
                             // When no invoice number is typed, the reference number is stored in
                             // its place. This column is therefore never empty.
                             cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", (string.IsNullOrEmpty(txtINVOICENO.Text.Trim()) ? txtREFERENCENO.Text.Trim() : txtINVOICENO.Text.Trim()));
@@ -196,7 +196,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_Type", "ARCN");
                             cmd.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                            cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime((System.DateTime.Now).ToString("dd/MM/yyyy")));
+                            cmd.Parameters.AddWithValue("@TH_AddDate", System.DateTime.Today);
                             cmd.Parameters.AddWithValue("@TH_Uid", buid);
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
@@ -332,7 +332,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
                             // TH_AddDate is set to today on the rewritten lines, so after an edit
                             // it holds the edit date, not the first save date.
-                            cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime((System.DateTime.Now).ToString("dd/MM/yyyy")));
+                            cmd.Parameters.AddWithValue("@TH_AddDate", System.DateTime.Today);
                             cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", (string.IsNullOrEmpty(txtINVOICENO.Text.Trim()) ? txtREFERENCENO.Text.Trim() : txtINVOICENO.Text.Trim()));
                             cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
@@ -441,7 +441,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_THStatus", "C");
                                 // The modify date is date-only, as with the add date: the time
                                 // part is dropped.
-                                cmd.Parameters.AddWithValue("@TH_ModifyDate", Convert.ToDateTime((System.DateTime.Now).ToString("dd/MM/yyyy")));
+                                cmd.Parameters.AddWithValue("@TH_ModifyDate", System.DateTime.Today);
                                 cmd.Parameters.AddWithValue("@TH_MUid", buid);
                                 cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_Type", "ARCN");
@@ -481,7 +481,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_Type", "ARCN");
                                 cmd.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                                cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime((System.DateTime.Now).ToString("dd/MM/yyyy")));
+                                cmd.Parameters.AddWithValue("@TH_AddDate", System.DateTime.Today);
                                 cmd.Parameters.AddWithValue("@TH_Uid", buid);
                                 cmd.Parameters.AddWithValue("@Session", session);
                                 cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
