@@ -207,7 +207,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // Replaces the displayed ID with prefix plus number just before the insert, so
                     // the saved PartyId comes from GETCURRDAYBOOKSERIES, not from the value shown
                     // in New mode.
+                    string head = txtDBHEAD.Text;
                     GETCURRDAYBOOKSERIESBIND();
+                    txtDBHEAD.Text = head;
                     string insrt = "insert into TELRONO_PARTYMASTER(PartyId,PartyName,GroupType,Status,PartyForm)values(@PartyId,@PartyName,@GroupType,@Status,@PartyForm)";
                     cmd = new SqlCommand(insrt, con);
                     cmd.Parameters.AddWithValue("@PartyId", txtDAYBOOKID.Text.Trim());
@@ -289,9 +291,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             {
                 // Blanking first makes TextChanged fire even when the same ID is clicked again,
                 // because assigning an unchanged value raises no event.
+                rbtnMODIFY.Checked = true;
                 txtDAYBOOKID.Text = "";
                 txtDAYBOOKID.Text = dgvDBHEAD.Rows[e.RowIndex].Cells[1].FormattedValue.ToString();
-                rbtnMODIFY.Checked = true;
             }
         }
 
@@ -305,9 +307,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 }
                 if (e.ColumnIndex == 1)
                 {
+                    rbtnMODIFY.Checked = true;
                     txtDAYBOOKID.Text = "";
                     txtDAYBOOKID.Text = dgvDBHEAD.Rows[e.RowIndex].Cells[1].FormattedValue.ToString();
-                    rbtnMODIFY.Checked = true;
                 }
                 if (e.ColumnIndex == 3)
                 {

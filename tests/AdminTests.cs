@@ -190,6 +190,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Ui.Get<TextBox>(f, "txtDAYBOOKID").Text, Is.Not.EqualTo(id), "the series moved on");
 
             DataGridView grid = Ui.Get<DataGridView>(f, "dgvDBHEAD");
+            CellClick(f, "dgvDBHEAD_CellClick", "dgvDBHEAD", 1, RowOf(grid, 1, id));
+            Assert.That(Ui.Get<TextBox>(f, "txtDBHEAD").Text, Is.EqualTo(head), "a head picked in New mode is loaded");
             Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
             CellClick(f, "dgvDBHEAD_CellClick", "dgvDBHEAD", 1, RowOf(grid, 1, id));
             Assert.That(Ui.Get<TextBox>(f, "txtDBHEAD").Text, Is.EqualTo(head), "the chosen head is loaded");
@@ -199,6 +201,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
 
             CellClick(f, "dgvDBHEAD_CellContentClick", "dgvDBHEAD", 3, RowOf(grid, 1, id));
             Assert.That(Db.Scalar("select count(*) from PCSNP_PARTYMASTER where PartyId=@id", "@id", id).ToString(), Is.EqualTo("0"));
+
+            // another user takes the shown number before Save: the head is still saved with its name
+            Ui.Get<RadioButton>(f, "rbtnNEW").Checked = true;
+            Db.Exec("update PCSNP_TRANSACTION set Reference_No=Reference_No+1 where Transaction_Description='DAYBOOK HEAD' and Firm='DEMO TRANSPORT'");
+            Ui.Type(f, "txtDBHEAD", head + "Y");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "DAYBOOK HEAD SAVED SUCCESSFULLY" }));
+            Assert.That(Db.Scalar("select count(*) from PCSNP_PARTYMASTER where PartyName=@n", "@n", head + "Y").ToString(), Is.EqualTo("1"));
         }
 
         [Test]
