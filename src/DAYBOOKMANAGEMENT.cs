@@ -64,6 +64,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         /// the day-book amount and splits DR/CR from it.
         /// </summary>
         private double settamount = 0.00;
+        /// <summary>
+        /// True only when the last GETCURRSERIESBIND call returned a number.
+        /// </summary>
+        private bool currseriesok = false;
 
         public DAYBOOKMANAGEMENT()
         {
@@ -425,11 +429,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
             if (modifylockpayment && lockinfo)
             {
-                // Both sides go through "dd/MM/yyyy" and back to drop the time part, so only
-                // calendar days are compared. Example: today the 10th and entry dated the 9th
-                // gives locked; dated the 10th gives editable. Parsing back depends on the current
-                // culture reading day first.
-                if (DateTime.Parse(DateTime.Now.ToString("dd/MM/yyyy")) > DateTime.Parse(Convert.ToDateTime(dateREFERENCE.Text).ToString("dd/MM/yyyy")))
+                // Both sides drop the time part, so only calendar days are compared. Example:
+                // today the 10th and entry dated the 9th gives locked; dated the 10th gives
+                // editable.
+                if (DateTime.Now.Date > dateREFERENCE.Value.Date)
                 {
                     if (rbtnNEW.Checked)
                     {
@@ -598,7 +601,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 toolTip.Show("AMOUNT SHOULDN'T EMPTY", txtAMOUNT);
                 txtAMOUNT.Focus();
             }
-            else if (Convert.ToDouble(txtAMOUNT.Text.Trim()) <= 0)
+            else if (txtAMOUNT.Text.Trim() == "." || Convert.ToDouble(txtAMOUNT.Text.Trim()) <= 0)
             {
                 toolTip.ToolTipTitle = "EMPTY";
                 toolTip.Show("AMOUNT SHOULD BE GREATER THAN 0", txtAMOUNT);
@@ -610,7 +613,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 toolTip.Show("SETTLEMENT MODE SHOULDN'T EMPTY", cmbSETTMODE);
                 cmbSETTMODE.Focus();
             }
-            else if (string.IsNullOrEmpty(txtSETTAMOUNT.Text.Trim()))
+            else if (string.IsNullOrEmpty(txtSETTAMOUNT.Text.Trim()) || txtSETTAMOUNT.Text.Trim() == ".")
             {
                 toolTip.ToolTipTitle = "EMPTY";
                 toolTip.Show("SETT. AMOUNT SHOULDN'T EMPTY", txtSETTAMOUNT);
@@ -793,6 +796,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         {
             try
             {
+                currseriesok = false;
                 cmd = new SqlCommand("GETCURR" + cmbDBTYPE.Text.Trim() + "SERIES", con);
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Parameters.AddWithValue("@Transaction_Description", cmbDBTYPE.Text.Trim());
@@ -810,6 +814,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // Reference is prefix followed by number, e.g. "P/" and "15" give "P/15". The
                 // prefix is also kept in seriesprefix for the settlement rows and the log.
                 txtREFERENCENO.Text = cmd.Parameters["@CurrPrefix"].Value.ToString() + cmd.Parameters["@CurrNo"].Value.ToString();
+                currseriesok = true;
             }
             catch (SqlException sq)
             {
@@ -862,7 +867,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     MessageBox.Show("MUST BE ONE SETTLEMENT MODE IN A AS PAYMENT");
                     cmbSETTMODE.Focus();
                 }
-                else if (cmparsettamt == "Y" && settamount != Convert.ToDouble(txtAMOUNT.Text.Trim()))
+                else if (cmparsettamt == "Y" && Math.Round(settamount, 2) != Math.Round(Convert.ToDouble(txtAMOUNT.Text.Trim()), 2))
                 {
                     MessageBox.Show("SETTLEMENT AMOUNT SHOULD BE EQUAL TO DAYBOOK AMOUNT");
                     cmbSETTMODE.Focus();
@@ -874,6 +879,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         // Must run before the insert. It overwrites txtREFERENCENO and
                         // seriesprefix, which every statement below uses.
                         GETCURRSERIESBIND();
+                        if (!currseriesok)
+                        {
+                            return;
+                        }
 
                         string qry = "insert into TELRONO_TRIPHISTORY(TH_Prefix,TH_ARReceiptNo,TH_Date,TH_ENTRYDATE,TH_BillToId,TH_PType,TH_BillToName,TH_VehicleNo,TH_VehicleType,TH_InwardInvoiceNo,TH_AMOUNT,TH_DR,TH_CR,TH_REMARK,TH_ERTripRemark,TH_THStatus,TH_Uid,TH_AddDate,TH_TripType,TH_Type,Session,SubFirm,Firm)values(@TH_Prefix,@TH_ARReceiptNo,@TH_Date,@TH_ENTRYDATE,@TH_BillToId,@TH_PType,@TH_BillToName,@TH_VehicleNo,@TH_VehicleType,@TH_InwardInvoiceNo,@TH_AMOUNT,@TH_DR,@TH_CR,@TH_REMARK,@TH_ERTripRemark,@TH_THStatus,@TH_Uid,@TH_AddDate,@TH_TripType,@TH_Type,@Session,@SubFirm,@Firm)";
                         cmd = new SqlCommand(qry, con);
@@ -901,8 +910,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         // buid comes from the login form and marks the creator. Modify keeps it in
                         // TH_Uid and adds its own user as TH_MUid.
                         cmd.Parameters.AddWithValue("@TH_Uid", buid);
-                        // Date only. The time is removed by formatting and parsing back.
-                        cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                        // Date only: today at midnight.
+                        cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Today);
                         cmd.Parameters.AddWithValue("@TH_TripType", this.cmbDBHEAD.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_Type", this.cmbDBTYPE.Text.Trim());
                         cmd.Parameters.AddWithValue("@Session", this.session);
@@ -1014,7 +1023,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_THStatus", "C");
                         cmd.Parameters.AddWithValue("@TH_Uid", obuid);
                         cmd.Parameters.AddWithValue("@TH_MUid", buid);
-                        cmd.Parameters.AddWithValue("@TH_ModifyDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                        cmd.Parameters.AddWithValue("@TH_ModifyDate", DateTime.Today);
                         cmd.Parameters.AddWithValue("@TH_ARReceiptNo", this.txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_TripType", this.cmbDBHEAD.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_Type", this.cmbDBTYPE.Text.Trim());
@@ -1029,20 +1038,22 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         // deleted, then the grid is inserted again. So the grid must hold the
                         // complete list, and a removed grid row stays removed.
                         string qry4 = "delete from TELRONO_SETTBILLMASTER where SETTBILLNO=@SETTBILLNO and SETTFORM=@SETTFORM and SESSION=@SESSION and SUBFIRM=@SUBFIRM and FIRM=@FIRM";
-                        cmd = new SqlCommand(qry4, con);
+                        // Delete and re-inserts run in one transaction. Closing the connection
+                        // before Commit rolls it back.
+                        con.Open();
+                        SqlTransaction settTran = con.BeginTransaction();
+                        cmd = new SqlCommand(qry4, con, settTran);
                         cmd.Parameters.AddWithValue("@SETTBILLNO", this.txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@SETTFORM", "DB SETTLEMENT");
                         cmd.Parameters.AddWithValue("@SESSION", this.session);
                         cmd.Parameters.AddWithValue("@SUBFIRM", this.cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@FIRM", this.organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                         for (int i = 0; i < dgvSETTMODE.Rows.Count; i++)
                         {
                             string qry1 = "insert into TELRONO_SETTBILLMASTER(SETTDBTYPE,SETTDBHEAD,SETTFORM,SETTBILLPREFIX,SETTBILLNO,SETTBILLPVID,SETTBILLPVTYPE,SETTBILLDATE,SETTBILLMODE,SETTBILLAMOUNT,SETTCHEQUE,SETTCHEQUEDATE,SETTBANKID,SETTBANKNAME,SETTREMARK,SETTBILLSTATUS,SESSION,SUBFIRM,FIRM)values(@SETTDBTYPE,@SETTDBHEAD,@SETTFORM,@SETTBILLPREFIX,@SETTBILLNO,@SETTBILLPVID,@SETTBILLPVTYPE,@SETTBILLDATE,@SETTBILLMODE,@SETTBILLAMOUNT,@SETTCHEQUE,@SETTCHEQUEDATE,@SETTBANKID,@SETTBANKNAME,@SETTREMARK,@SETTBILLSTATUS,@SESSION,@SUBFIRM,@FIRM)";
-                            cmd = new SqlCommand(qry1, con);
+                            cmd = new SqlCommand(qry1, con, settTran);
                             cmd.Parameters.AddWithValue("@SETTDBTYPE", this.cmbDBTYPE.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTDBHEAD", this.cmbDBHEAD.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTFORM", "DB SETTLEMENT");
@@ -1062,10 +1073,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@SESSION", this.session);
                             cmd.Parameters.AddWithValue("@SUBFIRM", this.cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@FIRM", this.organization);
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
+
+                        settTran.Commit();
+                        con.Close();
 
                         CAPTUREOPERATIONALLOG("MODIFY");
 
@@ -1872,7 +1884,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // dateREFERENCE_ValueChanged.
                     if (modifylockpayment && lockinfo)
                     {
-                        if (DateTime.Parse(DateTime.Now.ToString("dd/MM/yyyy")) > DateTime.Parse(Convert.ToDateTime(dateREFERENCE.Text).ToString("dd/MM/yyyy")))
+                        if (DateTime.Now.Date > dateREFERENCE.Value.Date)
                         {
                             if (rbtnNEW.Checked)
                             {

@@ -396,6 +396,21 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             DataGridView g = Ui.Get<DataGridView>(Ui.Open<RECEIPTPAYMENTHISTORY>(), "dgvHISTORY");
             Assert.That(g.Rows.Count, Is.EqualTo(1));
             Assert.That(g.Rows[0].Cells["SETTBILLNO"].Value, Is.EqualTo(t.Rows[0]["TH_ARReceiptNo"]));
+
+            // a lone point is refused, not a crash; 100.10 + 200.20 settles 300.30
+            Daybook(f, party, "PAYMENT", ".", new string[0]);
+            mode.Text = "Cash";
+            Ui.Type(f, "txtSETTAMOUNT", "100.1");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSETTADD")), Is.Empty);
+            Ui.Type(f, "txtAMOUNT", "300.3");
+            Ui.Type(f, "txtSETTAMOUNT", ".");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSETTADD")), Is.Empty);
+            Ui.Type(f, "txtSETTAMOUNT", "100.1");
+            Dialogs.Answer(() => Ui.Click(f, "btnSETTADD"));
+            mode.Text = "Cheque";
+            Ui.Type(f, "txtSETTAMOUNT", "200.2");
+            Dialogs.Answer(() => Ui.Click(f, "btnSETTADD"));
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE"), "OK", "No").First(), Is.EqualTo("DAYBOOK PAYMENT SAVED SUCCESSFULLY"));
         }
 
         [Test]
