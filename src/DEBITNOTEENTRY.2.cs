@@ -86,8 +86,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         total = Convert.ToDouble(txtAMOUNT.Text.Trim());
                         // These results are cleared on every call because each tax mode below sets
                         // only some of them. A branch that leaves one untouched then writes zero
-                        // for it rather than a stale figure. cessamt is not in this list.
+                        // for it rather than a stale figure. cessamt is in this list too.
                         gettt = 0;
+                        cessamt = 0;
                         calTaxAmt = 0;
                         nontax = 0;
                         calVAT = 0;
@@ -119,10 +120,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     // / 119 * 100 = 1000 as the base. The tax is then 180.
                                     calTaxAmt = total / (100 + vat + cessper) * 100;
                                     calVAT = calTaxAmt * vat / 100;
-                                    // In this mode cess is taken on the gross total, not on the
-                                    // extracted base. So 1190 at 1 percent gives 11.90 here, where
-                                    // the base-derived figure would be 10.
-                                    cessamt = total * cessper / 100;
+                                    // In this mode cess is taken on the extracted base, so 1190
+                                    // at 1 percent gives 10 here.
+                                    cessamt = calTaxAmt * cessper / 100;
                                 }
                             }
                             if (taxon == "On Discounted Value")
@@ -215,7 +215,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
                         // value is the line total including tax and cess. For Inclusive it is
                         // rebuilt from its parts, so it can differ from the entered amount by
-                        // rounding or by the cess treatment. For Extra it is the discounted amount
+                        // rounding. For Extra it is the discounted amount
                         // plus tax and cess.
                         if (stax == "Inclusive")
                         {
@@ -311,6 +311,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         calVAT = 0;
                         calVAT1 = 0;
                         calVAT2 = 0;
+                        cessamt = 0;
 
                         if (cumtype == "Percentage")
                         {
@@ -326,7 +327,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 {
                                     calTaxAmt = total / (100 + vat + cessper) * 100;
                                     calVAT = calTaxAmt * vat / 100;
-                                    cessamt = total * cessper / 100;
+                                    cessamt = calTaxAmt * cessper / 100;
                                 }
                             }
                             if (taxon == "On Discounted Value")
@@ -493,6 +494,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 calVAT = 0;
                                 calVAT1 = 0;
                                 calVAT2 = 0;
+                                cessamt = 0;
 
                                 if (cumtype == "Percentage")
                                 {
@@ -508,7 +510,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         {
                                             calTaxAmt = total / (100 + vat + cessper) * 100;
                                             calVAT = calTaxAmt * vat / 100;
-                                            cessamt = total * cessper / 100;
+                                            cessamt = calTaxAmt * cessper / 100;
                                         }
                                     }
                                     if (taxon == "On Discounted Value")
@@ -662,6 +664,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             calVAT = 0;
                             calVAT1 = 0;
                             calVAT2 = 0;
+                            cessamt = 0;
 
                             if (cumtype == "Percentage")
                             {
@@ -677,7 +680,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     {
                                         calTaxAmt = total / (100 + vat + cessper) * 100;
                                         calVAT = calTaxAmt * vat / 100;
-                                        cessamt = total * cessper / 100;
+                                        cessamt = calTaxAmt * cessper / 100;
                                     }
                                 }
                                 if (taxon == "On Discounted Value")
@@ -832,6 +835,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         calVAT = 0;
                         calVAT1 = 0;
                         calVAT2 = 0;
+                        cessamt = 0;
 
                         if (cumtype == "Percentage")
                         {
@@ -847,7 +851,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 {
                                     calTaxAmt = total / (100 + vat + cessper) * 100;
                                     calVAT = calTaxAmt * vat / 100;
-                                    cessamt = total * cessper / 100;
+                                    cessamt = calTaxAmt * cessper / 100;
                                 }
                             }
                             if (taxon == "On Discounted Value")
