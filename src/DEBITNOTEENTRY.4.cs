@@ -61,10 +61,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
                             cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
-                            // Today's date is formatted and then parsed back, which drops the time
-                            // part. The parse reads the text with the current culture, so it
-                            // expects that culture to accept day/month/year order.
-                            cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                            // Today's date is stored without its time part, whatever the
+                            // culture of the machine.
+                            cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Today);
                             // When no invoice number is typed, the reference number is stored in
                             // its place. The same fallback is used for every row this method
                             // writes.
@@ -165,7 +164,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_Type", "ASDN");
                             cmd.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                            cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                            cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Today);
                             cmd.Parameters.AddWithValue("@TH_Uid", buid);
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
@@ -251,7 +250,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
                             // On modify, TH_AddDate is set to today again, because the line rows
                             // are recreated rather than updated.
-                            cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                            cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Today);
                             cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", (string.IsNullOrEmpty(txtINVOICENO.Text.Trim()) ? txtREFERENCENO.Text.Trim() : txtINVOICENO.Text.Trim()));
                             cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
@@ -350,7 +349,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_THStatus", "C");
                                 // The time part is dropped in the same way as for TH_AddDate.
-                                cmd.Parameters.AddWithValue("@TH_ModifyDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                                cmd.Parameters.AddWithValue("@TH_ModifyDate", DateTime.Today);
                                 cmd.Parameters.AddWithValue("@TH_MUid", buid);
                                 cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_Type", "ASDN");
@@ -389,7 +388,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_Type", "ASDN");
                                 cmd.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                                cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                                cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Today);
                                 cmd.Parameters.AddWithValue("@TH_Uid", buid);
                                 cmd.Parameters.AddWithValue("@Session", session);
                                 cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
