@@ -144,25 +144,25 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        // The connection is opened and closed around each command on its own. The
-                        // two commands are not in one transaction, so if the second one fails the
-                        // stock change is already committed.
+                        // The connection stays open for both commands, which run in one
+                        // transaction, so if the second one fails the stock change is not kept.
                         con.Open();
+                        SqlTransaction tran = con.BeginTransaction();
+                        cmd.Transaction = tran;
                         cmd.ExecuteNonQuery();
-                        con.Close();
                         // The trip history row is not removed. Its status is set to "D" and the
                         // cancelling user is recorded in TH_CUid, matched by the same reference,
                         // session, sub-firm and firm.
                         string strMQ = "update PCSNP_TRIPHISTORY set TH_THStatus=@TH_THStatus,TH_CUid=@TH_CUid where TH_No=@TH_No and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                        cmd = new SqlCommand(strMQ, con);
+                        cmd = new SqlCommand(strMQ, con, tran);
                         cmd.Parameters.AddWithValue("@TH_THStatus", "D");
                         cmd.Parameters.AddWithValue("@TH_CUid", buid);
                         cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
+                        tran.Commit();
                         con.Close();
                         #region ---- CAPTURE OPERATIONAL LOG  -----
                         // The log is written only after both database updates succeed. Any
