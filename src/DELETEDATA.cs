@@ -132,15 +132,15 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // Column 2 shows the vehicle number only for bilty and trip history types. The
                     // other branches bind TH_Date into it again and hide it.
                     dgvDATA.Columns[2].Visible = true;
-                    // This branch filters only on the logged-in organization. Unlike the other
-                    // branches it has no SubFirm condition, so the firm chosen in cmbFIRM does not
-                    // narrow bilty results.
+                    // Like the other branches, this one filters on both the firm chosen in cmbFIRM
+                    // (SubFirm) and the logged-in organization.
                     String c = "select PCSNP_TRIPHISTORY.TH_Date,PCSNP_TRIPHISTORY.TH_No,PCSNP_TRIPHISTORY.TH_VehicleNo,PCSNP_TRIPHISTORY.TH_TransporterId,PCSNP_PARTYMASTER.PartyName,PCSNP_TRIPHISTORY.TH_Type,PCSNP_TRIPHISTORY.SubFirm,PCSNP_TRIPHISTORY.Firm from PCSNP_TRIPHISTORY INNER JOIN PCSNP_PARTYMASTER ON PCSNP_TRIPHISTORY.TH_TransporterId=PCSNP_PARTYMASTER.PartyId" +
-                        " where PCSNP_TRIPHISTORY.TH_Type=@TH_Type and PCSNP_TRIPHISTORY.TH_THStatus=@TH_THStatus and PCSNP_TRIPHISTORY.TH_Date between @FromDate and @ToDate and PCSNP_TRIPHISTORY.Firm=@Firm group by PCSNP_TRIPHISTORY.TH_Date,PCSNP_TRIPHISTORY.TH_No,PCSNP_TRIPHISTORY.TH_VehicleNo,PCSNP_TRIPHISTORY.TH_TransporterId,PCSNP_PARTYMASTER.PartyName,PCSNP_TRIPHISTORY.TH_Type,PCSNP_TRIPHISTORY.SubFirm,PCSNP_TRIPHISTORY.Firm order by PCSNP_TRIPHISTORY.TH_Date,LEFT(PCSNP_TRIPHISTORY.TH_No,PATINDEX('%[0-9]%',PCSNP_TRIPHISTORY.TH_No)-1), CONVERT(INT,SUBSTRING(PCSNP_TRIPHISTORY.TH_No, PATINDEX('%[0-9]%', PCSNP_TRIPHISTORY.TH_No), PATINDEX('%[0-9][^0-9]%', PCSNP_TRIPHISTORY.TH_No + 't') - PATINDEX('%[0-9]%', PCSNP_TRIPHISTORY.TH_No) + 1))";
+                        " where PCSNP_TRIPHISTORY.TH_Type=@TH_Type and PCSNP_TRIPHISTORY.TH_THStatus=@TH_THStatus and PCSNP_TRIPHISTORY.TH_Date between @FromDate and @ToDate and PCSNP_TRIPHISTORY.SubFirm=@SubFirm and PCSNP_TRIPHISTORY.Firm=@Firm group by PCSNP_TRIPHISTORY.TH_Date,PCSNP_TRIPHISTORY.TH_No,PCSNP_TRIPHISTORY.TH_VehicleNo,PCSNP_TRIPHISTORY.TH_TransporterId,PCSNP_PARTYMASTER.PartyName,PCSNP_TRIPHISTORY.TH_Type,PCSNP_TRIPHISTORY.SubFirm,PCSNP_TRIPHISTORY.Firm order by PCSNP_TRIPHISTORY.TH_Date,LEFT(PCSNP_TRIPHISTORY.TH_No,PATINDEX('%[0-9]%',PCSNP_TRIPHISTORY.TH_No)-1), CONVERT(INT,SUBSTRING(PCSNP_TRIPHISTORY.TH_No, PATINDEX('%[0-9]%', PCSNP_TRIPHISTORY.TH_No), PATINDEX('%[0-9][^0-9]%', PCSNP_TRIPHISTORY.TH_No + 't') - PATINDEX('%[0-9]%', PCSNP_TRIPHISTORY.TH_No) + 1))";
                     da = new SqlDataAdapter(c, con);
                     // These type and status literals must match stored values exactly, including
                     // case under a case-sensitive collation.
                     da.SelectCommand.Parameters.AddWithValue("@TH_Type", "Bilty");
+                    da.SelectCommand.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     da.SelectCommand.Parameters.AddWithValue("@TH_THStatus", "C");
                     // The picker text is in dd/MM/yyyy form and is parsed with the current
                     // culture, so the culture must read the day first. Both ends come out at

@@ -511,6 +511,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             string p = Party(), b1 = "DD" + U(), b2 = "DD" + U(), b3 = "DD" + U();
             foreach (var b in new[] { Tuple.Create(b1, "2015-06-10"), Tuple.Create(b2, "2015-06-11"), Tuple.Create(b3, "2015-06-20") })
                 Db.Exec("insert into PCSNP_TRIPHISTORY(TH_No,TH_Type,TH_Date,TH_THStatus,TH_TransporterId,TH_VehicleNo,Session,SubFirm,Firm) values(@n,'Bilty',@d,'C',@p,'UP32X1','2026-2027','DEMO TRANSPORT','DEMO TRANSPORT')", "@n", b.Item1, "@d", DateTime.Parse(b.Item2, CultureInfo.InvariantCulture), "@p", p);
+            // a bilty of another sub firm in the range is not listed
+            Db.Exec("insert into PCSNP_TRIPHISTORY(TH_No,TH_Type,TH_Date,TH_THStatus,TH_TransporterId,TH_VehicleNo,Session,SubFirm,Firm) values(@n,'Bilty',@d,'C',@p,'UP32X1','2026-2027','OTHER FIRM','DEMO TRANSPORT')", "@n", "DD" + U(), "@d", new DateTime(2015, 6, 10), "@p", p);
             LOGIN login = App.SignIn();
             DELETEDATA f = Open<DELETEDATA>(login, "dELETEDATAToolStripMenuItem");
             Ui.Get<ComboBox>(f, "cmbTYPE").Text = "BILTY";
