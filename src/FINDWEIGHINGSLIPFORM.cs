@@ -156,32 +156,32 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     strwsinfo = strwsinfo + " and WSDate between @FromDate and @ToDate";
                 }
                 // Each range has three forms: from only, to only, or both, which becomes BETWEEN.
-                // A blank field adds no condition. Values are compared as integers, so "9" is
-                // below "10".
+                // A blank field adds no condition. The digits after any prefix are compared as an
+                // integer, so "9" is below "10" and "A12" counts as 12, as the sort reads them.
                 if (!String.IsNullOrEmpty(txtFROMRSTNO.Text.Trim()) && String.IsNullOrEmpty(txtTORSTNO.Text.Trim()))
                 {
-                    strwsinfo = strwsinfo + " and CAST(RSTNo as Int) >= @FromRSTNo";
+                    strwsinfo = strwsinfo + " and (CASE WHEN SUBSTRING(RSTNo,PATINDEX('%[0-9]%',RSTNo),LEN(RSTNo)) NOT LIKE '%[^0-9]%' THEN CAST(SUBSTRING(RSTNo,PATINDEX('%[0-9]%',RSTNo),LEN(RSTNo)) as Int) END) >= @FromRSTNo";
                 }
                 if (String.IsNullOrEmpty(txtFROMRSTNO.Text.Trim()) && !String.IsNullOrEmpty(txtTORSTNO.Text.Trim()))
                 {
-                    strwsinfo = strwsinfo + " and CAST(RSTNo as Int) <= @ToRSTNo";
+                    strwsinfo = strwsinfo + " and (CASE WHEN SUBSTRING(RSTNo,PATINDEX('%[0-9]%',RSTNo),LEN(RSTNo)) NOT LIKE '%[^0-9]%' THEN CAST(SUBSTRING(RSTNo,PATINDEX('%[0-9]%',RSTNo),LEN(RSTNo)) as Int) END) <= @ToRSTNo";
                 }
                 if (!String.IsNullOrEmpty(txtFROMRSTNO.Text.Trim()) && !String.IsNullOrEmpty(txtTORSTNO.Text.Trim()))
                 {
-                    strwsinfo = strwsinfo + " and CAST(RSTNo as Int) between @FromRSTNo and @ToRSTNo";
+                    strwsinfo = strwsinfo + " and (CASE WHEN SUBSTRING(RSTNo,PATINDEX('%[0-9]%',RSTNo),LEN(RSTNo)) NOT LIKE '%[^0-9]%' THEN CAST(SUBSTRING(RSTNo,PATINDEX('%[0-9]%',RSTNo),LEN(RSTNo)) as Int) END) between @FromRSTNo and @ToRSTNo";
                 }
 
                 if (!String.IsNullOrEmpty(txtFROMCHALLANNO.Text.Trim()) && String.IsNullOrEmpty(txtTOCHALLANNO.Text.Trim()))
                 {
-                    strwsinfo = strwsinfo + " and CAST(ChallanNo as Int) >= @FromChallanNo";
+                    strwsinfo = strwsinfo + " and (CASE WHEN SUBSTRING(ChallanNo,PATINDEX('%[0-9]%',ChallanNo),LEN(ChallanNo)) NOT LIKE '%[^0-9]%' THEN CAST(SUBSTRING(ChallanNo,PATINDEX('%[0-9]%',ChallanNo),LEN(ChallanNo)) as Int) END) >= @FromChallanNo";
                 }
                 if (String.IsNullOrEmpty(txtFROMCHALLANNO.Text.Trim()) && !String.IsNullOrEmpty(txtTOCHALLANNO.Text.Trim()))
                 {
-                    strwsinfo = strwsinfo + " and CAST(ChallanNo as Int) <= @ToChallanNo";
+                    strwsinfo = strwsinfo + " and (CASE WHEN SUBSTRING(ChallanNo,PATINDEX('%[0-9]%',ChallanNo),LEN(ChallanNo)) NOT LIKE '%[^0-9]%' THEN CAST(SUBSTRING(ChallanNo,PATINDEX('%[0-9]%',ChallanNo),LEN(ChallanNo)) as Int) END) <= @ToChallanNo";
                 }
                 if (!String.IsNullOrEmpty(txtFROMCHALLANNO.Text.Trim()) && !String.IsNullOrEmpty(txtTOCHALLANNO.Text.Trim()))
                 {
-                    strwsinfo = strwsinfo + " and CAST(ChallanNo as Int) between @FromChallanNo and @ToChallanNo";
+                    strwsinfo = strwsinfo + " and (CASE WHEN SUBSTRING(ChallanNo,PATINDEX('%[0-9]%',ChallanNo),LEN(ChallanNo)) NOT LIKE '%[^0-9]%' THEN CAST(SUBSTRING(ChallanNo,PATINDEX('%[0-9]%',ChallanNo),LEN(ChallanNo)) as Int) END) between @FromChallanNo and @ToChallanNo";
                 }
 
                 // Entry date and entry route narrow the search only while the IIS box is checked,
@@ -246,8 +246,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
                 dtWSInfo = new DataTable();
                 da.Fill(dtWSInfo);
-                // On zero rows the grid is not rebound, so it keeps showing the previous search's
-                // results.
+                // On zero rows the grid is bound to the empty table, so no earlier results remain.
                 if (dtWSInfo.Rows.Count > 0)
                 {
                     // Fixes column positions: 0 WS_ID and 1 WeighBridge_Name (both hidden), 2
@@ -279,6 +278,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     dgvWSREPORT.Columns[10].DataPropertyName = "WSDate";
                     dgvWSREPORT.Columns[11].Name = "WSTime";
                     dgvWSREPORT.Columns[11].DataPropertyName = "WSTime";
+                    dgvWSREPORT.DataSource = dtWSInfo;
+                }
+                else
+                {
+                    dgvWSREPORT.AutoGenerateColumns = false;
                     dgvWSREPORT.DataSource = dtWSInfo;
                 }
             }

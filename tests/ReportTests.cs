@@ -612,6 +612,28 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(rows.Select(r => r["NetWt"] + " " + r["NetWtWord"]), Is.EqualTo(new[] { "20250 TWENTY THOUSAND TWO HUNDRED FIFTY", "100000 ONE LAKH" }));
             Assert.That(rows[0]["WeighBridge_Name"], Is.EqualTo("DEMO TRANSPORT"));
             Assert.That(rows[0]["Uid"], Is.EqualTo("admin"));
+
+            // A slip numbered with a prefix is found by its digits, by RST or challan; a range
+            // that holds no slip empties the list.
+            Db.Exec("insert into PCSNP_WEIGHINGSLIP(WeighBridge_Name,RSTNo,ChallanNo,VehicleNo,WSStatus) values('WB',@r,@r,'UP32WS1004','C')", "@r", "A" + (rst + 1));
+            try
+            {
+                var grid = Ui.Get<DataGridView>(find, "dgvWSREPORT");
+                Func<IEnumerable<object>> vehicles = () => grid.Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem).Row["VehicleNo"]).ToList();
+                Assert.That(Dialogs.Answer(() => Ui.Click(find, "btnVIEW")), Is.Empty);
+                Assert.That(vehicles(), Is.EqualTo(new[] { "UP32WS1001", "UP32WS1002", "UP32WS1004" }));
+                Ui.Type(find, "txtFROMRSTNO", "");
+                Ui.Type(find, "txtTORSTNO", "");
+                Ui.Type(find, "txtFROMCHALLANNO", rst.ToString());
+                Ui.Type(find, "txtTOCHALLANNO", (rst + 1).ToString());
+                Assert.That(Dialogs.Answer(() => Ui.Click(find, "btnVIEW")), Is.Empty);
+                Assert.That(vehicles(), Is.EqualTo(new[] { "UP32WS1001", "UP32WS1002", "UP32WS1004" }));
+                Ui.Type(find, "txtFROMCHALLANNO", "999999990");
+                Ui.Type(find, "txtTOCHALLANNO", "999999999");
+                Assert.That(Dialogs.Answer(() => Ui.Click(find, "btnVIEW")), Is.Empty);
+                Assert.That(vehicles(), Is.Empty);
+            }
+            finally { Db.Exec("delete from PCSNP_WEIGHINGSLIP where VehicleNo='UP32WS1004'"); }
         }
 
         static void SlipJobs(Form f, string wb, int rst)
