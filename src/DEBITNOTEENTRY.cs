@@ -208,7 +208,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
                 // Header fields repeat on every line row. DISTINCT collapses them, and only the
                 // first row is read, so if header values differ across lines the first one
                 // returned wins.
-                string que = "select distinct TH_Prefix,TH_InwardInvoiceNo,TH_BillToId,TH_BillToName,TH_Date,TH_ENTRYDATE,TH_ISLEDGER,TH_Remark,TH_Uid from TELRONO_TRIPHISTORY where TH_No=@TH_No and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
+                string que = "select distinct TH_Prefix,TH_InwardInvoiceNo,TH_BillToId,TH_BillToName,TH_PType,TH_Date,TH_ENTRYDATE,TH_ISLEDGER,TH_Remark,TH_Uid from TELRONO_TRIPHISTORY where TH_No=@TH_No and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
                 da = new SqlDataAdapter(que, con);
                 da.SelectCommand.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                 da.SelectCommand.Parameters.AddWithValue("@TH_Type", "DEBIT NOTE");
@@ -230,6 +230,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
                     // obuid holds the loaded note's uid. It stays empty for a new note because it
                     // is cleared at the start of this method.
                     obuid = dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Uid"].ToString();
+                    pvtype = dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_PType"].ToString();
                     txtSUPPLIERID.Text = dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_BillToId"].ToString();
                     txtSUPPLIERNAME.Text= dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_BillToName"].ToString();
                 }

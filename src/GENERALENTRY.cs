@@ -85,7 +85,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
         /// <summary>
         /// One connection is shared by every query on this form. It is opened only around each
-        /// command, and every method closes it in finally.
+        /// command, or around the whole save in modify mode, and every method closes it in finally.
         /// </summary>
         public GENERALENTRY()
         {
@@ -171,7 +171,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
                 // The header fields are taken from the first distinct row only. If the lines of
                 // one TH_No disagree on these fields, the rest are ignored.
-                String cmdtext1 = "select distinct TH_Prefix,TH_InwardInvoiceNo,TH_BillToId,TH_BillToName,TH_Date,TH_ENTRYDATE,TH_ISLEDGER,TH_Remark,TH_Uid from PCSNP_TRIPHISTORY where TH_No=@TH_No and TH_Type=@TH_Type and Session=@Session and " +
+                String cmdtext1 = "select distinct TH_Prefix,TH_InwardInvoiceNo,TH_BillToId,TH_BillToName,TH_PType,TH_Date,TH_ENTRYDATE,TH_ISLEDGER,TH_Remark,TH_Uid from PCSNP_TRIPHISTORY where TH_No=@TH_No and TH_Type=@TH_Type and Session=@Session and " +
                                   "SubFirm=@SubFirm and Firm=@Firm";
                 da = new SqlDataAdapter(cmdtext1, con);
                 da.SelectCommand.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
@@ -192,6 +192,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     chkISLEDGER.Checked = Convert.ToBoolean(dsGEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ISLEDGER"]);
                     txtREMARK.Text = dsGEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Remark"].ToString();
                     obuid = dsGEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Uid"].ToString();
+                    pvtype = dsGEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_PType"].ToString();
 
                     txtSUPPLIERID.Text= dsGEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_BillToId"].ToString();
                     txtSUPPLIERNAME.Text = dsGEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_BillToName"].ToString();
@@ -791,9 +792,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         // come out right.
                         cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
                         cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
-                        // Formatting and parsing back drops the time, so TH_AddDate is midnight of
+                        // DateTime.Today carries no time, so TH_AddDate is midnight of
                         // today. For example, a save at 14:30 stores 00:00 of the same day.
-                        cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                        cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Today);
                         cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtINVOICENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
@@ -868,7 +869,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_Type", dgvITEM.Rows[i].Cells[2].FormattedValue.ToString().Equals("Dr") ? "ARGE" : "ASGE");
                         cmd.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                        cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                        cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Today);
                         cmd.Parameters.AddWithValue("@TH_Uid", buid);                       
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
@@ -927,8 +928,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     cmd.Parameters.AddWithValue("@Firm", organization);
                     con.Open();
+                    SqlTransaction tran = con.BeginTransaction();
+                    cmd.Transaction = tran;
                     cmd.ExecuteNonQuery();
-                    con.Close();
 
                     // INSERT IN TRIP HISTORY
                     for (int i = 0; i < dgvITEM.Rows.Count; i++)
@@ -942,7 +944,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
                         cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
-                        cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                        cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Today);
                         cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtINVOICENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
@@ -963,9 +965,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
+                        cmd.Transaction = tran;
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
 
                         //INSERT IN PARTY LEDGER
@@ -999,15 +1000,16 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_Type", dgvITEM.Rows[i].Cells[2].FormattedValue.ToString().Equals("Dr") ? "ARGE" : "ASGE");
                         cmd.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                        cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                        cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Today);
                         cmd.Parameters.AddWithValue("@TH_Uid", buid);
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
+                        cmd.Transaction = tran;
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }
+                    tran.Commit();
+                    con.Close();
 
                     // This runs before the fields are cleared, for the same reason as the ADD log.
                     CAPTUREOPERATIONALLOG("MODIFY");

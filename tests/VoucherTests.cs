@@ -502,6 +502,15 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(t.Rows[0]["TH_InwardInvoiceNo"], Is.EqualTo("INV" + head));
             string no = (string)t.Rows[0]["TH_No"];
 
+            // modified after a creditor was picked, the entry keeps its debtor's party type
+            Ui.Type(f, "txtSUPPLIERID", Party("GE", "Creditor"));
+            Key(f, "txtSUPPLIERID_KeyUp", Keys.A);
+            Key(f, "txtSUPPLIERID_KeyDown", Keys.Enter);
+            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            Load(f, "pbREFHELP_Click", no);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "GENERAL ENTRY UPDATED SUCCESSFULLY" }));
+            Assert.That(Db.Scalar("select TH_PType from PCSNP_TRIPHISTORY where TH_Type='GE' and TH_No=@n", "@n", no), Is.EqualTo("Debtor"));
+
             Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
             Load(f, "pbREFHELP_Click", no);
             Assert.That(Ui.Get<TextBox>(f, "txtREFERENCENO").Text, Is.EqualTo(no));
