@@ -13,18 +13,19 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         /// headings across A:J, row 6 stays blank, row 7 holds the grid's column headers, and data
         /// starts at row 8. The totals row sits at grid row count + 9, so one blank row separates
         /// it from the data. With 3 grid rows, data fills rows 8 to 10, row 11 is blank and totals
-        /// land on row 12. Any exception stops the export where it happened and is only shown as a
-        /// message box.
+        /// land on row 12. Any exception stops the export where it happened, closes the hidden
+        /// Excel instance and is shown as a message box.
         /// </summary>
         private void btnEXPORTTOEXCEL_Click(object sender, EventArgs e)
         {
+            Microsoft.Office.Interop.Excel.Application excel = null;
             try
             {
                 // An empty grid exports nothing and shows no message, so no Excel instance is
                 // started.
                 if(dgvPURCHASEREPORT.Rows.Count > 0)
                 {
-                    Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
+                    excel = new Microsoft.Office.Interop.Excel.Application();
                     Microsoft.Office.Interop.Excel._Application _application = excel;
                     _Application excelApplication = excel.Application;
                     Object missing = Type.Missing;
@@ -310,7 +311,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 // Grid column 4 must hold something Convert.ToDateTime accepts. A
                                 // null value becomes DateTime.MinValue, while DBNull or unparsable
                                 // text throws, and the catch block then ends the export halfway
-                                // with Excel still hidden. The date is written as a real DateTime,
+                                // and closes Excel unshown. The date is written as a real DateTime,
                                 // so the dd/MM/yyyy format applied afterwards only changes how it
                                 // displays, not the stored value.
                                 DateTime DtValue = Convert.ToDateTime(dgvPURCHASEREPORT.Rows[ji].Cells[i].Value);
@@ -513,8 +514,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (Exception ex)
             {
-                // Only the exception message is shown. The Excel instance started above is not
-                // closed here.
+                // Only the exception message is shown. The Excel instance started above is
+                // closed here without saving.
+                if (excel != null)
+                {
+                    excel.DisplayAlerts = false;
+                    excel.Quit();
+                }
                 MessageBox.Show(ex.Message);
             }
         }

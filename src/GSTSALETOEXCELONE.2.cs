@@ -16,12 +16,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         /// </summary>
         private void btnEXPORTTOEXCEL_Click(object sender, EventArgs e)
         {
+            Excel._Application excel = null;
             try
             {
                 // With an empty grid nothing happens and no Excel instance is started.
                 if (dgvSALEREPORT.Rows.Count > 0)
                 {
-                    Excel._Application excel = new Excel.Application();
+                    excel = new Excel.Application();
                     excel.Workbooks.Add(Type.Missing);
 
 
@@ -170,14 +171,19 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     excel.Columns.AutoFit();
 
                     // Excel is made visible last so the user does not see it being filled; if an
-                    // exception is raised earlier, the instance stays open and hidden.
+                    // exception is raised earlier, the instance is closed unshown.
                     excel.Visible = true;
                 }
             }
             catch (Exception ex)
             {
-                // Any failure, including a bad date or a null cell, is reported by its message
-                // only.
+                // Any failure, including a bad date or a null cell, closes Excel without saving
+                // and is reported by its message.
+                if (excel != null)
+                {
+                    excel.DisplayAlerts = false;
+                    excel.Quit();
+                }
                 MessageBox.Show((ex.Message));
             }
         }     

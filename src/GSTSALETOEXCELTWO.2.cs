@@ -12,7 +12,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
         private void btnEXPORTTOEXCEL_Click(object sender, EventArgs e)
         {
-                
+            Microsoft.Office.Interop.Excel.Application excel = null;
             try
             {
                 if (dgvSALEREPORT.Rows.Count > 0)
@@ -20,7 +20,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // Nothing is exported when the grid has no rows, so Excel is never started in
                     // that case. All later Range and Cells calls on the application target the
                     // active sheet, which is the first sheet of the workbook added here.
-                    Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
+                    excel = new Microsoft.Office.Interop.Excel.Application();
                     excel.Application.Workbooks.Add(Type.Missing);
 
                     // The title rows are merged across A to Q, which is 17 columns, the same span
@@ -186,8 +186,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             catch (Exception ex)
             {
 
-                // Any failure during the export ends up here as a message box. Cells written
-                // before the failure stay in the workbook.
+                // Any failure during the export ends up here as a message box. Excel is closed
+                // without saving the cells written before the failure.
+                if (excel != null)
+                {
+                    excel.DisplayAlerts = false;
+                    excel.Quit();
+                }
                 MessageBox.Show(ex.Message);
             }
 

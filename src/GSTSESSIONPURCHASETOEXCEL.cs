@@ -450,13 +450,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
         private void btnEXPORTTOEXCEL_Click(object sender, EventArgs e)
         {
+            Excel.Application oXL = null;
             try
             {
                 // AllowUserToAddRows is false, so there is no placeholder new row and Rows.Count
                 // is the number of real result rows.
                 if (dgvMONTHLYPR.Rows.Count > 0)
                 {
-                    Excel.Application oXL;
 
                     //Start Excel and get Application object.
                     oXL = new Excel.Application();
@@ -588,7 +588,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             catch (Exception ex)
             {
                 // Any COM or Excel failure ends the export here with its message. A partly built
-                // sheet may stay open but hidden.
+                // sheet is closed without saving.
+                if (oXL != null)
+                {
+                    oXL.DisplayAlerts = false;
+                    oXL.Quit();
+                }
                 MessageBox.Show(ex.Message);
             }
         }

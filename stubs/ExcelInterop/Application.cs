@@ -54,6 +54,15 @@ namespace Microsoft.Office.Interop.Excel
         public Application Application => (Application)this;
         public Workbooks Workbooks { get; }
 
+        /// <summary>Kept only; this stand-in never asks the user anything.</summary>
+        public bool DisplayAlerts { get; set; }
+
+        /// <summary>Closes every open workbook without writing it.</summary>
+        public void Quit()
+        {
+            books.Clear();
+        }
+
         public bool Visible
         {
             get { return visible; }
