@@ -17,6 +17,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // This starts a new Excel instance. Once a workbook is added, get_Range and
                     // Cells on the application address the active sheet of that workbook.
                     var excel = new Microsoft.Office.Interop.Excel.Application();
+                    try
+                    {
                     excel.Application.Workbooks.Add(Type.Missing);
                     // Each heading line from row 2 to row 6 is merged across A to O so it is
                     // centred over all fifteen report columns.
@@ -176,6 +178,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // the longest content. The workbook is shown and left unsaved for the user.
                     excel.Columns.AutoFit();
                     excel.Visible = true;
+                    }
+                    catch
+                    {
+                        excel.Visible = true;
+                        throw;
+                    }
                 }
             }
             catch (Exception ex)
