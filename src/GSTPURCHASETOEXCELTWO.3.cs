@@ -163,7 +163,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         {
             if (e.KeyData == (Keys.LButton | Keys.Back | Keys.Shift))
             {
-                txtSUPPLIERID.Visible = false;
+                dgvSupplierList.Visible = false;
             }
         }
 
