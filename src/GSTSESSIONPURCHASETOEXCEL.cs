@@ -750,7 +750,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         {
             if (e.KeyData == (Keys.Shift | Keys.Tab))
             {
-                txtSUPPLIERID.Visible = false;
+                dgvSupplierList.Visible = false;
             }
         }
 
