@@ -866,9 +866,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
             for (int i = 0; i < dgvSETTMODE.Rows.Count; i++)
             {
-                // Adds every row's amount column as a double, so each row's formatted value must
-                // parse as a number. For example, rows of 100 and 50.5 give a label of "(150.50)".
-                settamount = settamount + Convert.ToDouble(dgvSETTMODE.Rows[i].Cells[2].FormattedValue);
+                // Adds every row's amount column as a double. A formatted value that does not
+                // parse as a number adds nothing. For example, rows of 100 and 50.5 give a label of "(150.50)".
+                double rowAmount;
+                if (double.TryParse(Convert.ToString(dgvSETTMODE.Rows[i].Cells[2].FormattedValue), out rowAmount))
+                    settamount = settamount + rowAmount;
             }
 
             label24.Text = "(" + settamount.ToString("0.00") + ")";

@@ -131,6 +131,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             TripTests.M m = TripTests.Seed();
             FillBilty(f, m);
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "YOU HAVE TO SETTLE ADVACNE AMOUNT" }));
+            // an amount of only the point the box lets in first
+            Settle(f, ".");
+            Assert.That(Ui.Get<Label>(f, "label24").Text, Is.EqualTo("(0.00)"));
             Settle(f, "600");
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "YOU CAN'T SETTLE MORE THAN ADVACNE AMOUNT" }));
             Ui.Type(f, "txtBILLTOID", "NOPARTY" + m.U);
