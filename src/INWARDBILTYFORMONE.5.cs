@@ -17,10 +17,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             // leaves the totals already on screen unchanged.
             try
             {
-                if (string.IsNullOrEmpty(txtFreightRate.Text.Trim()))
+                if (string.IsNullOrEmpty(txtFreightRate.Text.Trim()) || string.IsNullOrEmpty(txtLRWEIGHT.Text.Trim()))
                 {
                     txtTotalAmount.Text = "0";
-                    // With no rate the total is 0, so the due is the advance negated by text, e.g.
+                    // With no rate or weight the total is 0, so the due is the advance negated by text, e.g.
                     // advance 300 shows "-300".
                     txtDueAmount.Text = string.IsNullOrEmpty(txtAdvanceAmt.Text.Trim()) ? "0" : ("-" + txtAdvanceAmt.Text.Trim());
                 }
@@ -39,7 +39,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         {
             try
             {
-                if (string.IsNullOrEmpty(txtLRWEIGHT.Text.Trim()))
+                if (string.IsNullOrEmpty(txtLRWEIGHT.Text.Trim()) || string.IsNullOrEmpty(txtFreightRate.Text.Trim()))
                 {
                     txtTotalAmount.Text = "0";
                     txtDueAmount.Text = string.IsNullOrEmpty(txtAdvanceAmt.Text.Trim()) ? "0" : ("-" + txtAdvanceAmt.Text.Trim());

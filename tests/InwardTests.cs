@@ -130,6 +130,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             INWARDBILTYFORMONE f = TripTests.Open<INWARDBILTYFORMONE>(login, "bILTYINWARDToolStripMenuItem");
             TripTests.M m = TripTests.Seed();
             FillBilty(f, m);
+            // a weight cleared again leaves no total of the old weight
+            Ui.Type(f, "txtLRWEIGHT", "");
+            Assert.That(new[] { Ui.Get<TextBox>(f, "txtTotalAmount").Text, Ui.Get<TextBox>(f, "txtDueAmount").Text }, Is.EqualTo(new[] { "0", "-500" }));
+            Ui.Type(f, "txtLRWEIGHT", "10");
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "YOU HAVE TO SETTLE ADVACNE AMOUNT" }));
             // an amount of only the point the box lets in first
             Settle(f, ".");
