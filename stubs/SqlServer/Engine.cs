@@ -486,9 +486,10 @@ sealed class Engine
         c.ExecuteNonQuery();
     }
 
-    public void Begin() => Sql("BEGIN");
-    public void Commit() => Sql("COMMIT");
-    public void EndRequest() { if (TranDepth > 0) { TranDepth = 0; Sql("ROLLBACK"); } }
+    public void Begin() { TranDepth = 1; Sql("BEGIN"); }
+    public void End(bool commit) { if (TranDepth > 0) { TranDepth = 0; Sql(commit ? "COMMIT" : "ROLLBACK"); } }
+    // A transaction that a request began and left open is rolled back, unless the connection holds a client transaction.
+    public void EndRequest(bool clientTran) { if (!clientTran) End(false); }
 
     // SQL Server's number and text for an error raised while running a request.
     public static string Message(Exception ex)

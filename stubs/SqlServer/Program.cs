@@ -31,7 +31,7 @@ if (isNew && opt.TryGetValue("schema", out var schema))
     engine.Begin();
     foreach (var file in Directory.GetFiles(schema, "*.sql").OrderBy(f => Path.GetFileName(f), StringComparer.Ordinal))
         failed += engine.Script(File.ReadAllText(file), Path.GetFileName(file));
-    engine.Commit();
+    engine.End(true);
     failed += engine.CheckProcs();
     if (failed > 0) Console.Error.WriteLine($"{failed} statement(s) of {schema} failed");
 }

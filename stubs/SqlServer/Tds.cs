@@ -1,6 +1,7 @@
 // The TDS 7.x protocol as System.Data.SqlClient speaks it: PRELOGIN (no encryption), LOGIN7, SQL
 // batches, RPC (sp_executesql and named procedures with output parameters and return status) and
-// attention; results as COLMETADATA/ROW/DONE tokens, errors as ERROR tokens.
+// attention, transaction manager requests (begin, commit, rollback); results as COLMETADATA/ROW/DONE
+// tokens, errors as ERROR tokens.
 using System.Net.Sockets;
 using System.Numerics;
 using System.Text;
@@ -17,6 +18,7 @@ sealed class TdsConnection : ISink
     int packetSize = 4096; uint tdsVersion = 0x74000004;
     MemoryStream buf = new(); BinaryWriter w;
     bool inProc; long lastDone = -1;
+    long tran; static long lastTran;   // this connection's open transaction (0: none); it holds e.Lock till the end
 
     public TdsConnection(TcpClient c, Engine e) { s = c.GetStream(); this.e = e; w = new BinaryWriter(buf, Encoding.Unicode); }
 
@@ -28,6 +30,7 @@ sealed class TdsConnection : ISink
             {
                 var (type, status, data) = Read();
                 if (type == 0) return;
+                if ((status & 0x08) != 0) EndTran(false);   // reset connection: a pooled connection is reused
                 switch (type)
                 {
                     case 18: Prelogin(); break;
@@ -35,14 +38,14 @@ sealed class TdsConnection : ISink
                     case 1: Request(false, data); break;
                     case 3: Request(true, data); break;
                     case 6: Done(0xFD, 0x20, 0, 0); Send(); break;
-                    case 14: Done(0xFD, 0, 0, 0); Send(); break;   // transaction manager requests: the code uses none
+                    case 14: Tran(BitConverter.ToUInt16(data, tdsVersion >= 0x72000000 ? BitConverter.ToInt32(data, 0) : 0)); break;
                     default: return;
                 }
             }
         }
         catch (IOException) { }
         catch (ObjectDisposedException) { }
-        finally { s.Dispose(); }
+        finally { EndTran(false); s.Dispose(); }
     }
 
     (byte, byte, byte[]) Read()
@@ -52,11 +55,11 @@ sealed class TdsConnection : ISink
         do
         {
             if (!Fill(h)) return (0, 0, null);
-            type = h[0]; status = h[1];
+            type = h[0]; status |= h[1];   // the reset-connection bit comes in the first packet
             var p = new byte[(h[2] << 8 | h[3]) - 8];
             if (!Fill(p)) return (0, 0, null);
             msg.Write(p);
-        } while ((status & 1) == 0);
+        } while ((h[1] & 1) == 0);
         return (type, status, msg.ToArray());
     }
 
@@ -139,22 +142,56 @@ sealed class TdsConnection : ISink
     {
         int p = tdsVersion >= 0x72000000 && d.Length >= 4 ? BitConverter.ToInt32(d, 0) : 0;   // ALL_HEADERS
         inProc = rpc;
-        lock (e.Lock)
+        if (!Enter()) return;
+        try
         {
-            try
-            {
-                if (!rpc) { e.Batch(Encoding.Unicode.GetString(d, p, d.Length - p), this); EndDone(); }
-                else Rpc(d, p);
-            }
-            catch (Exception ex) when (ex is not IOException)
-            {
-                if (ex is not SqlError && ex is not Microsoft.Data.Sqlite.SqliteException) Console.Error.WriteLine(ex);
-                Error(Engine.Number(ex), 16, Engine.Message(ex));
-                Done(rpc ? (byte)0xFE : (byte)0xFD, 0x02, 0, 0);
-            }
-            finally { e.EndRequest(); }
+            if (!rpc) { e.Batch(Encoding.Unicode.GetString(d, p, d.Length - p), this); EndDone(); }
+            else Rpc(d, p);
         }
+        catch (Exception ex) when (ex is not IOException)
+        {
+            if (ex is not SqlError && ex is not Microsoft.Data.Sqlite.SqliteException) Console.Error.WriteLine(ex);
+            Error(Engine.Number(ex), 16, Engine.Message(ex));
+            Done(rpc ? (byte)0xFE : (byte)0xFD, 0x02, 0, 0);
+        }
+        finally { e.EndRequest(tran != 0); Monitor.Exit(e.Lock); }
         Send();
+    }
+
+    // Takes the engine's lock, which another connection holds for as long as its transaction is open;
+    // after 10 seconds of waiting the request is answered with SQL Server's lock timeout error.
+    bool Enter()
+    {
+        if (Monitor.TryEnter(e.Lock, 10000)) return true;
+        Error(1222, 16, "Lock request time out period exceeded."); Done(0xFD, 0x02, 0, 0); Send();
+        return false;
+    }
+
+    // A transaction manager request (after ALL_HEADERS, its type: 5 begin, 7 commit, 8 rollback). Begin
+    // starts the SQLite transaction for this connection, which keeps the engine's lock until it ends.
+    // Each is answered with ENVCHANGE 8, 9 or 10 (the 8-byte transaction descriptor as new value on
+    // begin, as old value on commit and rollback) and DONE.
+    void Tran(ushort type)
+    {
+        long id = tran;
+        if (type == 5 && tran == 0) { if (!Enter()) return; tran = id = ++lastTran; e.Begin(); }
+        else if (type is 7 or 8 && tran != 0) EndTran(type == 7);
+        else type = 0;
+        if (type != 0)
+        {
+            w.Write((byte)0xE3); w.Write((ushort)11); w.Write((byte)(type == 5 ? 8 : type + 2));
+            if (type != 5) w.Write((byte)0);
+            w.Write((byte)8); w.Write(id);
+            if (type == 5) w.Write((byte)0);
+        }
+        Done(0xFD, 0, 0, 0); Send();
+    }
+
+    void EndTran(bool commit)
+    {
+        if (tran == 0) return;
+        tran = 0;
+        try { e.End(commit); } finally { Monitor.Exit(e.Lock); }
     }
 
     // The last DONE of a batch ends the response: clear its "more" bit, or add a final DONE.
