@@ -663,7 +663,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                     cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                     cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                    cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                    cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                     cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                     cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
                     cmd.Parameters.AddWithValue("@TH_SNO", dgvITEM.Rows[i].Cells[1].FormattedValue.ToString());

@@ -136,7 +136,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_Type", "BILL-MH");
                             cmd.Parameters.AddWithValue("@TH_BillType", cmbBILLTYPE.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                            cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                            cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                             cmd.Parameters.AddWithValue("@TH_Uid", buid);
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
@@ -213,7 +213,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_EntryType", "TH");
                             cmd.Parameters.AddWithValue("@TH_Type", "ARBILL-MH");
                             cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                            cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                            cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                             cmd.Parameters.AddWithValue("@TH_Uid", buid);
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
@@ -332,7 +332,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_Type", "BILL-MH");
                             cmd.Parameters.AddWithValue("@TH_BillType", cmbBILLTYPE.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                            cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                            cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                             cmd.Parameters.AddWithValue("@TH_Uid", buid);
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
@@ -429,7 +429,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_CR", settamount);
                                 cmd.Parameters.AddWithValue("@TH_EntryType", "TH");
                                 cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                                cmd.Parameters.AddWithValue("@TH_ModifyDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                                cmd.Parameters.AddWithValue("@TH_ModifyDate", DateTime.Now.Date);
                                 cmd.Parameters.AddWithValue("@TH_MUid", buid);
                                 cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtINVOICENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_Type", "ARBILL-MH");
@@ -469,7 +469,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_EntryType", "TH");
                                 cmd.Parameters.AddWithValue("@TH_Type", "ARBILL-MH");
                                 cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                                cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                                cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                                 cmd.Parameters.AddWithValue("@TH_Uid", buid);
                                 cmd.Parameters.AddWithValue("@Session", session);
                                 cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());

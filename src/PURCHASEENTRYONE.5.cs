@@ -99,10 +99,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
                         cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
-                        // Formats today's date as dd/MM/yyyy and parses it back, which drops the
-                        // time part. Convert.ToDateTime parses with the current culture, so the
-                        // stored day and month depend on that culture reading dd/MM/yyyy.
-                        cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                        // Today's date, without its time part.
+                        cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                         cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtINVOICENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
@@ -199,7 +197,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_Type", "ASPURCHASE");
                         cmd.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                        cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                        cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                         cmd.Parameters.AddWithValue("@TH_Uid", buid);
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
@@ -297,7 +295,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
                         cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
-                        cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                        cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                         cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtINVOICENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
@@ -394,7 +392,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_TripType", "PURCHASE");
                             cmd.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                            cmd.Parameters.AddWithValue("@TH_ModifyDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                            cmd.Parameters.AddWithValue("@TH_ModifyDate", DateTime.Now.Date);
                             cmd.Parameters.AddWithValue("@TH_MUid", buid);
                             cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_Type", "ASPURCHASE");
@@ -435,7 +433,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_Type", "ASPURCHASE");
                             cmd.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                            cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                            cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                             cmd.Parameters.AddWithValue("@TH_Uid", buid);
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());

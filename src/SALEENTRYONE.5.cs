@@ -149,10 +149,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
                             cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
-                            // The current date is formatted as dd/MM/yyyy and parsed back, so only
-                            // the date is stored, with no time. The parse uses the current
-                            // culture.
-                            cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                            // Only the current date is stored, with no time.
+                            cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                             cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtINVOICENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
@@ -249,7 +247,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_Type", "ARSALE");
                             cmd.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                            cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                            cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                             cmd.Parameters.AddWithValue("@TH_Uid", buid);
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
@@ -346,7 +344,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
                             cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
-                            cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                            cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                             cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtINVOICENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
@@ -449,7 +447,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_THStatus", "C");
                                 // The modify date is stored as date only, the same way as the add
                                 // date.
-                                cmd.Parameters.AddWithValue("@TH_ModifyDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                                cmd.Parameters.AddWithValue("@TH_ModifyDate", DateTime.Now.Date);
                                 cmd.Parameters.AddWithValue("@TH_MUid", buid);
                                 cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_Type", "ARSALE");
@@ -486,7 +484,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_Type", "ARSALE");
                                 cmd.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                                cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                                cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                                 cmd.Parameters.AddWithValue("@TH_Uid", buid);
                                 cmd.Parameters.AddWithValue("@Session", session);
                                 cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());

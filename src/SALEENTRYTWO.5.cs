@@ -171,11 +171,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             // text, parsed with the current culture.
                             cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
                             cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVOICE.Text));
-                            // Formatting to dd/MM/yyyy and parsing back drops the time of day. For
-                            // example, 05-Mar-2024 14:30 becomes 05-Mar-2024 00:00. This round
-                            // trip depends on the current culture reading dd/MM/yyyy in day-month
-                            // order.
-                            cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                            // The time of day is dropped: 05-Mar-2024 14:30 becomes 05-Mar-2024 00:00.
+                            cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                             cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
@@ -276,7 +273,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_Type", "ARSALE");
                             cmd.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                            cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                            cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                             cmd.Parameters.AddWithValue("@TH_Uid", buid);
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
@@ -386,7 +383,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVOICE.Text));
                             // The add date is set to today's date without the time, so rewritten
                             // lines carry the modify day as their add date.
-                            cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                            cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                             cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
@@ -483,9 +480,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_TripType", "SALE");
                                 cmd.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                                // Today's date with the time removed, through the same dd/MM/yyyy
-                                // round trip used for the add date.
-                                cmd.Parameters.AddWithValue("@TH_ModifyDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                                // Today's date with the time removed, as for the add date.
+                                cmd.Parameters.AddWithValue("@TH_ModifyDate", DateTime.Now.Date);
                                 cmd.Parameters.AddWithValue("@TH_MUid", buid);
                                 cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_Type", "ARSALE");
@@ -526,7 +522,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_Type", "ARSALE");
                                 cmd.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                                cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                                cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                                 cmd.Parameters.AddWithValue("@TH_Uid", buid);
                                 cmd.Parameters.AddWithValue("@Session", session);
                                 cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());

@@ -610,10 +610,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TR_InvNo", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TR_InvDate", Convert.ToDateTime(dateREFERENCE.Text));
                         cmd.Parameters.AddWithValue("@TR_EntryDate", Convert.ToDateTime(dateREFERENCE.Text));
-                        // Formatting today as dd/MM/yyyy and parsing it back drops the time of
-                        // day, so 14:30 on a given day is stored as midnight of that day. The
-                        // parse uses the current culture.
-                        cmd.Parameters.AddWithValue("@TR_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                        // Today without its time of day: 14:30 on a given day is stored as
+                        // midnight of that day.
+                        cmd.Parameters.AddWithValue("@TR_AddDate", DateTime.Now.Date);
                         cmd.Parameters.AddWithValue("@TR_BillToId", "");
                         cmd.Parameters.AddWithValue("@TR_BillToName", "");
                         cmd.Parameters.AddWithValue("@TR_TyreNo", dgvTYREPURCHASE.Rows[i].Cells[1].FormattedValue.ToString());
@@ -704,7 +703,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TR_InvNo", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TR_InvDate", Convert.ToDateTime(dateREFERENCE.Text));
                         cmd.Parameters.AddWithValue("@TR_EntryDate", Convert.ToDateTime(dateREFERENCE.Text));
-                        cmd.Parameters.AddWithValue("@TR_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                        cmd.Parameters.AddWithValue("@TR_AddDate", DateTime.Now.Date);
                         cmd.Parameters.AddWithValue("@TR_BillToId", "");
                         cmd.Parameters.AddWithValue("@TR_BillToName", "");
                         cmd.Parameters.AddWithValue("@TR_TyreNo", dgvTYREPURCHASE.Rows[i].Cells[1].FormattedValue.ToString());

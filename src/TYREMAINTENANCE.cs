@@ -459,9 +459,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         dgvTYREPURCHASE[8, prowindex].Value = "0";
                         // An empty amount is stored as 0.
                         dgvTYREPURCHASE[9, prowindex].Value = (string.IsNullOrEmpty(txtPUNCTUREAMT.Text.Trim()) ? "0" : txtPUNCTUREAMT.Text.Trim());
-                        // Formatting as dd/MM/yyyy and parsing back drops the time of day.
-                        // Convert.ToDateTime parses with the current culture.
-                        dgvTYREPURCHASE[10, prowindex].Value = Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy"));
+                        // Today's date, without the time of day.
+                        dgvTYREPURCHASE[10, prowindex].Value = DateTime.Now.Date;
                         dgvTYREPURCHASE[11, prowindex].Value = txtREMARK.Text.Trim();
                     }
                     else
@@ -479,7 +478,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         dgvTYREPURCHASE[7, row].Value = "0";
                         dgvTYREPURCHASE[8, row].Value = "0";
                         dgvTYREPURCHASE[9, row].Value = (string.IsNullOrEmpty(txtPUNCTUREAMT.Text.Trim()) ? "0" : txtPUNCTUREAMT.Text.Trim());
-                        dgvTYREPURCHASE[10, row].Value = Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy"));
+                        dgvTYREPURCHASE[10, row].Value = DateTime.Now.Date;
                         dgvTYREPURCHASE[11, row].Value = txtREMARK.Text.Trim();
                     }
                 }
@@ -505,7 +504,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 dgvTYREPURCHASE[7, row].Value = "0";
                                 dgvTYREPURCHASE[8, row].Value = "0";
                                 dgvTYREPURCHASE[9, row].Value = (string.IsNullOrEmpty(txtPUNCTUREAMT.Text.Trim()) ? "0" : txtPUNCTUREAMT.Text.Trim());
-                                dgvTYREPURCHASE[10, row].Value = Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy"));
+                                dgvTYREPURCHASE[10, row].Value = DateTime.Now.Date;
                                 dgvTYREPURCHASE[11, row].Value = txtREMARK.Text.Trim();
                             }
                             else
@@ -519,7 +518,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 dgvTYREPURCHASE[7, prowindex].Value = "0";
                                 dgvTYREPURCHASE[8, prowindex].Value = "0";
                                 dgvTYREPURCHASE[9, prowindex].Value = (string.IsNullOrEmpty(txtPUNCTUREAMT.Text.Trim()) ? "0" : txtPUNCTUREAMT.Text.Trim());
-                                dgvTYREPURCHASE[10, prowindex].Value = Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy"));
+                                dgvTYREPURCHASE[10, prowindex].Value = DateTime.Now.Date;
                                 dgvTYREPURCHASE[11, prowindex].Value = txtREMARK.Text.Trim();
                             }
                         }
@@ -543,7 +542,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             row["TR_RunningKM"] = "0";
                             row["TR_VehicleOdometer"] = "0";
                             row["TR_Amount"] = (string.IsNullOrEmpty(txtPUNCTUREAMT.Text.Trim()) ? "0" : txtPUNCTUREAMT.Text.Trim());
-                            row["TR_FSERDate"] = Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy"));
+                            row["TR_FSERDate"] = DateTime.Now.Date;
                             row["TR_Remark"] = txtREMARK.Text.Trim();
 
                             // The new DataRow has no TR_ID; Save never writes TR_ID, so new and
@@ -563,7 +562,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         dgvTYREPURCHASE[7, prowindex].Value = "0";
                         dgvTYREPURCHASE[8, prowindex].Value = "0";
                         dgvTYREPURCHASE[9, prowindex].Value = (string.IsNullOrEmpty(txtPUNCTUREAMT.Text.Trim()) ? "0" : txtPUNCTUREAMT.Text.Trim());
-                        dgvTYREPURCHASE[10, prowindex].Value = Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy"));
+                        dgvTYREPURCHASE[10, prowindex].Value = DateTime.Now.Date;
                         dgvTYREPURCHASE[11, prowindex].Value = txtREMARK.Text.Trim();
 
                     }
@@ -665,7 +664,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             // takes today.
                             cmd.Parameters.AddWithValue("@TR_InvDate", Convert.ToDateTime(dateREFERENCE.Text));
                             cmd.Parameters.AddWithValue("@TR_EntryDate", Convert.ToDateTime(dateREFERENCE.Text));
-                            cmd.Parameters.AddWithValue("@TR_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                            cmd.Parameters.AddWithValue("@TR_AddDate", DateTime.Now.Date);
                             cmd.Parameters.AddWithValue("@TR_BillToId", "");
                             cmd.Parameters.AddWithValue("@TR_BillToName", "");
                             // Cells are read through FormattedValue strings, so what is saved is
@@ -757,7 +756,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TR_InvNo", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TR_InvDate", Convert.ToDateTime(dateREFERENCE.Text));
                             cmd.Parameters.AddWithValue("@TR_EntryDate", Convert.ToDateTime(dateREFERENCE.Text));
-                            cmd.Parameters.AddWithValue("@TR_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                            cmd.Parameters.AddWithValue("@TR_AddDate", DateTime.Now.Date);
                             cmd.Parameters.AddWithValue("@TR_BillToId", "");
                             cmd.Parameters.AddWithValue("@TR_BillToName", "");
                             cmd.Parameters.AddWithValue("@TR_VehicleNo", dgvTYREPURCHASE.Rows[i].Cells[1].FormattedValue.ToString());

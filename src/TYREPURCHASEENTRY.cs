@@ -518,7 +518,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     cmd.Parameters.AddWithValue("@TR_InvNo", txtINVOICENO.Text.Trim());
                     cmd.Parameters.AddWithValue("@TR_InvDate", Convert.ToDateTime(dateINVOICE.Text));
                     cmd.Parameters.AddWithValue("@TR_EntryDate", Convert.ToDateTime(dateINVOICE.Text));
-                    cmd.Parameters.AddWithValue("@TR_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                    cmd.Parameters.AddWithValue("@TR_AddDate", DateTime.Now.Date);
                     cmd.Parameters.AddWithValue("@TR_BillToId", txtSUPPLIERID.Text.Trim());
                     cmd.Parameters.AddWithValue("@TR_BillToName", txtSUPPLIERNAME.Text.Trim());
                     cmd.Parameters.AddWithValue("@TR_TyreNo", dgvTYREPURCHASE.Rows[i].Cells[1].FormattedValue.ToString());

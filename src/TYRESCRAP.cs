@@ -506,10 +506,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         // value feeds TR_InvDate and TR_EntryDate.
                         cmd.Parameters.AddWithValue("@TR_InvDate", Convert.ToDateTime(dateREFERENCE.Text));
                         cmd.Parameters.AddWithValue("@TR_EntryDate", Convert.ToDateTime(dateREFERENCE.Text));
-                        // The current date is formatted day/month/year and parsed back with the
-                        // current culture, which drops the time of day. The parse gives the same
-                        // date only under a culture that reads the day first.
-                        cmd.Parameters.AddWithValue("@TR_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                        // The current date, without the time of day.
+                        cmd.Parameters.AddWithValue("@TR_AddDate", DateTime.Now.Date);
                         cmd.Parameters.AddWithValue("@TR_BillToId", "");
                         cmd.Parameters.AddWithValue("@TR_BillToName", "");
                         cmd.Parameters.AddWithValue("@TR_TyreNo", dgvTYREPURCHASE.Rows[i].Cells[1].FormattedValue.ToString());
@@ -643,7 +641,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TR_InvNo", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TR_InvDate", Convert.ToDateTime(dateREFERENCE.Text));
                         cmd.Parameters.AddWithValue("@TR_EntryDate", Convert.ToDateTime(dateREFERENCE.Text));
-                        cmd.Parameters.AddWithValue("@TR_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                        cmd.Parameters.AddWithValue("@TR_AddDate", DateTime.Now.Date);
                         cmd.Parameters.AddWithValue("@TR_BillToId", "");
                         cmd.Parameters.AddWithValue("@TR_BillToName", "");
                         cmd.Parameters.AddWithValue("@TR_TyreNo", dgvTYREPURCHASE.Rows[i].Cells[1].FormattedValue.ToString());

@@ -652,9 +652,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             // when the day is above 12.
                             cmd.Parameters.AddWithValue("@TR_InvDate", Convert.ToDateTime(dateREFERENCE.Text));
                             cmd.Parameters.AddWithValue("@TR_EntryDate", Convert.ToDateTime(dateREFERENCE.Text));
-                            // Formatting to dd/MM/yyyy and parsing back strips the time of day.
-                            // The parse relies on the same day-first culture.
-                            cmd.Parameters.AddWithValue("@TR_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                            // Today's date, without the time of day.
+                            cmd.Parameters.AddWithValue("@TR_AddDate", DateTime.Now.Date);
                             cmd.Parameters.AddWithValue("@TR_BillToId", "");
                             cmd.Parameters.AddWithValue("@TR_BillToName", "");
                             // The take-out date cell holds dd/MM/yyyy text for added lines. It is
@@ -784,7 +783,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TR_InvNo", txtREFERENCENO.Text.Trim().ToString());
                             cmd.Parameters.AddWithValue("@TR_InvDate", Convert.ToDateTime(dateREFERENCE.Text));
                             cmd.Parameters.AddWithValue("@TR_EntryDate", Convert.ToDateTime(dateREFERENCE.Text));
-                            cmd.Parameters.AddWithValue("@TR_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                            cmd.Parameters.AddWithValue("@TR_AddDate", DateTime.Now.Date);
                             cmd.Parameters.AddWithValue("@TR_BillToId", "");
                             cmd.Parameters.AddWithValue("@TR_BillToName", "");
                             cmd.Parameters.AddWithValue("@TR_FSERDate", Convert.ToDateTime(dgvTYREPURCHASE.Rows[i].Cells[1].FormattedValue.ToString()));

@@ -157,7 +157,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     cmd.Parameters.AddWithValue("@TH_Type", "ASITH");
                     cmd.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                     cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                    cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                    cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                     cmd.Parameters.AddWithValue("@TH_Uid", buid);
                     cmd.Parameters.AddWithValue("@Session", session);
                     cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
@@ -262,7 +262,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_TripType", "Inward TH");
                         cmd.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                        cmd.Parameters.AddWithValue("@TH_ModifyDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                        cmd.Parameters.AddWithValue("@TH_ModifyDate", DateTime.Now.Date);
                         cmd.Parameters.AddWithValue("@TH_MUid", buid);
                         cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtTRIPNO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_Type", "ASITH");
@@ -296,7 +296,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_Type", "ASITH");
                         cmd.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                        cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                        cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                         cmd.Parameters.AddWithValue("@TH_Uid", buid);
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());

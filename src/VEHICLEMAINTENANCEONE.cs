@@ -546,9 +546,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             // this row again.
                             cmd.Parameters.AddWithValue("@TH_Type", "ARVM");
                             cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                            // Formatting to a date string and parsing it back keeps only the date
-                            // part of today for TH_AddDate.
-                            cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                            // Only the date part of today is kept for TH_AddDate.
+                            cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                             cmd.Parameters.AddWithValue("@TH_Uid", buid);
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", this.cmbFIRM.Text.Trim());
@@ -678,7 +677,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_CR", settamount);
                                 cmd.Parameters.AddWithValue("@TH_TripType", "VM");
                                 cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                                cmd.Parameters.AddWithValue("@TH_ModifyDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                                cmd.Parameters.AddWithValue("@TH_ModifyDate", DateTime.Now.Date);
                                 cmd.Parameters.AddWithValue("@TH_MUid", buid);
                                 cmd.Parameters.AddWithValue("@TH_ARReceiptNo", this.txtMAINTENANCENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_Type", "ARVM");
@@ -708,7 +707,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_TripType", "VM");
                                 cmd.Parameters.AddWithValue("@TH_Type", "ARVM");
                                 cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                                cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                                cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                                 cmd.Parameters.AddWithValue("@TH_Uid", buid);
                                 cmd.Parameters.AddWithValue("@Session", session);
                                 cmd.Parameters.AddWithValue("@SubFirm", this.cmbFIRM.Text.Trim());

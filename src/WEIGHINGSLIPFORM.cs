@@ -231,7 +231,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 cmd.Parameters.AddWithValue("@WSDate", Convert.ToDateTime(dateWSDATE.Text));
                 cmd.Parameters.AddWithValue("@WSTime", dateWSTIME.Text);
                 // The entry date is today without the time, as the slip report compares it.
-                cmd.Parameters.AddWithValue("@WSEntryDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                cmd.Parameters.AddWithValue("@WSEntryDate", DateTime.Now.Date);
                 cmd.Parameters.AddWithValue("@ER", cmbENTRYROUTE.Text.Trim());
                 cmd.Parameters.AddWithValue("@Uid", passuid);
                 cmd.Parameters.AddWithValue("@WSStatus", "C");
