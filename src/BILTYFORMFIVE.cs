@@ -156,10 +156,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@Action", "1");
                         cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                         cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                        // The note date is sent as both the trip date and the entry date. A text
-                        // that cannot be parsed as a date throws here, before anything is saved.
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                        // The note date is sent as both the trip date and the entry date.
+                        cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                         // The vehicle type is taken from the combo's text, so a typed value is
                         // sent even if it is not in the list.
@@ -279,8 +278,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Action", "1");
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_FPartyId", txtFROMPARTYID.Text.Trim());
@@ -369,8 +368,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Action", "1");
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_FPartyId", txtFROMPARTYID.Text.Trim());
@@ -457,8 +456,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Action", "5");
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_FPartyId", txtFROMPARTYID.Text.Trim());

@@ -159,14 +159,14 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         // The note number is sent trimmed, the same way it was trimmed for the
                         // duplicate lookup, so the two use the same key.
                         cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
                         // A masked box that holds only its separators, such as ":" and spaces,
                         // counts as empty and is sent as "". Otherwise the full masked text is
                         // sent unchanged, for example "09:30".
                         cmd.Parameters.AddWithValue("@TH_Time", String.IsNullOrEmpty(maskedTime.Text.Replace(":", "").Replace(" ", "").Trim()) ? "" : maskedTime.Text);
                         // Entry date, in-date and out-date all come from the same note date
                         // picker. The separate in and out times come from timeIN and timeOUT.
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_FPartyId", txtFROMPARTYID.Text.Trim());
@@ -224,9 +224,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_PUNCTURE", !String.IsNullOrEmpty(txtPUNCTURE.Text.Trim()) ? Convert.ToDecimal(txtPUNCTURE.Text.Trim()) : 0);
                         cmd.Parameters.AddWithValue("@TH_OTHEREXPENSE", !String.IsNullOrEmpty(txtOTHEXPENSES.Text.Trim()) ? Convert.ToDecimal(txtOTHEXPENSES.Text.Trim()) : 0);
 
-                        cmd.Parameters.AddWithValue("@TH_INDATE", Convert.ToDateTime(dateBilty.Text));
+                        cmd.Parameters.AddWithValue("@TH_INDATE", dateBilty.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_INTIME", timeIN.Text);
-                        cmd.Parameters.AddWithValue("@TH_OUTDATE", Convert.ToDateTime(dateBilty.Text));
+                        cmd.Parameters.AddWithValue("@TH_OUTDATE", dateBilty.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_OUTTIME", timeOUT.Text);
 
                         cmd.Parameters.AddWithValue("@TH_TripType", cmbBilledType.Text.Trim());
@@ -294,9 +294,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_Time", String.IsNullOrEmpty(maskedTime.Text.Replace(":", "").Replace(" ", "").Trim()) ? "" : maskedTime.Text);
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
 
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_FPartyId", txtFROMPARTYID.Text.Trim());
@@ -342,9 +342,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_PUNCTURE", !String.IsNullOrEmpty(txtPUNCTURE.Text.Trim()) ? Convert.ToDecimal(txtPUNCTURE.Text.Trim()) : 0);
                             cmd.Parameters.AddWithValue("@TH_OTHEREXPENSE", !String.IsNullOrEmpty(txtOTHEXPENSES.Text.Trim()) ? Convert.ToDecimal(txtOTHEXPENSES.Text.Trim()) : 0);
 
-                            cmd.Parameters.AddWithValue("@TH_INDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_INDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_INTIME", timeIN.Text);
-                            cmd.Parameters.AddWithValue("@TH_OUTDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_OUTDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_OUTTIME", timeOUT.Text);
 
                             cmd.Parameters.AddWithValue("@TH_TripType", cmbBilledType.Text.Trim());
@@ -388,10 +388,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Action", "1");
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_Time", String.IsNullOrEmpty(maskedTime.Text.Replace(":", "").Replace(" ", "").Trim()) ? "" : maskedTime.Text);
 
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_FPartyId", txtFROMPARTYID.Text.Trim());
@@ -437,9 +437,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_PUNCTURE", !String.IsNullOrEmpty(txtPUNCTURE.Text.Trim()) ? Convert.ToDecimal(txtPUNCTURE.Text.Trim()) : 0);
                             cmd.Parameters.AddWithValue("@TH_OTHEREXPENSE", !String.IsNullOrEmpty(txtOTHEXPENSES.Text.Trim()) ? Convert.ToDecimal(txtOTHEXPENSES.Text.Trim()) : 0);
 
-                            cmd.Parameters.AddWithValue("@TH_INDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_INDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_INTIME", timeIN.Text);
-                            cmd.Parameters.AddWithValue("@TH_OUTDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_OUTDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_OUTTIME", timeOUT.Text);
 
                             cmd.Parameters.AddWithValue("@TH_TripType", cmbBilledType.Text.Trim());
@@ -481,10 +481,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Action", "5");
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_Time", String.IsNullOrEmpty(maskedTime.Text.Replace(":", "").Replace(" ", "").Trim()) ? "" : maskedTime.Text);
 
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_FPartyId", txtFROMPARTYID.Text.Trim());
@@ -530,9 +530,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_PUNCTURE", !String.IsNullOrEmpty(txtPUNCTURE.Text.Trim()) ? Convert.ToDecimal(txtPUNCTURE.Text.Trim()) : 0);
                             cmd.Parameters.AddWithValue("@TH_OTHEREXPENSE", !String.IsNullOrEmpty(txtOTHEXPENSES.Text.Trim()) ? Convert.ToDecimal(txtOTHEXPENSES.Text.Trim()) : 0);
 
-                            cmd.Parameters.AddWithValue("@TH_INDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_INDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_INTIME", timeIN.Text);
-                            cmd.Parameters.AddWithValue("@TH_OUTDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_OUTDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_OUTTIME", timeOUT.Text);
 
                             cmd.Parameters.AddWithValue("@TH_TripType", cmbBilledType.Text.Trim());

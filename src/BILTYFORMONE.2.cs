@@ -151,12 +151,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@Action", "1");
                         cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                         cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                        // The same picker text is parsed with Convert.ToDateTime under the current
-                        // culture and used for the note date, entry date, in-date and out-date.
-                        // Text that cannot be parsed throws, lands in the general catch, and
-                        // nothing is saved.
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                        // The picker's date is used for the note date, entry date, in-date and
+                        // out-date.
+                        cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_FPartyId", txtFROMPARTYID.Text.Trim());
@@ -190,11 +188,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_LoadingAmount", 0);
                         cmd.Parameters.AddWithValue("@TH_UnLoadingRate", 0);
                         cmd.Parameters.AddWithValue("@TH_UnLoadingAmount", 0);
-                        cmd.Parameters.AddWithValue("@TH_INDATE", Convert.ToDateTime(dateBilty.Text));
+                        cmd.Parameters.AddWithValue("@TH_INDATE", dateBilty.Value.Date);
                         // Time values go through as raw text, without trimming or parsing, unlike
                         // the dates.
                         cmd.Parameters.AddWithValue("@TH_INTIME", timeIN.Text);
-                        cmd.Parameters.AddWithValue("@TH_OUTDATE", Convert.ToDateTime(dateBilty.Text));
+                        cmd.Parameters.AddWithValue("@TH_OUTDATE", dateBilty.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_OUTTIME", timeOUT.Text);
                         cmd.Parameters.AddWithValue("@TH_TripType", cmbBilledType.Text.Trim());
                         // The allowed number of decimal places travels with the note instead of
@@ -244,8 +242,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Action", "1");
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_FPartyId", txtFROMPARTYID.Text.Trim());
@@ -273,9 +271,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_LoadingAmount", 0);
                             cmd.Parameters.AddWithValue("@TH_UnLoadingRate", 0);
                             cmd.Parameters.AddWithValue("@TH_UnLoadingAmount", 0);
-                            cmd.Parameters.AddWithValue("@TH_INDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_INDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_INTIME", timeIN.Text);
-                            cmd.Parameters.AddWithValue("@TH_OUTDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_OUTDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_OUTTIME", timeOUT.Text);
                             cmd.Parameters.AddWithValue("@TH_TripType", cmbBilledType.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_DecimalPlaces", alloweddecimal);
@@ -307,8 +305,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@Action", "1");
                                 cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                                 cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_FPartyId", txtFROMPARTYID.Text.Trim());
@@ -336,9 +334,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_LoadingAmount", 0);
                                 cmd.Parameters.AddWithValue("@TH_UnLoadingRate", 0);
                                 cmd.Parameters.AddWithValue("@TH_UnLoadingAmount", 0);
-                                cmd.Parameters.AddWithValue("@TH_INDATE", Convert.ToDateTime(dateBilty.Text));
+                                cmd.Parameters.AddWithValue("@TH_INDATE", dateBilty.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_INTIME", timeIN.Text);
-                                cmd.Parameters.AddWithValue("@TH_OUTDATE", Convert.ToDateTime(dateBilty.Text));
+                                cmd.Parameters.AddWithValue("@TH_OUTDATE", dateBilty.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_OUTTIME", timeOUT.Text);
                                 cmd.Parameters.AddWithValue("@TH_TripType", cmbBilledType.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_DecimalPlaces", alloweddecimal);
@@ -367,8 +365,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@Action", "5");
                                 cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                                 cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_FPartyId", txtFROMPARTYID.Text.Trim());
@@ -396,9 +394,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_LoadingAmount", 0);
                                 cmd.Parameters.AddWithValue("@TH_UnLoadingRate", 0);
                                 cmd.Parameters.AddWithValue("@TH_UnLoadingAmount", 0);
-                                cmd.Parameters.AddWithValue("@TH_INDATE", Convert.ToDateTime(dateBilty.Text));
+                                cmd.Parameters.AddWithValue("@TH_INDATE", dateBilty.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_INTIME", timeIN.Text);
-                                cmd.Parameters.AddWithValue("@TH_OUTDATE", Convert.ToDateTime(dateBilty.Text));
+                                cmd.Parameters.AddWithValue("@TH_OUTDATE", dateBilty.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_OUTTIME", timeOUT.Text);
                                 cmd.Parameters.AddWithValue("@TH_TripType", cmbBilledType.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_DecimalPlaces", alloweddecimal);

@@ -151,11 +151,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@Action", "1");
                         cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                         cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                        // dateBilty.Text is parsed with the current culture. Entry date, in-date
+                        // dateBilty's date is used. Entry date, in-date
                         // and out-date all reuse this same value, so they always match the note
                         // date.
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_FPartyId", txtFROMPARTYID.Text.Trim());
@@ -188,11 +188,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_LoadingAmount", 0);
                         cmd.Parameters.AddWithValue("@TH_UnLoadingRate", 0);
                         cmd.Parameters.AddWithValue("@TH_UnLoadingAmount", 0);
-                        cmd.Parameters.AddWithValue("@TH_INDATE", Convert.ToDateTime(dateBilty.Text));
+                        cmd.Parameters.AddWithValue("@TH_INDATE", dateBilty.Value.Date);
                         // Times are passed as the raw control text with no parsing, so their
                         // format is whatever the picker displays.
                         cmd.Parameters.AddWithValue("@TH_INTIME", timeIN.Text);
-                        cmd.Parameters.AddWithValue("@TH_OUTDATE", Convert.ToDateTime(dateBilty.Text));
+                        cmd.Parameters.AddWithValue("@TH_OUTDATE", dateBilty.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_OUTTIME", timeOUT.Text);
                         cmd.Parameters.AddWithValue("@TH_TripType", cmbBilledType.Text.Trim());
 
@@ -239,8 +239,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Action", "1");
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_FPartyId", txtFROMPARTYID.Text.Trim());
@@ -268,9 +268,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_LoadingAmount", 0);
                             cmd.Parameters.AddWithValue("@TH_UnLoadingRate", 0);
                             cmd.Parameters.AddWithValue("@TH_UnLoadingAmount", 0);
-                            cmd.Parameters.AddWithValue("@TH_INDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_INDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_INTIME", timeIN.Text);
-                            cmd.Parameters.AddWithValue("@TH_OUTDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_OUTDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_OUTTIME", timeOUT.Text);
                             cmd.Parameters.AddWithValue("@TH_TripType", cmbBilledType.Text.Trim());
 
@@ -304,8 +304,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@Action", "1");
                                 cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                                 cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_FPartyId", txtFROMPARTYID.Text.Trim());
@@ -333,9 +333,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_LoadingAmount", 0);
                                 cmd.Parameters.AddWithValue("@TH_UnLoadingRate", 0);
                                 cmd.Parameters.AddWithValue("@TH_UnLoadingAmount", 0);
-                                cmd.Parameters.AddWithValue("@TH_INDATE", Convert.ToDateTime(dateBilty.Text));
+                                cmd.Parameters.AddWithValue("@TH_INDATE", dateBilty.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_INTIME", timeIN.Text);
-                                cmd.Parameters.AddWithValue("@TH_OUTDATE", Convert.ToDateTime(dateBilty.Text));
+                                cmd.Parameters.AddWithValue("@TH_OUTDATE", dateBilty.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_OUTTIME", timeOUT.Text);
                                 cmd.Parameters.AddWithValue("@TH_TripType", cmbBilledType.Text.Trim());
 
@@ -367,8 +367,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     cmd.Parameters.AddWithValue("@Action", "5");
                                     cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                                     cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                                    cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                                    cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                                    cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                                    cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                                     cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                                     cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                                     cmd.Parameters.AddWithValue("@TH_FPartyId", txtFROMPARTYID.Text.Trim());
@@ -396,9 +396,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     cmd.Parameters.AddWithValue("@TH_LoadingAmount", 0);
                                     cmd.Parameters.AddWithValue("@TH_UnLoadingRate", 0);
                                     cmd.Parameters.AddWithValue("@TH_UnLoadingAmount", 0);
-                                    cmd.Parameters.AddWithValue("@TH_INDATE", Convert.ToDateTime(dateBilty.Text));
+                                    cmd.Parameters.AddWithValue("@TH_INDATE", dateBilty.Value.Date);
                                     cmd.Parameters.AddWithValue("@TH_INTIME", timeIN.Text);
-                                    cmd.Parameters.AddWithValue("@TH_OUTDATE", Convert.ToDateTime(dateBilty.Text));
+                                    cmd.Parameters.AddWithValue("@TH_OUTDATE", dateBilty.Value.Date);
                                     cmd.Parameters.AddWithValue("@TH_OUTTIME", timeOUT.Text);
                                     cmd.Parameters.AddWithValue("@TH_TripType", cmbBilledType.Text.Trim());
 

@@ -176,8 +176,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         // The note date fills @TH_Date, @TH_ENTRYDATE, @TH_INDATE and @TH_OUTDATE
                         // alike. In and out times come from their own controls and are sent as raw
                         // text.
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_FPartyId", txtFROMPARTYID.Text.Trim());
@@ -196,7 +196,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_BillToName", txtBILLTONAME.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_TMaterial", txtMATERIAL.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_InvoiceNo", txtINVOICENO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_InvoiceDate", Convert.ToDateTime(dateINVOICE.Text));
+                        cmd.Parameters.AddWithValue("@TH_InvoiceDate", dateINVOICE.Value.Date);
                         // A blank numeric box is sent as 0.0M. Text that is not blank but is not a
                         // number makes Convert.ToDecimal throw a FormatException, and the catch
                         // below reports it. For example, "12.5" becomes 12.5, "" becomes 0, and
@@ -224,9 +224,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_LoadingAmount", 0);
                         cmd.Parameters.AddWithValue("@TH_UnLoadingRate", 0);
                         cmd.Parameters.AddWithValue("@TH_UnLoadingAmount", 0);
-                        cmd.Parameters.AddWithValue("@TH_INDATE", Convert.ToDateTime(dateBilty.Text));
+                        cmd.Parameters.AddWithValue("@TH_INDATE", dateBilty.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_INTIME", timeIN.Text);
-                        cmd.Parameters.AddWithValue("@TH_OUTDATE", Convert.ToDateTime(dateBilty.Text));
+                        cmd.Parameters.AddWithValue("@TH_OUTDATE", dateBilty.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_OUTTIME", timeOUT.Text);
                         cmd.Parameters.AddWithValue("@TH_TripType", cmbBilledType.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_DecimalPlaces", alloweddecimal);
@@ -282,8 +282,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Action", "1");
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_FPartyId", txtFROMPARTYID.Text.Trim());
@@ -302,7 +302,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_BillToName", txtBILLTONAME.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_TMaterial", txtMATERIAL.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_InvoiceNo", txtINVOICENO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_InvoiceDate", Convert.ToDateTime(dateINVOICE.Text));
+                            cmd.Parameters.AddWithValue("@TH_InvoiceDate", dateINVOICE.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_InvoiceValue", !string.IsNullOrEmpty(txtINVOICEVALUE.Text.Trim()) ? Convert.ToDecimal(txtINVOICEVALUE.Text.Trim()) : 0.0M);
                             cmd.Parameters.AddWithValue("@TH_GrossWeight", !string.IsNullOrEmpty(txtGROSSWEIGHT.Text.Trim()) ? Convert.ToDecimal(txtGROSSWEIGHT.Text.Trim()) : 0.0M);
                             cmd.Parameters.AddWithValue("@TH_TareWeight", !string.IsNullOrEmpty(txtTAREWEIGHT.Text.Trim()) ? Convert.ToDecimal(txtTAREWEIGHT.Text.Trim()) : 0.0M);
@@ -321,9 +321,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_LoadingAmount", 0);
                             cmd.Parameters.AddWithValue("@TH_UnLoadingRate", 0);
                             cmd.Parameters.AddWithValue("@TH_UnLoadingAmount", 0);
-                            cmd.Parameters.AddWithValue("@TH_INDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_INDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_INTIME", timeIN.Text);
-                            cmd.Parameters.AddWithValue("@TH_OUTDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_OUTDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_OUTTIME", timeOUT.Text);
                             cmd.Parameters.AddWithValue("@TH_TripType", cmbBilledType.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_DecimalPlaces", alloweddecimal);
@@ -359,8 +359,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Action", "1");
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_FPartyId", txtFROMPARTYID.Text.Trim());
@@ -379,7 +379,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_BillToName", txtBILLTONAME.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_TMaterial", txtMATERIAL.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_InvoiceNo", txtINVOICENO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_InvoiceDate", Convert.ToDateTime(dateINVOICE.Text));
+                            cmd.Parameters.AddWithValue("@TH_InvoiceDate", dateINVOICE.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_InvoiceValue", !string.IsNullOrEmpty(txtINVOICEVALUE.Text.Trim()) ? Convert.ToDecimal(txtINVOICEVALUE.Text.Trim()) : 0.0M);
                             cmd.Parameters.AddWithValue("@TH_GrossWeight", !string.IsNullOrEmpty(txtGROSSWEIGHT.Text.Trim()) ? Convert.ToDecimal(txtGROSSWEIGHT.Text.Trim()) : 0.0M);
                             cmd.Parameters.AddWithValue("@TH_TareWeight", !string.IsNullOrEmpty(txtTAREWEIGHT.Text.Trim()) ? Convert.ToDecimal(txtTAREWEIGHT.Text.Trim()) : 0.0M);
@@ -398,9 +398,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_LoadingAmount", 0);
                             cmd.Parameters.AddWithValue("@TH_UnLoadingRate", 0);
                             cmd.Parameters.AddWithValue("@TH_UnLoadingAmount", 0);
-                            cmd.Parameters.AddWithValue("@TH_INDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_INDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_INTIME", timeIN.Text);
-                            cmd.Parameters.AddWithValue("@TH_OUTDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_OUTDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_OUTTIME", timeOUT.Text);
                             cmd.Parameters.AddWithValue("@TH_TripType", cmbBilledType.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_DecimalPlaces", alloweddecimal);
@@ -436,8 +436,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Action", "5");
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_FPartyId", txtFROMPARTYID.Text.Trim());
@@ -456,7 +456,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_BillToName", txtBILLTONAME.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_TMaterial", txtMATERIAL.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_InvoiceNo", txtINVOICENO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_InvoiceDate", Convert.ToDateTime(dateINVOICE.Text));
+                            cmd.Parameters.AddWithValue("@TH_InvoiceDate", dateINVOICE.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_InvoiceValue", !string.IsNullOrEmpty(txtINVOICEVALUE.Text.Trim()) ? Convert.ToDecimal(txtINVOICEVALUE.Text.Trim()) : 0.0M);
                             cmd.Parameters.AddWithValue("@TH_GrossWeight", !string.IsNullOrEmpty(txtGROSSWEIGHT.Text.Trim()) ? Convert.ToDecimal(txtGROSSWEIGHT.Text.Trim()) : 0.0M);
                             cmd.Parameters.AddWithValue("@TH_TareWeight", !string.IsNullOrEmpty(txtTAREWEIGHT.Text.Trim()) ? Convert.ToDecimal(txtTAREWEIGHT.Text.Trim()) : 0.0M);
@@ -475,9 +475,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_LoadingAmount", 0);
                             cmd.Parameters.AddWithValue("@TH_UnLoadingRate", 0);
                             cmd.Parameters.AddWithValue("@TH_UnLoadingAmount", 0);
-                            cmd.Parameters.AddWithValue("@TH_INDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_INDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_INTIME", timeIN.Text);
-                            cmd.Parameters.AddWithValue("@TH_OUTDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_OUTDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_OUTTIME", timeOUT.Text);
                             cmd.Parameters.AddWithValue("@TH_TripType", cmbBilledType.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_DecimalPlaces", alloweddecimal);

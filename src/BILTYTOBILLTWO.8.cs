@@ -170,9 +170,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
                                 cmd.Parameters.AddWithValue("@TH_Prefix", txtINVPREFIX.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_No", txtINVOICENO.Text.Trim());
-                                // The date picker's text is parsed with the current culture, the
-                                // same way as the add date.
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBill.Text));
+                                // The picker's date is used.
+                                cmd.Parameters.AddWithValue("@TH_Date", dateBill.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_BillToId", txtBILLTOID.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_BillToName", txtBILLTONAME.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_PType", pvtype);
@@ -337,7 +336,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@SETTBILLNO", txtINVOICENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@SETTBILLPVID", txtBILLTOID.Text.Trim());
                                 cmd.Parameters.AddWithValue("@SETTBILLPVTYPE", "Customer");
-                                cmd.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateBill.Text));
+                                cmd.Parameters.AddWithValue("@SETTBILLDATE", dateBill.Value.Date);
                                 cmd.Parameters.AddWithValue("@SETTBILLMODE", dgvSETTMODE.Rows[i].Cells[1].FormattedValue.ToString());
                                 cmd.Parameters.AddWithValue("@SETTBILLAMOUNT", dgvSETTMODE.Rows[i].Cells[2].FormattedValue.ToString());
                                 cmd.Parameters.AddWithValue("@SETTCHEQUE", dgvSETTMODE.Rows[i].Cells[3].FormattedValue.ToString());
@@ -372,7 +371,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 // Modify finds this row by that value together with TH_Type
                                 // "ARBILL".
                                 cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtINVOICENO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBill.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateBill.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_FPartyId", txtSOURCEID.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_FPartyName", txtSOURCENAME.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_TPartyId", txtDESTINATIONID.Text.Trim());
@@ -525,7 +524,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
                                 cmd.Parameters.AddWithValue("@TH_Prefix", txtINVPREFIX.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_No", txtINVOICENO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBill.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateBill.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_BillToId", txtBILLTOID.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_BillToName", txtBILLTONAME.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_PType", pvtype);
@@ -669,7 +668,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@SETTBILLNO", txtINVOICENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@SETTBILLPVID", txtBILLTOID.Text.Trim());
                                 cmd.Parameters.AddWithValue("@SETTBILLPVTYPE", "Customer");
-                                cmd.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateBill.Text));
+                                cmd.Parameters.AddWithValue("@SETTBILLDATE", dateBill.Value.Date);
                                 cmd.Parameters.AddWithValue("@SETTBILLMODE", dgvSETTMODE.Rows[i].Cells[1].FormattedValue.ToString());
                                 cmd.Parameters.AddWithValue("@SETTBILLAMOUNT", dgvSETTMODE.Rows[i].Cells[2].FormattedValue.ToString());
                                 cmd.Parameters.AddWithValue("@SETTCHEQUE", dgvSETTMODE.Rows[i].Cells[3].FormattedValue.ToString());
@@ -712,7 +711,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     cmd = new SqlCommand(upsql, con);
 
                                     cmd.Parameters.AddWithValue("@TH_No", txtINVOICENO.Text.Trim());
-                                    cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBill.Text));
+                                    cmd.Parameters.AddWithValue("@TH_Date", dateBill.Value.Date);
                                     cmd.Parameters.AddWithValue("@TH_FPartyId", txtSOURCEID.Text.Trim());
                                     cmd.Parameters.AddWithValue("@TH_FPartyName", txtSOURCENAME.Text.Trim());
                                     cmd.Parameters.AddWithValue("@TH_TPartyId", txtDESTINATIONID.Text.Trim());
@@ -764,7 +763,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     cmd.Parameters.AddWithValue("@TH_Prefix", txtINVPREFIX.Text.Trim());
                                     cmd.Parameters.AddWithValue("@TH_No", txtINVOICENO.Text.Trim());
                                     cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtINVOICENO.Text.Trim());
-                                    cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBill.Text));
+                                    cmd.Parameters.AddWithValue("@TH_Date", dateBill.Value.Date);
                                     cmd.Parameters.AddWithValue("@TH_FPartyId", txtSOURCEID.Text.Trim());
                                     cmd.Parameters.AddWithValue("@TH_FPartyName", txtSOURCENAME.Text.Trim());
                                     cmd.Parameters.AddWithValue("@TH_TPartyId", txtDESTINATIONID.Text.Trim());

@@ -82,8 +82,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
                         cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtINVOICENO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBill.Text));
-                        cmd.Parameters.AddWithValue("@TH_LedgerEntryDate", Convert.ToDateTime(dateLedgerEntry.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", dateBill.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_LedgerEntryDate", dateLedgerEntry.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_BillToId", txtBILLTOID.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_BillToName", txtBILLTONAME.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_PType", pvtype);

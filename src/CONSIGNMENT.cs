@@ -144,11 +144,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@Action", "1");
                                 cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                                 cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                                // Convert.ToDateTime parses the picker text with the current
-                                // culture; text it can't parse throws and is shown by the general
-                                // catch below.
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                                // The picker's date is used.
+                                cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_FPartyId", txtFROMPARTYID.Text.Trim());
@@ -166,7 +164,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_CTI", dgvCONSIGNMENT.Rows[i].Cells[6].FormattedValue.ToString());
                                 cmd.Parameters.AddWithValue("@TH_CTINO", dgvCONSIGNMENT.Rows[i].Cells[7].FormattedValue.ToString());
                                 cmd.Parameters.AddWithValue("@TH_InvoiceNo", txtINVOICENO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_InvoiceDate", Convert.ToDateTime(dateINVOICE.Text));
+                                cmd.Parameters.AddWithValue("@TH_InvoiceDate", dateINVOICE.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_TDAYTRIP", (1));
                                 cmd.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_Type", "Consignment");
@@ -216,8 +214,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@Action", "1");
                                 cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                                 cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_FPartyId", txtFROMPARTYID.Text.Trim());
@@ -235,7 +233,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_CTI", dgvCONSIGNMENT.Rows[i].Cells[6].FormattedValue.ToString());
                                 cmd.Parameters.AddWithValue("@TH_CTINO", dgvCONSIGNMENT.Rows[i].Cells[7].FormattedValue.ToString());
                                 cmd.Parameters.AddWithValue("@TH_InvoiceNo", txtINVOICENO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_InvoiceDate", Convert.ToDateTime(dateINVOICE.Text));
+                                cmd.Parameters.AddWithValue("@TH_InvoiceDate", dateINVOICE.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_TDAYTRIP", (1));
                                 cmd.Parameters.AddWithValue("@TH_Remark", txtREMARK.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_Type", "Consignment");

@@ -343,10 +343,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Action", "1");
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtCNNO.Text.Trim());
-                            // Convert.ToDateTime parses with the current culture. The date
-                            // pickers' display format has to be one that culture can read back.
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBill.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBill.Text));
+                            // The picker's date is used.
+                            cmd.Parameters.AddWithValue("@TH_Date", dateBill.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBill.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_FPartyId", txtCONSIGNORID.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_FPartyName", txtCONSIGNORNAME.Text.Trim());
@@ -413,9 +412,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             // earlier series fetch set.
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtCNNO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBill.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateBill.Value.Date);
 
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBill.Text));
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBill.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_FPartyId", txtCONSIGNORID.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_FPartyName", txtCONSIGNORNAME.Text.Trim());

@@ -73,11 +73,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd = new SqlCommand(GETCOMMAND, con);
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
-                            // Convert.ToDateTime parses the picker text with the current culture.
-                            // A picker format that culture cannot read throws here, before this
-                            // line's insert runs.
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
+                            // The pickers' dates are stored as picked.
+                            cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVENTRY.Value.Date);
                             // Keeps only the date part. Today carries no time, so a
                             // save at 14:35 on a given day is stored as midnight of that day. No
                             // text is parsed, so the culture's day and month order does not
@@ -171,8 +169,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", (string.IsNullOrEmpty(txtINVOICENO.Text.Trim()) ? txtREFERENCENO.Text.Trim() : txtINVOICENO.Text.Trim()));
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVENTRY.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_PType", pvtype);
@@ -328,8 +326,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd = new SqlCommand(GETCOMMAND, con);
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVENTRY.Value.Date);
                             // TH_AddDate is set to today on the rewritten lines, so after an edit
                             // it holds the edit date, not the first save date.
                             cmd.Parameters.AddWithValue("@TH_AddDate", System.DateTime.Today);
@@ -422,8 +420,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd = new SqlCommand(UPDATECOMMAND, con);
                                 cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", (string.IsNullOrEmpty(txtINVOICENO.Text.Trim()) ? txtREFERENCENO.Text.Trim() : txtINVOICENO.Text.Trim()));
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVENTRY.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_PType", pvtype);
@@ -463,8 +461,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", (string.IsNullOrEmpty(txtINVOICENO.Text.Trim()) ? txtREFERENCENO.Text.Trim() : txtINVOICENO.Text.Trim()));
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVENTRY.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_PType", pvtype);

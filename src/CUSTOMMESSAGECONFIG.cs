@@ -67,7 +67,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     string strmsg = "insert into PCSNP_CUSTOMMESSAGE(MESSAGE,VALIDDATE,STATUS) values(@MESSAGE,@VALIDDATE,@STATUS)";
                     cmd = new SqlCommand(strmsg, con);
                     cmd.Parameters.AddWithValue("@MESSAGE", txtMESSAGE.Text.Trim());
-                    cmd.Parameters.AddWithValue("@VALIDDATE", Convert.ToDateTime(dateVALID.Text));
+                    cmd.Parameters.AddWithValue("@VALIDDATE", dateVALID.Value.Date);
                     cmd.Parameters.AddWithValue("@STATUS", "C");
                     con.Open();
                     cmd.ExecuteNonQuery();

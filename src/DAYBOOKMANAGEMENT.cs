@@ -888,8 +888,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd = new SqlCommand(qry, con);
                         cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                         cmd.Parameters.AddWithValue("@TH_ARReceiptNo", this.txtREFERENCENO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(this.dateREFERENCE.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(this.dateREFERENCE.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", this.dateREFERENCE.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", this.dateREFERENCE.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_BillToId", this.txtPVID.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_PType", this.pvtype);
                         cmd.Parameters.AddWithValue("@TH_BillToName", this.txtPVNAME.Text.Trim());
@@ -935,7 +935,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@SETTBILLNO", this.txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTBILLPVID", this.txtPVID.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTBILLPVTYPE", this.pvtype);
-                            cmd.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(this.dateREFERENCE.Text));
+                            cmd.Parameters.AddWithValue("@SETTBILLDATE", this.dateREFERENCE.Value.Date);
                             cmd.Parameters.AddWithValue("@SETTBILLMODE", dgvSETTMODE.Rows[i].Cells[1].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@SETTBILLAMOUNT", dgvSETTMODE.Rows[i].Cells[2].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@SETTCHEQUE", dgvSETTMODE.Rows[i].Cells[3].FormattedValue.ToString());
@@ -1006,8 +1006,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         // with that key is rewritten.
                         string qry3 = "update TELRONO_TRIPHISTORY set TH_Date=@TH_Date,TH_ENTRYDATE=@TH_ENTRYDATE,TH_BillToId=@TH_BillToId,TH_PType=@TH_PType,TH_BillToName=@TH_BillToName,TH_VehicleNo=@TH_VehicleNo,TH_VehicleType=@TH_VehicleType,TH_InwardInvoiceNo=@TH_InwardInvoiceNo,TH_AMOUNT=@TH_AMOUNT,TH_DR=@TH_DR,TH_CR=@TH_CR,TH_REMARK=@TH_REMARK,TH_ERTripRemark=@TH_ERTripRemark,TH_TripType=@TH_TripType,TH_THStatus=@TH_THStatus,TH_Uid=@TH_Uid,TH_MUid=@TH_MUid,TH_ModifyDate=@TH_ModifyDate where TH_ARReceiptNo=@TH_ARReceiptNo and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
                         cmd = new SqlCommand(qry3, con);
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(this.dateREFERENCE.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(this.dateREFERENCE.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", this.dateREFERENCE.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", this.dateREFERENCE.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_BillToId", this.txtPVID.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_PType", this.pvtype);
                         cmd.Parameters.AddWithValue("@TH_BillToName", this.txtPVNAME.Text.Trim());
@@ -1061,7 +1061,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@SETTBILLNO", this.txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTBILLPVID", this.txtPVID.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTBILLPVTYPE", this.pvtype);
-                            cmd.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(this.dateREFERENCE.Text));
+                            cmd.Parameters.AddWithValue("@SETTBILLDATE", this.dateREFERENCE.Value.Date);
                             cmd.Parameters.AddWithValue("@SETTBILLMODE", dgvSETTMODE.Rows[i].Cells[1].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@SETTBILLAMOUNT", dgvSETTMODE.Rows[i].Cells[2].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@SETTCHEQUE", dgvSETTMODE.Rows[i].Cells[3].FormattedValue.ToString());
@@ -1214,7 +1214,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 da = new SqlDataAdapter(qry2, con);
                 da.SelectCommand.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
                 da.SelectCommand.Parameters.AddWithValue("@TH_THStatus", "D");
-                da.SelectCommand.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateREFERENCE.Text));
+                da.SelectCommand.Parameters.AddWithValue("@TH_Date", dateREFERENCE.Value.Date);
                 da.SelectCommand.Parameters.AddWithValue("@TH_Type", this.cmbDBTYPE.Text.Trim());
                 da.SelectCommand.Parameters.AddWithValue("@Session", session);
                 da.SelectCommand.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
@@ -1228,7 +1228,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLNO", txtREFERENCENO.Text.Trim());
                     // Cancelled settlement lines are left out of the printed mode list.
                     daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLSTATUS", "CANCELLED");
-                    daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateREFERENCE.Text));
+                    daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLDATE", dateREFERENCE.Value.Date);
                     daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTFORM", "DB SETTLEMENT");
                     daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLSESSION", session);
                     daSETTBILL.SelectCommand.Parameters.AddWithValue("@SUBFIRM", cmbFIRM.Text.Trim());

@@ -59,8 +59,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd = new SqlCommand(Q, con);
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVENTRY.Value.Date);
                             // Today's date is stored without its time part, whatever the
                             // culture of the machine.
                             cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Today);
@@ -144,8 +144,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             // Server matches parameter names case-insensitively.
                             cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", (string.IsNullOrEmpty(txtINVOICENO.Text.Trim()) ? txtREFERENCENO.Text.Trim() : txtINVOICENO.Text.Trim()));
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVENTRY.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_PType", pvtype);
@@ -246,8 +246,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd = new SqlCommand(Q1, con);
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVENTRY.Value.Date);
                             // On modify, TH_AddDate is set to today again, because the line rows
                             // are recreated rather than updated.
                             cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Today);
@@ -331,8 +331,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd = new SqlCommand(Q2, con);
                                 cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", (string.IsNullOrEmpty(txtINVOICENO.Text.Trim()) ? txtREFERENCENO.Text.Trim() : txtINVOICENO.Text.Trim()));
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVENTRY.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_PType", pvtype);
@@ -370,8 +370,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", (string.IsNullOrEmpty(txtINVOICENO.Text.Trim()) ? txtREFERENCENO.Text.Trim() : txtINVOICENO.Text.Trim()));
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVENTRY.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_PType", pvtype);

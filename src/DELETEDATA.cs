@@ -142,12 +142,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     da.SelectCommand.Parameters.AddWithValue("@TH_Type", "Bilty");
                     da.SelectCommand.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     da.SelectCommand.Parameters.AddWithValue("@TH_THStatus", "C");
-                    // The picker text is in dd/MM/yyyy form and is parsed with the current
-                    // culture, so the culture must read the day first. Both ends come out at
-                    // midnight, so BETWEEN includes the To day only for values stored without a
-                    // time.
-                    da.SelectCommand.Parameters.AddWithValue("@FromDate", Convert.ToDateTime(dateFSEARCH.Text));
-                    da.SelectCommand.Parameters.AddWithValue("@ToDate", Convert.ToDateTime(dateTSEARCH.Text));
+                    // The pickers' dates are used. Both ends come out at midnight, so BETWEEN
+                    // includes the To day only for values stored without a time.
+                    da.SelectCommand.Parameters.AddWithValue("@FromDate", dateFSEARCH.Value.Date);
+                    da.SelectCommand.Parameters.AddWithValue("@ToDate", dateTSEARCH.Value.Date);
                     da.SelectCommand.Parameters.AddWithValue("@Firm", organization);
                     dt = new DataTable();
                     da.Fill(dt);
@@ -182,8 +180,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     da = new SqlDataAdapter(c, con);
                     da.SelectCommand.Parameters.AddWithValue("@TH_Type", "Outward TH(O)");
                     da.SelectCommand.Parameters.AddWithValue("@TH_THStatus", "C");
-                    da.SelectCommand.Parameters.AddWithValue("@FromDate", Convert.ToDateTime(dateFSEARCH.Text));
-                    da.SelectCommand.Parameters.AddWithValue("@ToDate", Convert.ToDateTime(dateTSEARCH.Text));
+                    da.SelectCommand.Parameters.AddWithValue("@FromDate", dateFSEARCH.Value.Date);
+                    da.SelectCommand.Parameters.AddWithValue("@ToDate", dateTSEARCH.Value.Date);
                     da.SelectCommand.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     da.SelectCommand.Parameters.AddWithValue("@Firm", organization);
                     dt = new DataTable();
@@ -219,8 +217,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     da = new SqlDataAdapter(c, con);
                     da.SelectCommand.Parameters.AddWithValue("@TH_Type", "Inward TH");
                     da.SelectCommand.Parameters.AddWithValue("@TH_THStatus", "C");
-                    da.SelectCommand.Parameters.AddWithValue("@FromDate", Convert.ToDateTime(dateFSEARCH.Text));
-                    da.SelectCommand.Parameters.AddWithValue("@ToDate", Convert.ToDateTime(dateTSEARCH.Text));
+                    da.SelectCommand.Parameters.AddWithValue("@FromDate", dateFSEARCH.Value.Date);
+                    da.SelectCommand.Parameters.AddWithValue("@ToDate", dateTSEARCH.Value.Date);
                     da.SelectCommand.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     da.SelectCommand.Parameters.AddWithValue("@Firm", organization);
                     dt = new DataTable();
@@ -257,8 +255,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     da = new SqlDataAdapter(c, con);
                     da.SelectCommand.Parameters.AddWithValue("@TH_Type", "PURCHASE");
                     da.SelectCommand.Parameters.AddWithValue("@TH_THStatus", "C");
-                    da.SelectCommand.Parameters.AddWithValue("@FromDate", Convert.ToDateTime(dateFSEARCH.Text));
-                    da.SelectCommand.Parameters.AddWithValue("@ToDate", Convert.ToDateTime(dateTSEARCH.Text));
+                    da.SelectCommand.Parameters.AddWithValue("@FromDate", dateFSEARCH.Value.Date);
+                    da.SelectCommand.Parameters.AddWithValue("@ToDate", dateTSEARCH.Value.Date);
                     da.SelectCommand.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     da.SelectCommand.Parameters.AddWithValue("@Firm", organization);
                     dt = new DataTable();
@@ -296,8 +294,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     da.SelectCommand.Parameters.AddWithValue("@TH_EntryType", "TH");
                     da.SelectCommand.Parameters.AddWithValue("@TH_Type", "ISSUE");
                     da.SelectCommand.Parameters.AddWithValue("@TH_THStatus", "C");
-                    da.SelectCommand.Parameters.AddWithValue("@FromDate", Convert.ToDateTime(dateFSEARCH.Text));
-                    da.SelectCommand.Parameters.AddWithValue("@ToDate", Convert.ToDateTime(dateTSEARCH.Text));
+                    da.SelectCommand.Parameters.AddWithValue("@FromDate", dateFSEARCH.Value.Date);
+                    da.SelectCommand.Parameters.AddWithValue("@ToDate", dateTSEARCH.Value.Date);
                     da.SelectCommand.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     da.SelectCommand.Parameters.AddWithValue("@Firm", organization);
                     dt = new DataTable();
@@ -333,8 +331,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     da.SelectCommand.Parameters.AddWithValue("@TH_EntryType", "THO");
                     da.SelectCommand.Parameters.AddWithValue("@TH_Type", "ISSUE");
                     da.SelectCommand.Parameters.AddWithValue("@TH_THStatus", "C");
-                    da.SelectCommand.Parameters.AddWithValue("@FromDate", Convert.ToDateTime(dateFSEARCH.Text));
-                    da.SelectCommand.Parameters.AddWithValue("@ToDate", Convert.ToDateTime(dateTSEARCH.Text));
+                    da.SelectCommand.Parameters.AddWithValue("@FromDate", dateFSEARCH.Value.Date);
+                    da.SelectCommand.Parameters.AddWithValue("@ToDate", dateTSEARCH.Value.Date);
                     da.SelectCommand.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     da.SelectCommand.Parameters.AddWithValue("@Firm", organization);
                     dt = new DataTable();
@@ -371,8 +369,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     da = new SqlDataAdapter(c, con);
                     da.SelectCommand.Parameters.AddWithValue("@TH_Type", "AR");
                     da.SelectCommand.Parameters.AddWithValue("@TH_THStatus", "C");
-                    da.SelectCommand.Parameters.AddWithValue("@FromDate", Convert.ToDateTime(dateFSEARCH.Text));
-                    da.SelectCommand.Parameters.AddWithValue("@ToDate", Convert.ToDateTime(dateTSEARCH.Text));
+                    da.SelectCommand.Parameters.AddWithValue("@FromDate", dateFSEARCH.Value.Date);
+                    da.SelectCommand.Parameters.AddWithValue("@ToDate", dateTSEARCH.Value.Date);
                     da.SelectCommand.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     da.SelectCommand.Parameters.AddWithValue("@Firm", organization);
                     dt = new DataTable();
@@ -409,8 +407,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     da = new SqlDataAdapter(c, con);
                     da.SelectCommand.Parameters.AddWithValue("@TH_Type", "AS");
                     da.SelectCommand.Parameters.AddWithValue("@TH_THStatus", "C");
-                    da.SelectCommand.Parameters.AddWithValue("@FromDate", Convert.ToDateTime(dateFSEARCH.Text));
-                    da.SelectCommand.Parameters.AddWithValue("@ToDate", Convert.ToDateTime(dateTSEARCH.Text));
+                    da.SelectCommand.Parameters.AddWithValue("@FromDate", dateFSEARCH.Value.Date);
+                    da.SelectCommand.Parameters.AddWithValue("@ToDate", dateTSEARCH.Value.Date);
                     da.SelectCommand.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     da.SelectCommand.Parameters.AddWithValue("@Firm", organization);
                     dt = new DataTable();
@@ -448,8 +446,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     da.SelectCommand.Parameters.AddWithValue("@TH_Type", "RECEIPT");
                     da.SelectCommand.Parameters.AddWithValue("@FTH_Type", "PAYMENT");
                     da.SelectCommand.Parameters.AddWithValue("@TH_THStatus", "C");
-                    da.SelectCommand.Parameters.AddWithValue("@FromDate", Convert.ToDateTime(dateFSEARCH.Text));
-                    da.SelectCommand.Parameters.AddWithValue("@ToDate", Convert.ToDateTime(dateTSEARCH.Text));
+                    da.SelectCommand.Parameters.AddWithValue("@FromDate", dateFSEARCH.Value.Date);
+                    da.SelectCommand.Parameters.AddWithValue("@ToDate", dateTSEARCH.Value.Date);
                     da.SelectCommand.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     da.SelectCommand.Parameters.AddWithValue("@Firm", organization);
                     dt = new DataTable();
@@ -484,8 +482,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     da = new SqlDataAdapter(c, con);
                     da.SelectCommand.Parameters.AddWithValue("@TH_Type", "VM");
                     da.SelectCommand.Parameters.AddWithValue("@TH_THStatus", "C");
-                    da.SelectCommand.Parameters.AddWithValue("@FromDate", Convert.ToDateTime(dateFSEARCH.Text));
-                    da.SelectCommand.Parameters.AddWithValue("@ToDate", Convert.ToDateTime(dateTSEARCH.Text));
+                    da.SelectCommand.Parameters.AddWithValue("@FromDate", dateFSEARCH.Value.Date);
+                    da.SelectCommand.Parameters.AddWithValue("@ToDate", dateTSEARCH.Value.Date);
                     da.SelectCommand.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     da.SelectCommand.Parameters.AddWithValue("@Firm", organization);
                     dt = new DataTable();

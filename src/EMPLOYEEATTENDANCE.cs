@@ -319,9 +319,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     string sqlStrAddselect;
                     sqlStrAddselect = "select Date from PCSNP_EMPLOYEEATTENDANCE where Date=@Date";
                     cmd = new SqlCommand(sqlStrAddselect, con);
-                    // Convert.ToDateTime parses with the current culture, so the picker's
-                    // dd/MM/yyyy text must read as day-first under that culture.
-                    cmd.Parameters.AddWithValue("@Date", Convert.ToDateTime(dateATT.Text));
+                    // The picker's date is used.
+                    cmd.Parameters.AddWithValue("@Date", dateATT.Value.Date);
                     readEmpAtt = cmd.ExecuteReader();
                     // The connection is closed right after HasRows is read because each insert
                     // below calls con.Open(), and SqlConnection throws if Open is called while it
@@ -382,7 +381,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Absent", a);
                             cmd.Parameters.AddWithValue("@Leave", l);
                             cmd.Parameters.AddWithValue("@Holiday", h);
-                            cmd.Parameters.AddWithValue("@Date", Convert.ToDateTime(dateATT.Text));
+                            cmd.Parameters.AddWithValue("@Date", dateATT.Value.Date);
                             cmd.Parameters.AddWithValue("@Time", time);
                             // Each row commits on its own, with no transaction. If one insert
                             // fails, the rows before it stay in the table and this date then
@@ -417,7 +416,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     string sqlStrModselect;
                     sqlStrModselect = "select Date from PCSNP_EMPLOYEEATTENDANCE where Date=@Date";
                     cmd = new SqlCommand(sqlStrModselect, con);
-                    cmd.Parameters.AddWithValue("@Date", Convert.ToDateTime(dateATT.Text));
+                    cmd.Parameters.AddWithValue("@Date", dateATT.Value.Date);
                     readEmpAtt = cmd.ExecuteReader();
                     bool alreadySaved = readEmpAtt != null && readEmpAtt.HasRows;
                     con.Close();
@@ -469,7 +468,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Absent", a);
                             cmd.Parameters.AddWithValue("@Leave", l);
                             cmd.Parameters.AddWithValue("@Holiday", h);
-                            cmd.Parameters.AddWithValue("@Date", Convert.ToDateTime(dateATT.Text));
+                            cmd.Parameters.AddWithValue("@Date", dateATT.Value.Date);
                             cmd.Parameters.AddWithValue("@Mod_Time", modtime);
                             con.Open();
                             cmd.ExecuteNonQuery();

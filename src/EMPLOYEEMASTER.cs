@@ -478,16 +478,15 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@AadharNo", txtAADHARNO.Text.Trim());
                         cmd.Parameters.AddWithValue("@PanNo", txtPANNO.Text.Trim());
                         cmd.Parameters.AddWithValue("@LicenseNo", txtLICENSENO.Text.Trim());
-                        // The picker text is in dd/MM/yyyy form, and Convert.ToDateTime reads it
-                        // with the current culture. The date is sent even when the box is
-                        // unchecked; the Active flag next to it records whether it counts.
-                        cmd.Parameters.AddWithValue("@LicenseValidDate", Convert.ToDateTime(dateLICVALID.Text));
+                        // The picker's date is sent even when the box is unchecked; the Active flag
+                        // next to it records whether it counts.
+                        cmd.Parameters.AddWithValue("@LicenseValidDate", dateLICVALID.Value.Date);
                         cmd.Parameters.AddWithValue("@LicenseValidDateActive", dateLICVALID.Checked);
                         cmd.Parameters.AddWithValue("@SubGroupType", cmbTYPE.Text.Trim());
                         cmd.Parameters.AddWithValue("@GroupType", cmbGROUP.Text.Trim());
-                        cmd.Parameters.AddWithValue("@DOJ", Convert.ToDateTime(dateDOJ.Text));
+                        cmd.Parameters.AddWithValue("@DOJ", dateDOJ.Value.Date);
                         cmd.Parameters.AddWithValue("@DOJActive", dateDOJ.Checked);
-                        cmd.Parameters.AddWithValue("@DOL", Convert.ToDateTime(dateDOL.Text));
+                        cmd.Parameters.AddWithValue("@DOL", dateDOL.Value.Date);
                         cmd.Parameters.AddWithValue("@DOLActive", dateDOL.Checked);
                         // An empty amount is sent as the text "0"; the server converts the string
                         // to the column type.
@@ -551,11 +550,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@AadharNo", txtAADHARNO.Text.Trim());
                         cmd.Parameters.AddWithValue("@PanNo", txtPANNO.Text.Trim());
                         cmd.Parameters.AddWithValue("@LicenseNo", txtLICENSENO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@LicenseValidDate", Convert.ToDateTime(dateLICVALID.Text));
+                        cmd.Parameters.AddWithValue("@LicenseValidDate", dateLICVALID.Value.Date);
                         cmd.Parameters.AddWithValue("@LicenseValidDateActive", dateLICVALID.Checked);
-                        cmd.Parameters.AddWithValue("@DOJ", Convert.ToDateTime(dateDOJ.Text));
+                        cmd.Parameters.AddWithValue("@DOJ", dateDOJ.Value.Date);
                         cmd.Parameters.AddWithValue("@DOJActive", dateDOJ.Checked);
-                        cmd.Parameters.AddWithValue("@DOL", Convert.ToDateTime(dateDOL.Text));
+                        cmd.Parameters.AddWithValue("@DOL", dateDOL.Value.Date);
                         cmd.Parameters.AddWithValue("@DOLActive", dateDOL.Checked);
                         cmd.Parameters.AddWithValue("@SubGroupType", cmbTYPE.Text.Trim());
                         cmd.Parameters.AddWithValue("@GroupType", cmbGROUP.Text.Trim());

@@ -363,7 +363,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@EmpAdvance", (dgvEMPLOYEESALARYENTRY.Rows[i1].Cells[12].FormattedValue.ToString().Length > 0 ? dgvEMPLOYEESALARYENTRY.Rows[i1].Cells[12].FormattedValue.ToString() : "0"));
                                 cmd.Parameters.AddWithValue("@EmpNetSalary", (dgvEMPLOYEESALARYENTRY.Rows[i1].Cells[13].FormattedValue.ToString().Length > 0 ? dgvEMPLOYEESALARYENTRY.Rows[i1].Cells[13].FormattedValue.ToString() : "0"));
                                 cmd.Parameters.AddWithValue("@EmpSalRemark", dgvEMPLOYEESALARYENTRY.Rows[i1].Cells[14].FormattedValue.ToString());
-                                cmd.Parameters.AddWithValue("@SalaryDate", System.Convert.ToDateTime(dateSALARY.Text));
+                                cmd.Parameters.AddWithValue("@SalaryDate", dateSALARY.Value.Date);
                                 cmd.Parameters.AddWithValue("@FromSalMonth", cmbFROMMONTH.Text.Trim());
                                 cmd.Parameters.AddWithValue("@FromSalYear", cmbFROMYEAR.Text.Trim());
                                 cmd.Parameters.AddWithValue("@ToSalMonth", cmbTOMONTH.Text.Trim());
@@ -409,7 +409,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 {
                                     string thcmd2 = "update TELRONO_TRIPHISTORY set TH_Date=@TH_Date,TH_BillToName=@TH_BillToName,TH_AMOUNT=@TH_AMOUNT,TH_DR=@TH_DR,TH_CR=@TH_CR,TH_ERTripRemark=@TH_ERTripRemark,TH_Remark=@TH_Remark,TH_MUid=@TH_MUid,TH_ModifyDate=@TH_ModifyDate,TH_THStatus=@TH_THStatus where TH_No=@TH_No and TH_BillToId=@TH_BillToId and TH_TripType=@TH_TripType and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
                                     cmd = new SqlCommand(thcmd2, con);
-                                    cmd.Parameters.AddWithValue("@TH_Date", System.Convert.ToDateTime(dateSALARY.Text));
+                                    cmd.Parameters.AddWithValue("@TH_Date", dateSALARY.Value.Date);
                                     cmd.Parameters.AddWithValue("@TH_BillToName", dgvEMPLOYEESALARYENTRY.Rows[i1].Cells[3].FormattedValue.ToString());
                                     // Net pay is posted as a credit to the employee with a zero
                                     // debit. The same amount goes into TH_AMOUNT.
@@ -443,7 +443,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     cmd.Parameters.AddWithValue("@TH_No", txtEMPSALREFNO.Text.Trim());
                                     cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtEMPSALREFNO.Text.Trim());
                                     cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtEMPSALREFNO.Text.Trim());
-                                    cmd.Parameters.AddWithValue("@TH_Date", System.Convert.ToDateTime(dateSALARY.Text));
+                                    cmd.Parameters.AddWithValue("@TH_Date", dateSALARY.Value.Date);
                                     cmd.Parameters.AddWithValue("@TH_ENTRYDATE", System.Convert.ToDateTime(System.DateTime.Now.ToString("dd/MM/yyyy")));
                                     cmd.Parameters.AddWithValue("@TH_BillToId", dgvEMPLOYEESALARYENTRY.Rows[i1].Cells[2].FormattedValue.ToString());
                                     cmd.Parameters.AddWithValue("@TH_BillToName", dgvEMPLOYEESALARYENTRY.Rows[i1].Cells[3].FormattedValue.ToString());
@@ -518,7 +518,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@EmpAdvance", (dgvEMPLOYEESALARYENTRY.Rows[i1].Cells[12].FormattedValue.ToString().Length > 0 ? dgvEMPLOYEESALARYENTRY.Rows[i1].Cells[12].FormattedValue.ToString() : "0"));
                                 cmd.Parameters.AddWithValue("@EmpNetSalary", (dgvEMPLOYEESALARYENTRY.Rows[i1].Cells[13].FormattedValue.ToString().Length > 0 ? dgvEMPLOYEESALARYENTRY.Rows[i1].Cells[13].FormattedValue.ToString() : "0"));
                                 cmd.Parameters.AddWithValue("@EmpSalRemark", dgvEMPLOYEESALARYENTRY.Rows[i1].Cells[14].FormattedValue.ToString());
-                                cmd.Parameters.AddWithValue("@SalaryDate", System.Convert.ToDateTime(dateSALARY.Text));
+                                cmd.Parameters.AddWithValue("@SalaryDate", dateSALARY.Value.Date);
                                 cmd.Parameters.AddWithValue("@FromSalMonth", cmbFROMMONTH.Text.Trim());
                                 cmd.Parameters.AddWithValue("@FromSalYear", cmbFROMYEAR.Text.Trim());
                                 cmd.Parameters.AddWithValue("@ToSalMonth", cmbTOMONTH.Text.Trim());
@@ -541,7 +541,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_No", txtEMPSALREFNO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtEMPSALREFNO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtEMPSALREFNO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Date", System.Convert.ToDateTime(dateSALARY.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateSALARY.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_ENTRYDATE", System.Convert.ToDateTime(System.DateTime.Now.ToString("dd/MM/yyyy")));
                                 cmd.Parameters.AddWithValue("@TH_BillToId", dgvEMPLOYEESALARYENTRY.Rows[i1].Cells[2].FormattedValue.ToString());
                                 cmd.Parameters.AddWithValue("@TH_BillToName", dgvEMPLOYEESALARYENTRY.Rows[i1].Cells[3].FormattedValue.ToString());

@@ -787,11 +787,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd = new SqlCommand(cmdins, con);
                         cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                         cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
-                        // These parse the picker text, which is in dd/MM/yyyy, with the current
-                        // culture. The date order of the culture decides whether day and month
-                        // come out right.
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
+                        // The pickers' dates are stored as picked.
+                        cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVENTRY.Value.Date);
                         // DateTime.Today carries no time, so TH_AddDate is midnight of
                         // today. For example, a save at 14:30 stores 00:00 of the same day.
                         cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Today);
@@ -837,8 +835,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtINVOICENO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVENTRY.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_PType", pvtype);
@@ -942,8 +940,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd = new SqlCommand(cmdins, con);
                         cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                         cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVENTRY.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Today);
                         cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtINVOICENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
@@ -977,8 +975,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtINVOICENO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVENTRY.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_PType", pvtype);

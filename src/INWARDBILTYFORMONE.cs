@@ -125,9 +125,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                         cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                         // The note date is used for both TH_Date and TH_ENTRYDATE.
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtBILTYNO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_FPartyId", txtFROMPARTYID.Text.Trim());
@@ -185,8 +185,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         // to case, so the two bind.
                         cmdASIB.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
                         cmdASIB.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtBILTYNO.Text.Trim());
-                        cmdASIB.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                        cmdASIB.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                        cmdASIB.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                        cmdASIB.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                         cmdASIB.Parameters.AddWithValue("@TH_BillToId", txtBILLTOID.Text.Trim());
                         cmdASIB.Parameters.AddWithValue("@TH_BillToName", txtBILLTONAME.Text.Trim());
                         cmdASIB.Parameters.AddWithValue("@TH_PType", "");
@@ -230,7 +230,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmdSETTIB.Parameters.AddWithValue("@SETTBILLNO", txtREFERENCENO.Text.Trim());
                             cmdSETTIB.Parameters.AddWithValue("@SETTBILLPVID", txtBILLTOID.Text.Trim());
                             cmdSETTIB.Parameters.AddWithValue("@SETTBILLPVTYPE", "Supplier");
-                            cmdSETTIB.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmdSETTIB.Parameters.AddWithValue("@SETTBILLDATE", dateBilty.Value.Date);
                             // Cells 1 to 7 hold mode, amount, cheque, cheque date, bank id, bank
                             // name and remark. Cell 0 is never read. Changing the grid's column
                             // order changes what is stored in each field.
@@ -268,8 +268,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Action", "1");
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtBILTYNO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
@@ -333,8 +333,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmdASIB = new SqlCommand(cmdSTR, con);
                                 cmdASIB.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtBILTYNO.Text.Trim());
-                                cmdASIB.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                                cmdASIB.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                                cmdASIB.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                                cmdASIB.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                                 cmdASIB.Parameters.AddWithValue("@TH_BillToId", txtBILLTOID.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_BillToName", txtBILLTONAME.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_PType", "");
@@ -365,8 +365,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmdASIB.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtBILTYNO.Text.Trim());
-                                cmdASIB.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                                cmdASIB.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                                cmdASIB.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                                cmdASIB.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                                 cmdASIB.Parameters.AddWithValue("@TH_BillToId", txtBILLTOID.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_BillToName", txtBILLTONAME.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_PType", "");
@@ -418,7 +418,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmdSETTIB.Parameters.AddWithValue("@SETTBILLNO", txtREFERENCENO.Text.Trim());
                                 cmdSETTIB.Parameters.AddWithValue("@SETTBILLPVID", txtBILLTOID.Text.Trim());
                                 cmdSETTIB.Parameters.AddWithValue("@SETTBILLPVTYPE", "Supplier");
-                                cmdSETTIB.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateBilty.Text));
+                                cmdSETTIB.Parameters.AddWithValue("@SETTBILLDATE", dateBilty.Value.Date);
                                 cmdSETTIB.Parameters.AddWithValue("@SETTBILLMODE", dgvSETTMODE.Rows[ik].Cells[1].FormattedValue.ToString());
                                 cmdSETTIB.Parameters.AddWithValue("@SETTBILLAMOUNT", dgvSETTMODE.Rows[ik].Cells[2].FormattedValue.ToString());
                                 cmdSETTIB.Parameters.AddWithValue("@SETTCHEQUE", dgvSETTMODE.Rows[ik].Cells[3].FormattedValue.ToString());
@@ -446,8 +446,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Action", "1");
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtBILTYNO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
@@ -502,8 +502,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmdASIB = new SqlCommand(cmdSTR, con);
                                 cmdASIB.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtBILTYNO.Text.Trim());
-                                cmdASIB.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                                cmdASIB.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                                cmdASIB.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                                cmdASIB.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                                 cmdASIB.Parameters.AddWithValue("@TH_BillToId", txtBILLTOID.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_BillToName", txtBILLTONAME.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_PType", "");
@@ -534,8 +534,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmdASIB.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtBILTYNO.Text.Trim());
-                                cmdASIB.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                                cmdASIB.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                                cmdASIB.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                                cmdASIB.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                                 cmdASIB.Parameters.AddWithValue("@TH_BillToId", txtBILLTOID.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_BillToName", txtBILLTONAME.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_PType", "");
@@ -584,7 +584,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmdSETTIB.Parameters.AddWithValue("@SETTBILLNO", txtREFERENCENO.Text.Trim());
                                 cmdSETTIB.Parameters.AddWithValue("@SETTBILLPVID", txtBILLTOID.Text.Trim());
                                 cmdSETTIB.Parameters.AddWithValue("@SETTBILLPVTYPE", "Supplier");
-                                cmdSETTIB.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateBilty.Text));
+                                cmdSETTIB.Parameters.AddWithValue("@SETTBILLDATE", dateBilty.Value.Date);
                                 cmdSETTIB.Parameters.AddWithValue("@SETTBILLMODE", dgvSETTMODE.Rows[ik].Cells[1].FormattedValue.ToString());
                                 cmdSETTIB.Parameters.AddWithValue("@SETTBILLAMOUNT", dgvSETTMODE.Rows[ik].Cells[2].FormattedValue.ToString());
                                 cmdSETTIB.Parameters.AddWithValue("@SETTCHEQUE", dgvSETTMODE.Rows[ik].Cells[3].FormattedValue.ToString());
@@ -611,8 +611,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Action", "5");
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtBILTYNO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
@@ -667,8 +667,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmdASIB = new SqlCommand(cmdSTR, con);
                                 cmdASIB.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtBILTYNO.Text.Trim());
-                                cmdASIB.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                                cmdASIB.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                                cmdASIB.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                                cmdASIB.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                                 cmdASIB.Parameters.AddWithValue("@TH_BillToId", txtBILLTOID.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_BillToName", txtBILLTONAME.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_PType", "");
@@ -699,8 +699,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmdASIB.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtBILTYNO.Text.Trim());
-                                cmdASIB.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                                cmdASIB.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                                cmdASIB.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                                cmdASIB.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                                 cmdASIB.Parameters.AddWithValue("@TH_BillToId", txtBILLTOID.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_BillToName", txtBILLTONAME.Text.Trim());
                                 cmdASIB.Parameters.AddWithValue("@TH_PType", "");
@@ -747,7 +747,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmdSETTIB.Parameters.AddWithValue("@SETTBILLNO", txtREFERENCENO.Text.Trim());
                                 cmdSETTIB.Parameters.AddWithValue("@SETTBILLPVID", txtBILLTOID.Text.Trim());
                                 cmdSETTIB.Parameters.AddWithValue("@SETTBILLPVTYPE", "Supplier");
-                                cmdSETTIB.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateBilty.Text));
+                                cmdSETTIB.Parameters.AddWithValue("@SETTBILLDATE", dateBilty.Value.Date);
                                 cmdSETTIB.Parameters.AddWithValue("@SETTBILLMODE", dgvSETTMODE.Rows[ik].Cells[1].FormattedValue.ToString());
                                 cmdSETTIB.Parameters.AddWithValue("@SETTBILLAMOUNT", dgvSETTMODE.Rows[ik].Cells[2].FormattedValue.ToString());
                                 cmdSETTIB.Parameters.AddWithValue("@SETTCHEQUE", dgvSETTMODE.Rows[ik].Cells[3].FormattedValue.ToString());

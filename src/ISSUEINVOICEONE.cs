@@ -662,7 +662,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     cmd = new SqlCommand(insertQuery, con);
                     cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                     cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
-                    cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
+                    cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
                     cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                     cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                     cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());

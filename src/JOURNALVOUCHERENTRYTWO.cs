@@ -486,7 +486,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // the lock applies only to a date before today, never to today itself. The parse
                 // uses the current culture, which has to read day-first dates for the comparison
                 // to hold.
-                if (DateTime.Parse(DateTime.Now.ToString("dd/MM/yyyy")) > DateTime.Parse(Convert.ToDateTime(dateJOURNAL.Text).ToString("dd/MM/yyyy")))
+                if (DateTime.Parse(DateTime.Now.ToString("dd/MM/yyyy")) > DateTime.Parse(dateJOURNAL.Value.Date.ToString("dd/MM/yyyy")))
                 {
                     if (rbtnNEW.Checked)
                     {
@@ -968,9 +968,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtJOURNALNO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_RPInvoiceNo", "");
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateJOURNAL.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateJOURNAL.Value.Date);
                             // The entry date is also the journal date, not the time of saving.
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateJOURNAL.Text));
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateJOURNAL.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_BillToId", txtPVID.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_PType", pvtype);
                             cmd.Parameters.AddWithValue("@TH_FPartyName", txtPVNAME.Text.Trim());
@@ -1018,7 +1018,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@SETTBILLNO", txtJOURNALNO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@SETTBILLPVID", txtPVID.Text.Trim());
                                 cmd.Parameters.AddWithValue("@SETTBILLPVTYPE", pvtype);
-                                cmd.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateJOURNAL.Text));
+                                cmd.Parameters.AddWithValue("@SETTBILLDATE", dateJOURNAL.Value.Date);
                                 cmd.Parameters.AddWithValue("@SETTBILLMODE", cmbSETTMODE.Text.Trim());
                                 cmd.Parameters.AddWithValue("@SETTBILLAMOUNT", !string.IsNullOrEmpty(txtAMOUNT.Text.Trim()) ? Convert.ToDecimal(txtAMOUNT.Text.Trim()) : 0);
                                 cmd.Parameters.AddWithValue("@SETTCHEQUE", "");
@@ -1092,8 +1092,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 string updateqsqlquery = "update PCSNP_TRIPHISTORY set TH_RPInvoiceNo=@TH_RPInvoiceNo,TH_Date=@TH_Date,TH_ENTRYDATE=@TH_ENTRYDATE,TH_BillToId=@TH_BillToId,TH_PType=@TH_PType,TH_FPartyName=@TH_FPartyName,TH_AMOUNT=@TH_AMOUNT,TH_PREVBALAMOUNT=@TH_PREVBALAMOUNT,TH_EXTRALABEL1=@TH_EXTRALABEL1,TH_EXTRALABEL2=@TH_EXTRALABEL2,TH_EXTRALABEL3=@TH_EXTRALABEL3,TH_DR=@TH_DR,TH_CR=@TH_CR,TH_REMARK=@TH_REMARK,TH_ERTripRemark=@TH_ERTripRemark,TH_THStatus=@TH_THStatus,TH_Uid=@TH_Uid,TH_MUid=@TH_MUid where TH_ARReceiptNo=@TH_ARReceiptNo and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
                                 cmd = new SqlCommand(updateqsqlquery, con);
                                 cmd.Parameters.AddWithValue("@TH_RPInvoiceNo", "");
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateJOURNAL.Text));
-                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateJOURNAL.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateJOURNAL.Value.Date);
+                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateJOURNAL.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_BillToId", txtPVID.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_PType", pvtype);
                                 cmd.Parameters.AddWithValue("@TH_FPartyName", txtPVNAME.Text.Trim());
@@ -1148,7 +1148,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@SETTBILLNO", txtJOURNALNO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@SETTBILLPVID", txtPVID.Text.Trim());
                                 cmd.Parameters.AddWithValue("@SETTBILLPVTYPE", pvtype);
-                                cmd.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateJOURNAL.Text));
+                                cmd.Parameters.AddWithValue("@SETTBILLDATE", dateJOURNAL.Value.Date);
                                 cmd.Parameters.AddWithValue("@SETTBILLMODE", cmbSETTMODE.Text.Trim());
                                 cmd.Parameters.AddWithValue("@SETTBILLAMOUNT", !string.IsNullOrEmpty(txtAMOUNT.Text.Trim()) ? Convert.ToDecimal(txtAMOUNT.Text.Trim()) : 0);
                                 cmd.Parameters.AddWithValue("@SETTCHEQUE", "");

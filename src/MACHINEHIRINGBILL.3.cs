@@ -11,18 +11,18 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             try
             {
                 // prowindex stays -1 unless a row matches. The machine name is compared without
-                // regard to case, the vehicle number exactly, and both dates after parsing with
-                // the current culture. If several rows match, the last one wins.
+                // regard to case, the vehicle number exactly, and both dates, the cells' text parsed
+                // with the current culture. If several rows match, the last one wins.
                 prowindex = -1;
                 foreach (DataGridViewRow dr in dgvBILL.Rows)
                 {
                     if (dr.Cells[1].FormattedValue.ToString().Equals(txtMACHINENAME.Text.Trim(), StringComparison.OrdinalIgnoreCase) && dr.Cells[3].FormattedValue.ToString().Equals(txtVEHICLENO.Text.Trim()))
                     {
-                        // Convert.ToDateTime throws on cell or picker text that cannot be parsed.
+                        // Convert.ToDateTime throws on cell text that cannot be parsed.
                         // The catch at the end reports it, and the grid is left unchanged.
-                        if (Convert.ToDateTime(dr.Cells[5].FormattedValue.ToString()).Equals(Convert.ToDateTime(dateFrom.Text)))
+                        if (Convert.ToDateTime(dr.Cells[5].FormattedValue.ToString()).Equals(dateFrom.Value.Date))
                         {
-                            if (Convert.ToDateTime(dr.Cells[6].FormattedValue.ToString()).Equals(Convert.ToDateTime(dateTo.Text)))
+                            if (Convert.ToDateTime(dr.Cells[6].FormattedValue.ToString()).Equals(dateTo.Value.Date))
                             {
                                 prowindex = dr.Index;
                             }

@@ -95,7 +95,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd = new SqlCommand(query, con);
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtINVOICENO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBill.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateBill.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_BillToId", txtBILLTOID.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToName", txtBILLTONAME.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_PType", pvtype);
@@ -161,7 +161,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@SETTBILLNO", txtINVOICENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTBILLPVID", txtBILLTOID.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTBILLPVTYPE", "Customer");
-                            cmd.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateBill.Text));
+                            cmd.Parameters.AddWithValue("@SETTBILLDATE", dateBill.Value.Date);
                             cmd.Parameters.AddWithValue("@SETTBILLMODE", dgvSETTMODE.Rows[j].Cells[1].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@SETTBILLAMOUNT", dgvSETTMODE.Rows[j].Cells[2].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@SETTCHEQUE", dgvSETTMODE.Rows[j].Cells[3].FormattedValue.ToString());
@@ -194,7 +194,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             // The balance row carries the invoice number in TH_ARReceiptNo as
                             // well. Modify mode finds this row by that column.
                             cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtINVOICENO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBill.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateBill.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_BillToId", txtBILLTOID.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToName", txtBILLTONAME.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_TAXAMT", txtTAXAMT.Text.Trim());
@@ -299,7 +299,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd = new SqlCommand(query, con);
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtINVOICENO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBill.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateBill.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_BillToId", txtBILLTOID.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToName", txtBILLTONAME.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_PType", pvtype);
@@ -368,7 +368,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@SETTBILLNO", txtINVOICENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTBILLPVID", txtBILLTOID.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTBILLPVTYPE", "Customer");
-                            cmd.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateBill.Text));
+                            cmd.Parameters.AddWithValue("@SETTBILLDATE", dateBill.Value.Date);
                             cmd.Parameters.AddWithValue("@SETTBILLMODE", dgvSETTMODE.Rows[j].Cells[1].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@SETTBILLAMOUNT", dgvSETTMODE.Rows[j].Cells[2].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@SETTCHEQUE", dgvSETTMODE.Rows[j].Cells[3].FormattedValue.ToString());
@@ -412,7 +412,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 string query = "update PCSNP_TRIPHISTORY set TH_No=@TH_No,TH_Date=@TH_Date,TH_BillToId=@TH_BillToId,TH_BillToName=@TH_BillToName,TH_PType=@TH_PType,TH_TAXAMT=@TH_TAXAMT,TH_NONTAXAMT=@TH_NONTAXAMT,TH_SGSTAMT=@TH_SGSTAMT,TH_CGSTAMT=@TH_CGSTAMT,TH_IGSTAMT=@TH_IGSTAMT,TH_ROUNDOFF=@TH_ROUNDOFF,TH_GROSSAMOUNT=@TH_GROSSAMOUNT,TH_TDSROUNDOFF=@TH_TDSROUNDOFF,TH_AMOUNT=@TH_AMOUNT,TH_DR=@TH_DR,TH_CR=@TH_CR,TH_EntryType=@TH_EntryType,TH_Type=@TH_Type,TH_THStatus=@TH_THStatus,TH_ModifyDate=@TH_ModifyDate,TH_MUid=@TH_MUid where TH_ARReceiptNo=@TH_ARReceiptNo and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
                                 cmd = new SqlCommand(query, con);
                                 cmd.Parameters.AddWithValue("@TH_No", txtINVOICENO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBill.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateBill.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_BillToId", txtBILLTOID.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_BillToName", txtBILLTONAME.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_PType", pvtype);
@@ -451,7 +451,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                                 cmd.Parameters.AddWithValue("@TH_No", txtINVOICENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtINVOICENO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBill.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateBill.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_BillToId", txtBILLTOID.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_BillToName", txtBILLTONAME.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_PType", pvtype);

@@ -126,10 +126,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // NULL id or name makes the whole value NULL.
                 que = "select TH_Date,TH_VehicleNo,TH_VehicleType,TH_FPartyId+'('+TH_FPartyName+')' as TH_FName,TH_TPartyId+'('+TH_TPartyName+')' as TH_TName,TH_FLocation,TH_TLocation,TH_TDAYTRIP,TH_TTripRate from PCSNP_TRIPHISTORY where PCSNP_TRIPHISTORY.TH_Date between @FROMDATE and @TODATE and PCSNP_TRIPHISTORY.TH_THStatus = @TH_THStatus and PCSNP_TRIPHISTORY.TH_Type=@TH_Type and PCSNP_TRIPHISTORY.Session=@Session and PCSNP_TRIPHISTORY.Firm=@Firm";
                 da = new SqlDataAdapter(que, con);
-                // The pickers show dd/MM/yyyy, and the text is parsed back to a date. BETWEEN
-                // includes both ends.
-                da.SelectCommand.Parameters.AddWithValue("@FROMDATE", Convert.ToDateTime(dateFROM.Text));
-                da.SelectCommand.Parameters.AddWithValue("@TODATE", Convert.ToDateTime(dateTO.Text));
+                // The pickers' dates are used. BETWEEN includes both ends.
+                da.SelectCommand.Parameters.AddWithValue("@FROMDATE", dateFROM.Value.Date);
+                da.SelectCommand.Parameters.AddWithValue("@TODATE", dateTO.Value.Date);
                 // Only rows with status "C" and type "Outward TH" for the logged-in session and
                 // firm are listed.
                 da.SelectCommand.Parameters.AddWithValue("@TH_THStatus", "C");

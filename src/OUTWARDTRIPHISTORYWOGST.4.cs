@@ -458,9 +458,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 String query = "select TH_PumpPRID,TH_VehProTripRate,TH_FPartyId,TH_FPartyName,TH_FLocation,TH_TripFRate,TH_TPartyId,TH_TPartyName,TH_TLocation,TH_TripTRate,TH_Material,TH_Shift,TH_TotTrip,TH_TripType,TH_SlipNo,TH_TripRemark from PCSNP_THPUMPPRDETAIL where TH_THNo=@TH_THNo and TH_Date=@TH_Date and TH_VehicleNo=@TH_VehicleNo and TH_Type=@TH_Type and TH_PumpPRStatus=@TH_PumpPRStatus and TH_Session=@TH_Session and TH_SubFirm=@TH_SubFirm and TH_Firm=@TH_Firm";
                 da = new SqlDataAdapter(query, con);
                 da.SelectCommand.Parameters.AddWithValue("@TH_THNo", txtTRIPNO.Text.Trim());
-                // Convert.ToDateTime throws a FormatException when the date text cannot be parsed.
-                // The general catch below then shows the message and the grid stays cleared.
-                da.SelectCommand.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateTrip.Text));
+                // The picker's date is used.
+                da.SelectCommand.Parameters.AddWithValue("@TH_Date", dateTrip.Value.Date);
                 da.SelectCommand.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                 da.SelectCommand.Parameters.AddWithValue("@TH_Type", "Trip Detail");
                 da.SelectCommand.Parameters.AddWithValue("@TH_PumpPRStatus", "C");

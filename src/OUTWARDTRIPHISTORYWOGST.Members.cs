@@ -205,7 +205,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 string query = "select TH_PumpPRID," + string.Join(",", columns) + " from PCSNP_THPUMPPRDETAIL where TH_THNo=@TH_THNo and TH_Date=@TH_Date and TH_VehicleNo=@TH_VehicleNo and TH_Type=@TH_Type and TH_PumpPRStatus=@TH_PumpPRStatus and TH_Session=@TH_Session and TH_SubFirm=@TH_SubFirm and TH_Firm=@TH_Firm";
                 da = new SqlDataAdapter(query, con);
                 da.SelectCommand.Parameters.AddWithValue("@TH_THNo", txtTRIPNO.Text.Trim());
-                da.SelectCommand.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateTrip.Text));
+                da.SelectCommand.Parameters.AddWithValue("@TH_Date", dateTrip.Value.Date);
                 da.SelectCommand.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                 da.SelectCommand.Parameters.AddWithValue("@TH_Type", type);
                 da.SelectCommand.Parameters.AddWithValue("@TH_PumpPRStatus", "C");

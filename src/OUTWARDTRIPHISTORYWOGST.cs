@@ -56,10 +56,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.Parameters.AddWithValue("@Action", "1");
                         cmd.Parameters.AddWithValue("@TH_No", txtTRIPNO.Text.Trim());
-                        // The date is parsed from the picker's display text with the current
-                        // culture. A format the culture cannot read throws before any call is
-                        // made.
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateTrip.Text));
+                        // The picker's date is used.
+                        cmd.Parameters.AddWithValue("@TH_Date", dateTrip.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_VehicleProviderId", txtVEHPROID.Text.Trim());
@@ -143,9 +141,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.CommandType = CommandType.StoredProcedure;
                                 cmd.Parameters.AddWithValue("@Action", "1");
                                 cmd.Parameters.AddWithValue("@TH_THNo", txtTRIPNO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateTrip.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateTrip.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_TripPumpPRDate", Convert.ToDateTime(dateTrip.Text));
+                                cmd.Parameters.AddWithValue("@TH_TripPumpPRDate", dateTrip.Value.Date);
                                 // Blank, zero or negative values become 0 and positive values pass
                                 // through. For example "" gives 0, "-5" gives 0 and "7" gives 7.
                                 // Text that is not a whole number throws a FormatException, which
@@ -202,7 +200,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.CommandType = CommandType.StoredProcedure;
                                 cmd.Parameters.AddWithValue("@Action", "1");
                                 cmd.Parameters.AddWithValue("@TH_THNo", txtTRIPNO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateTrip.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateTrip.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                                 // Pump grid columns 0 and 1 are not sent, and the values start at
                                 // column 2. The indexes here must match the grid's column order.
@@ -236,7 +234,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.CommandType = CommandType.StoredProcedure;
                                 cmd.Parameters.AddWithValue("@Action", "1");
                                 cmd.Parameters.AddWithValue("@TH_THNo", txtTRIPNO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateTrip.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateTrip.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
 
                                 // Receipt grid columns 0 and 1 are not sent, and the values start
@@ -277,7 +275,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         // procedure receives identical action values for both modes.
                         cmd.Parameters.AddWithValue("@Action", "1");
                         cmd.Parameters.AddWithValue("@TH_No", txtTRIPNO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateTrip.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", dateTrip.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_VehicleProviderId", txtVEHPROID.Text.Trim());
@@ -345,9 +343,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.CommandType = CommandType.StoredProcedure;
                                 cmd.Parameters.AddWithValue("@Action", "1");
                                 cmd.Parameters.AddWithValue("@TH_THNo", txtTRIPNO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateTrip.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateTrip.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_TripPumpPRDate", Convert.ToDateTime(dateTrip.Text));
+                                cmd.Parameters.AddWithValue("@TH_TripPumpPRDate", dateTrip.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_PumpPRId", (!string.IsNullOrEmpty(dgvTHDETAIL.Rows[i].Cells[1].FormattedValue.ToString()) ? Convert.ToInt32(dgvTHDETAIL.Rows[i].Cells[1].FormattedValue.ToString()) > 0 ? Convert.ToInt32(dgvTHDETAIL.Rows[i].Cells[1].FormattedValue.ToString()) : 0 : 0));
                                 cmd.Parameters.AddWithValue("@TH_VehProTripRate", Convert.ToDecimal(dgvTHDETAIL.Rows[i].Cells[2].FormattedValue.ToString()));
                                 cmd.Parameters.AddWithValue("@TH_FPartyId", dgvTHDETAIL.Rows[i].Cells[3].FormattedValue.ToString());
@@ -402,12 +400,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.CommandType = CommandType.StoredProcedure;
                                 cmd.Parameters.AddWithValue("@Action", "1");
                                 cmd.Parameters.AddWithValue("@TH_THNo", txtTRIPNO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateTrip.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateTrip.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                                 // On modify, the trip date goes into @TH_TripPumpPRDate and the
                                 // row's own date goes into @TH_FuelDate. The new-trip path sends
                                 // the row date as @TH_TripPumpPRDate instead.
-                                cmd.Parameters.AddWithValue("@TH_TripPumpPRDate", Convert.ToDateTime(dateTrip.Text));
+                                cmd.Parameters.AddWithValue("@TH_TripPumpPRDate", dateTrip.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_PumpId", dgvPUMPDETAIL.Rows[i].Cells[2].FormattedValue.ToString());
                                 cmd.Parameters.AddWithValue("@TH_PumpName", dgvPUMPDETAIL.Rows[i].Cells[3].FormattedValue.ToString());
                                 cmd.Parameters.AddWithValue("@TH_FuelType", dgvPUMPDETAIL.Rows[i].Cells[4].FormattedValue.ToString());
@@ -454,12 +452,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.CommandType = CommandType.StoredProcedure;
                                 cmd.Parameters.AddWithValue("@Action", "1");
                                 cmd.Parameters.AddWithValue("@TH_THNo", txtTRIPNO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateTrip.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateTrip.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                                 // On modify, the trip date goes into @TH_TripPumpPRDate and the
                                 // row's own date goes into @TH_PRDate. The new-trip path sends the
                                 // row date as @TH_TripPumpPRDate.
-                                cmd.Parameters.AddWithValue("@TH_TripPumpPRDate", Convert.ToDateTime(dateTrip.Text));
+                                cmd.Parameters.AddWithValue("@TH_TripPumpPRDate", dateTrip.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_PRName", dgvPMTRECPT.Rows[i].Cells[2].FormattedValue.ToString());
                                 cmd.Parameters.AddWithValue("@TH_PRType", dgvPMTRECPT.Rows[i].Cells[3].FormattedValue.ToString());
                                 cmd.Parameters.AddWithValue("@TH_PRDate", Convert.ToDateTime(dgvPMTRECPT.Rows[i].Cells[4].FormattedValue.ToString()));

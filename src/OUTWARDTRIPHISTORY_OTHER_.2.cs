@@ -52,8 +52,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.CommandType = CommandType.StoredProcedure;
                             cmd.Parameters.AddWithValue("@Action", "1");
                             cmd.Parameters.AddWithValue("@TH_No", txtTRIPNO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateTrip.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateTrip.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateTrip.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateTrip.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleProviderId", txtVEHPROID.Text.Trim());
@@ -138,8 +138,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             // @TH_ID from cell 1, differ between a save and an update.
                             cmd.Parameters.AddWithValue("@Action", "1");
                             cmd.Parameters.AddWithValue("@TH_No", txtTRIPNO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateTrip.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateTrip.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateTrip.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateTrip.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleProviderId", txtVEHPROID.Text.Trim());

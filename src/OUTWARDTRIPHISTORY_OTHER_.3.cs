@@ -246,9 +246,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 string sqlTHBIND = "select TH_ID,TH_VehPTripRate,TH_FPartyId,TH_FPartyName,TH_FLocation,TH_FTripRate,TH_TPartyId,TH_TPartyName,TH_TLocation,TH_TTripRate,TH_TMaterial,TH_RoyaltyType,TH_RoyaltyAmount,TH_TShift,TH_TDAYTRIP,TH_TripType,TH_SlipNo,TH_OwnSlipNo,TH_TotalWeight,TH_GrossWeight,TH_NetWeight,TH_INDATE,TH_INTIME,TH_OUTDATE,TH_OUTTIME,TH_RATE,TH_QUANTITY,TH_AMOUNT,TH_ERTripRemark from PCSNP_TRIPHISTORY where TH_No=@TH_No and TH_Date=@TH_Date and TH_Type=@TH_Type and TH_THStatus=@TH_THStatus and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
                 da = new System.Data.SqlClient.SqlDataAdapter(sqlTHBIND, con);
                 da.SelectCommand.Parameters.AddWithValue("@TH_No", txtTRIPNO.Text.Trim());
-                // Convert.ToDateTime throws when dateTrip.Text cannot be parsed; the catch below
-                // reports that as a message.
-                da.SelectCommand.Parameters.AddWithValue("@TH_Date", System.Convert.ToDateTime(dateTrip.Text));
+                // The picker's date is used.
+                da.SelectCommand.Parameters.AddWithValue("@TH_Date", dateTrip.Value.Date);
                 da.SelectCommand.Parameters.AddWithValue("@TH_Type", "Outward TH(O)");
                 da.SelectCommand.Parameters.AddWithValue("@TH_THStatus", "C");
                 da.SelectCommand.Parameters.AddWithValue("@Session", session);

@@ -86,8 +86,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 str += " order by LogDate";
 
                 da = new SqlDataAdapter(str, con);
-                da.SelectCommand.Parameters.AddWithValue("@FromDate", Convert.ToDateTime(dateFROM.Text));
-                da.SelectCommand.Parameters.AddWithValue("@ToDate", Convert.ToDateTime(dateTO.Text).AddDays(1));
+                da.SelectCommand.Parameters.AddWithValue("@FromDate", dateFROM.Value.Date);
+                da.SelectCommand.Parameters.AddWithValue("@ToDate", dateTO.Value.Date.AddDays(1));
                 da.SelectCommand.Parameters.AddWithValue("@FormFirm", organization);
                 da.SelectCommand.Parameters.AddWithValue("@FormName", cmbFORMNAME.Text.Trim());
 

@@ -947,11 +947,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd = new SqlCommand(insertQuery, con);
                         cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                         cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtASPAYMENTNO.Text.Trim());
-                        // The picker text is dd/MM/yyyy and Convert.ToDateTime reads it with the
-                        // current culture, so that culture must accept day-first dates. The same
-                        // applies to every date parsed from a picker or grid cell in this form.
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateASPAYMENT.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateASPAYMENT.Text));
+                        // The picker's date is used. Grid cell dates in this form are still parsed
+                        // with the current culture, which must accept day-first dates.
+                        cmd.Parameters.AddWithValue("@TH_Date", dateASPAYMENT.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateASPAYMENT.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_BillToId", txtPVID.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_PType", pvtype);
                         cmd.Parameters.AddWithValue("@TH_BillToName", txtPVNAME.Text.Trim());
@@ -986,7 +985,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@SETTBILLNO", txtASPAYMENTNO.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTBILLPVID", txtPVID.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTBILLPVTYPE", pvtype);
-                            cmd.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateASPAYMENT.Text));
+                            cmd.Parameters.AddWithValue("@SETTBILLDATE", dateASPAYMENT.Value.Date);
                             cmd.Parameters.AddWithValue("@SETTBILLMODE", dgvSETTMODE.Rows[i].Cells[1].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@SETTBILLAMOUNT", dgvSETTMODE.Rows[i].Cells[2].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@SETTCHEQUE", dgvSETTMODE.Rows[i].Cells[3].FormattedValue.ToString());
@@ -1047,8 +1046,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         //Update
                         var updateQuery = "update TELRONO_TRIPHISTORY set TH_Date=@TH_Date,TH_ENTRYDATE=@TH_ENTRYDATE,TH_BillToId=@TH_BillToId,TH_PType=@TH_PType,TH_BillToName=@TH_BillToName,TH_VehicleNo=@TH_VehicleNo,TH_VehicleType=@TH_VehicleType,TH_AMOUNT=@TH_AMOUNT,TH_PREVBALAMOUNT=@TH_PREVBALAMOUNT,TH_DR=@TH_DR,TH_CR=@TH_CR,TH_REMARK=@TH_REMARK,TH_ERTripRemark=@TH_ERTripRemark,TH_THStatus=@TH_THStatus,TH_Uid=@TH_Uid,TH_MUid=@TH_MUid where TH_ARReceiptNo=@TH_ARReceiptNo and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
                         cmd = new SqlCommand(updateQuery, con);
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateASPAYMENT.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateASPAYMENT.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", dateASPAYMENT.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateASPAYMENT.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_BillToId", txtPVID.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_PType", pvtype);
                         cmd.Parameters.AddWithValue("@TH_BillToName", txtPVNAME.Text.Trim());
@@ -1097,7 +1096,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@SETTBILLNO", txtASPAYMENTNO.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTBILLPVID", txtPVID.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTBILLPVTYPE", pvtype);
-                            cmd.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateASPAYMENT.Text));
+                            cmd.Parameters.AddWithValue("@SETTBILLDATE", dateASPAYMENT.Value.Date);
                             cmd.Parameters.AddWithValue("@SETTBILLMODE", dgvSETTMODE.Rows[i].Cells[1].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@SETTBILLAMOUNT", dgvSETTMODE.Rows[i].Cells[2].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@SETTCHEQUE", dgvSETTMODE.Rows[i].Cells[3].FormattedValue.ToString());
@@ -1206,7 +1205,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 da = new SqlDataAdapter(sqlstr, con);
                 da.SelectCommand.Parameters.AddWithValue("@TH_ARReceiptNo", txtASPAYMENTNO.Text.Trim());
                 da.SelectCommand.Parameters.AddWithValue("@TH_THStatus", "D");
-                da.SelectCommand.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateASPAYMENT.Text));
+                da.SelectCommand.Parameters.AddWithValue("@TH_Date", dateASPAYMENT.Value.Date);
                 da.SelectCommand.Parameters.AddWithValue("@TH_Type", "AS");
                 da.SelectCommand.Parameters.AddWithValue("@Session", session);
                 da.SelectCommand.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
@@ -1221,7 +1220,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     daSETTBILL = new SqlDataAdapter(sqlstr1, con);
                     daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLNO", txtASPAYMENTNO.Text.Trim());
                     daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLSTATUS", "CANCELLED");
-                    daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateASPAYMENT.Text));
+                    daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLDATE", dateASPAYMENT.Value.Date);
                     daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTFORM", "AS SETTLEMENT");
                     daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLSESSION", session);
                     daSETTBILL.SelectCommand.Parameters.AddWithValue("@SUBFIRM", cmbFIRM.Text.Trim());

@@ -414,7 +414,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // Both sides go through a date-only string round trip, so the time of day is
                 // dropped. Example: now is 10:30 on the 15th. A voucher dated the 14th is earlier
                 // and gets locked; a voucher dated the 15th is equal and stays editable.
-                if (DateTime.Parse(DateTime.Now.ToString("dd/MM/yyyy")) > DateTime.Parse(Convert.ToDateTime(dateASPAYMENT.Text).ToString("dd/MM/yyyy")))
+                if (DateTime.Parse(DateTime.Now.ToString("dd/MM/yyyy")) > DateTime.Parse(dateASPAYMENT.Value.Date.ToString("dd/MM/yyyy")))
                 {
                     // A new back-dated voucher under a lock has its amount forced to 0.00. A
                     // voucher being modified keeps its amount, but the amount can no longer be
@@ -1168,8 +1168,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd = new SqlCommand(SqlSave, con);
                         cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                         cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtASPAYMENTNO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateASPAYMENT.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateASPAYMENT.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", dateASPAYMENT.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateASPAYMENT.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_BillToId", txtPVID.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_PType", pvtype);
                         cmd.Parameters.AddWithValue("@TH_BillToName", txtPVNAME.Text.Trim());
@@ -1205,7 +1205,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@SETTBILLNO", txtASPAYMENTNO.Text.Trim());
                         cmd.Parameters.AddWithValue("@SETTBILLPVID", txtPVID.Text.Trim());
                         cmd.Parameters.AddWithValue("@SETTBILLPVTYPE", pvtype);
-                        cmd.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateASPAYMENT.Text));
+                        cmd.Parameters.AddWithValue("@SETTBILLDATE", dateASPAYMENT.Value.Date);
                         cmd.Parameters.AddWithValue("@SETTBILLMODE", cmbSETTMODE.Text.Trim());
                         // The settlement amount is the whole payment amount, and the settlement
                         // remark is the voucher remark txtREMARK. This code never writes a split
@@ -1214,7 +1214,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@SETTCHEQUE", txtCHEQUE.Text.Trim());
                         // The cheque date picker always holds a date, so SETTCHEQUEDATE is filled
                         // even for modes without cheque info.
-                        cmd.Parameters.AddWithValue("@SETTCHEQUEDATE", Convert.ToDateTime(dateCHEQUE.Text));
+                        cmd.Parameters.AddWithValue("@SETTCHEQUEDATE", dateCHEQUE.Value.Date);
                         cmd.Parameters.AddWithValue("@SETTBANKID", lblBankId.Text);
                         cmd.Parameters.AddWithValue("@SETTBANKNAME", txtBANKNAME.Text.Trim());
                         cmd.Parameters.AddWithValue("@SETTREMARK", txtREMARK.Text.Trim());
@@ -1280,8 +1280,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         string SqlSave = "update TELRONO_TRIPHISTORY set TH_Date=@TH_Date,TH_ENTRYDATE=@TH_ENTRYDATE,TH_BillToId=@TH_BillToId,TH_PType=@TH_PType,TH_BillToName=@TH_BillToName,TH_VehicleNo=@TH_VehicleNo,TH_VehicleType=@TH_VehicleType,TH_AMOUNT=@TH_AMOUNT,TH_PREVBALAMOUNT=@TH_PREVBALAMOUNT,TH_DR=@TH_DR,TH_CR=@TH_CR,TH_REMARK=@TH_REMARK,TH_ERTripRemark=@TH_ERTripRemark,TH_THStatus=@TH_THStatus,TH_Uid=@TH_Uid,TH_MUid=@TH_MUid where TH_ARReceiptNo=@TH_ARReceiptNo and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
                         cmd = new SqlCommand(SqlSave, con);
                         //----MODIFICATION
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateASPAYMENT.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateASPAYMENT.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", dateASPAYMENT.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateASPAYMENT.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_BillToId", txtPVID.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_PType", pvtype);
                         cmd.Parameters.AddWithValue("@TH_BillToName", txtPVNAME.Text.Trim());
@@ -1332,11 +1332,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@SETTBILLNO", txtASPAYMENTNO.Text.Trim());
                         cmd.Parameters.AddWithValue("@SETTBILLPVID", txtPVID.Text.Trim());
                         cmd.Parameters.AddWithValue("@SETTBILLPVTYPE", pvtype);
-                        cmd.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateASPAYMENT.Text));
+                        cmd.Parameters.AddWithValue("@SETTBILLDATE", dateASPAYMENT.Value.Date);
                         cmd.Parameters.AddWithValue("@SETTBILLMODE", cmbSETTMODE.Text.Trim());
                         cmd.Parameters.AddWithValue("@SETTBILLAMOUNT", txtPAYMENTAMOUNT.Text.Trim());
                         cmd.Parameters.AddWithValue("@SETTCHEQUE", txtCHEQUE.Text.Trim());
-                        cmd.Parameters.AddWithValue("@SETTCHEQUEDATE", Convert.ToDateTime(dateCHEQUE.Text));
+                        cmd.Parameters.AddWithValue("@SETTCHEQUEDATE", dateCHEQUE.Value.Date);
                         cmd.Parameters.AddWithValue("@SETTBANKID", lblBankId.Text);
                         cmd.Parameters.AddWithValue("@SETTBANKNAME", txtBANKNAME.Text.Trim());
                         cmd.Parameters.AddWithValue("@SETTREMARK", txtREMARK.Text.Trim());
@@ -1477,7 +1477,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 da.SelectCommand.Parameters.AddWithValue("@TH_THStatus", "D");
                 // The picker date must equal the stored TH_Date. Changing the date after loading a
                 // voucher makes this query return nothing and nothing is printed.
-                da.SelectCommand.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateASPAYMENT.Text));
+                da.SelectCommand.Parameters.AddWithValue("@TH_Date", dateASPAYMENT.Value.Date);
                 da.SelectCommand.Parameters.AddWithValue("@TH_Type", "AS");
                 da.SelectCommand.Parameters.AddWithValue("@Session", session);
                 da.SelectCommand.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
@@ -1492,7 +1492,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     daSETTBILL = new SqlDataAdapter(SqlSETTBILL, con);
                     daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLNO", txtASPAYMENTNO.Text.Trim());
                     daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLSTATUS", "CANCELLED");
-                    daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateASPAYMENT.Text));
+                    daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLDATE", dateASPAYMENT.Value.Date);
                     daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTFORM", "AS SETTLEMENT");
                     daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLSESSION", session);
                     daSETTBILL.SelectCommand.Parameters.AddWithValue("@SUBFIRM", cmbFIRM.Text.Trim());
@@ -1872,7 +1872,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // applies the lock.
                     if (modifylockpayment && lockinfo)
                     {
-                        if (DateTime.Parse(DateTime.Now.ToString("dd/MM/yyyy")) > DateTime.Parse(Convert.ToDateTime(dateASPAYMENT.Text).ToString("dd/MM/yyyy")))
+                        if (DateTime.Parse(DateTime.Now.ToString("dd/MM/yyyy")) > DateTime.Parse(dateASPAYMENT.Value.Date.ToString("dd/MM/yyyy")))
                         {
                             if (rbtnNEW.Checked)
                             {

@@ -404,7 +404,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // dd/MM/yyyy. When the user holds MODIFY LOCK PAYMENT and the mode is locked, a
                 // receipt dated before today gets a read-only amount, and in NEW mode that amount
                 // is also zeroed.
-                if (DateTime.Parse(DateTime.Now.ToString("dd/MM/yyyy")) > DateTime.Parse(Convert.ToDateTime(dateARRECEIPT.Text).ToString("dd/MM/yyyy")))
+                if (DateTime.Parse(DateTime.Now.ToString("dd/MM/yyyy")) > DateTime.Parse(dateARRECEIPT.Value.Date.ToString("dd/MM/yyyy")))
                 {
                     if (rbtnNEW.Checked)
                     {
@@ -1188,8 +1188,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_RPInvoiceNo", cmbINVOICENO.Text.Trim());
                         // The entry date and the receipt date are both taken from the receipt date
                         // picker.
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateARRECEIPT.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateARRECEIPT.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", dateARRECEIPT.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateARRECEIPT.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_BillToId", txtPVID.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_PType", pvtype);
                         cmd.Parameters.AddWithValue("@TH_BillToName", txtPVNAME.Text.Trim());
@@ -1238,13 +1238,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@SETTBILLNO", txtARRECEIPTNO.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTBILLPVID", txtPVID.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTBILLPVTYPE", pvtype);
-                            cmd.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateARRECEIPT.Text));
+                            cmd.Parameters.AddWithValue("@SETTBILLDATE", dateARRECEIPT.Value.Date);
                             cmd.Parameters.AddWithValue("@SETTBILLMODE", cmbSETTMODE.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTBILLAMOUNT", txtRECEIPTAMOUNT.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTCHEQUE", txtCHEQUE.Text.Trim());
                             // The cheque date is stored for every mode, cash included, because the
                             // picker always holds a date.
-                            cmd.Parameters.AddWithValue("@SETTCHEQUEDATE",Convert.ToDateTime(dateCHEQUE.Text));
+                            cmd.Parameters.AddWithValue("@SETTCHEQUEDATE",dateCHEQUE.Value.Date);
                             cmd.Parameters.AddWithValue("@SETTBANKID", lblBankId.Text);
                             cmd.Parameters.AddWithValue("@SETTBANKNAME", txtBANKNAME.Text.Trim());
                             // SETTREMARK takes the main remark box, not txtSETTREMARK.
@@ -1297,8 +1297,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                               "TH_REMARK=@TH_REMARK,TH_ERTripRemark=@TH_ERTripRemark,TH_THStatus=@TH_THStatus,TH_Uid=@TH_Uid,TH_MUid=@TH_MUid where TH_ARReceiptNo=@TH_ARReceiptNo and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
                         cmd = new SqlCommand(updatearinfo, con);
                         cmd.Parameters.AddWithValue("@TH_RPInvoiceNo", cmbINVOICENO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateARRECEIPT.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateARRECEIPT.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", dateARRECEIPT.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateARRECEIPT.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_BillToId", txtPVID.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_PType", pvtype);
                         cmd.Parameters.AddWithValue("@TH_BillToName", txtPVNAME.Text.Trim());
@@ -1351,11 +1351,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@SETTBILLNO", txtARRECEIPTNO.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTBILLPVID", txtPVID.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTBILLPVTYPE", pvtype);
-                            cmd.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateARRECEIPT.Text));
+                            cmd.Parameters.AddWithValue("@SETTBILLDATE", dateARRECEIPT.Value.Date);
                             cmd.Parameters.AddWithValue("@SETTBILLMODE", cmbSETTMODE.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTBILLAMOUNT", txtRECEIPTAMOUNT.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTCHEQUE", txtCHEQUE.Text.Trim());
-                            cmd.Parameters.AddWithValue("@SETTCHEQUEDATE", Convert.ToDateTime(dateCHEQUE.Text));
+                            cmd.Parameters.AddWithValue("@SETTCHEQUEDATE", dateCHEQUE.Value.Date);
                             cmd.Parameters.AddWithValue("@SETTBANKID", lblBankId.Text);
                             cmd.Parameters.AddWithValue("@SETTBANKNAME", txtBANKNAME.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTREMARK", txtREMARK.Text.Trim());
@@ -1480,7 +1480,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 da.SelectCommand.Parameters.AddWithValue("@TH_THStatus", "D");
                 // TH_Date must equal the picker date exactly. Saved rows hold the picker date with
                 // no time part, so they match.
-                da.SelectCommand.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateARRECEIPT.Text));
+                da.SelectCommand.Parameters.AddWithValue("@TH_Date", dateARRECEIPT.Value.Date);
                 da.SelectCommand.Parameters.AddWithValue("@TH_Type", "AR");
                 da.SelectCommand.Parameters.AddWithValue("@Session", session);
                 da.SelectCommand.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
@@ -1494,7 +1494,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     daSETTBILL = new SqlDataAdapter(GETSETT, con);
                     daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLNO", txtARRECEIPTNO.Text.Trim());
                     daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLSTATUS", "CANCELLED");
-                    daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(dateARRECEIPT.Text));
+                    daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLDATE", dateARRECEIPT.Value.Date);
                     daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTFORM", "AR SETTLEMENT");
                     daSETTBILL.SelectCommand.Parameters.AddWithValue("@SETTBILLSESSION", session);
                     daSETTBILL.SelectCommand.Parameters.AddWithValue("@SUBFIRM", cmbFIRM.Text.Trim());
@@ -1787,7 +1787,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     lockinfo = Boolean.Parse(dsSETTINFO.Tables["TELRONO_SETTLEMENTMASTER"].Rows[0]["LockInfo"].ToString());
                     if (modifylockpayment && lockinfo)
                     {
-                        if (DateTime.Parse(DateTime.Now.ToString("dd/MM/yyyy")) > DateTime.Parse(Convert.ToDateTime(dateARRECEIPT.Text).ToString("dd/MM/yyyy")))
+                        if (DateTime.Parse(DateTime.Now.ToString("dd/MM/yyyy")) > DateTime.Parse(dateARRECEIPT.Value.Date.ToString("dd/MM/yyyy")))
                         {
                             if (rbtnNEW.Checked)
                             {

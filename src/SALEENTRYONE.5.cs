@@ -147,8 +147,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd = new SqlCommand(insert, con);
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVENTRY.Value.Date);
                             // Only the current date is stored, with no time.
                             cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                             cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtINVOICENO.Text.Trim());
@@ -224,8 +224,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtINVOICENO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVENTRY.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_PType", pvtype);
@@ -342,8 +342,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd = new SqlCommand(insert1query, con);
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVENTRY.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                             cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtINVOICENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
@@ -428,8 +428,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd = new SqlCommand(update, con);
                                 cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtINVOICENO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVENTRY.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_PType", pvtype);
@@ -466,8 +466,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtINVOICENO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVENTRY.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVENTRY.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_PType", pvtype);

@@ -167,10 +167,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd = new SqlCommand(q, con);
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
-                            // TH_Date and TH_ENTRYDATE both take the invoice date from the picker
-                            // text, parsed with the current culture.
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVOICE.Text));
+                            // TH_Date and TH_ENTRYDATE both take the invoice date from the picker.
+                            cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVOICE.Value.Date);
                             // The time of day is dropped: 05-Mar-2024 14:30 becomes 05-Mar-2024 00:00.
                             cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
                             cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtREFERENCENO.Text.Trim());
@@ -250,8 +249,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             // to @TH_ARRECEIPTNO.
                             cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtREFERENCENO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVOICE.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVOICE.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_PType", pvtype);
@@ -379,8 +378,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd = new SqlCommand(q, con);
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVOICE.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVOICE.Value.Date);
                             // The add date is set to today's date without the time, so rewritten
                             // lines carry the modify day as their add date.
                             cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Now.Date);
@@ -463,8 +462,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd = new SqlCommand(qry, con);
                                 cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtREFERENCENO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVOICE.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVOICE.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_PType", pvtype);
@@ -504,8 +503,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtREFERENCENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtREFERENCENO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVOICE.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVOICE.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_BillToName", txtSUPPLIERNAME.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_PType", pvtype);

@@ -444,11 +444,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             
                             cmd = new SqlCommand(equery, con);
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
-                            // The invoice date is parsed from the picker's text. It is used for
+                            // The invoice date is the picker's date. It is used for
                             // both the invoice date and the entry date, while the add date is
                             // today.
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVOICE.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateINVOICE.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Today);
                             cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToId", txtSUPPLIERID.Text.Trim());

@@ -518,9 +518,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 "TH_Type=@TH_Type and TH_THStatus=@TH_THStatus and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
                 da = new SqlDataAdapter(selectcommand123, con);
                 da.SelectCommand.Parameters.AddWithValue("@TH_No", txtTRIPNO.Text.Trim());
-                // The date comes from the picker's text, so it is parsed with the current culture.
-                // A parse failure ends up in the generic catch below.
-                da.SelectCommand.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateInvEntry.Text));
+                // The picker's date is used.
+                da.SelectCommand.Parameters.AddWithValue("@TH_Date", dateInvEntry.Value.Date);
                 da.SelectCommand.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                 da.SelectCommand.Parameters.AddWithValue("@TH_Type", "Inward TH");
                 da.SelectCommand.Parameters.AddWithValue("@TH_THStatus", "C");

@@ -127,10 +127,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@Action", "1");
                         cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                         cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                        // Convert.ToDateTime parses the picker text with the current culture. Both
-                        // the challan date and the entry date take this same value.
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                        // Both the challan date and the entry date take the picker's date.
+                        cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_FLocation", txtFROMLOCATION.Text.Trim());
@@ -202,8 +201,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Action", "1");
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_FLocation", txtFROMLOCATION.Text.Trim());
@@ -255,8 +254,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Action", "1");
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_FLocation", txtFROMLOCATION.Text.Trim());
@@ -308,8 +307,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Action", "5");
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtBILTYNO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateBilty.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateBilty.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", dateBilty.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateBilty.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_FLocation", txtFROMLOCATION.Text.Trim());

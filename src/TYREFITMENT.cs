@@ -608,8 +608,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TR_Prefix", seriesprefix);
                         cmd.Parameters.AddWithValue("@TR_No", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TR_InvNo", txtREFERENCENO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TR_InvDate", Convert.ToDateTime(dateREFERENCE.Text));
-                        cmd.Parameters.AddWithValue("@TR_EntryDate", Convert.ToDateTime(dateREFERENCE.Text));
+                        cmd.Parameters.AddWithValue("@TR_InvDate", dateREFERENCE.Value.Date);
+                        cmd.Parameters.AddWithValue("@TR_EntryDate", dateREFERENCE.Value.Date);
                         // Today without its time of day: 14:30 on a given day is stored as
                         // midnight of that day.
                         cmd.Parameters.AddWithValue("@TR_AddDate", DateTime.Now.Date);
@@ -701,8 +701,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TR_Prefix", seriesprefix);
                         cmd.Parameters.AddWithValue("@TR_No", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TR_InvNo", txtREFERENCENO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TR_InvDate", Convert.ToDateTime(dateREFERENCE.Text));
-                        cmd.Parameters.AddWithValue("@TR_EntryDate", Convert.ToDateTime(dateREFERENCE.Text));
+                        cmd.Parameters.AddWithValue("@TR_InvDate", dateREFERENCE.Value.Date);
+                        cmd.Parameters.AddWithValue("@TR_EntryDate", dateREFERENCE.Value.Date);
                         cmd.Parameters.AddWithValue("@TR_AddDate", DateTime.Now.Date);
                         cmd.Parameters.AddWithValue("@TR_BillToId", "");
                         cmd.Parameters.AddWithValue("@TR_BillToName", "");

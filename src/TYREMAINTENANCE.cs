@@ -662,8 +662,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TR_InvNo", txtREFERENCENO.Text.Trim());
                             // Invoice date and entry date both take the picker date; TR_AddDate
                             // takes today.
-                            cmd.Parameters.AddWithValue("@TR_InvDate", Convert.ToDateTime(dateREFERENCE.Text));
-                            cmd.Parameters.AddWithValue("@TR_EntryDate", Convert.ToDateTime(dateREFERENCE.Text));
+                            cmd.Parameters.AddWithValue("@TR_InvDate", dateREFERENCE.Value.Date);
+                            cmd.Parameters.AddWithValue("@TR_EntryDate", dateREFERENCE.Value.Date);
                             cmd.Parameters.AddWithValue("@TR_AddDate", DateTime.Now.Date);
                             cmd.Parameters.AddWithValue("@TR_BillToId", "");
                             cmd.Parameters.AddWithValue("@TR_BillToName", "");
@@ -754,8 +754,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TR_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TR_No", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TR_InvNo", txtREFERENCENO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TR_InvDate", Convert.ToDateTime(dateREFERENCE.Text));
-                            cmd.Parameters.AddWithValue("@TR_EntryDate", Convert.ToDateTime(dateREFERENCE.Text));
+                            cmd.Parameters.AddWithValue("@TR_InvDate", dateREFERENCE.Value.Date);
+                            cmd.Parameters.AddWithValue("@TR_EntryDate", dateREFERENCE.Value.Date);
                             cmd.Parameters.AddWithValue("@TR_AddDate", DateTime.Now.Date);
                             cmd.Parameters.AddWithValue("@TR_BillToId", "");
                             cmd.Parameters.AddWithValue("@TR_BillToName", "");

@@ -516,8 +516,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     cmd.Parameters.AddWithValue("@TR_Prefix", seriesprefix);
                     cmd.Parameters.AddWithValue("@TR_No", txtREFERENCENO.Text.Trim());
                     cmd.Parameters.AddWithValue("@TR_InvNo", txtINVOICENO.Text.Trim());
-                    cmd.Parameters.AddWithValue("@TR_InvDate", Convert.ToDateTime(dateINVOICE.Text));
-                    cmd.Parameters.AddWithValue("@TR_EntryDate", Convert.ToDateTime(dateINVOICE.Text));
+                    cmd.Parameters.AddWithValue("@TR_InvDate", dateINVOICE.Value.Date);
+                    cmd.Parameters.AddWithValue("@TR_EntryDate", dateINVOICE.Value.Date);
                     cmd.Parameters.AddWithValue("@TR_AddDate", DateTime.Now.Date);
                     cmd.Parameters.AddWithValue("@TR_BillToId", txtSUPPLIERID.Text.Trim());
                     cmd.Parameters.AddWithValue("@TR_BillToName", txtSUPPLIERNAME.Text.Trim());

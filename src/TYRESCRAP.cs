@@ -501,11 +501,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TR_Prefix", seriesprefix);
                         cmd.Parameters.AddWithValue("@TR_No", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TR_InvNo", txtREFERENCENO.Text.Trim());
-                        // dateREFERENCE uses the dd/MM/yyyy custom format, so Convert.ToDateTime
-                        // relies on the current culture reading the day before the month. The same
-                        // value feeds TR_InvDate and TR_EntryDate.
-                        cmd.Parameters.AddWithValue("@TR_InvDate", Convert.ToDateTime(dateREFERENCE.Text));
-                        cmd.Parameters.AddWithValue("@TR_EntryDate", Convert.ToDateTime(dateREFERENCE.Text));
+                        // The picker's date feeds TR_InvDate and TR_EntryDate.
+                        cmd.Parameters.AddWithValue("@TR_InvDate", dateREFERENCE.Value.Date);
+                        cmd.Parameters.AddWithValue("@TR_EntryDate", dateREFERENCE.Value.Date);
                         // The current date, without the time of day.
                         cmd.Parameters.AddWithValue("@TR_AddDate", DateTime.Now.Date);
                         cmd.Parameters.AddWithValue("@TR_BillToId", "");
@@ -639,8 +637,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TR_Prefix", seriesprefix);
                         cmd.Parameters.AddWithValue("@TR_No", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TR_InvNo", txtREFERENCENO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TR_InvDate", Convert.ToDateTime(dateREFERENCE.Text));
-                        cmd.Parameters.AddWithValue("@TR_EntryDate", Convert.ToDateTime(dateREFERENCE.Text));
+                        cmd.Parameters.AddWithValue("@TR_InvDate", dateREFERENCE.Value.Date);
+                        cmd.Parameters.AddWithValue("@TR_EntryDate", dateREFERENCE.Value.Date);
                         cmd.Parameters.AddWithValue("@TR_AddDate", DateTime.Now.Date);
                         cmd.Parameters.AddWithValue("@TR_BillToId", "");
                         cmd.Parameters.AddWithValue("@TR_BillToName", "");

@@ -647,11 +647,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TR_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TR_No", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TR_InvNo", txtREFERENCENO.Text.Trim().ToString());
-                            // The text is parsed with the current culture while the picker shows
-                            // dd/MM/yyyy. A month-first culture would swap day and month, or throw
-                            // when the day is above 12.
-                            cmd.Parameters.AddWithValue("@TR_InvDate", Convert.ToDateTime(dateREFERENCE.Text));
-                            cmd.Parameters.AddWithValue("@TR_EntryDate", Convert.ToDateTime(dateREFERENCE.Text));
+                            // The picker's date is used.
+                            cmd.Parameters.AddWithValue("@TR_InvDate", dateREFERENCE.Value.Date);
+                            cmd.Parameters.AddWithValue("@TR_EntryDate", dateREFERENCE.Value.Date);
                             // Today's date, without the time of day.
                             cmd.Parameters.AddWithValue("@TR_AddDate", DateTime.Now.Date);
                             cmd.Parameters.AddWithValue("@TR_BillToId", "");
@@ -781,8 +779,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TR_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TR_No", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TR_InvNo", txtREFERENCENO.Text.Trim().ToString());
-                            cmd.Parameters.AddWithValue("@TR_InvDate", Convert.ToDateTime(dateREFERENCE.Text));
-                            cmd.Parameters.AddWithValue("@TR_EntryDate", Convert.ToDateTime(dateREFERENCE.Text));
+                            cmd.Parameters.AddWithValue("@TR_InvDate", dateREFERENCE.Value.Date);
+                            cmd.Parameters.AddWithValue("@TR_EntryDate", dateREFERENCE.Value.Date);
                             cmd.Parameters.AddWithValue("@TR_AddDate", DateTime.Now.Date);
                             cmd.Parameters.AddWithValue("@TR_BillToId", "");
                             cmd.Parameters.AddWithValue("@TR_BillToName", "");

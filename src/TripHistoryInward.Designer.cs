@@ -84,8 +84,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@Action", "1");
                         cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix); cmd.Parameters.AddWithValue("@TH_No", txtTRIPNO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtINVOICENO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateInvEntry.Text));
-                        cmd.Parameters.AddWithValue("@TH_LedgerEntryDate", chkSLD.Checked == true ? Convert.ToDateTime(dateInvEntry.Text) : Convert.ToDateTime(dateLedgerEntry.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", dateInvEntry.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_LedgerEntryDate", chkSLD.Checked == true ? dateInvEntry.Value.Date : dateLedgerEntry.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_VehicleProviderId", txtVEHPROID.Text.Trim());
@@ -140,8 +140,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     cmd.Parameters.AddWithValue("@TH_No", txtTRIPNO.Text.Trim());
                     cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtTRIPNO.Text.Trim());
                     cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtINVOICENO.Text.Trim());
-                    cmd.Parameters.AddWithValue("@TH_Date", chkSLD.Checked == true ? Convert.ToDateTime(dateInvEntry.Text) : Convert.ToDateTime(dateLedgerEntry.Text));
-                    cmd.Parameters.AddWithValue("@TH_ENTRYDATE", chkSLD.Checked == true ? Convert.ToDateTime(dateInvEntry.Text) : Convert.ToDateTime(dateLedgerEntry.Text));
+                    cmd.Parameters.AddWithValue("@TH_Date", chkSLD.Checked == true ? dateInvEntry.Value.Date : dateLedgerEntry.Value.Date);
+                    cmd.Parameters.AddWithValue("@TH_ENTRYDATE", chkSLD.Checked == true ? dateInvEntry.Value.Date : dateLedgerEntry.Value.Date);
                     cmd.Parameters.AddWithValue("@TH_BillToId", txtVEHPROID.Text.Trim());
                     cmd.Parameters.AddWithValue("@TH_PType", pvtype);
                     cmd.Parameters.AddWithValue("@TH_TAXAMT", "0.00");
@@ -180,8 +180,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@Action", "1");
                         cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix); cmd.Parameters.AddWithValue("@TH_No", txtTRIPNO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtINVOICENO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_Date", chkSLD.Checked == true ? Convert.ToDateTime(dateInvEntry.Text) : Convert.ToDateTime(dateLedgerEntry.Text));
-                        cmd.Parameters.AddWithValue("@TH_LedgerEntryDate", chkSLD.Checked == true ? Convert.ToDateTime(dateInvEntry.Text) : Convert.ToDateTime(dateLedgerEntry.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", chkSLD.Checked == true ? dateInvEntry.Value.Date : dateLedgerEntry.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_LedgerEntryDate", chkSLD.Checked == true ? dateInvEntry.Value.Date : dateLedgerEntry.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_VehicleProviderId", txtVEHPROID.Text.Trim());
@@ -246,8 +246,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd = new SqlCommand(query, con);
                         cmd.Parameters.AddWithValue("@TH_No", txtTRIPNO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtINVOICENO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_Date", chkSLD.Checked == true ? Convert.ToDateTime(dateInvEntry.Text) : Convert.ToDateTime(dateLedgerEntry.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", chkSLD.Checked == true ? Convert.ToDateTime(dateInvEntry.Text) : Convert.ToDateTime(dateLedgerEntry.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", chkSLD.Checked == true ? dateInvEntry.Value.Date : dateLedgerEntry.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", chkSLD.Checked == true ? dateInvEntry.Value.Date : dateLedgerEntry.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_BillToId", txtVEHPROID.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_PType", pvtype);
                         cmd.Parameters.AddWithValue("@TH_TAXAMT", "0.00");
@@ -279,8 +279,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_No", txtTRIPNO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtTRIPNO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtINVOICENO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_Date", chkSLD.Checked == true ? Convert.ToDateTime(dateInvEntry.Text) : Convert.ToDateTime(dateLedgerEntry.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", chkSLD.Checked == true ? Convert.ToDateTime(dateInvEntry.Text) : Convert.ToDateTime(dateLedgerEntry.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", chkSLD.Checked == true ? dateInvEntry.Value.Date : dateLedgerEntry.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", chkSLD.Checked == true ? dateInvEntry.Value.Date : dateLedgerEntry.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_BillToId", txtVEHPROID.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_PType", pvtype);
                         cmd.Parameters.AddWithValue("@TH_TAXAMT", "0.00");

@@ -155,10 +155,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     strq += " AND TH_TMaterial=@TH_TMaterial";
                 }
                 da = new SqlDataAdapter(strq, con);
-                // The pickers show dd/MM/yyyy, so parsing their text depends on the current
-                // culture reading the day first.
-                da.SelectCommand.Parameters.AddWithValue("@TH_FromDate", Convert.ToDateTime(dateFromTrip.Text));
-                da.SelectCommand.Parameters.AddWithValue("@TH_ToDate", Convert.ToDateTime(dateToTrip.Text));
+                // The pickers' dates are used.
+                da.SelectCommand.Parameters.AddWithValue("@TH_FromDate", dateFromTrip.Value.Date);
+                da.SelectCommand.Parameters.AddWithValue("@TH_ToDate", dateToTrip.Value.Date);
                 da.SelectCommand.Parameters.AddWithValue("@TH_VehicleProviderId", txtVEHPROID.Text.Trim());
                 da.SelectCommand.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                 da.SelectCommand.Parameters.AddWithValue("@TH_FLocation", txtSOURCE.Text.Trim());

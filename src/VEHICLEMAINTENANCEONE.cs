@@ -460,8 +460,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@Action", "1");
                         cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                         cmd.Parameters.AddWithValue("@TH_No", this.txtMAINTENANCENO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(this.dateMaintenance.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(this.dateENTRY.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", this.dateMaintenance.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", this.dateENTRY.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_SNO", "1");
                         cmd.Parameters.AddWithValue("@TH_VehicleNo", this.txtVEHICLENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_VehicleType", this.cmbVEHICLETYPE.Text.Trim());
@@ -501,7 +501,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@SETTBILLNO", this.txtMAINTENANCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTBILLPVID", this.txtVEHPROID.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTBILLPVTYPE", "Customer");
-                            cmd.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(this.dateMaintenance.Text));
+                            cmd.Parameters.AddWithValue("@SETTBILLDATE", this.dateMaintenance.Value.Date);
                             cmd.Parameters.AddWithValue("@SETTBILLMODE", dgvSETTMODE.Rows[i].Cells[1].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@SETTBILLAMOUNT", dgvSETTMODE.Rows[i].Cells[2].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@SETTCHEQUE", dgvSETTMODE.Rows[i].Cells[3].FormattedValue.ToString());
@@ -532,8 +532,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", this.txtMAINTENANCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_ARReceiptNo", this.txtMAINTENANCENO.Text.Trim());
-                            cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(this.dateMaintenance.Text));
-                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(this.dateENTRY.Text));
+                            cmd.Parameters.AddWithValue("@TH_Date", this.dateMaintenance.Value.Date);
+                            cmd.Parameters.AddWithValue("@TH_ENTRYDATE", this.dateENTRY.Value.Date);
                             cmd.Parameters.AddWithValue("@TH_BillToId", this.txtVEHPROID.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToName", this.txtVEHPRONAME.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_PType", this.pvtype);
@@ -576,8 +576,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@Action", "1");
                         cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                         cmd.Parameters.AddWithValue("@TH_No", this.txtMAINTENANCENO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(this.dateMaintenance.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(this.dateENTRY.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", this.dateMaintenance.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", this.dateENTRY.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_VehicleNo", this.txtVEHICLENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_VehicleType", this.cmbVEHICLETYPE.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_BillToId", this.txtVEHPROID.Text.Trim());
@@ -626,7 +626,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@SETTBILLNO", this.txtMAINTENANCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTBILLPVID", this.txtVEHPROID.Text.Trim());
                             cmd.Parameters.AddWithValue("@SETTBILLPVTYPE", "Customer");
-                            cmd.Parameters.AddWithValue("@SETTBILLDATE", Convert.ToDateTime(this.dateMaintenance.Text));
+                            cmd.Parameters.AddWithValue("@SETTBILLDATE", this.dateMaintenance.Value.Date);
                             cmd.Parameters.AddWithValue("@SETTBILLMODE", dgvSETTMODE.Rows[i].Cells[1].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@SETTBILLAMOUNT", dgvSETTMODE.Rows[i].Cells[2].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@SETTCHEQUE", dgvSETTMODE.Rows[i].Cells[3].FormattedValue.ToString());
@@ -667,8 +667,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 String str1 = "update PCSNP_TRIPHISTORY set TH_No=@TH_No,TH_Date=@TH_Date,TH_ENTRYDATE=@TH_ENTRYDATE,TH_BillToId=@TH_BillToId,TH_BillToName=@TH_BillToName,TH_PType=@TH_PType,TH_AMOUNT=@TH_AMOUNT,TH_DR=@TH_DR,TH_CR=@TH_CR,TH_TripType=@TH_TripType,TH_Type=@TH_Type,TH_THStatus=@TH_THStatus,TH_ModifyDate=@TH_ModifyDate,TH_MUid=@TH_MUid where TH_ARReceiptNo=@TH_ARReceiptNo and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
                                 cmd = new SqlCommand(str1, con);
                                 cmd.Parameters.AddWithValue("@TH_No", this.txtMAINTENANCENO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(this.dateMaintenance.Text));
-                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(this.dateENTRY.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", this.dateMaintenance.Value.Date);
+                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", this.dateENTRY.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_BillToId", this.txtVEHPROID.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_BillToName", this.txtVEHPRONAME.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_PType", this.pvtype);
@@ -696,8 +696,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                                 cmd.Parameters.AddWithValue("@TH_No", this.txtMAINTENANCENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_ARReceiptNo", this.txtMAINTENANCENO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(this.dateMaintenance.Text));
-                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(this.dateENTRY.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", this.dateMaintenance.Value.Date);
+                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", this.dateENTRY.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_BillToId", this.txtVEHPROID.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_BillToName", this.txtVEHPRONAME.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_PType", this.pvtype);

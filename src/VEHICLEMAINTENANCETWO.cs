@@ -482,10 +482,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@Action", "2");
                         cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                         cmd.Parameters.AddWithValue("@TH_No", txtMAINTENANCENO.Text.Trim());
-                        // The picker shows dd/MM/yyyy, and Convert.ToDateTime reads that text with
-                        // the current culture.
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateMaintenance.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateENTRY.Text));
+                        // The pickers' dates are used.
+                        cmd.Parameters.AddWithValue("@TH_Date", dateMaintenance.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateENTRY.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_BillToId", txtVEHPROID.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_BillToName", txtVEHPRONAME.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_PType", pvtype);
@@ -525,8 +524,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                         cmd.Parameters.AddWithValue("@TH_No", txtMAINTENANCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtMAINTENANCENO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateMaintenance.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateENTRY.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", dateMaintenance.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateENTRY.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_BillToId", txtVEHPROID.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_BillToName", txtVEHPRONAME.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_PType", pvtype);
@@ -577,8 +576,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@Action", "2");
                         cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                         cmd.Parameters.AddWithValue("@TH_No", txtMAINTENANCENO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateMaintenance.Text));
-                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateENTRY.Text));
+                        cmd.Parameters.AddWithValue("@TH_Date", dateMaintenance.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateENTRY.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_BillToId", txtVEHPROID.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_BillToName", txtVEHPRONAME.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_PType", pvtype);
@@ -635,8 +634,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 string strupdate = "update PCSNP_TRIPHISTORY set TH_No=@TH_No,TH_Date=@TH_Date,TH_ENTRYDATE=@TH_ENTRYDATE,TH_BillToId=@TH_BillToId,TH_BillToName=@TH_BillToName,TH_PType=@TH_PType,TH_AMOUNT=@TH_AMOUNT,TH_DR=@TH_DR,TH_CR=@TH_CR,TH_TripType=@TH_TripType,TH_Type=@TH_Type,TH_THStatus=@TH_THStatus,TH_ModifyDate=@TH_ModifyDate,TH_MUid=@TH_MUid where TH_ARReceiptNo=@TH_ARReceiptNo and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
                                 cmd = new SqlCommand(strupdate, con);
                                 cmd.Parameters.AddWithValue("@TH_No", txtMAINTENANCENO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateMaintenance.Text));
-                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateENTRY.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateMaintenance.Value.Date);
+                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateENTRY.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_BillToId", txtVEHPROID.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_BillToName", txtVEHPRONAME.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_PType", pvtype);
@@ -664,8 +663,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                                 cmd.Parameters.AddWithValue("@TH_No", txtMAINTENANCENO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtMAINTENANCENO.Text.Trim());
-                                cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateMaintenance.Text));
-                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateENTRY.Text));
+                                cmd.Parameters.AddWithValue("@TH_Date", dateMaintenance.Value.Date);
+                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateENTRY.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_BillToId", txtVEHPROID.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_BillToName", txtVEHPRONAME.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_PType", pvtype);

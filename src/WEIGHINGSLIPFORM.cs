@@ -228,7 +228,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 cmd.Parameters.AddWithValue("@TareWt", txtTAREWT.Text.Trim());
                 cmd.Parameters.AddWithValue("@NetWt", txtNETWT.Text.Trim());
                 cmd.Parameters.AddWithValue("@NetWtWord", txtNETWTWORD.Text.Trim());
-                cmd.Parameters.AddWithValue("@WSDate", Convert.ToDateTime(dateWSDATE.Text));
+                cmd.Parameters.AddWithValue("@WSDate", dateWSDATE.Value.Date);
                 cmd.Parameters.AddWithValue("@WSTime", dateWSTIME.Text);
                 // The entry date is today without the time, as the slip report compares it.
                 cmd.Parameters.AddWithValue("@WSEntryDate", DateTime.Now.Date);
