@@ -260,4 +260,6 @@ INSERT INTO [PCSNP_FORM] ([FormName], [FormTrue], [FormFalse]) VALUES ('MODIFY R
 INSERT INTO [PCSNP_FORM] ([FormName], [FormTrue], [FormFalse]) VALUES ('MODIFY RECEIPT DATE', 'Active', 'InActive');
 INSERT INTO [PCSNP_FORM] ([FormName], [FormTrue], [FormFalse]) VALUES ('MODIFY PAYMENT', 'Active', 'InActive');
 INSERT INTO [PCSNP_FORM] ([FormName], [FormTrue], [FormFalse]) VALUES ('MODIFY PAYMENT DATE', 'Active', 'InActive');
+INSERT INTO [PCSNP_FORM] ([FormName], [FormTrue], [FormFalse]) VALUES ('MODIFY JOURNAL', 'Active', 'InActive');
+INSERT INTO [PCSNP_FORM] ([FormName], [FormTrue], [FormFalse]) VALUES ('MODIFY JOURNAL DATE', 'Active', 'InActive');
 GO

@@ -319,7 +319,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // and modifyjournaldate true, modifylockpayment false.
                 if (!gettype.Equals("Admin") && !gettype.Equals("T"))
                 {
-                    string selectsqlquery = "select MenuName,IsActive,IsTrue from PCSNP_USERPERMISSION where UserId=@UserId and MenuName IN ('MODIFY RECEIPT','MODIFY RECEIPT DATE','MODIFY LOCK PAYMENT')";
+                    string selectsqlquery = "select MenuName,IsActive,IsTrue from PCSNP_USERPERMISSION where UserId=@UserId and MenuName IN ('MODIFY JOURNAL','MODIFY JOURNAL DATE','MODIFY LOCK PAYMENT')";
                     da = new SqlDataAdapter(selectsqlquery, con);
                     da.SelectCommand.Parameters.AddWithValue("@UserId", userid);
                     dtMENU = new DataTable();
