@@ -926,7 +926,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         /// </summary>
         private void tRANSACTIONHISTORYDETAILToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            TRIPHISTORYDETAIL tRIPHISTORYDETAIL = new TRIPHISTORYDETAIL();
+            TRIPHISTORYDETAIL tRIPHISTORYDETAIL = Application.OpenForms.OfType<TRIPHISTORYDETAIL>().FirstOrDefault() ?? new TRIPHISTORYDETAIL();
             // A null result from IsFormAlreadyOpen is taken to mean no TRIPHISTORYDETAIL is
             // currently open.
             if (IsFormAlreadyOpen(typeof(TRIPHISTORYDETAIL)) == null)
