@@ -83,13 +83,14 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
         private void fREEREPORTOTHToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // A new instance is built on every click, before the open check runs. In the else
-            // branch it is this new, never-shown instance that receives BringToFront and Focus.
-            OTHFREEREPORT oTHFREEREPORT = new OTHFREEREPORT();
+            // A new instance is built only when the open check finds none. In the else branch
+            // the instance already open receives BringToFront and Focus.
             // IsFormAlreadyOpen is checked by type, so any open OTHFREEREPORT counts, whoever
             // opened it. A null result is taken to mean none is open.
-            if (IsFormAlreadyOpen(typeof(OTHFREEREPORT)) == null)
+            var openOTHFREEREPORT = IsFormAlreadyOpen(typeof(OTHFREEREPORT));
+            if (openOTHFREEREPORT == null)
             {
+                OTHFREEREPORT oTHFREEREPORT = new OTHFREEREPORT();
                 oTHFREEREPORT.Owner = this;
                 // This form is shown as an owned top-level window through Show, not through
                 // OpenChildForm. For that reason it is never added to the open forms menu.
@@ -97,25 +98,26 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             else
             {
-                oTHFREEREPORT.BringToFront();
-                oTHFREEREPORT.Focus();
+                openOTHFREEREPORT.BringToFront();
+                openOTHFREEREPORT.Focus();
             }
         }
 
         private void btnTRIPHISTORYOTHER_Click(object sender, EventArgs e)
         {
-            // The same construct-then-check pattern is used here. The new object is created even
-            // when an instance of the type is already open.
-            OUTWARDTRIPHISTORY_OTHER_ oUTWARDTRIPHISTORY_OTHER_ = new OUTWARDTRIPHISTORY_OTHER_();
-            if (IsFormAlreadyOpen(typeof(OUTWARDTRIPHISTORY_OTHER_)) == null)
+            // The same check-then-construct pattern is used here. The new object is created only
+            // when no instance of the type is already open.
+            var openOUTWARDTRIPHISTORY_OTHER_ = IsFormAlreadyOpen(typeof(OUTWARDTRIPHISTORY_OTHER_));
+            if (openOUTWARDTRIPHISTORY_OTHER_ == null)
             {
+                OUTWARDTRIPHISTORY_OTHER_ oUTWARDTRIPHISTORY_OTHER_ = new OUTWARDTRIPHISTORY_OTHER_();
                 oUTWARDTRIPHISTORY_OTHER_.Owner = this;
                 oUTWARDTRIPHISTORY_OTHER_.Show();
             }
             else
             {
-                oUTWARDTRIPHISTORY_OTHER_.BringToFront();
-                oUTWARDTRIPHISTORY_OTHER_.Focus();
+                openOUTWARDTRIPHISTORY_OTHER_.BringToFront();
+                openOUTWARDTRIPHISTORY_OTHER_.Focus();
             }
         }
 
@@ -332,18 +334,19 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
         private void btnTRIPHISTORYSUMMARYOTHER_Click(object sender, EventArgs e)
         {
-            // A fresh TRIPHISTORYSUMMARYOTHER is created on every click. Only the type check
-            // decides whether it is shown.
-            TRIPHISTORYSUMMARYOTHER tRIPHISTORYSUMMARYOTHER = new TRIPHISTORYSUMMARYOTHER();
-            if (IsFormAlreadyOpen(typeof(TRIPHISTORYSUMMARYOTHER)) == null)
+            // A fresh TRIPHISTORYSUMMARYOTHER is created only when the type check finds none
+            // open.
+            var openTRIPHISTORYSUMMARYOTHER = IsFormAlreadyOpen(typeof(TRIPHISTORYSUMMARYOTHER));
+            if (openTRIPHISTORYSUMMARYOTHER == null)
             {
+                TRIPHISTORYSUMMARYOTHER tRIPHISTORYSUMMARYOTHER = new TRIPHISTORYSUMMARYOTHER();
                 tRIPHISTORYSUMMARYOTHER.Owner = this;
                 tRIPHISTORYSUMMARYOTHER.Show();
             }
             else
             {
-                tRIPHISTORYSUMMARYOTHER.BringToFront();
-                tRIPHISTORYSUMMARYOTHER.Focus();
+                openTRIPHISTORYSUMMARYOTHER.BringToFront();
+                openTRIPHISTORYSUMMARYOTHER.Focus();
             }
         }
 
@@ -680,16 +683,17 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         {
             // PERMITMASTER follows the type-check pattern rather than a cached field, so it is
             // shown through Show and not through OpenChildForm.
-            PERMITMASTER pERMITMASTER = new PERMITMASTER();
-            if (IsFormAlreadyOpen(typeof(PERMITMASTER)) == null)
+            var openPERMITMASTER = IsFormAlreadyOpen(typeof(PERMITMASTER));
+            if (openPERMITMASTER == null)
             {
+                PERMITMASTER pERMITMASTER = new PERMITMASTER();
                 pERMITMASTER.Owner = this;
                 pERMITMASTER.Show();
             }
             else
             {
-                pERMITMASTER.BringToFront();
-                pERMITMASTER.Focus();
+                openPERMITMASTER.BringToFront();
+                openPERMITMASTER.Focus();
             }
         }
 
