@@ -74,6 +74,18 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
                 else
                 {
+                    // Every date cell is parsed before any write, so an unparseable date stops the
+                    // save with nothing stored or deleted.
+                    for (int i = 0; i < dgvBILL.Rows.Count; i++)
+                    {
+                        Convert.ToDateTime(dgvBILL.Rows[i].Cells[6].FormattedValue.ToString());
+                        Convert.ToDateTime(dgvBILL.Rows[i].Cells[7].FormattedValue.ToString());
+                    }
+                    for (int j = 0; j < dgvSETTMODE.Rows.Count; j++)
+                    {
+                        Convert.ToDateTime(dgvSETTMODE.Rows[j].Cells[4].FormattedValue.ToString());
+                    }
+
                     // SAVING
                     if (rbtnNEW.Checked == true)
                     {
@@ -107,7 +119,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TH_VehicleNo", dgvBILL.Rows[i].Cells[4].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@TH_VehicleType", dgvBILL.Rows[i].Cells[5].FormattedValue.ToString());
                             // The from and to dates are parsed from the displayed text. An empty
-                            // or unparseable cell throws, and the rows already inserted remain.
+                            // or unparseable cell throws before any row is written.
                             cmd.Parameters.AddWithValue("@TH_FROMDATE", Convert.ToDateTime(dgvBILL.Rows[i].Cells[6].FormattedValue.ToString()));
                             cmd.Parameters.AddWithValue("@TH_TODATE", Convert.ToDateTime(dgvBILL.Rows[i].Cells[7].FormattedValue.ToString()));
                             cmd.Parameters.AddWithValue("@TH_QUANTITY", dgvBILL.Rows[i].Cells[8].FormattedValue.ToString());
