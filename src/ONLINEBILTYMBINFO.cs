@@ -130,7 +130,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     dgvOBBILTY.Columns[5].Name = "VehicleType";
                     dgvOBBILTY.Columns[5].DataPropertyName = "VehicleType";
                     dgvOBBILTY.Columns[6].Name = "VehicleOwneId";
-                    dgvOBBILTY.Columns[6].DataPropertyName = "VehicleOwneId";
+                    dgvOBBILTY.Columns[6].DataPropertyName = "VehicleOwnerId";
                     dgvOBBILTY.Columns[7].Name = "VehicleOwnerName";
                     dgvOBBILTY.Columns[7].DataPropertyName = "VehicleOwnerName";
                     dgvOBBILTY.Columns[8].Name = "SourceId";
@@ -296,7 +296,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     dgvOBBILTY.Columns[5].Name = "VehicleType";
                     dgvOBBILTY.Columns[5].DataPropertyName = "VehicleType";
                     dgvOBBILTY.Columns[6].Name = "VehicleOwneId";
-                    dgvOBBILTY.Columns[6].DataPropertyName = "VehicleOwneId";
+                    dgvOBBILTY.Columns[6].DataPropertyName = "VehicleOwnerId";
                     dgvOBBILTY.Columns[7].Name = "VehicleOwnerName";
                     dgvOBBILTY.Columns[7].DataPropertyName = "VehicleOwnerName";
                     dgvOBBILTY.Columns[8].Name = "SourceId";
