@@ -344,6 +344,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     MessageBox.Show("Payment/Receipt Type Shouldn't Empty");
                     cmbPMTRCPTTYPE.Focus();
                 }
+                else if (string.IsNullOrEmpty(txtPMTRCPTAMT.Text.Trim()) == true)
+                {
+                    MessageBox.Show("Payment/Receipt Amount Shouldn't Empty");
+                    txtPMTRCPTAMT.Focus();
+                }
                
                 else
                 {
