@@ -26,8 +26,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     }
                     else
                     {
-                        // A saved row is deleted in the database and the grid is rebuilt, rather
-                        // than removing the row locally, so the grid matches the table afterwards.
+                        // A saved row is deleted in the database and then removed from the grid
+                        // locally, so unsaved on-screen rows are kept.
                         id = Convert.ToInt32(dgvTHDETAIL.Rows[e.RowIndex].Cells[1].Value);
                         // The delete is limited by type, session and firm as well as ID, so the
                         // same ID under another session or firm is left alone.
@@ -43,9 +43,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.ExecuteNonQuery();
                         con.Close();
 
-                        // Rebuilding the grid here replaces any unsaved on-screen rows with what
-                        // the table now holds.
-                        DGVTHBIND();
+                        // Only the deleted row is taken off the grid, through the table the grid
+                        // is bound to; any unsaved on-screen rows stay as they are.
+                        ((DataRowView)dgvTHDETAIL.Rows[e.RowIndex].DataBoundItem).Delete();
                     }
                 }
             }
