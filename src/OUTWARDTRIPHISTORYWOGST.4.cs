@@ -11,7 +11,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         {
             // Only these columns load the clicked line into the entry fields. Columns 0 and 3 do
             // not react to a click. The header row gives RowIndex -1, and Rows[-1] would throw.
-            if (e.ColumnIndex == 1 || e.ColumnIndex == 2 || e.ColumnIndex == 4 || e.ColumnIndex == 5 || e.ColumnIndex == 6 || e.ColumnIndex == 7 || e.ColumnIndex == 8)
+            if (e.RowIndex >= 0 && (e.ColumnIndex == 1 || e.ColumnIndex == 2 || e.ColumnIndex == 4 || e.ColumnIndex == 5 || e.ColumnIndex == 6 || e.ColumnIndex == 7 || e.ColumnIndex == 8))
             {
                 // Each cell index here matches the column mapping in DGVTHDETAIL binding. Cell 2
                 // holds the vehicle-provider trip rate, 3 the from-party id, 7 the to-party id,
