@@ -103,11 +103,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_TransportLR", 0);
                         cmd.Parameters.AddWithValue("@TH_WeightSlip", 0);
                         cmd.Parameters.AddWithValue("@TH_VaraiPavti", 0);
-                        // Today's date is formatted as text and parsed back with the current
-                        // culture, which drops the time of day. For example, 14:30 on any day
-                        // becomes 00:00 of that day. The parse only succeeds where the culture
-                        // reads day before month.
-                        cmd.Parameters.AddWithValue("@TH_ChallanRecDate", Convert.ToDateTime(System.DateTime.Now.ToString("dd/MM/yyyy")));
+                        // Today's date is sent without the time of day. For example, 14:30 on
+                        // any day becomes 00:00 of that day.
+                        cmd.Parameters.AddWithValue("@TH_ChallanRecDate", System.DateTime.Now.Date);
                         cmd.Parameters.AddWithValue("@TH_ChallanPlace", "");
                         cmd.Parameters.AddWithValue("@TH_ChallanRecBy", "");
                         cmd.Parameters.AddWithValue("@TH_TSBillNo", "");
@@ -318,7 +316,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_TransportLR", 0);
                         cmd.Parameters.AddWithValue("@TH_WeightSlip", 0);
                         cmd.Parameters.AddWithValue("@TH_VaraiPavti", 0);
-                        cmd.Parameters.AddWithValue("@TH_ChallanRecDate", Convert.ToDateTime(System.DateTime.Now.ToString("dd/MM/yyyy")));
+                        cmd.Parameters.AddWithValue("@TH_ChallanRecDate", System.DateTime.Now.Date);
                         cmd.Parameters.AddWithValue("@TH_ChallanPlace", "");
                         cmd.Parameters.AddWithValue("@TH_ChallanRecBy", "");
                         cmd.Parameters.AddWithValue("@TH_TSBillNo", "");
@@ -379,6 +377,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         }
                         //PUMP
 
+                        CHECKPUMPPRCELLS();
                         cmd = new SqlCommand("SP_PUMP_MASTER", con);
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.Parameters.AddWithValue("@Action", "2");
@@ -502,6 +501,22 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // Closing an already closed SqlConnection does nothing, so this is harmless on the
                 // normal path.
                 con.Close();
+            }
+        }
+
+        private void CHECKPUMPPRCELLS()
+        {
+            foreach (DataGridViewRow row in dgvPUMPDETAIL.Rows)
+            {
+                Convert.ToDateTime(row.Cells[6].FormattedValue.ToString());
+                Convert.ToDecimal(row.Cells[7].FormattedValue.ToString());
+                Convert.ToDecimal(row.Cells[8].FormattedValue.ToString());
+                Convert.ToDecimal(row.Cells[9].FormattedValue.ToString());
+            }
+            foreach (DataGridViewRow row in dgvPMTRECPT.Rows)
+            {
+                Convert.ToDateTime(row.Cells[4].FormattedValue.ToString());
+                Convert.ToDecimal(row.Cells[7].FormattedValue.ToString());
             }
         }
 
