@@ -141,6 +141,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 {
                     // On no match, the grid is rebound to a one-row message table.
                     dgvSLIPSEARCH.DataSource = null;
+                    dgvSLIPSEARCH.AutoGenerateColumns = true;
                     dtSLIPSEARCH = new DataTable();
 
                     dtSLIPSEARCH.Columns.Add("Message", typeof(string));
