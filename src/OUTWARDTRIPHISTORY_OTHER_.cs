@@ -19,14 +19,14 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // cannot make this click overwrite the wrong row.
                 throwindex = -1;
                 // The scan runs before validation and compares display text case-insensitively. A
-                // row matches only when from party id, from location, to party id, to location and
-                // particular all agree. When several rows match, the last one wins because later
+                // row matches only when from party id, from location, to party id, to location,
+                // particular and slip number all agree. When several rows match, the last one wins because later
                 // matches overwrite throwindex.
                 foreach (DataGridViewRow rows in dgvTHDETAIL.Rows)
                 {
-                    // Cells 3, 5, 7, 9 and 11 are the same column positions written below, so
+                    // Cells 3, 5, 7, 9, 11 and 17 are the same column positions written below, so
                     // changing the column order in the writes means changing these indexes too.
-                    if (((rows.Cells[3].FormattedValue.ToString().Equals(txtFROMPARTYID.Text.Trim(), StringComparison.OrdinalIgnoreCase) && rows.Cells[5].FormattedValue.ToString().Equals(cmbFROMLOCATION.Text.Trim(), StringComparison.OrdinalIgnoreCase)) && (rows.Cells[7].FormattedValue.ToString().Equals(txtTOPARTYID.Text.Trim(), StringComparison.OrdinalIgnoreCase) && rows.Cells[9].FormattedValue.ToString().Equals(cmbTOLOCATION.Text.Trim(), StringComparison.OrdinalIgnoreCase))) && rows.Cells[11].FormattedValue.ToString().Equals(cmbPARTICULAR.Text.Trim(), StringComparison.OrdinalIgnoreCase))
+                    if (((rows.Cells[3].FormattedValue.ToString().Equals(txtFROMPARTYID.Text.Trim(), StringComparison.OrdinalIgnoreCase) && rows.Cells[5].FormattedValue.ToString().Equals(cmbFROMLOCATION.Text.Trim(), StringComparison.OrdinalIgnoreCase)) && (rows.Cells[7].FormattedValue.ToString().Equals(txtTOPARTYID.Text.Trim(), StringComparison.OrdinalIgnoreCase) && rows.Cells[9].FormattedValue.ToString().Equals(cmbTOLOCATION.Text.Trim(), StringComparison.OrdinalIgnoreCase))) && rows.Cells[11].FormattedValue.ToString().Equals(cmbPARTICULAR.Text.Trim(), StringComparison.OrdinalIgnoreCase) && rows.Cells[17].FormattedValue.ToString().Equals(txtSLIPNO.Text.Trim(), StringComparison.OrdinalIgnoreCase))
                     {
                         throwindex = rows.Index;
                     }
