@@ -104,6 +104,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         /// </summary>
         double trAmt;
         double tbAmt;
+        double loadeddr;
 
         public PAYMENTVOUCHERTWO()
         {
@@ -127,6 +128,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 label23.Text = "0.00";
                 label9.Text = "0.00";
                 obuid = "";
+                loadeddr = 0.00;
                 saveviaremark = "OFFLINE";
                 CALCULATESETTAMOUNT();
 
@@ -200,6 +202,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // GETADVBAL. The balance shown while modifying therefore already includes this
                     // payment's TH_DR.
                     GETADVBAL();
+                    loadeddr = Convert.ToDouble(dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_AMOUNT"].ToString());
                     CALCULATESETTAMOUNT();
                 }
             }
@@ -728,7 +731,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
         private void txtPVID_TextChanged(object sender, EventArgs e)
         {
-
+            loadeddr = 0.00;
         }
 
         private void GETADVBAL()
@@ -1288,7 +1291,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_VehicleType", vehtype);
                         cmd.Parameters.AddWithValue("@TH_AMOUNT", txtPAYMENTAMOUNT.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_PREVBALAMOUNT", txtPREVBALAMT.Text.Trim());
+                        cmd.Parameters.AddWithValue("@TH_PREVBALAMOUNT", (Convert.ToDouble(txtPREVBALAMT.Text.Trim()) - loadeddr).ToString("0.00"));
                         cmd.Parameters.AddWithValue("@TH_DR", txtPAYMENTAMOUNT.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_CR", settamount);
                         cmd.Parameters.AddWithValue("@TH_REMARK", txtREMARK.Text.Trim());
