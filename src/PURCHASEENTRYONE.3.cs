@@ -144,9 +144,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 {
                                     calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                     calVAT = (calTaxAmt * vat) / 100;
-                                    // In this branch cess is taken on the inclusive total, not on
-                                    // the backed-out taxable value.
-                                    cessamt = (total * cessper) / 100;
+                                    // Cess is taken on the backed-out taxable value, as in the
+                                    // other inclusive cases.
+                                    cessamt = (calTaxAmt * cessper) / 100;
                                 }
                             }
 
@@ -385,7 +385,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 {
                                     calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                     calVAT = (calTaxAmt * vat) / 100;
-                                    cessamt = (total * cessper) / 100;
+                                    cessamt = (calTaxAmt * cessper) / 100;
                                 }
                             }
 
@@ -564,7 +564,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 {
                                     calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                     calVAT = (calTaxAmt * vat) / 100;
-                                    cessamt = (total * cessper) / 100;
+                                    cessamt = (calTaxAmt * cessper) / 100;
                                 }
                             }
 
@@ -738,7 +738,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 {
                                     calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                     calVAT = (calTaxAmt * vat) / 100;
-                                    cessamt = (total * cessper) / 100;
+                                    cessamt = (calTaxAmt * cessper) / 100;
                                 }
                             }
 
@@ -920,7 +920,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         {
                                             calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                             calVAT = (calTaxAmt * vat) / 100;
-                                            cessamt = (total * cessper) / 100;
+                                            cessamt = (calTaxAmt * cessper) / 100;
                                         }
                                     }
 
@@ -1086,7 +1086,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         {
                                             calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                             calVAT = (calTaxAmt * vat) / 100;
-                                            cessamt = (total * cessper) / 100;
+                                            cessamt = (calTaxAmt * cessper) / 100;
                                         }
                                     }
 
@@ -1258,7 +1258,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     {
                                         calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                         calVAT = (calTaxAmt * vat) / 100;
-                                        cessamt = (total * cessper) / 100;
+                                        cessamt = (calTaxAmt * cessper) / 100;
                                     }
                                 }
 
@@ -1436,7 +1436,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 {
                                     calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                     calVAT = (calTaxAmt * vat) / 100;
-                                    cessamt = (total * cessper) / 100;
+                                    cessamt = (calTaxAmt * cessper) / 100;
                                 }
                             }
 
