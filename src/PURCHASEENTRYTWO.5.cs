@@ -186,16 +186,17 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
                         con.Open();
+                        SqlTransaction tran = con.BeginTransaction();
+                        cmd.Transaction = tran;
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
 
                         //CANCEL IN PURCHASE HISTORY TABLE
                         string passQUERY = "update TELRONO_TRIPHISTORY set TH_THStatus=@TH_THStatus,TH_CUid=@TH_CUid where TH_No=@TH_No and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
 
-                        // Each step opens and closes the connection itself, so each one commits on
-                        // its own.
-                        cmd = new SqlCommand(passQUERY, con);
+                        // Both steps run in one transaction on the open connection, so they commit
+                        // together; closing the connection before the commit rolls both back.
+                        cmd = new SqlCommand(passQUERY, con, tran);
 
                         cmd.Parameters.AddWithValue("@TH_THStatus", "D");
                         cmd.Parameters.AddWithValue("@TH_CUid", buid);
@@ -204,8 +205,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
 
-                        con.Open();
                         cmd.ExecuteNonQuery();
+                        tran.Commit();
                         con.Close();
 
                         // The cancel is logged only after both statements finish. An exception
