@@ -186,7 +186,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 					{
 						calTaxAmt = total / (100d + vat + cessper) * 100d;
 						calVAT = calTaxAmt * vat / 100d;
-						cessamt = total * cessper / 100d;
+						cessamt = calTaxAmt * cessper / 100d;
 					}
 				}
 				if (taxon == "On Discounted Value")
