@@ -220,9 +220,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     txtEXTRALABEL1.Text = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_EXTRALABEL1"].ToString();
                     cmbOTHCHGAL.Text = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_EXPENSESAL"].ToString();
                     txtOTHCHG.Text = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_EXPENSES"].ToString();
-                    // This throws on a NULL TH_ISLEDGER. The general catch then shows the message,
-                    // and the fields after this line are not filled.
-                    chkISLEDGER.Checked = Convert.ToBoolean(dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ISLEDGER"]);
+                    // A NULL TH_ISLEDGER leaves the box unchecked.
+                    chkISLEDGER.Checked = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ISLEDGER"] != DBNull.Value && Convert.ToBoolean(dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ISLEDGER"]);
                     txtREMARK.Text = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Remark"].ToString();
                     // The loaded uid is kept so the form can tell a loaded purchase from a new
                     // one.
