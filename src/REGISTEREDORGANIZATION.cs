@@ -186,7 +186,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             pwd = builder.Password;
 
             pcname = SystemInformation.ComputerName;
-            ipaddress = GetIPAddress(Dns.GetHostName()).ToString();
+            IPAddress hostaddress = GetIPAddress(Dns.GetHostName());
+            ipaddress = hostaddress != null ? hostaddress.ToString() : null;
             // With pcname "PC1" this gives "tcp:PC1,1433".
             server = "tcp:" + pcname + ",1433";
             try
