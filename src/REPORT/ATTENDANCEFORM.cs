@@ -77,11 +77,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.REPORT
                     }
                     else
                     {
-                        // The code range here compares Entity_Id as text. "D10" lies between "D1"
-                        // and "D2", while "D9" does not.
+                        // The code range here compares the number in Entity_Id, as the Summary
+                        // report does, so "D9" lies between "D1" and "D10".
                         string detailsOptQry = " select  PCSNP_EMPLOYEEATTENDANCE.Entity_Id, PCSNP_EMPLOYEEATTENDANCE.Entity_Name, PCSNP_EMPLOYEEATTENDANCE.Present, PCSNP_EMPLOYEEATTENDANCE.Absent, PCSNP_EMPLOYEEATTENDANCE.Leave, PCSNP_EMPLOYEEATTENDANCE.Holiday, PCSNP_EMPLOYEEATTENDANCE.Date " +
                                               " from PCSNP_EMPLOYEEATTENDANCE INNER JOIN PCSNP_PARTYMASTER ON PCSNP_EMPLOYEEATTENDANCE.Entity_Id=PCSNP_PARTYMASTER.PartyId where PCSNP_EMPLOYEEATTENDANCE.Date between @FROMDATE and @TODATE and " +
-                                              " PCSNP_EMPLOYEEATTENDANCE.Entity_Id between @FROMCODE and @TOCODE";
+                                              " CONVERT(INT,SUBSTRING(PCSNP_EMPLOYEEATTENDANCE.Entity_Id,PATINDEX('%[0-9]%',PCSNP_EMPLOYEEATTENDANCE.Entity_Id),LEN(PCSNP_EMPLOYEEATTENDANCE.Entity_Id))) between " +
+                                              " SUBSTRING(@FROMCODE, PATINDEX('%[0-9]%', @FROMCODE), PATINDEX('%[0-9][^0-9]%', @FROMCODE + 't') - PATINDEX('%[0-9]%', @FROMCODE) + 1)" +
+                                              " and SUBSTRING(@TOCODE, PATINDEX('%[0-9]%', @TOCODE), PATINDEX('%[0-9][^0-9]%', @TOCODE + 't') - PATINDEX('%[0-9]%', @TOCODE) + 1)";
                         da = new SqlDataAdapter(detailsOptQry, con);
                         da.SelectCommand.Parameters.AddWithValue("@FROMDATE", Convert.ToDateTime(frmdate));
                         da.SelectCommand.Parameters.AddWithValue("@TODATE", Convert.ToDateTime(todate));
