@@ -98,11 +98,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.REPORT
                     cinno = dsCMPINFO.Tables["PCSNP_FIRM"].Rows[0]["CST_No"].ToString();
                 }
 
-                // This lookup does not filter on the transporter id, but the report query below
-                // does. The ids and the report rows are therefore matched by different keys.
-                string qrybiltyinfo = "select TH_BillToId,TH_FPartyId,TH_TPartyId,TH_DriverId from PCSNP_TRIPHISTORY where TH_No=@TH_No and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm ";
+                // This lookup filters on the transporter id, like the report query below, so the
+                // ids and the report rows are matched by the same keys.
+                string qrybiltyinfo = "select TH_BillToId,TH_FPartyId,TH_TPartyId,TH_DriverId from PCSNP_TRIPHISTORY where TH_No=@TH_No and TH_TransporterId=@TH_TransporterId and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm ";
                 da = new SqlDataAdapter(qrybiltyinfo, con);
                 da.SelectCommand.Parameters.AddWithValue("@TH_No", biltyno);
+                da.SelectCommand.Parameters.AddWithValue("@TH_TransporterId", transporterid);
                 da.SelectCommand.Parameters.AddWithValue("@TH_Type", "Bilty");
                 da.SelectCommand.Parameters.AddWithValue("@Session", session);
                 da.SelectCommand.Parameters.AddWithValue("@SubFirm", subfirm);
