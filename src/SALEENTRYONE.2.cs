@@ -149,6 +149,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             // The order matters. GetGST must set vat and the tax fields before GETCALCULATE uses
             // them, and RECALCULATE then refreshes the totals over all the lines.
             GetGST();
+            if (gstLoadFailed)
+            {
+                return;
+            }
             GETCALCULATE();
             RECALCULATE();
             dgvITEM.ClearSelection();
@@ -170,6 +174,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         }
         #endregion
         #region METHOD
+        private bool gstLoadFailed;
+
         /// <summary>
         /// Loads the tax factor for the structure in cmbTAX into the form fields vat, taxon, stax,
         /// cumtype and Structaxtype. An unknown structure code gives vat 0 and "N-NonTaxable". A
@@ -179,6 +185,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         /// </summary>
         private void GetGST()
         {
+            gstLoadFailed = false;
             try
             {
                 // vat1 and vat2 are reset first because only the "On Tax" branch sets them, and
@@ -312,10 +319,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (SqlException exs)
             {
+                gstLoadFailed = true;
                 MessageBox.Show(exs.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception exs)
             {
+                gstLoadFailed = true;
                 MessageBox.Show(exs.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
