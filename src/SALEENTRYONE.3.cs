@@ -23,6 +23,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             try
             {
                 int maxSNO = 0;
+                cessamt = 0.00;
                 // -1 means no matching line. A caller can read this field after the call to tell
                 // an update from an add.
                 prowindex = -1;
@@ -85,8 +86,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         }
 
                         // These running fields are reset before each calculation so nothing
-                        // carries over from the previous line. cessamt is not in this reset. It
-                        // gets a value only inside the "Percentage" branches.
+                        // carries over from the previous line. cessamt is reset at the start of the
+                        // method and gets a value only inside the "Percentage" branches.
                         total = Convert.ToDouble(txtAMOUNT.Text.Trim());
                         gettt = 0.00;
                         calTaxAmt = 0.00;
@@ -116,7 +117,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 {
                                     calTaxAmt = (total / (100 + vat + cessper) * 100);
                                     calVAT = (calTaxAmt * vat) / 100;
-                                    cessamt = (total * cessper) / 100;
+                                    cessamt = (calTaxAmt * cessper) / 100;
                                 }
                             }
                             // Same as "On Value", except the trade discount caldiscount is taken
@@ -312,7 +313,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 {
                                     calTaxAmt = (total / (100 + vat + cessper) * 100);
                                     calVAT = (calTaxAmt * vat) / 100;
-                                    cessamt = (total * cessper) / 100;
+                                    cessamt = (calTaxAmt * cessper) / 100;
                                 }
                             }
                             if (taxon == "On Discounted Value")
@@ -496,7 +497,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     {
                                         calTaxAmt = (total / (100 + vat + cessper) * 100);
                                         calVAT = (calTaxAmt * vat) / 100;
-                                        cessamt = (total * cessper) / 100;
+                                        cessamt = (calTaxAmt * cessper) / 100;
                                     }
                                 }
                                 if (taxon == "On Discounted Value")
@@ -657,7 +658,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     {
                                         calTaxAmt = (total / (100 + vat + cessper) * 100);
                                         calVAT = (calTaxAmt * vat) / 100;
-                                        cessamt = (total * cessper) / 100;
+                                        cessamt = (calTaxAmt * cessper) / 100;
                                     }
                                 }
                                 if (taxon == "On Discounted Value")
@@ -820,7 +821,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 {
                                     calTaxAmt = (total / (100 + vat + cessper) * 100);
                                     calVAT = (calTaxAmt * vat) / 100;
-                                    cessamt = (total * cessper) / 100;
+                                    cessamt = (calTaxAmt * cessper) / 100;
                                 }
                             }
                             if (taxon == "On Discounted Value")
