@@ -8,6 +8,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 {
     public partial class SALEENTRYTWO : Form
     {
+        private bool gstLookupFailed;
+
         /// <summary>
         /// ADD BUTTON CLICK
         /// </summary>
@@ -50,6 +52,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             // The tax must be resolved first, because the calculation steps below use the vat and
             // tax-type fields that GetGST sets.
             GetGST();
+            if (gstLookupFailed)
+            {
+                return;
+            }
             GETCALCULATE();
             RECALCULATE();
 
@@ -72,6 +78,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
         private void GetGST()
         {
+            gstLookupFailed = false;
             try
             {
                 // Both parts are reset on every call so that a rate from an earlier item can never
@@ -213,11 +220,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (System.Data.SqlClient.SqlException ex)
             {
+                gstLookupFailed = true;
                 MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             catch (Exception exx)
             {
+                gstLookupFailed = true;
                 MessageBox.Show(exx.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
