@@ -378,9 +378,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@SalMonth", (System.DateTime.ParseExact(dateSALARY.Text, "dd/MM/yyyy", null)).ToString("MMMM"));
                                 cmd.Parameters.AddWithValue("@SalDigitMonth", (System.DateTime.ParseExact(dateSALARY.Text, "dd/MM/yyyy", null)).Month);
                                 cmd.Parameters.AddWithValue("@SalYear", (System.DateTime.ParseExact(dateSALARY.Text, "dd/MM/yyyy", null)).Year.ToString());
-                                // Formatting Now as text and parsing it back keeps only the day
-                                // and drops the time.
-                                cmd.Parameters.AddWithValue("@ModifyEntryDate", System.Convert.ToDateTime(System.DateTime.Now.ToString("dd/MM/yyyy")));
+                                // Today's date, without the time of day.
+                                cmd.Parameters.AddWithValue("@ModifyEntryDate", System.DateTime.Now.Date);
                                 cmd.Parameters.AddWithValue("@Type", "Salary");
                                 cmd.Parameters.AddWithValue("@Session", session);
                                 cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
@@ -422,7 +421,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     cmd.Parameters.AddWithValue("@TH_ERTripRemark", "SALARY" + " " + "FROM" + " " + this.cmbFROMMONTH.Text.Trim() + " " + this.cmbFROMYEAR.Text.Trim() + " " + "TO" + " " + this.cmbTOMONTH.Text.Trim() + " " + this.cmbTOYEAR.Text.Trim());
                                     cmd.Parameters.AddWithValue("@TH_Remark", "SALARY" + " " + "POST ON" + " " + this.cmbMonth.Text.Trim() + " " + this.cmbYear.Text.Trim());
                                     cmd.Parameters.AddWithValue("@TH_MUid", buid);
-                                    cmd.Parameters.AddWithValue("@TH_ModifyDate", System.Convert.ToDateTime(System.DateTime.Now.ToString("dd/MM/yyyy")));
+                                    cmd.Parameters.AddWithValue("@TH_ModifyDate", System.DateTime.Now.Date);
                                     cmd.Parameters.AddWithValue("@TH_THStatus", "C");
                                     cmd.Parameters.AddWithValue("@TH_No", txtEMPSALREFNO.Text.Trim());
                                     cmd.Parameters.AddWithValue("@TH_BillToId", dgvEMPLOYEESALARYENTRY.Rows[i1].Cells[2].FormattedValue.ToString());
@@ -444,7 +443,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtEMPSALREFNO.Text.Trim());
                                     cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtEMPSALREFNO.Text.Trim());
                                     cmd.Parameters.AddWithValue("@TH_Date", dateSALARY.Value.Date);
-                                    cmd.Parameters.AddWithValue("@TH_ENTRYDATE", System.Convert.ToDateTime(System.DateTime.Now.ToString("dd/MM/yyyy")));
+                                    cmd.Parameters.AddWithValue("@TH_ENTRYDATE", System.DateTime.Now.Date);
                                     cmd.Parameters.AddWithValue("@TH_BillToId", dgvEMPLOYEESALARYENTRY.Rows[i1].Cells[2].FormattedValue.ToString());
                                     cmd.Parameters.AddWithValue("@TH_BillToName", dgvEMPLOYEESALARYENTRY.Rows[i1].Cells[3].FormattedValue.ToString());
                                     // Tax, round-off, vehicle and entry-type fields do not apply
@@ -467,7 +466,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     cmd.Parameters.AddWithValue("@TH_Type", "ASSALARY");
                                     cmd.Parameters.AddWithValue("@TH_Remark", "SALARY" + " " + "POST ON" + " " + this.cmbMonth.Text.Trim() + " " + this.cmbYear.Text.Trim());
                                     cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                                    cmd.Parameters.AddWithValue("@TH_AddDate", System.Convert.ToDateTime(System.DateTime.Now.ToString("dd/MM/yyyy")));
+                                    cmd.Parameters.AddWithValue("@TH_AddDate", System.DateTime.Now.Date);
                                     cmd.Parameters.AddWithValue("@TH_Uid", buid);
                                     cmd.Parameters.AddWithValue("@Session", session);
                                     cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
@@ -526,7 +525,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@SalMonth", (System.DateTime.ParseExact(dateSALARY.Text, "dd/MM/yyyy", null)).ToString("MMMM"));
                                 cmd.Parameters.AddWithValue("@SalDigitMonth", (System.DateTime.ParseExact(dateSALARY.Text, "dd/MM/yyyy", null)).Month);
                                 cmd.Parameters.AddWithValue("@SalYear", (System.DateTime.ParseExact(dateSALARY.Text, "dd/MM/yyyy", null)).Year.ToString());
-                                cmd.Parameters.AddWithValue("@EntryDate", System.Convert.ToDateTime(System.DateTime.Now.ToString("dd/MM/yyyy")));
+                                cmd.Parameters.AddWithValue("@EntryDate", System.DateTime.Now.Date);
                                 cmd.Parameters.AddWithValue("@Type", "Salary");
                                 cmd.Parameters.AddWithValue("@Session", session);
                                 cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
@@ -542,7 +541,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtEMPSALREFNO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtEMPSALREFNO.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_Date", dateSALARY.Value.Date);
-                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", System.Convert.ToDateTime(System.DateTime.Now.ToString("dd/MM/yyyy")));
+                                cmd.Parameters.AddWithValue("@TH_ENTRYDATE", System.DateTime.Now.Date);
                                 cmd.Parameters.AddWithValue("@TH_BillToId", dgvEMPLOYEESALARYENTRY.Rows[i1].Cells[2].FormattedValue.ToString());
                                 cmd.Parameters.AddWithValue("@TH_BillToName", dgvEMPLOYEESALARYENTRY.Rows[i1].Cells[3].FormattedValue.ToString());
                                 cmd.Parameters.AddWithValue("@TH_PType", "");
@@ -563,7 +562,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@TH_Type", "ASSALARY");
                                 cmd.Parameters.AddWithValue("@TH_Remark", "SALARY" + " " + "POST ON" + " " + this.cmbMonth.Text.Trim() + " " + this.cmbYear.Text.Trim());
                                 cmd.Parameters.AddWithValue("@TH_THStatus", "C");
-                                cmd.Parameters.AddWithValue("@TH_AddDate", System.Convert.ToDateTime(System.DateTime.Now.ToString("dd/MM/yyyy")));
+                                cmd.Parameters.AddWithValue("@TH_AddDate", System.DateTime.Now.Date);
                                 cmd.Parameters.AddWithValue("@TH_Uid", buid);
                                 cmd.Parameters.AddWithValue("@Session", session);
                                 cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
