@@ -263,9 +263,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     dateINVOICE.Value = Convert.ToDateTime(dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Date"].ToString());
                     dateINVENTRY.Value = Convert.ToDateTime(dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_ENTRYDATE"].ToString());
                     txtINVOICENO.Text = dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_InwardInvoiceNo"].ToString();
-                    // Convert.ToBoolean is applied directly to the stored TH_ISLEDGER value, so
-                    // that column must hold a bit or a value convertible to bool.
-                    chkISLEDGER.Checked = Convert.ToBoolean(dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_ISLEDGER"]);
+                    // A NULL TH_ISLEDGER leaves the box unchecked.
+                    chkISLEDGER.Checked = dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_ISLEDGER"] != DBNull.Value && Convert.ToBoolean(dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_ISLEDGER"]);
                     txtREMARK.Text = dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Remark"].ToString();
                     obuid =dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Uid"].ToString();
                     txtSUPPLIERID.Text = dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_BillToId"].ToString();
