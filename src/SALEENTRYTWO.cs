@@ -245,9 +245,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     seriesprefix = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Prefix"].ToString();
                     dateINVOICE.Value = Convert.ToDateTime(dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Date"].ToString());
                     cmbBILLTYPE.Text = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_BillType"].ToString();
-                    // Convert.ToBoolean throws on a DBNull value. The general catch then shows the
-                    // message, and the header fields after this line stay unset.
-                    chkISLEDGER.Checked = Convert.ToBoolean(dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ISLEDGER"]);
+                    // A NULL TH_ISLEDGER leaves the box unchecked.
+                    chkISLEDGER.Checked = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ISLEDGER"] != DBNull.Value && Convert.ToBoolean(dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ISLEDGER"]);
                     txtREMARK.Text = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Remark"].ToString();
                     txtERREMARK.Text = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ERTripRemark"].ToString();
                     // The original row uid of the loaded bill is kept; an empty obuid marks that
