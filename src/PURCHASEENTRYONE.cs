@@ -364,9 +364,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     dateINVOICE.Value = Convert.ToDateTime(dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Date"].ToString());
                     dateINVENTRY.Value = Convert.ToDateTime(dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ENTRYDATE"].ToString());
                     txtINVOICENO.Text = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_InwardInvoiceNo"].ToString();
-                    // Convert.ToBoolean throws on a DBNull TH_ISLEDGER. The catch below then shows
-                    // the message, and the fields after this one are not filled.
-                    chkISLEDGER.Checked = Convert.ToBoolean(dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ISLEDGER"]);
+                    // A NULL TH_ISLEDGER leaves the box unchecked.
+                    chkISLEDGER.Checked = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ISLEDGER"] != DBNull.Value && Convert.ToBoolean(dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ISLEDGER"]);
                     txtREMARK.Text = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Remark"].ToString();
                     obuid = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Uid"].ToString();
                     txtSUPPLIERID.Text = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_BillToId"].ToString();
