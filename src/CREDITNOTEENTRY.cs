@@ -249,9 +249,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     dateINVOICE.Value = Convert.ToDateTime(dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Date"].ToString());
                     dateINVENTRY.Value = Convert.ToDateTime(dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ENTRYDATE"].ToString());
                     txtINVOICENO.Text = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_InwardInvoiceNo"].ToString();
-                    // Convert.ToBoolean throws on a DBNull TH_ISLEDGER. That is caught below as a
-                    // general exception, and the remaining header fields stay unfilled.
-                    chkISLEDGER.Checked = Convert.ToBoolean(dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ISLEDGER"]);
+                    // A NULL TH_ISLEDGER leaves the box unchecked.
+                    chkISLEDGER.Checked = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ISLEDGER"] != DBNull.Value && Convert.ToBoolean(dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_ISLEDGER"]);
                     txtREMARK.Text = dsPEINFO.Tables["PCSNP_TRIPHISTORY"].Rows[0]["TH_Remark"].ToString();
                     // obuid keeps the uid of the loaded note. It stays empty when no header row is
                     // found, because of the reset at the top of this method.
