@@ -222,10 +222,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
                     dateINVOICE.Value = Convert.ToDateTime(dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Date"].ToString());
                     dateINVENTRY.Value = Convert.ToDateTime(dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_ENTRYDATE"].ToString());
                     txtINVOICENO.Text = dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_InwardInvoiceNo"].ToString();
-                    // Convert.ToBoolean throws on a DBNull TH_ISLEDGER. The general catch below
-                    // then shows the message, and the header fields after this line are not
-                    // filled.
-                    chkISLEDGER.Checked = Convert.ToBoolean(dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_ISLEDGER"]);
+                    // A NULL TH_ISLEDGER leaves the box unchecked.
+                    chkISLEDGER.Checked = dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_ISLEDGER"] != DBNull.Value && Convert.ToBoolean(dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_ISLEDGER"]);
                     txtREMARK.Text = dsPEINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_Remark"].ToString();
                     // obuid holds the loaded note's uid. It stays empty for a new note because it
                     // is cleared at the start of this method.
