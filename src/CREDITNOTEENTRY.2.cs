@@ -10,6 +10,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 {
     public partial class CREDITNOTEENTRY : Form
     {
+        private bool gstLoadFailed;
+
         /// <summary>
         /// Works out vat for the structure code in cmbTAX: the structure's own Factor, plus the
         /// linked base structure's Factor when TaxOn is "On Tax". Unknown codes give 0 and mark the
@@ -17,6 +19,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         /// </summary>
         private void GetGST()
         {
+            gstLoadFailed = false;
             try
             {
                 // vat1 and vat2 are reset so a previous selection's factors cannot leak into the
@@ -158,10 +161,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (SqlException SqlExc)
             {
+                gstLoadFailed = true;
                 MessageBox.Show(SqlExc.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception Exc)
             {
+                gstLoadFailed = true;
                 MessageBox.Show(Exc.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally

@@ -576,6 +576,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             // GST is worked out first, then the line is computed and added, and then the totals
             // are summed. Later steps use the values the earlier ones set.
             GetGST();
+            if (gstLoadFailed) { return; }
             GETCALCULATE();
             RECALCULATE();
 
