@@ -4,8 +4,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 {
     partial class DEBITNOTEENTRY
     {
+        private bool gstLoadFailed;
+
         private void GetGST()
         {
+            gstLoadFailed = false;
             try
             {
                 vat1 = 0;
@@ -131,10 +134,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (System.Data.SqlClient.SqlException ex)
             {
+                gstLoadFailed = true;
                 System.Windows.Forms.MessageBox.Show(ex.Message.ToString(), "ERROR", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
             catch (Exception ex)
             {
+                gstLoadFailed = true;
                 System.Windows.Forms.MessageBox.Show(ex.Message.ToString(), "ERROR", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
             finally

@@ -562,6 +562,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
             // GST rates are resolved before the line is computed. GETCALCULATE adds the line, and
             // RECALCULATE refreshes the totals from the grid.
             GetGST();
+            if (gstLoadFailed) { return; }
             GETCALCULATE(); RECALCULATE(); dgvITEM.ClearSelection();
             // The line fields are cleared after adding. The tax selection, MRP and firm are kept
             // for the next line.
