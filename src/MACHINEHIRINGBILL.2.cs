@@ -542,6 +542,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             // The order matters. GetGST must fill vat and the tax fields before GETCALCULATE uses
             // them for the line, and RECALCULATE then refreshes the totals.
             GetGST();
+            if (gstLoadFailed)
+            {
+                return;
+            }
             GETCALCULATE();
             RECALCULATE();
 
@@ -558,6 +562,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             txtMACHINENAME.Focus();
         }
 
+        private bool gstLoadFailed;
+
         /// <summary>
         /// Looks up the tax rate for the structure chosen in cmbTAX and leaves it in vat, along
         /// with the descriptive fields (taxon, stax, cumtype, Structaxtype and their "1" twins).
@@ -567,6 +573,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         /// </summary>
         private void GetGST()
         {
+            gstLoadFailed = false;
             try
             {
                 vat1 = 0;
@@ -712,10 +719,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (SqlException Vcg)
             {
+                gstLoadFailed = true;
                 MessageBox.Show(Vcg.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception Vcg)
             {
+                gstLoadFailed = true;
                 MessageBox.Show(Vcg.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
