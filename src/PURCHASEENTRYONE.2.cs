@@ -9,6 +9,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 {
     public partial class PURCHASEENTRYONE : Form
     {
+        private bool gstLoadFailed;
+
         /// <summary>
         /// This method works out vat, the tax rate for the structure code in cmbTAX, and sets
         /// Structaxtype and related fields. Each query reads only the first matching row. When no
@@ -16,6 +18,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         /// </summary>
         private void GetGST()
         {
+            gstLoadFailed = false;
             try
             {
                 // vat1 and vat2 are reset on every call. Otherwise a lookup that finds no row
@@ -150,10 +153,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (SqlException ex)
             {
+                gstLoadFailed = true;
                 MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception ex)
             {
+                gstLoadFailed = true;
                 MessageBox.Show(ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally

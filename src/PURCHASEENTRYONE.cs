@@ -814,6 +814,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // Order matters: GetGST sets the tax figures that GETCALCULATE uses to build the
                 // line, and RECALCULATE then totals the grid including the new line.
                 GetGST();
+                if (gstLoadFailed)
+                {
+                    return;
+                }
                 GETCALCULATE();
                 RECALCULATE();
                 dgvITEM.ClearSelection();
