@@ -82,6 +82,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             // The order matters. GetGST must set vat before GETCALCULATE uses it, and RECALCULATE
             // then refreshes the totals.
             GetGST();
+            if (gstLoadFailed)
+            {
+                return;
+            }
             GETCALCULATE();
             RECALCULATE();
 
@@ -101,6 +105,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
         }
 
+        private bool gstLoadFailed;
+
         /// <summary>
         /// Sets vat (the combined tax factor) and the Structaxtype, taxon, stax and cumtype fields
         /// for the structure selected in cmbTAX. When the structure is taxed "On Tax", vat is the
@@ -109,6 +115,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         /// </summary>
         private void GetGST()
         {
+            gstLoadFailed = false;
             try
             {
                 // Both parts are reset so a factor from the previous line cannot carry into this
@@ -246,12 +253,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (SqlException sqlErr)
             {
-                // Errors are only shown to the user. btnADD_Click still goes on to calculate with
-                // whatever vat holds at that point.
+                // Errors are shown to the user, and btnADD_Click stops before calculating.
+                gstLoadFailed = true;
                 MessageBox.Show(sqlErr.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception err)
             {
+                gstLoadFailed = true;
                 MessageBox.Show(err.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
