@@ -144,8 +144,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         else
         {
           // Deletion runs in two steps on the same connection, the stored procedure first and then
-          // the trip history update. Each step opens and closes the connection itself, so if the
-          // second step throws, the first has already been applied.
+          // the trip history update, in one transaction, so if the second step throws, the first
+          // is rolled back too.
           this.cmd = new SqlCommand("SP_MANAGEPRBMQOH", this.con);
           this.cmd.CommandType = CommandType.StoredProcedure;
           this.cmd.Parameters.AddWithValue("@Action", (object) "1");
@@ -155,21 +155,22 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
           this.cmd.Parameters.AddWithValue("@SubFirm", (object) this.cmbFIRM.Text.Trim());
           this.cmd.Parameters.AddWithValue("@Firm", (object) this.organization);
           this.con.Open();
+          SqlTransaction tran = this.con.BeginTransaction();
+          this.cmd.Transaction = tran;
           this.cmd.ExecuteNonQuery();
-          this.con.Close();
           // The entry is not removed from trip history. It is marked with status "D" and stamped
           // with the current user id, and it is matched on reference number together with session,
           // sub-firm and firm.
           string cmdText = "update PCSNP_TRIPHISTORY set TH_THStatus=@TH_THStatus,TH_CUid=@TH_CUid where TH_No=@TH_No and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-          this.cmd = new SqlCommand(cmdText, this.con);
+          this.cmd = new SqlCommand(cmdText, this.con, tran);
           this.cmd.Parameters.AddWithValue("@TH_THStatus", (object) "D");
           this.cmd.Parameters.AddWithValue("@TH_CUid", (object) this.buid);
           this.cmd.Parameters.AddWithValue("@TH_No", (object) this.txtREFERENCENO.Text.Trim());
           this.cmd.Parameters.AddWithValue("@Session", (object) this.session);
           this.cmd.Parameters.AddWithValue("@SubFirm", (object) this.cmbFIRM.Text.Trim());
           this.cmd.Parameters.AddWithValue("@Firm", (object) this.organization);
-          this.con.Open();
           this.cmd.ExecuteNonQuery();
+          tran.Commit();
           this.con.Close();
           // The log is written only after both database steps succeed. If either step throws, the
           // handler jumps to the catch block and no log entry is made.
