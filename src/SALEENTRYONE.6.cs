@@ -169,8 +169,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     {
                         // The stored procedure runs first with action "1" for this reference,
                         // before the trip history row is marked, so both steps use the same
-                        // reference, session, sub-firm and firm. The two commands run separately
-                        // with no transaction, so if the second fails the first stays applied.
+                        // reference, session, sub-firm and firm. The two commands run in one
+                        // transaction, so if the second fails the first is rolled back too.
                         cmd = new SqlCommand("SP_MANAGEPRBMQOH", con); cmd.CommandType = CommandType.StoredProcedure;
                         cmd.Parameters.AddWithValue("@Action", "1");
                         cmd.Parameters.AddWithValue("@ReferenceNo", txtREFERENCENO.Text.Trim());
@@ -179,22 +179,23 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
                         con.Open();
+                        SqlTransaction tran = con.BeginTransaction();
+                        cmd.Transaction = tran;
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                         // The sale is cancelled by setting its status to "D" and recording the
                         // user, not by deleting the row, so the entry stays in the history.
                         string strDELETE = "update PCSNP_TRIPHISTORY set TH_THStatus=@TH_THStatus,TH_CUid=@TH_CUid" +
                         " where TH_No=@TH_No and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                        cmd = new SqlCommand(strDELETE, con);
+                        cmd = new SqlCommand(strDELETE, con, tran);
                         cmd.Parameters.AddWithValue("@TH_THStatus", "D");
                         cmd.Parameters.AddWithValue("@TH_CUid", buid);
                         cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
+                        tran.Commit();
                         con.Close();
 
                         // The log is written only after both database steps succeed; an exception
