@@ -749,11 +749,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     cmd.Parameters.AddWithValue("@Firm", organization);
                     con.Open();
+                    SqlTransaction tran = con.BeginTransaction();
+                    cmd.Transaction = tran;
                     cmd.ExecuteNonQuery();
-                    con.Close();
                     // The issue stays in trip history with status D.
                     string cmdText = "update PCSNP_TRIPHISTORY set TH_THStatus=@TH_THStatus,TH_CUid=@TH_CUid where TH_No=@TH_No and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                    cmd = new SqlCommand(cmdText, con);
+                    cmd = new SqlCommand(cmdText, con, tran);
                     cmd.Parameters.AddWithValue("@TH_THStatus", "D");
                     cmd.Parameters.AddWithValue("@TH_CUid", buid);
                     cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
@@ -761,8 +762,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     cmd.Parameters.AddWithValue("@Session", session);
                     cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     cmd.Parameters.AddWithValue("@Firm", organization);
-                    con.Open();
                     cmd.ExecuteNonQuery();
+                    tran.Commit();
                     con.Close();
                     CAPTUREOPERATIONALLOG("CANCEL");
                     MessageBox.Show("ISSUE ENTRY DELETED SUCCESSFULLY");
