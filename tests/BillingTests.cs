@@ -502,6 +502,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Pick(inv);
             Assert.That(Ui.Get<DataGridView>(f, "dgvBILL").Rows.Count, Is.EqualTo(1));
             Assert.That(Ui.Get<TextBox>(f, "txtBILLTOID").Text, Is.EqualTo(party));
+            // a from-date cleared in the grid: the modify is refused and the bill keeps its line
+            DataGridViewCell from = Ui.Get<DataGridView>(f, "dgvBILL").Rows[0].Cells[6];
+            object was = from.Value;
+            from.Value = DBNull.Value;
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE"), "OK").Count, Is.EqualTo(1));
+            Assert.That(Db.Scalar("select count(*) from PCSNP_TRIPHISTORY where TH_Type='BILL-MH' and TH_No=@n", "@n", inv), Is.EqualTo(1));
+            from.Value = was;
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "pbPRINT")), Is.Empty);
             Assert.That(Printed(), Does.StartWith("GA5-B1MH").And.Contain("JCB " + party));
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "pbSHOW")), Is.Empty);

@@ -208,7 +208,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Convert.ToDecimal(p["TH_QUANTITY"]), Is.EqualTo(5m));
             Assert.That(Convert.ToDecimal(Row(d, "ASPURCHASE")["TH_CR"]), Is.EqualTo(672m));
             Assert.That(Qoh(d.Item), Is.EqualTo(55m));
-            Find(d);
+            // a purchase stored with no ledger flag is still loaded whole
+            Db.Exec("update PCSNP_TRIPHISTORY set TH_ISLEDGER=NULL where TH_No=@n and TH_Type='PURCHASE'", "@n", d.No);
+            Assert.That(Dialogs.Answer(() => Find(d)), Is.Empty);
             Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "btnDELETE"), "Yes", "OK").Last(), Is.EqualTo("PURCHASE ENTRY DELETED SUCCESSFULLY"));
             Assert.That(Statuses(d), Is.EqualTo(new[] { "D", "D" }));
             Assert.That(Qoh(d.Item), Is.EqualTo(50m));
