@@ -190,7 +190,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             DialogResult dialog = MessageBox.Show("Do you want to  configure database?", "Database", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dialog == DialogResult.Yes)
             {
-                CONFIGUREDATABASE cd = new CONFIGUREDATABASE();
+                CONFIGUREDATABASE cd = Application.OpenForms.OfType<CONFIGUREDATABASE>().FirstOrDefault() ?? new CONFIGUREDATABASE();
                 // The open check looks up the form type, not this instance.
                 if (IsFormAlreadyOpen(typeof(CONFIGUREDATABASE)) == null)
                 {
@@ -622,9 +622,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
         private void btnITHSUMMARY_Click(object sender, EventArgs e)
         {
-            // A new instance is created even when one is already open. In that case the new
-            // instance is never shown.
-            INWARDTRIPHISTORYSUMMARY ith = new INWARDTRIPHISTORYSUMMARY();
+            INWARDTRIPHISTORYSUMMARY ith = Application.OpenForms.OfType<INWARDTRIPHISTORYSUMMARY>().FirstOrDefault() ?? new INWARDTRIPHISTORYSUMMARY();
             if (IsFormAlreadyOpen(typeof(INWARDTRIPHISTORYSUMMARY)) == null)
             {
                 ith.Owner = this;
@@ -639,7 +637,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
         private void iNWARDTRIPHISTORYSUMMARYToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            INWARDTRIPHISTORYSUMMARY ith = new INWARDTRIPHISTORYSUMMARY();
+            INWARDTRIPHISTORYSUMMARY ith = Application.OpenForms.OfType<INWARDTRIPHISTORYSUMMARY>().FirstOrDefault() ?? new INWARDTRIPHISTORYSUMMARY();
             if (IsFormAlreadyOpen(typeof(INWARDTRIPHISTORYSUMMARY)) == null)
             {
                 ith.Owner = this;
