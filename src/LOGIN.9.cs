@@ -740,7 +740,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
         private void btnSETHEADERFOOTER_Click(object sender, EventArgs e)
         {
-            SETHEADERFOOTER setheaderfooterdup = new SETHEADERFOOTER();
+            SETHEADERFOOTER setheaderfooterdup = Application.OpenForms.OfType<SETHEADERFOOTER>().FirstOrDefault() ?? new SETHEADERFOOTER();
             if (IsFormAlreadyOpen(typeof(SETHEADERFOOTER)) == null)
             {
                 setheaderfooterdup.Owner = this;
@@ -772,7 +772,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
         private void btnGROUPMASTER_Click(object sender, EventArgs e)
         {
-            CREATEGROUP creategroupdup = new CREATEGROUP();
+            CREATEGROUP creategroupdup = Application.OpenForms.OfType<CREATEGROUP>().FirstOrDefault() ?? new CREATEGROUP();
             if (IsFormAlreadyOpen(typeof(CREATEGROUP)) == null)
             {
                 creategroupdup.Owner = this;
