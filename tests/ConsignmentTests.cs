@@ -266,8 +266,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             // BLT-19: the mobile bilties of the dates, cancelled ones left out
             BiltyTests.M m = BiltyTests.Seed();
             foreach (string status in new[] { null, "Cancelled" })
-                Db.Exec("insert into PCSNP_ONLINEBILTY (InsId, Date, BiltyNo, VehicleNo, SourceName, DestinationName, Material, BiltyStatus, BiltyExtract) values (@i, @d, @b, @v, 'SRC', 'DST', @mat, @s, 'True')",
-                    "@i", m.U + status, "@d", DateTime.Today, "@b", m.No + status, "@v", m.Veh, "@mat", m.Mat, "@s", status);
+                Db.Exec("insert into PCSNP_ONLINEBILTY (InsId, Date, BiltyNo, VehicleNo, VehicleOwnerId, SourceName, DestinationName, Material, BiltyStatus, BiltyExtract) values (@i, @d, @b, @v, @o, 'SRC', 'DST', @mat, @s, 'True')",
+                    "@i", m.U + status, "@d", DateTime.Today, "@b", m.No + status, "@v", m.Veh, "@o", m.Owner, "@mat", m.Mat, "@s", status);
             ONLINEBILTYMBINFO f = Open<ONLINEBILTYMBINFO>("oNLINEBILTYMBINFOToolStripMenuItem");
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSEARCH")), Is.Empty);
             DataGridView grid = Ui.Get<DataGridView>(f, "dgvOBBILTY");
@@ -275,6 +275,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(mine.Count, Is.EqualTo(1));
             Assert.That(mine[0].Cells["BiltyNo"].FormattedValue, Is.EqualTo(m.No));
             Assert.That(mine[0].Cells["BiltyExtract"].FormattedValue, Is.EqualTo("DONE"));
+            Assert.That(mine[0].Cells[6].FormattedValue, Is.EqualTo(m.Owner), "the vehicle owner id");
         }
 
         [TestCase("CTB", "Y", "CTBNCTBBILTYREPORT(CTB)ONE.rpt")]

@@ -404,6 +404,16 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Tip(f), Is.EqualTo("DUPLICATE"), "SLIP NO. ALREADY EXIST");
             Assert.That(Ui.Get<DataGridView>(f, "dgvTHDETAIL").Rows.Count, Is.EqualTo(0));
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "MUST BE ONE TRIP DETAIL IN A TRIP" }));
+
+            // A new slip no. after the used one: the slip search says it is not found. Two new
+            // slips on the same route are two trips.
+            Ui.Type(f, "txtSLIPNO", "A" + m.U);
+            DataGridView slips = Ui.Get<DataGridView>(f, "dgvSLIPSEARCH");
+            Assert.That(slips.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => c.FormattedValue?.ToString()), Does.Contain("Slip No. Not found"));
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADDTHTRIP")), Is.Empty);
+            AddSlip(f, m, "B" + m.U);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADDTHTRIP")), Is.Empty);
+            Assert.That(Ui.Get<DataGridView>(f, "dgvTHDETAIL").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[17].Value), Is.EqualTo(new[] { "A" + m.U, "B" + m.U }));
         }
         // ---------------- TRP-09 trip history without GST ----------------
 
