@@ -235,6 +235,17 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             other.Close();
             Application.DoEvents();
             Assert.That(windows.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text), Does.Not.Contain(other.Text), "a closed screen leaves the list");
+
+            // A side button of a screen already open brings that screen back.
+            Dialogs.Answer(() => Ui.Click(login, "btnTRIPHISTORYOTHER"));
+            OUTWARDTRIPHISTORY_OTHER_ trip = Ui.Open<OUTWARDTRIPHISTORY_OTHER_>();
+            Dialogs.Answer(() => Ui.Click(login, "oTHERMASTERToolStripMenuItem"));
+            other = Ui.Open<OTHERMASTER>();
+            for (int i = 0; i < 40 && !other.ContainsFocus; i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
+            Assert.That(trip.ContainsFocus, Is.False);
+            Dialogs.Answer(() => Ui.Click(login, "btnTRIPHISTORYOTHER"));
+            for (int i = 0; i < 40 && !trip.ContainsFocus; i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
+            Assert.That(trip.ContainsFocus, Is.True);
         }
 
         [Test]
