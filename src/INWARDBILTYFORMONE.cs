@@ -401,16 +401,17 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmdSETTIB.Parameters.AddWithValue("@SUBFIRM", cmbFIRM.Text.Trim());
                             cmdSETTIB.Parameters.AddWithValue("@FIRM", organization);
                             con.Open();
+                            SqlTransaction settTran = con.BeginTransaction();
+                            cmdSETTIB.Transaction = settTran;
                             cmdSETTIB.ExecuteNonQuery();
-                            con.Close();
 
-                            // Runs only after the delete above has committed. Moving the inserts
+                            // Runs after the delete above, in the same transaction. Moving the inserts
                             // before the delete would remove the rows just written.
                             for (int ik = 0; ik < dgvSETTMODE.Rows.Count; ik++)
                             {
                                 cmdSTR = "insert into TELRONO_SETTBILLMASTER(SETTDBTYPE,SETTDBHEAD,SETTFORM,SETTBILLPREFIX,SETTBILLNO,SETTBILLPVID,SETTBILLPVTYPE,SETTBILLDATE,SETTBILLMODE,SETTBILLAMOUNT,SETTCHEQUE,SETTCHEQUEDATE,SETTBANKID,SETTBANKNAME,SETTREMARK,SETTBILLSTATUS,SESSION,SUBFIRM,FIRM)" +
                                          "values(@SETTDBTYPE,@SETTDBHEAD,@SETTFORM,@SETTBILLPREFIX,@SETTBILLNO,@SETTBILLPVID,@SETTBILLPVTYPE,@SETTBILLDATE,@SETTBILLMODE,@SETTBILLAMOUNT,@SETTCHEQUE,@SETTCHEQUEDATE,@SETTBANKID,@SETTBANKNAME,@SETTREMARK,@SETTBILLSTATUS,@SESSION,@SUBFIRM,@FIRM)";
-                                cmdSETTIB = new SqlCommand(cmdSTR, con);
+                                cmdSETTIB = new SqlCommand(cmdSTR, con, settTran);
                                 cmdSETTIB.Parameters.AddWithValue("@SETTDBTYPE", "PAYMENT");
                                 cmdSETTIB.Parameters.AddWithValue("@SETTDBHEAD", "INWARD BILTY");
                                 cmdSETTIB.Parameters.AddWithValue("@SETTFORM", "INWARD BILTY");
@@ -430,10 +431,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmdSETTIB.Parameters.AddWithValue("@SESSION", session);
                                 cmdSETTIB.Parameters.AddWithValue("@SUBFIRM", cmbFIRM.Text.Trim());
                                 cmdSETTIB.Parameters.AddWithValue("@FIRM", organization);
-                                con.Open();
                                 cmdSETTIB.ExecuteNonQuery();
-                                con.Close();
                             }
+                            settTran.Commit();
+                            con.Close();
                             #endregion
 
                             // Takes the stored procedure's message for this edit path.
@@ -569,14 +570,15 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmdSETTIB.Parameters.AddWithValue("@SUBFIRM", cmbFIRM.Text.Trim());
                             cmdSETTIB.Parameters.AddWithValue("@FIRM", organization);
                             con.Open();
+                            SqlTransaction settTran = con.BeginTransaction();
+                            cmdSETTIB.Transaction = settTran;
                             cmdSETTIB.ExecuteNonQuery();
-                            con.Close();
 
                             for (int ik = 0; ik < dgvSETTMODE.Rows.Count; ik++)
                             {
                                 cmdSTR = "insert into TELRONO_SETTBILLMASTER(SETTDBTYPE,SETTDBHEAD,SETTFORM,SETTBILLPREFIX,SETTBILLNO,SETTBILLPVID,SETTBILLPVTYPE,SETTBILLDATE,SETTBILLMODE,SETTBILLAMOUNT,SETTCHEQUE,SETTCHEQUEDATE,SETTBANKID,SETTBANKNAME,SETTREMARK,SETTBILLSTATUS,SESSION,SUBFIRM,FIRM)" +
                                          "values(@SETTDBTYPE,@SETTDBHEAD,@SETTFORM,@SETTBILLPREFIX,@SETTBILLNO,@SETTBILLPVID,@SETTBILLPVTYPE,@SETTBILLDATE,@SETTBILLMODE,@SETTBILLAMOUNT,@SETTCHEQUE,@SETTCHEQUEDATE,@SETTBANKID,@SETTBANKNAME,@SETTREMARK,@SETTBILLSTATUS,@SESSION,@SUBFIRM,@FIRM)";
-                                cmdSETTIB = new SqlCommand(cmdSTR, con);
+                                cmdSETTIB = new SqlCommand(cmdSTR, con, settTran);
                                 cmdSETTIB.Parameters.AddWithValue("@SETTDBTYPE", "PAYMENT");
                                 cmdSETTIB.Parameters.AddWithValue("@SETTDBHEAD", "INWARD BILTY");
                                 cmdSETTIB.Parameters.AddWithValue("@SETTFORM", "INWARD BILTY");
@@ -596,10 +598,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmdSETTIB.Parameters.AddWithValue("@SESSION", session);
                                 cmdSETTIB.Parameters.AddWithValue("@SUBFIRM", cmbFIRM.Text.Trim());
                                 cmdSETTIB.Parameters.AddWithValue("@FIRM", organization);
-                                con.Open();
                                 cmdSETTIB.ExecuteNonQuery();
-                                con.Close();
                             }
+                            settTran.Commit();
+                            con.Close();
                             #endregion
 
                             tooltipresult = cmd.Parameters["@result"].Value.ToString();
@@ -733,13 +735,14 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmdSETTIB.Parameters.AddWithValue("@SUBFIRM", cmbFIRM.Text.Trim());
                             cmdSETTIB.Parameters.AddWithValue("@FIRM", organization);
                             con.Open();
+                            SqlTransaction settTran = con.BeginTransaction();
+                            cmdSETTIB.Transaction = settTran;
                             cmdSETTIB.ExecuteNonQuery();
-                            con.Close();
                             for (int ik = 0; ik < dgvSETTMODE.Rows.Count; ik++)
                             {
                                 cmdSTR = "insert into TELRONO_SETTBILLMASTER(SETTDBTYPE,SETTDBHEAD,SETTFORM,SETTBILLPREFIX,SETTBILLNO,SETTBILLPVID,SETTBILLPVTYPE,SETTBILLDATE,SETTBILLMODE,SETTBILLAMOUNT,SETTCHEQUE,SETTCHEQUEDATE,SETTBANKID,SETTBANKNAME,SETTREMARK,SETTBILLSTATUS,SESSION,SUBFIRM,FIRM)" +
                                          "values(@SETTDBTYPE,@SETTDBHEAD,@SETTFORM,@SETTBILLPREFIX,@SETTBILLNO,@SETTBILLPVID,@SETTBILLPVTYPE,@SETTBILLDATE,@SETTBILLMODE,@SETTBILLAMOUNT,@SETTCHEQUE,@SETTCHEQUEDATE,@SETTBANKID,@SETTBANKNAME,@SETTREMARK,@SETTBILLSTATUS,@SESSION,@SUBFIRM,@FIRM)";
-                                cmdSETTIB = new SqlCommand(cmdSTR, con);
+                                cmdSETTIB = new SqlCommand(cmdSTR, con, settTran);
                                 cmdSETTIB.Parameters.AddWithValue("@SETTDBTYPE", "PAYMENT");
                                 cmdSETTIB.Parameters.AddWithValue("@SETTDBHEAD", "INWARD BILTY");
                                 cmdSETTIB.Parameters.AddWithValue("@SETTFORM", "INWARD BILTY");
@@ -759,10 +762,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmdSETTIB.Parameters.AddWithValue("@SESSION", session);
                                 cmdSETTIB.Parameters.AddWithValue("@SUBFIRM", cmbFIRM.Text.Trim());
                                 cmdSETTIB.Parameters.AddWithValue("@FIRM", organization);
-                                con.Open();
                                 cmdSETTIB.ExecuteNonQuery();
-                                con.Close();
                             }
+                            settTran.Commit();
+                            con.Close();
                             #endregion
 
                             tooltipresult = cmd.Parameters["@result"].Value.ToString();
