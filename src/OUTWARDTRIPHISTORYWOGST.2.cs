@@ -589,9 +589,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         con.Open();
                         cmd.ExecuteNonQuery();
                         con.Close();
-                        // The grid is reloaded from the database after the delete so it shows the
-                        // stored pump rows and not a copy that may be stale.
-                        DGVPUMPBIND();
+                        // Only the deleted row is taken off the grid, through the table the grid
+                        // is bound to; any unsaved on-screen rows stay as they are.
+                        ((DataRowView)dgvPUMPDETAIL.Rows[e.RowIndex].DataBoundItem).Delete();
                     }
                 }
             }
