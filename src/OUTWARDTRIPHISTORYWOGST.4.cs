@@ -426,9 +426,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         con.Open();
                         cmd.ExecuteNonQuery();
                         con.Close();
-                        // The grid is rebound from the database so it matches what is still
-                        // stored.
-                        DGVPRBIND();
+                        // Only the deleted row is taken off the grid, through the table the grid
+                        // is bound to; any unsaved on-screen rows stay as they are.
+                        ((DataRowView)dgvPMTRECPT.Rows[e.RowIndex].DataBoundItem).Delete();
+                        BALANCETOTAL();
                     }
                 }
             }
