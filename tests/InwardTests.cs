@@ -109,7 +109,15 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Dialogs.Answer(() => Ui.Type(f, "txtREFERENCENO", no));
             FillBilty(f, m);
             Ui.Type(f, "txtFreightRate", "120");
+            Ui.Get<DateTimePicker>(f, "dateCHEQUE").Value = new DateTime(2026, 12, 25);
             Settle(f, "500");
+            // On a month-first machine the cheque date 25/12/2026 can't be read: the save stops,
+            // and the note keeps its stored settlement row.
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            List<string> said = Dialogs.Answer(() => Ui.Click(f, "btnSAVE"));
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            Assert.That(said, Has.Count.EqualTo(1).And.None.Contains("SUCCESSFULLY"));
+            Assert.That(Db.Table("select * from PCSNP_SETTBILLMASTER where SETTBILLNO=@n and SETTFORM='INWARD BILTY'", "@n", no).Rows.Count, Is.EqualTo(1));
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "INWARD BILTY UPDATED SUCCESSFULLY" }));
             Assert.That(Convert.ToDecimal(Db.Scalar("select TH_FreightRate from PCSNP_TRIPHISTORY where TH_No=@n and TH_Type='Inward Bilty'", "@n", no)), Is.EqualTo(120m));
             Assert.That(Db.Table("select * from PCSNP_SETTBILLMASTER where SETTBILLNO=@n and SETTFORM='INWARD BILTY'", "@n", no).Rows.Count, Is.EqualTo(1));

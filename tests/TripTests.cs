@@ -437,6 +437,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Ui.Get<DataGridView>(f, "dgvTHDETAIL").Rows.Count, Is.EqualTo(1));
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnPMTRECPTADD")), Is.EqualTo(new[] { "Payment/Receipt Name Shouldn't Empty" }));
             Ui.Get<ComboBox>(f, "cmbPMTRECPTNAME").Text = "DIESEL";
+            // A payment picked from the list with no amount typed is refused, the grid left as it was.
+            Ui.Get<ComboBox>(f, "cmbPMTRCPTTYPE").Text = "Payment";
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnPMTRECPTADD")), Is.EqualTo(new[] { "Payment/Receipt Amount Shouldn't Empty" }));
+            Assert.That(Ui.Get<DataGridView>(f, "dgvPMTRECPT").Rows.Count, Is.EqualTo(0));
             Ui.Get<ComboBox>(f, "cmbPMTRCPTTYPE").Text = "PAYMENT";
             Ui.Type(f, "txtPMTRCPTAMT", "500");
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnPMTRECPTADD")), Is.Empty);
@@ -452,6 +456,26 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
 
             Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
             Dialogs.Answer(() => Ui.Type(f, "txtTRIPNO", "TH" + next));
+            // The trip loaded, a return line added and not yet saved, then the saved line removed:
+            // the saved line goes from the table, the unsaved one stays on screen.
+            DataGridView lines = Ui.Get<DataGridView>(f, "dgvTHDETAIL");
+            Assert.That(lines.Rows.Count, Is.EqualTo(1));
+            Ui.Get<ComboBox>(f, "cmbFROMLOCATION").Text = m.To;
+            Ui.Get<ComboBox>(f, "cmbTOLOCATION").Text = m.From;
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADDTHTRIP")), Is.Empty);
+            Assert.That(lines.Rows.Count, Is.EqualTo(2));
+            Assert.That(Dialogs.Answer(() => Ui.Call(f, "dgvTHDETAIL_CellContentClick", lines, new DataGridViewCellEventArgs(0, 0))), Is.Empty);
+            Assert.That(Db.Scalar("select count(*) from PCSNP_THPUMPPRDETAIL where TH_THNo=@n and TH_Type='Trip Detail'", "@n", "TH" + next), Is.EqualTo(0));
+            Assert.That(lines.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[5].FormattedValue.ToString()), Is.EqualTo(new[] { m.To }));
+            // The same for the payment/receipt lines.
+            DataGridView pr = Ui.Get<DataGridView>(f, "dgvPMTRECPT");
+            Assert.That(pr.Rows.Count, Is.EqualTo(1));
+            Ui.Get<ComboBox>(f, "cmbPMTRECPTNAME").Text = "TOLL";
+            Ui.Get<ComboBox>(f, "cmbPMTRCPTTYPE").Text = "Receipt";
+            Ui.Type(f, "txtPMTRCPTAMT", "200");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnPMTRECPTADD")), Is.Empty);
+            Assert.That(Dialogs.Answer(() => Ui.Call(f, "dgvPMTRECPT_CellContentClick", pr, new DataGridViewCellEventArgs(0, 0))), Is.Empty);
+            Assert.That(pr.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].FormattedValue.ToString()), Is.EqualTo(new[] { "TOLL" }));
             said = Dialogs.Answer(() => Ui.Click(f, "btnDELETE"), "Yes", "OK");
             Assert.That(Db.Scalar("select TH_THStatus from PCSNP_TRIPHISTORY where TH_Type='TH' and TH_No=@n", "@n", "TH" + next), Is.EqualTo("D"), string.Join(" / ", said));
         }
