@@ -14,15 +14,16 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // regard to case, the vehicle number exactly, and both dates, the cells' text parsed
                 // with the current culture. If several rows match, the last one wins.
                 prowindex = -1;
+                cessamt = 0;
                 foreach (DataGridViewRow dr in dgvBILL.Rows)
                 {
-                    if (dr.Cells[1].FormattedValue.ToString().Equals(txtMACHINENAME.Text.Trim(), StringComparison.OrdinalIgnoreCase) && dr.Cells[3].FormattedValue.ToString().Equals(txtVEHICLENO.Text.Trim()))
+                    if (dr.Cells[2].FormattedValue.ToString().Equals(txtMACHINENAME.Text.Trim(), StringComparison.OrdinalIgnoreCase) && dr.Cells[4].FormattedValue.ToString().Equals(txtVEHICLENO.Text.Trim()))
                     {
                         // Convert.ToDateTime throws on cell text that cannot be parsed.
                         // The catch at the end reports it, and the grid is left unchanged.
-                        if (Convert.ToDateTime(dr.Cells[5].FormattedValue.ToString()).Equals(dateFrom.Value.Date))
+                        if (Convert.ToDateTime(dr.Cells[6].FormattedValue.ToString()).Equals(dateFrom.Value.Date))
                         {
-                            if (Convert.ToDateTime(dr.Cells[6].FormattedValue.ToString()).Equals(dateTo.Value.Date))
+                            if (Convert.ToDateTime(dr.Cells[7].FormattedValue.ToString()).Equals(dateTo.Value.Date))
                             {
                                 prowindex = dr.Index;
                             }
@@ -71,7 +72,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     // gives a base of 1000 and tax of 180.
                                     calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                     calVAT = calTaxAmt * vat / 100;
-                                    cessamt = total * cessper / 100;
+                                    cessamt = calTaxAmt * cessper / 100;
                                 }
                             }
                             if (taxon == "On Discounted Value")
@@ -138,13 +139,14 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         calVAT1 = calTaxAmt * vat1 / 100;
                                         calVAT2 = calTaxAmt * vat2 / 100;
                                         // The taxable amount is recomputed as the rounded gross
-                                        // less the two rounded tax parts, so taxable plus SGST
-                                        // plus CGST adds back to the discounted total to the
-                                        // paisa. For example, gettt 100, vat 18, vat1 9, vat2 9
+                                        // less the two rounded tax parts, then less its cess
+                                        // share, so taxable plus SGST plus CGST plus cess adds
+                                        // back to the discounted total. For example, gettt 100,
+                                        // vat 18, vat1 9, vat2 9 and no cess
                                         // gives 84.7457 taxable and 7.627 per part; the parts
                                         // round to 7.63 each, so the taxable becomes 100.00 -
                                         // 15.26 = 84.74.
-                                        calTaxAmt = Math.Round((gettt), 2, MidpointRounding.ToEven) - (Math.Round((calVAT1), 2, MidpointRounding.ToEven) + Math.Round((calVAT2), 2, MidpointRounding.ToEven));
+                                        calTaxAmt = (Math.Round((gettt), 2, MidpointRounding.ToEven) - (Math.Round((calVAT1), 2, MidpointRounding.ToEven) + Math.Round((calVAT2), 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = Math.Round((calVAT1), 2, MidpointRounding.ToEven) + Math.Round((calVAT2), 2, MidpointRounding.ToEven);
                                         cessamt = calTaxAmt * cessper / 100;
                                     }
@@ -229,7 +231,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 {
                                     calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                     calVAT = calTaxAmt * vat / 100;
-                                    cessamt = total * cessper / 100;
+                                    cessamt = calTaxAmt * cessper / 100;
                                 }
                             }
                             if (taxon == "On Discounted Value")
@@ -285,7 +287,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         calTaxAmt = (gettt / (100 + vat + cessper)) * 100;
                                         calVAT1 = calTaxAmt * vat1 / 100;
                                         calVAT2 = calTaxAmt * vat2 / 100;
-                                        calTaxAmt = Math.Round((gettt), 2, MidpointRounding.ToEven) - (Math.Round((calVAT1), 2, MidpointRounding.ToEven) + Math.Round((calVAT2), 2, MidpointRounding.ToEven));
+                                        calTaxAmt = (Math.Round((gettt), 2, MidpointRounding.ToEven) - (Math.Round((calVAT1), 2, MidpointRounding.ToEven) + Math.Round((calVAT2), 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = Math.Round((calVAT1), 2, MidpointRounding.ToEven) + Math.Round((calVAT2), 2, MidpointRounding.ToEven);
                                         cessamt = calTaxAmt * cessper / 100;
                                     }
@@ -377,7 +379,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     {
                                         calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                         calVAT = calTaxAmt * vat / 100;
-                                        cessamt = total * cessper / 100;
+                                        cessamt = calTaxAmt * cessper / 100;
                                     }
                                 }
                                 if (taxon == "On Discounted Value")
@@ -433,7 +435,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                             calTaxAmt = (gettt / (100 + vat + cessper)) * 100;
                                             calVAT1 = calTaxAmt * vat1 / 100;
                                             calVAT2 = calTaxAmt * vat2 / 100;
-                                            calTaxAmt = Math.Round((gettt), 2, MidpointRounding.ToEven) - (Math.Round((calVAT1), 2, MidpointRounding.ToEven) + Math.Round((calVAT2), 2, MidpointRounding.ToEven));
+                                            calTaxAmt = (Math.Round((gettt), 2, MidpointRounding.ToEven) - (Math.Round((calVAT1), 2, MidpointRounding.ToEven) + Math.Round((calVAT2), 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                             calVAT = Math.Round((calVAT1), 2, MidpointRounding.ToEven) + Math.Round((calVAT2), 2, MidpointRounding.ToEven);
                                             cessamt = calTaxAmt * cessper / 100;
                                         }
@@ -515,7 +517,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 {
                                     calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                     calVAT = calTaxAmt * vat / 100;
-                                    cessamt = total * cessper / 100;
+                                    cessamt = calTaxAmt * cessper / 100;
                                 }
                             }
                             if (taxon == "On Discounted Value")
@@ -571,7 +573,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         calTaxAmt = (gettt / (100 + vat + cessper)) * 100;
                                         calVAT1 = calTaxAmt * vat1 / 100;
                                         calVAT2 = calTaxAmt * vat2 / 100;
-                                        calTaxAmt = Math.Round((gettt), 2, MidpointRounding.ToEven) - (Math.Round((calVAT1), 2, MidpointRounding.ToEven) + Math.Round((calVAT2), 2, MidpointRounding.ToEven));
+                                        calTaxAmt = (Math.Round((gettt), 2, MidpointRounding.ToEven) - (Math.Round((calVAT1), 2, MidpointRounding.ToEven) + Math.Round((calVAT2), 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = Math.Round((calVAT1), 2, MidpointRounding.ToEven) + Math.Round((calVAT2), 2, MidpointRounding.ToEven);
                                         cessamt = calTaxAmt * cessper / 100;
                                     }
@@ -658,7 +660,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             {
                                 calTaxAmt = (total / (100 + vat + cessper)) * 100;
                                 calVAT = calTaxAmt * vat / 100;
-                                cessamt = total * cessper / 100;
+                                cessamt = calTaxAmt * cessper / 100;
                             }
                         }
                         if (taxon == "On Discounted Value")
@@ -714,7 +716,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     calTaxAmt = (gettt / (100 + vat + cessper)) * 100;
                                     calVAT1 = calTaxAmt * vat1 / 100;
                                     calVAT2 = calTaxAmt * vat2 / 100;
-                                    calTaxAmt = Math.Round((gettt), 2, MidpointRounding.ToEven) - (Math.Round((calVAT1), 2, MidpointRounding.ToEven) + Math.Round((calVAT2), 2, MidpointRounding.ToEven));
+                                    calTaxAmt = (Math.Round((gettt), 2, MidpointRounding.ToEven) - (Math.Round((calVAT1), 2, MidpointRounding.ToEven) + Math.Round((calVAT2), 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                     calVAT = Math.Round((calVAT1), 2, MidpointRounding.ToEven) + Math.Round((calVAT2), 2, MidpointRounding.ToEven);
                                     cessamt = calTaxAmt * cessper / 100;
                                 }
