@@ -472,6 +472,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             // BIL-11, BIL-12
             string party;
             MACHINEHIRINGBILL f = MhBill(out party);
+            // the same machine, vehicle and dates again overwrite the line, not add a second one
+            DataGridViewRow mh = Ui.Get<DataGridView>(f, "dgvBILL").Rows[0];
+            Ui.Type(f, "txtVEHICLENO", mh.Cells[4].Value.ToString());
+            Ui.Type(f, "txtMACHINENAME", mh.Cells[2].Value.ToString());
+            Ui.Type(f, "txtMONTH", "2");
+            Ui.Type(f, "txtRATE", "10000");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADD")), Is.Empty);
             Assert.That(Ui.Get<DataGridView>(f, "dgvBILL").Rows.Count, Is.EqualTo(1));
             Assert.That(Ui.Get<TextBox>(f, "txtNETAMOUNT").Text, Is.EqualTo("22400.00"), "2 months x 10000 + GST 12%");
             Ui.Get<ComboBox>(f, "cmbSETTMODE").Text = "Cash";
