@@ -186,11 +186,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         calVAT1 = (calTaxAmt * vat1) / 100;
                                         calVAT2 = (calTaxAmt * vat2) / 100;
                                         // The base is recomputed as the rounded discounted amount
-                                        // minus the two rounded tax parts, so base plus tax equals
-                                        // the amount paid to the cent. Example: 1000 at 9 and 9
+                                        // minus the two rounded tax parts, less its cess share, so
+                                        // base plus tax and cess equals the amount to the cent. Example: 1000 at 9 and 9
                                         // gives base 847.457..., each part 76.271... rounded to
                                         // 76.27. Base becomes 1000 - 152.54 = 847.46.
-                                        calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                         // Cess here is taken on the adjusted base from the line
                                         // above, so the step before must stay ahead of it.
@@ -369,7 +369,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         calTaxAmt = (gettt / (100 + vat + cessper) * 100);
                                         calVAT1 = (calTaxAmt * vat1) / 100;
                                         calVAT2 = (calTaxAmt * vat2) / 100;
-                                        calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                         cessamt = (calTaxAmt * cessper) / 100;
                                     }
@@ -553,7 +553,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                             calTaxAmt = (gettt / (100 + vat + cessper) * 100);
                                             calVAT1 = (calTaxAmt * vat1) / 100;
                                             calVAT2 = (calTaxAmt * vat2) / 100;
-                                            calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                            calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                             calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                             cessamt = (calTaxAmt * cessper) / 100;
                                         }
@@ -714,7 +714,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                             calTaxAmt = (gettt / (100 + vat + cessper) * 100);
                                             calVAT1 = (calTaxAmt * vat1) / 100;
                                             calVAT2 = (calTaxAmt * vat2) / 100;
-                                            calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                            calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                             calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                             cessamt = (calTaxAmt * cessper) / 100;
                                         }
@@ -877,7 +877,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         calTaxAmt = (gettt / (100 + vat + cessper) * 100);
                                         calVAT1 = (calTaxAmt * vat1) / 100;
                                         calVAT2 = (calTaxAmt * vat2) / 100;
-                                        calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                         cessamt = (calTaxAmt * cessper) / 100;
                                     }
