@@ -199,7 +199,7 @@ private void GETCALCULATE()
                                         // 9, vat2 9 and no cess gives 84.745…; each component is
                                         // 7.627… and rounds to 7.63, so the base becomes 100 −
                                         // 15.26 = 84.74.
-                                        calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
 
                                         // Cess is taken after the base has been adjusted above, so
@@ -388,7 +388,7 @@ private void GETCALCULATE()
                                         calVAT1 = (calTaxAmt * vat1) / 100;
                                         calVAT2 = (calTaxAmt * vat2) / 100;
 
-                                        calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
 
                                         cessamt = (calTaxAmt * cessper) / 100;
@@ -576,7 +576,7 @@ private void GETCALCULATE()
                                             calVAT1 = (calTaxAmt * vat1) / 100;
                                             calVAT2 = (calTaxAmt * vat2) / 100;
 
-                                            calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                            calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                             calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
 
                                             cessamt = (calTaxAmt * cessper) / 100;
@@ -755,7 +755,7 @@ private void GETCALCULATE()
                                         calVAT1 = (calTaxAmt * vat1) / 100;
                                         calVAT2 = (calTaxAmt * vat2) / 100;
 
-                                        calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
 
                                         cessamt = (calTaxAmt * cessper) / 100;
@@ -921,7 +921,7 @@ private void GETCALCULATE()
                                     calTaxAmt = (gettt / (100 + vat + cessper)) * 100;
                                     calVAT1 = (calTaxAmt * vat1) / 100;
                                     calVAT2 = (calTaxAmt * vat2) / 100;
-                                    calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                    calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                     calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                     cessamt = (calTaxAmt * cessper) / 100;
                                 }
