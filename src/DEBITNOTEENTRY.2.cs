@@ -203,7 +203,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         // shares add back to exactly the rounded gross. Example:
                                         // gettt 1180 with 9 + 9 percent gives shares of 90 and 90,
                                         // so the base becomes 1180 - 180 = 1000.
-                                        calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                         // Cess comes from the adjusted base, so it is computed
                                         // after line 136 and not before.
@@ -383,7 +383,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         calTaxAmt = gettt / (100 + vat + cessper) * 100;
                                         calVAT1 = calTaxAmt * vat1 / 100;
                                         calVAT2 = calTaxAmt * vat2 / 100;
-                                        calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                         cessamt = (calTaxAmt) * cessper / 100;
                                     }
@@ -566,7 +566,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                                 calTaxAmt = gettt / (100 + vat + cessper) * 100;
                                                 calVAT1 = calTaxAmt * vat1 / 100;
                                                 calVAT2 = calTaxAmt * vat2 / 100;
-                                                calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                                calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                                 calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                                 cessamt = (calTaxAmt) * cessper / 100;
                                             }
@@ -736,7 +736,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                             calTaxAmt = gettt / (100 + vat + cessper) * 100;
                                             calVAT1 = calTaxAmt * vat1 / 100;
                                             calVAT2 = calTaxAmt * vat2 / 100;
-                                            calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                            calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                             calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                             cessamt = (calTaxAmt) * cessper / 100;
                                         }
@@ -907,7 +907,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         calTaxAmt = gettt / (100 + vat + cessper) * 100;
                                         calVAT1 = calTaxAmt * vat1 / 100;
                                         calVAT2 = calTaxAmt * vat2 / 100;
-                                        calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                         cessamt = (calTaxAmt) * cessper / 100;
                                     }
