@@ -186,7 +186,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         // exactly. Example: gettt 100, vat 18, vat1 = vat2 = 9
                                         // gives a raw base of 84.7458 and parts of 7.63 each, so
                                         // the base becomes 100 − 15.26 = 84.74.
-                                        calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                         // Cess here uses the adjusted base from the line above, so
                                         // it follows the rounded split.
@@ -385,7 +385,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         calTaxAmt = (gettt / (100 + vat + cessper)) * 100;
                                         calVAT1 = (calTaxAmt * vat1) / 100;
                                         calVAT2 = (calTaxAmt * vat2) / 100;
-                                        calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                         cessamt = (calTaxAmt * cessper) / 100;
                                     }
@@ -576,7 +576,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                                 calTaxAmt = (gettt / (100 + vat + cessper)) * 100;
                                                 calVAT1 = (calTaxAmt * vat1) / 100;
                                                 calVAT2 = (calTaxAmt * vat2) / 100;
-                                                calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                                calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                                 calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                                 cessamt = (calTaxAmt * cessper) / 100;
                                             }
@@ -751,7 +751,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                             calTaxAmt = (gettt / (100 + vat + cessper)) * 100;
                                             calVAT1 = (calTaxAmt * vat1) / 100;
                                             calVAT2 = (calTaxAmt * vat2) / 100;
-                                            calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                            calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                             calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                             cessamt = (calTaxAmt * cessper) / 100;
                                         }
@@ -922,7 +922,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                             calTaxAmt = (gettt / (100 + vat + cessper)) * 100;
                                             calVAT1 = (calTaxAmt * vat1) / 100;
                                             calVAT2 = (calTaxAmt * vat2) / 100;
-                                            calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                            calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                             calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                             cessamt = (calTaxAmt * cessper) / 100;
                                         }
@@ -1114,7 +1114,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         calTaxAmt = (gettt / (100 + vat + cessper)) * 100;
                                         calVAT1 = (calTaxAmt * vat1) / 100;
                                         calVAT2 = (calTaxAmt * vat2) / 100;
-                                        calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                         cessamt = (calTaxAmt * cessper) / 100;
                                     }
