@@ -29,6 +29,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
                 // Reset on every call, so a match found on an earlier call never carries over.
                 prowindex = -1;
+                cessamt = 0;
                 // Finds an existing line with the same vehicle, particular, MRP, rate and type.
                 // The loop does not stop at the first hit, so when several rows match, the last
                 // one wins.
@@ -242,7 +243,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         // Each half is 7.627, rounded to 7.63, so taxable becomes
                                         // 100 − 15.26 = 84.74. Rounding 84.7457 to 84.75 would
                                         // have given a total of 100.01.
-                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven)));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         // The combined tax is built from the same rounded halves
                                         // used above, which keeps the three figures consistent.
                                         calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
@@ -446,7 +447,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         calTaxAmt = (gettt / (100 + vat + cessper)) * 100;
                                         calVAT1 = (calTaxAmt * vat1) / 100;
                                         calVAT2 = (calTaxAmt * vat2) / 100;
-                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven)));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                         cessamt = (calTaxAmt * cessper) / 100;
                                     }
@@ -624,7 +625,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         calVAT1 = (calTaxAmt * vat1) / 100;
                                         calVAT2 = (calTaxAmt * vat2) / 100;
                                         // Same rounding reconciliation as the other branches.
-                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven)));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                         cessamt = (calTaxAmt * cessper) / 100;
                                     }
@@ -798,7 +799,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         calVAT1 = (calTaxAmt * vat1) / 100;
                                         calVAT2 = (calTaxAmt * vat2) / 100;
                                         // Same rounding reconciliation as the other branches.
-                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven)));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                         cessamt = (calTaxAmt * cessper) / 100;
                                     }
@@ -981,7 +982,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                                 calVAT2 = (calTaxAmt * vat2) / 100;
                                                 // Same rounding reconciliation as the other
                                                 // branches.
-                                                calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven)));
+                                                calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                                 calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                                 cessamt = (calTaxAmt * cessper) / 100;
                                             }
@@ -1145,7 +1146,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                                 calTaxAmt = (gettt / (100 + vat + cessper)) * 100;
                                                 calVAT1 = (calTaxAmt * vat1) / 100;
                                                 calVAT2 = (calTaxAmt * vat2) / 100;
-                                                calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven)));
+                                                calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                                 calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                                 cessamt = (calTaxAmt * cessper) / 100;
                                             }
@@ -1318,7 +1319,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                             calVAT1 = (calTaxAmt * vat1) / 100;
                                             calVAT2 = (calTaxAmt * vat2) / 100;
                                             // Same rounding reconciliation as the other branches.
-                                            calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven)));
+                                            calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                             calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                             cessamt = (calTaxAmt * cessper) / 100;
                                         }
@@ -1496,7 +1497,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         calVAT1 = (calTaxAmt * vat1) / 100;
                                         calVAT2 = (calTaxAmt * vat2) / 100;
                                         // Same rounding reconciliation as the other branches.
-                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven)));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                         cessamt = (calTaxAmt * cessper) / 100;
                                     }
