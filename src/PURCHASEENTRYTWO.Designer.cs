@@ -172,6 +172,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 			calVAT = 0d;
 			calVAT1 = 0d;
 			calVAT2 = 0d;
+			cessamt = 0d;
 			if (cumtype == "Percentage")
 			{
 				if (taxon == "On Value")
@@ -242,7 +243,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 							calTaxAmt = gettt / (100d + vat + cessper) * 100d;
 							calVAT1 = calTaxAmt * vat1 / 100d;
 							calVAT2 = calTaxAmt * vat2 / 100d;
-							calTaxAmt = ROUNDAMOUNT(gettt) - (ROUNDAMOUNT(calVAT1) + ROUNDAMOUNT(calVAT2));
+							calTaxAmt = (ROUNDAMOUNT(gettt) - (ROUNDAMOUNT(calVAT1) + ROUNDAMOUNT(calVAT2))) * 100d / (100d + cessper);
 							calVAT = ROUNDAMOUNT(calVAT1) + ROUNDAMOUNT(calVAT2);
 							cessamt = calTaxAmt * cessper / 100d;
 						}
