@@ -20,6 +20,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
                 // Reset on every call so a match from an earlier call cannot be reused when the
                 // current entry matches nothing.
                 prowindex = -1;
+                cessamt = 0;
                 // The scan does not stop at the first hit, so when several rows match, prowindex
                 // ends on the last one.
                 foreach (DataGridViewRow dr in dgvITEM.Rows) {
@@ -63,7 +64,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
                         calVAT2 = 0;
                         // Only the "Percentage" type computes any tax. For any other type, base,
                         // tax and shares stay zero, and the line value below reduces to the
-                        // discounted amount plus whatever cessamt holds.
+                        // discounted amount, as cessamt is reset at the start.
                         if (cumtype == "Percentage") {
                             // taxon chooses the base: full value, discounted value, or "On Tax",
                             // which splits the tax into two shares. The three ifs are independent,
@@ -83,10 +84,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
                                     // 1190 / 119 × 100 = 1000, then tax 180.
                                     calTaxAmt = (total / ((100 + vat + cessper)) * 100);
                                     calVAT = (calTaxAmt * vat / 100);
-                                    // Cess in this slab is taken on the inclusive total, not on
-                                    // the backed-out base. With the figures above it is 11.90, not
-                                    // 10.
-                                    cessamt = (total * cessper / 100);
+                                    // Cess is taken on the backed-out base, 10 with the figures
+                                    // above.
+                                    cessamt = (calTaxAmt * cessper / 100);
                                 }
                             }
                             if (taxon == "On Discounted Value") {
@@ -107,7 +107,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
                                     // base of 1000.
                                     calTaxAmt = (gettt / ((100 + vat + cessper)) * 100);
                                     calVAT = (calTaxAmt * vat / 100);
-                                    // Unlike the full-value inclusive slab, cess here is on the
+                                    // As in the full-value inclusive slab, cess is on the
                                     // backed-out base.
                                     cessamt = (calTaxAmt * cessper / 100);
                                 }
@@ -161,7 +161,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
                                         // 9, vat2 9, cessper 0 gives a provisional base of
                                         // 847.4576 and shares of 76.27 each, so the base becomes
                                         // 1000 − 152.54 = 847.46.
-                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven)));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
                                         // Cess is taken on the adjusted base, so it must stay
                                         // after the reset above.
@@ -259,7 +259,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
                                 if (stax == "Inclusive") {
                                     calTaxAmt = (total / ((100 + vat + cessper)) * 100);
                                     calVAT = (calTaxAmt * vat / 100);
-                                    cessamt = (total * cessper / 100);
+                                    cessamt = (calTaxAmt * cessper / 100);
                                 }
                             }
                             if (taxon == "On Discounted Value") {
@@ -305,7 +305,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
                                         calTaxAmt = (gettt / ((100 + vat + cessper))) * 100;
                                         calVAT1 = (calTaxAmt * vat1 / 100);
                                         calVAT2 = (calTaxAmt * vat2 / 100);
-                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven)));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
                                         cessamt = (calTaxAmt * cessper / 100);
                                     }
@@ -383,7 +383,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
                                 if (stax == "Inclusive") {
                                     calTaxAmt = (total / ((100 + vat + cessper)) * 100);
                                     calVAT = (calTaxAmt * vat / 100);
-                                    cessamt = (total * cessper / 100);
+                                    cessamt = (calTaxAmt * cessper / 100);
                                 }
                             }
                             if (taxon == "On Discounted Value") {
@@ -429,7 +429,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
                                         calTaxAmt = (gettt / ((100 + vat + cessper))) * 100;
                                         calVAT1 = (calTaxAmt * vat1 / 100);
                                         calVAT2 = (calTaxAmt * vat2 / 100);
-                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven)));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
                                         cessamt = (calTaxAmt * cessper / 100);
                                     }
@@ -506,7 +506,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
                                 if (stax == "Inclusive") {
                                     calTaxAmt = (total / ((100 + vat + cessper)) * 100);
                                     calVAT = (calTaxAmt * vat / 100);
-                                    cessamt = (total * cessper / 100);
+                                    cessamt = (calTaxAmt * cessper / 100);
                                 }
                             }
                             if (taxon == "On Discounted Value") {
@@ -552,7 +552,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
                                         calTaxAmt = (gettt / ((100 + vat + cessper))) * 100;
                                         calVAT1 = (calTaxAmt * vat1 / 100);
                                         calVAT2 = (calTaxAmt * vat2 / 100);
-                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven)));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
                                         cessamt = (calTaxAmt * cessper / 100);
                                     }
@@ -630,7 +630,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
                                         if (stax == "Inclusive") {
                                             calTaxAmt = (total / ((100 + vat + cessper)) * 100);
                                             calVAT = (calTaxAmt * vat / 100);
-                                            cessamt = (total * cessper / 100);
+                                            cessamt = (calTaxAmt * cessper / 100);
                                         }
                                     }
                                     if (taxon == "On Discounted Value") {
@@ -676,7 +676,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
                                                 calTaxAmt = (gettt / ((100 + vat + cessper))) * 100;
                                                 calVAT1 = (calTaxAmt * vat1 / 100);
                                                 calVAT2 = (calTaxAmt * vat2 / 100);
-                                                calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven)));
+                                                calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                                 calVAT = (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
                                                 cessamt = (calTaxAmt * cessper / 100);
                                             }
@@ -758,7 +758,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
                                     if (stax == "Inclusive") {
                                         calTaxAmt = (total / ((100 + vat + cessper)) * 100);
                                         calVAT = (calTaxAmt * vat / 100);
-                                        cessamt = (total * cessper / 100);
+                                        cessamt = (calTaxAmt * cessper / 100);
                                     }
                                 }
                                 if (taxon == "On Discounted Value") {
@@ -804,7 +804,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
                                             calTaxAmt = (gettt / ((100 + vat + cessper))) * 100;
                                             calVAT1 = (calTaxAmt * vat1 / 100);
                                             calVAT2 = (calTaxAmt * vat2 / 100);
-                                            calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven)));
+                                            calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                             calVAT = (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
                                             cessamt = (calTaxAmt * cessper / 100);
                                         }
@@ -892,7 +892,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
                                 if (stax == "Inclusive") {
                                     calTaxAmt = (total / ((100 + vat + cessper)) * 100);
                                     calVAT = (calTaxAmt * vat / 100);
-                                    cessamt = (total * cessper / 100);
+                                    cessamt = (calTaxAmt * cessper / 100);
                                 }
                             }
                             if (taxon == "On Discounted Value") {
@@ -938,7 +938,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE {
                                         calTaxAmt = (gettt / ((100 + vat + cessper))) * 100;
                                         calVAT1 = (calTaxAmt * vat1 / 100);
                                         calVAT2 = (calTaxAmt * vat2 / 100);
-                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven)));
+                                        calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper);
                                         calVAT = (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
                                         cessamt = (calTaxAmt * cessper / 100);
                                     }
