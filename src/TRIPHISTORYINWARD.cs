@@ -24,6 +24,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // matching row, so if several rows share the same key, the last one is the one
                 // overwritten.
                 throwindex = -1;
+                cessamt = 0.0;
                 foreach (DataGridViewRow row1 in (IEnumerable)dgvTHDETAIL.Rows)
                 {
                     // A row is a duplicate only when date, from location, to location, material
@@ -119,8 +120,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             rate = Convert.ToDouble((Convert.ToInt32(txtTRIPRATE.Text.Trim().Length) > 0) ? Convert.ToDecimal(txtTRIPRATE.Text.Trim()) : Convert.ToDecimal(0.0));
                             total = tottrip * quantity * rate;
                             // Every tax path starts from zero, so an unmatched tax setting leaves
-                            // no tax and no taxable amount at all. cessamt is not reset here and
-                            // keeps its last value unless one of the branches below sets it.
+                            // no tax and no taxable amount at all. cessamt is reset at the start
+                            // of the method.
                             gettt = 0.0;
                             calTaxAmt = 0.0;
                             nontax = 0.0;
@@ -147,12 +148,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         // Inclusive means tax is already inside the total, so the
                                         // base is taken back out of it. Example: total 1190 with
                                         // vat 18 and cess 1 gives a base of 1190 / 119 × 100 =
-                                        // 1000 and calVAT of 180. In this branch cess is taken on
-                                        // the gross total rather than on the base, giving 11.9
-                                        // instead of 10.
+                                        // 1000, calVAT of 180 and cess of 10, taken on the base.
                                         calTaxAmt = total / (100.0 + vat + cessper) * 100.0;
                                         calVAT = calTaxAmt * vat / 100.0;
-                                        cessamt = total * cessper / 100.0;
+                                        cessamt = calTaxAmt * cessper / 100.0;
                                     }
                                 }
                                 if (taxon == "On Discounted Value")
@@ -224,7 +223,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                             // with 9% + 9% gives a base of 1000, taxes of 90 + 90,
                                             // and 1180 − 180 = 1000. Cess is then taken on this
                                             // restated base.
-                                            calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                            calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100.0 / (100.0 + cessper);
                                             calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                             cessamt = calTaxAmt * cessper / 100.0;
                                         }
@@ -330,7 +329,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     {
                                         calTaxAmt = total / (100.0 + vat + cessper) * 100.0;
                                         calVAT = calTaxAmt * vat / 100.0;
-                                        cessamt = total * cessper / 100.0;
+                                        cessamt = calTaxAmt * cessper / 100.0;
                                     }
                                 }
                                 if (taxon == "On Discounted Value")
@@ -386,7 +385,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                             calTaxAmt = gettt / (100.0 + vat + cessper) * 100.0;
                                             calVAT1 = calTaxAmt * vat1 / 100.0;
                                             calVAT2 = calTaxAmt * vat2 / 100.0;
-                                            calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                            calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100.0 / (100.0 + cessper);
                                             calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                             cessamt = calTaxAmt * cessper / 100.0;
                                         }
@@ -481,7 +480,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     {
                                         calTaxAmt = total / (100.0 + vat + cessper) * 100.0;
                                         calVAT = calTaxAmt * vat / 100.0;
-                                        cessamt = total * cessper / 100.0;
+                                        cessamt = calTaxAmt * cessper / 100.0;
                                     }
                                 }
                                 if (taxon == "On Discounted Value")
@@ -537,7 +536,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                             calTaxAmt = gettt / (100.0 + vat + cessper) * 100.0;
                                             calVAT1 = calTaxAmt * vat1 / 100.0;
                                             calVAT2 = calTaxAmt * vat2 / 100.0;
-                                            calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                            calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100.0 / (100.0 + cessper);
                                             calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                             cessamt = calTaxAmt * cessper / 100.0;
                                         }
@@ -625,7 +624,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     {
                                         calTaxAmt = total / (100.0 + vat + cessper) * 100.0;
                                         calVAT = calTaxAmt * vat / 100.0;
-                                        cessamt = total * cessper / 100.0;
+                                        cessamt = calTaxAmt * cessper / 100.0;
                                     }
                                 }
                                 if (taxon == "On Discounted Value")
@@ -681,7 +680,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                             calTaxAmt = gettt / (100.0 + vat + cessper) * 100.0;
                                             calVAT1 = calTaxAmt * vat1 / 100.0;
                                             calVAT2 = calTaxAmt * vat2 / 100.0;
-                                            calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                            calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100.0 / (100.0 + cessper);
                                             calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                             cessamt = calTaxAmt * cessper / 100.0;
                                         }
@@ -781,7 +780,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             {
                                 calTaxAmt = total / (100.0 + vat + cessper) * 100.0;
                                 calVAT = calTaxAmt * vat / 100.0;
-                                cessamt = total * cessper / 100.0;
+                                cessamt = calTaxAmt * cessper / 100.0;
                             }
                         }
                         if (taxon == "On Discounted Value")
@@ -837,7 +836,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     calTaxAmt = gettt / (100.0 + vat + cessper) * 100.0;
                                     calVAT1 = calTaxAmt * vat1 / 100.0;
                                     calVAT2 = calTaxAmt * vat2 / 100.0;
-                                    calTaxAmt = Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven));
+                                    calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100.0 / (100.0 + cessper);
                                     calVAT = Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven);
                                     cessamt = calTaxAmt * cessper / 100.0;
                                 }
