@@ -405,7 +405,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // These are reset per row so a branch that assigns nothing leaves zeros, not
                     // the previous row's figures.
                     gettt = 0;
-                    calTaxAmt = 0; nontax = 0; calVAT = 0; calVAT1 = 0; calVAT2 = 0;
+                    calTaxAmt = 0; nontax = 0; calVAT = 0; calVAT1 = 0; calVAT2 = 0; cessamt = 0;
                     // Only "Percentage" structures compute tax. Any other type leaves tax and
                     // taxable amount at 0 for the row.
                     if (cumtype == "Percentage")
@@ -422,7 +422,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             {
                                 // Tax is already inside the total, so the base is backed out: 3000
                                 // / 118 × 100 = 2542.37, with tax 457.63.
-                                calTaxAmt = (total / (100 + vat + cessper)) * 100; calVAT = (calTaxAmt * vat / 100); cessamt = (total * cessper / 100);
+                                calTaxAmt = (total / (100 + vat + cessper)) * 100; calVAT = (calTaxAmt * vat / 100); cessamt = (calTaxAmt * cessper / 100);
                             }
                         }
                         if (taxon == "On Discounted Value")
@@ -464,7 +464,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                     // rounded parts, so base plus tax equals the gross exactly.
                                     // For example, 3000 at 9% + 9% gives parts of 228.81 each, tax
                                     // 457.62 and base 2542.38.
-                                    gettt = total - caldiscount; calTaxAmt = (gettt / (100 + vat + cessper)) * 100; calVAT1 = (calTaxAmt * vat1 / 100); calVAT2 = (calTaxAmt * vat2 / 100); calTaxAmt = (Math.Round(gettt, 2, MidpointRounding.ToEven)) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven)); calVAT = (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven)); cessamt = (calTaxAmt * cessper / 100);
+                                    gettt = total - caldiscount; calTaxAmt = (gettt / (100 + vat + cessper)) * 100; calVAT1 = (calTaxAmt * vat1 / 100); calVAT2 = (calTaxAmt * vat2 / 100); calTaxAmt = ((Math.Round(gettt, 2, MidpointRounding.ToEven)) - (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven))) * 100 / (100 + cessper); calVAT = (Math.Round(calVAT1, 2, MidpointRounding.ToEven) + Math.Round(calVAT2, 2, MidpointRounding.ToEven)); cessamt = (calTaxAmt * cessper / 100);
                                 }
                             }
                         }
