@@ -21,6 +21,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // Reset before the scan so that -1 always means "no matching line", even when the
                 // grid has no rows.
                 prowindex = -1;
+                cessamt = 0;
                 // Every row is checked and nothing breaks out of the loop. If more than one row
                 // matches, the last one wins.
                 foreach (DataGridViewRow r in dgvBILL.Rows)
@@ -54,8 +55,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         }
                         // These running amounts are fields, so they are cleared here to stop a
                         // previous line's figures leaking into branches that do not assign them.
-                        // cessamt and caldiscount are not cleared. caldiscount is read as already
-                        // set, and cessamt keeps its old value if no tax branch below runs.
+                        // caldiscount is not cleared, as it is read as already set. cessamt is
+                        // cleared at the start of the method.
                         gettt = 0;
                         calTaxAmt = 0;
                         nontax = 0;
@@ -63,8 +64,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         calVAT1 = 0;
                         calVAT2 = 0;
                         // Only "Percentage" computes any tax. For any other cumtype the base, tax
-                        // and split all stay 0, and the line value falls to total - caldiscount +
-                        // cessamt.
+                        // and split all stay 0, and the line value falls to total - caldiscount.
                         if (cumtype == "Percentage")
                         {
                             if (taxon == "On Value")
