@@ -97,9 +97,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.REPORT
                     bfooter = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["BILLFOOTER"].ToString();
                     otherinfo = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["OTHERINFO"].ToString();
                     imagepath = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["IMAGEPATH"].ToString();
-                    // A NULL PRINTIMAGE makes Convert.ToBoolean throw. The general catch below
-                    // then shows the message and no report is loaded.
-                    printimage = Convert.ToBoolean(ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["PRINTIMAGE"]);
+                    // A NULL PRINTIMAGE is read as false, so image printing is off.
+                    printimage = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["PRINTIMAGE"] != DBNull.Value && Convert.ToBoolean(ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["PRINTIMAGE"]);
                 }
                 else
                 {

@@ -94,9 +94,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.REPORT
                     bfooter = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["BILLFOOTER"].ToString();
                     imagepath = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["IMAGEPATH"].ToString();
 
-                    // A NULL PRINTIMAGE makes Convert.ToBoolean throw; the generic catch shows the
-                    // message and no report is bound.
-                    printimage = Convert.ToBoolean(ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["PRINTIMAGE"]);
+                    // A NULL PRINTIMAGE is read as false, so image printing is off.
+                    printimage = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["PRINTIMAGE"] != DBNull.Value && Convert.ToBoolean(ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["PRINTIMAGE"]);
                     doctorname = "";
                 }
                 else

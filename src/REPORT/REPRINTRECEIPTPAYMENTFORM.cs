@@ -61,9 +61,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.REPORT
                     bheader = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["BILLHEADER"].ToString();
                     bfooter = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["BILLFOOTER"].ToString();
                     imagepath = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["IMAGEPATH"].ToString();
-                    // Convert.ToBoolean accepts a bit value. A NULL here throws, the general catch
-                    // below reports it, and no report is shown.
-                    printimage = Convert.ToBoolean(ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["PRINTIMAGE"]);
+                    // A NULL PRINTIMAGE is read as false, so image printing is off.
+                    printimage = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["PRINTIMAGE"] != DBNull.Value && Convert.ToBoolean(ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["PRINTIMAGE"]);
                     doctorname = "";
                 }
                 else
