@@ -80,6 +80,20 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.REPORT
             try
             {
                 sno = "Developed by TELRONO - +00-0000000000";
+                // DATA and BILLDATA do not supply the sub-firm, so it is taken from the voucher itself.
+                if (subfirm == null)
+                {
+                    SqlCommand cmdSF = new SqlCommand("select top 1 SubFirm from TELRONO_TRIPHISTORY where TH_ARReceiptNo=@TH_ARReceiptNo AND TH_THStatus<>@TH_THStatus AND TH_Date=@TH_Date and TH_Type=@TH_Type AND Session=@Session and Firm=@Firm", con);
+                    cmdSF.Parameters.AddWithValue("@TH_ARReceiptNo", arreceiptno);
+                    cmdSF.Parameters.AddWithValue("@TH_THStatus", "D");
+                    cmdSF.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(date));
+                    cmdSF.Parameters.AddWithValue("@TH_Type", "AS");
+                    cmdSF.Parameters.AddWithValue("@Session", session);
+                    cmdSF.Parameters.AddWithValue("@Firm", firm);
+                    con.Open();
+                    subfirm = Convert.ToString(cmdSF.ExecuteScalar());
+                    con.Close();
+                }
                 string query = "select BILLHEADER,BILLFOOTER,IMAGEPATH,PRINTIMAGE from TELRONO_HEADERFOOTER where SUBFIRM=@SUBFIRM";
                 da = new SqlDataAdapter(query, con);
                 da.SelectCommand.Parameters.AddWithValue("@SUBFIRM", subfirm);
