@@ -233,14 +233,22 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             DataGridView grid = Ui.Get<DataGridView>(f, "dgvCONSIGNMENT");
             Assert.That(grid.Rows.Count, Is.EqualTo(1));
             Assert.That(grid.Rows[0].Cells[1].FormattedValue, Is.EqualTo(ch));
-            Assert.That(Dialogs.Answer(() => Ui.Call(f, "dgvCONSIGNMENT_CellContentClick", grid, new DataGridViewCellEventArgs(6, 0))), Is.Empty);
-            ReportDocument rd = Report(Ui.Open<REPORT.CONSIGNMENTREPORTFORM>());
-            Assert.That(rd.FileName, Does.EndWith(@"\CONSIGNMENTREPORT.rpt"));
-            Assert.That(rd.Tables[0].Rows[0]["TH_PARTICULAR"], Is.EqualTo(m.Mat));
-            int files = Directory.GetFiles(Harness.PrinterDir).Length;
-            Assert.That(Dialogs.Answer(() => Ui.Call(f, "dgvCONSIGNMENT_CellContentClick", grid, new DataGridViewCellEventArgs(7, 0))), Is.Empty);
-            string printed = Directory.GetFiles(Harness.PrinterDir).OrderBy(File.GetLastWriteTimeUtc).Skip(files).Select(File.ReadAllText).LastOrDefault();
-            Assert.That(printed, Does.Contain("CONSIGNMENTREPORT.rpt").And.Contain(m.Mat));
+            // a sub-firm whose header row has no PRINTIMAGE: viewed and printed without the logo
+            object printimage = Db.Scalar("select PRINTIMAGE from PCSNP_HEADERFOOTER where SUBFIRM='DEMO TRANSPORT'");
+            Db.Exec("update PCSNP_HEADERFOOTER set PRINTIMAGE=NULL where SUBFIRM='DEMO TRANSPORT'");
+            try
+            {
+                Assert.That(Dialogs.Answer(() => Ui.Call(f, "dgvCONSIGNMENT_CellContentClick", grid, new DataGridViewCellEventArgs(6, 0))), Is.Empty);
+                ReportDocument rd = Report(Ui.Open<REPORT.CONSIGNMENTREPORTFORM>());
+                Assert.That(rd.FileName, Does.EndWith(@"\CONSIGNMENTREPORT.rpt"));
+                Assert.That(rd.Tables[0].Rows[0]["TH_PARTICULAR"], Is.EqualTo(m.Mat));
+                Assert.That(rd.ParameterValues["PRINTIMAGE"], Is.EqualTo(false));
+                int files = Directory.GetFiles(Harness.PrinterDir).Length;
+                Assert.That(Dialogs.Answer(() => Ui.Call(f, "dgvCONSIGNMENT_CellContentClick", grid, new DataGridViewCellEventArgs(7, 0))), Is.Empty);
+                string printed = Directory.GetFiles(Harness.PrinterDir).OrderBy(File.GetLastWriteTimeUtc).Skip(files).Select(File.ReadAllText).LastOrDefault();
+                Assert.That(printed, Does.Contain("CONSIGNMENTREPORT.rpt").And.Contain(m.Mat));
+            }
+            finally { Db.Exec("update PCSNP_HEADERFOOTER set PRINTIMAGE=@p where SUBFIRM='DEMO TRANSPORT'", "@p", printimage); }
         }
 
         [Test]

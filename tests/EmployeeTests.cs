@@ -327,6 +327,19 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Ui.Type(f, "txtTOCODE", b + " | NAME " + b);
             Assert.That(Dialogs.Answer(() => { Ui.Click(f, "btnOK"); Application.DoEvents(); }), Is.Empty);
             Assert.That(Source(Ui.Open<REPORT.ATTENDANCEFORM>(), "crptviewerAttendance").Tables[0].Rows.Cast<DataRow>().Select(r => r["Entity_Id"].ToString()), Is.EqualTo(new[] { b }));
+            // a detailed code range whose numbers differ in digit count (EMP9 to EMP10) takes both, as the summary does
+            int p = (int)Math.Pow(10, rnd.Next(1, 5));
+            string c = Employee("1", "EMP" + (p - 1)), t = Employee("1", "EMP" + p);
+            foreach (string e in new[] { c, t })
+                Db.Exec("insert into PCSNP_EMPLOYEEATTENDANCE(Entity_Id,Entity_Name,Present,Absent,Leave,Holiday,Date,Time) values(@i,@n,'Y','N','N','N',@d,'10:00')", "@i", e, "@n", "NAME " + e, "@d", d);
+            f = Open<ATTENDANCEREPORT>("eMPLOYEEATTENDANCEREPORTToolStripMenuItem");
+            Ui.Get<DateTimePicker>(f, "dateFROM").Value = d;
+            Ui.Get<DateTimePicker>(f, "dateTO").Value = d;
+            Ui.Get<ComboBox>(f, "cmbOPTION").SelectedItem = "Detailed";
+            Ui.Type(f, "txtFROMCODE", c + " | NAME " + c);
+            Ui.Type(f, "txtTOCODE", t + " | NAME " + t);
+            Assert.That(Dialogs.Answer(() => { Ui.Click(f, "btnOK"); Application.DoEvents(); }), Is.Empty);
+            Assert.That(Source(Ui.Open<REPORT.ATTENDANCEFORM>(), "crptviewerAttendance").Tables[0].Rows.Cast<DataRow>().Select(r => r["Entity_Id"].ToString()), Is.EquivalentTo(new[] { c, t }));
         }
 
         [Test]
