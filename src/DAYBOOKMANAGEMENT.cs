@@ -1192,9 +1192,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     bheader = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["BILLHEADER"].ToString();
                     bfooter = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["BILLFOOTER"].ToString();
                     imagepath = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["IMAGEPATH"].ToString();
-                    // PRINTIMAGE is converted from the stored column. A null value makes
-                    // Convert.ToBoolean throw, and the message is shown.
-                    printimage = Convert.ToBoolean(ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["PRINTIMAGE"]);
+                    // A NULL PRINTIMAGE is read as false, so image printing is off.
+                    printimage = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["PRINTIMAGE"] != DBNull.Value && Convert.ToBoolean(ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["PRINTIMAGE"]);
                     doctorname = "";
 
                 }

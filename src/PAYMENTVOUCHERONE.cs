@@ -1192,9 +1192,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     bheader = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["BILLHEADER"].ToString();
                     bfooter = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["BILLFOOTER"].ToString();
                     imagepath = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["IMAGEPATH"].ToString();
-                    // Convert.ToBoolean throws on a DBNull, so PRINTIMAGE must hold a value.
-                    // Otherwise the catch below shows the error and nothing prints.
-                    printimage = Convert.ToBoolean(ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["PRINTIMAGE"]);
+                    // A NULL PRINTIMAGE is read as false, so image printing is off.
+                    printimage = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["PRINTIMAGE"] != DBNull.Value && Convert.ToBoolean(ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["PRINTIMAGE"]);
                     doctorname = "";
                 }
                 else { bheader = ""; bfooter = ""; imagepath = @"C:\TMSOFTWAREREPORTS\LOGO.jpg"; printimage = false; doctorname = ""; }

@@ -1450,9 +1450,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     bheader = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["BILLHEADER"].ToString();
                     bfooter = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["BILLFOOTER"].ToString();
                     imagepath = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["IMAGEPATH"].ToString();
-                    // Convert.ToBoolean throws on a NULL PRINTIMAGE, and printing stops with the
-                    // message.
-                    printimage = Convert.ToBoolean(ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["PRINTIMAGE"]);
+                    // A NULL PRINTIMAGE is read as false, so image printing is off.
+                    printimage = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["PRINTIMAGE"] != DBNull.Value && Convert.ToBoolean(ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["PRINTIMAGE"]);
                     // The DOCTORNAME parameter is passed empty because the report defines it.
                     doctorname = "";
                 }
