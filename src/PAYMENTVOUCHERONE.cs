@@ -718,9 +718,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         private void btnSETTADD_Click(object sender, EventArgs e)
         {
             if (string.IsNullOrEmpty(txtPAYMENTAMOUNT.Text.Trim())) { toolTip.ToolTipTitle = "EMPTY"; toolTip.Show("RECEIPT AMOUNT SHOULDN'T EMPTY", this.txtPAYMENTAMOUNT); txtPAYMENTAMOUNT.Focus(); return; }
-            if (Convert.ToDouble(txtPAYMENTAMOUNT.Text.Trim()) <= 0) { toolTip.ToolTipTitle = "EMPTY"; toolTip.Show("RECEIPT AMOUNT SHOULD BE GREATER THAN 0", this.txtPAYMENTAMOUNT); txtPAYMENTAMOUNT.Focus(); return; }
+            if (txtPAYMENTAMOUNT.Text.Trim() == "." || Convert.ToDouble(txtPAYMENTAMOUNT.Text.Trim()) <= 0) { toolTip.ToolTipTitle = "EMPTY"; toolTip.Show("RECEIPT AMOUNT SHOULD BE GREATER THAN 0", this.txtPAYMENTAMOUNT); txtPAYMENTAMOUNT.Focus(); return; }
             if (string.IsNullOrEmpty(cmbSETTMODE.Text.Trim())) { toolTip.ToolTipTitle = "EMPTY"; toolTip.Show("SETTLEMENT MODE SHOULDN'T EMPTY", this.cmbSETTMODE); cmbSETTMODE.Focus(); return; }
-            if (string.IsNullOrEmpty(txtSETTAMOUNT.Text.Trim())) { toolTip.ToolTipTitle = "EMPTY"; toolTip.Show("SETT. AMOUNT SHOULDN'T EMPTY", this.txtSETTAMOUNT); txtSETTAMOUNT.Focus(); return; }
+            if (string.IsNullOrEmpty(txtSETTAMOUNT.Text.Trim()) || txtSETTAMOUNT.Text.Trim() == ".") { toolTip.ToolTipTitle = "EMPTY"; toolTip.Show("SETT. AMOUNT SHOULDN'T EMPTY", this.txtSETTAMOUNT); txtSETTAMOUNT.Focus(); return; }
 
             // Reset on every click so an earlier match never carries over.
             settrowindex = -1;
@@ -929,7 +929,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 else if (string.IsNullOrEmpty(txtPVID.Text.Trim())) { toolTip.ToolTipTitle = "EMPTY"; toolTip.Show("PARTY ID SHOULDN'T EMPTY", this.txtPVID); txtPVID.Focus(); }
                 else if (PVIDEXIST().Equals("Does Not Exist")) { toolTip.ToolTipTitle = "WRONG INPUT"; toolTip.Show("PARTY ID DOESN'T EXIST", this.txtPVID); dgvPaymentList.DataSource = null; dgvPaymentList.Visible = false; txtPVID.Focus(); txtPVID.Select(0, txtPVID.Text.Trim().ToString().Length); }
                 else if (checkaronesettmode == "Y" && dgvSETTMODE.Rows.Count <= 0) { MessageBox.Show("MUST BE ONE SETTLEMENT MODE IN A AS PAYMENT"); cmbSETTMODE.Focus(); }
-                else if (cmparsettamt == "Y" && settamount != Convert.ToDouble(txtPAYMENTAMOUNT.Text.Trim())) { MessageBox.Show("SETTLEMENT AMOUNT SHOULD BE EQUAL TO PAYMENT AMOUNT"); cmbSETTMODE.Focus(); }
+                else if (cmparsettamt == "Y" && Math.Round(settamount, 2) != Math.Round(Convert.ToDouble(txtPAYMENTAMOUNT.Text.Trim()), 2)) { MessageBox.Show("SETTLEMENT AMOUNT SHOULD BE EQUAL TO PAYMENT AMOUNT"); cmbSETTMODE.Focus(); }
                 else
                 {
                     if (rbtnNEW.Checked == true)
@@ -1045,7 +1045,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     {
                         //Update
                         var updateQuery = "update TELRONO_TRIPHISTORY set TH_Date=@TH_Date,TH_ENTRYDATE=@TH_ENTRYDATE,TH_BillToId=@TH_BillToId,TH_PType=@TH_PType,TH_BillToName=@TH_BillToName,TH_VehicleNo=@TH_VehicleNo,TH_VehicleType=@TH_VehicleType,TH_AMOUNT=@TH_AMOUNT,TH_PREVBALAMOUNT=@TH_PREVBALAMOUNT,TH_DR=@TH_DR,TH_CR=@TH_CR,TH_REMARK=@TH_REMARK,TH_ERTripRemark=@TH_ERTripRemark,TH_THStatus=@TH_THStatus,TH_Uid=@TH_Uid,TH_MUid=@TH_MUid where TH_ARReceiptNo=@TH_ARReceiptNo and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                        cmd = new SqlCommand(updateQuery, con);
+                        // Header, delete and re-inserts run in one transaction. Closing the
+                        // connection before Commit rolls it back.
+                        con.Open();
+                        SqlTransaction tran = con.BeginTransaction();
+                        cmd = new SqlCommand(updateQuery, con, tran);
                         cmd.Parameters.AddWithValue("@TH_Date", dateASPAYMENT.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateASPAYMENT.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_BillToId", txtPVID.Text.Trim());
@@ -1070,25 +1074,21 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
                         //Delete
                         var deleteQuery = "delete from TELRONO_SETTBILLMASTER where SETTBILLNO=@SETTBILLNO and SETTFORM=@SETTFORM and SESSION=@SESSION and SUBFIRM=@SUBFIRM and FIRM=@FIRM";
-                        cmd = new SqlCommand(deleteQuery, con);
+                        cmd = new SqlCommand(deleteQuery, con, tran);
                         cmd.Parameters.AddWithValue("@SETTBILLNO", txtASPAYMENTNO.Text.Trim());
                         cmd.Parameters.AddWithValue("@SETTFORM", "AS SETTLEMENT");
                         cmd.Parameters.AddWithValue("@SESSION", session);
                         cmd.Parameters.AddWithValue("@SUBFIRM", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@FIRM", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
                         for (int i = 0; i < dgvSETTMODE.Rows.Count; i++)
                         {
                             var insertQuery1 = "insert into TELRONO_SETTBILLMASTER(SETTDBTYPE,SETTDBHEAD,SETTFORM,SETTBILLPREFIX,SETTBILLNO,SETTBILLPVID,SETTBILLPVTYPE,SETTBILLDATE,SETTBILLMODE,SETTBILLAMOUNT,SETTCHEQUE,SETTCHEQUEDATE,SETTBANKID,SETTBANKNAME,SETTREMARK,SETTBILLSTATUS,SESSION,SUBFIRM,FIRM)" +
                                                "values(@SETTDBTYPE,@SETTDBHEAD,@SETTFORM,@SETTBILLPREFIX,@SETTBILLNO,@SETTBILLPVID,@SETTBILLPVTYPE,@SETTBILLDATE,@SETTBILLMODE,@SETTBILLAMOUNT,@SETTCHEQUE,@SETTCHEQUEDATE,@SETTBANKID,@SETTBANKNAME,@SETTREMARK,@SETTBILLSTATUS,@SESSION,@SUBFIRM,@FIRM)";
-                            cmd = new SqlCommand(insertQuery1, con);
+                            cmd = new SqlCommand(insertQuery1, con, tran);
                             cmd.Parameters.AddWithValue("@SETTDBTYPE", "PAYMENT");
                             cmd.Parameters.AddWithValue("@SETTDBHEAD", "AS PAYMENT");
                             cmd.Parameters.AddWithValue("@SETTFORM", "AS SETTLEMENT");
@@ -1108,10 +1108,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@SESSION", session);
                             cmd.Parameters.AddWithValue("@SUBFIRM", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@FIRM", organization);
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
+                        tran.Commit();
+                        con.Close();
                         // Same ordering as the add path: the log is written while the number and
                         // amount are still on screen.
                         this.CAPTUREOPERATIONALLOG("MODIFY");
