@@ -39,7 +39,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         /// </summary>
         private int settrowindex = -1;
         private double settamount;
-        private double trAmt, tbAmt;
+        private double trAmt, tbAmt, loadedcr;
         #endregion
 
         #region
@@ -69,7 +69,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
                 txtRECEIPTAMOUNT.Enabled = true;
                 label23.Text = "0.00";                label9.Text = "0.00";                cmbSETTMODE.Text = "";                txtCHEQUE.Text = "";                lblBankId.Text = "";                txtBANKNAME.Text = "";                txtPREVBALAMT.Text = "0.00";
-                obuid = ""; saveviaremark = "OFFLINE";
+                obuid = ""; loadedcr = 0.00; saveviaremark = "OFFLINE";
                 txtARRECEIPTNO.Text = p;
 
                 string getarreceipt = "select SETTBILLMODE,SETTBILLAMOUNT,SETTCHEQUE,SETTCHEQUEDATE,SETTBANKID,SETTBANKNAME,SETTREMARK " +
@@ -135,6 +135,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // The balance is refreshed only when a trip row exists for this receipt.
                     // Otherwise the previous party fields stay as they were.
                     GETADVBAL();
+                    loadedcr = Convert.ToDouble(dsARINFO.Tables["TELRONO_TRIPHISTORY"].Rows[0]["TH_AMOUNT"].ToString());
                 }
             }
             catch (SqlException ex)
@@ -688,7 +689,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         
         private void txtPVID_TextChanged(object sender, EventArgs e)
         {
-            
+            loadedcr = 0.00;
         }
         private void GETADVBAL()
         {
@@ -1305,7 +1306,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_VehicleType", vehtype);
                         cmd.Parameters.AddWithValue("@TH_AMOUNT", txtRECEIPTAMOUNT.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_PREVBALAMOUNT", txtPREVBALAMT.Text.Trim());
+                        cmd.Parameters.AddWithValue("@TH_PREVBALAMOUNT", (Convert.ToDouble(txtPREVBALAMT.Text.Trim()) - loadedcr).ToString("0.00"));
                         cmd.Parameters.AddWithValue("@TH_DR", settamount);
                         cmd.Parameters.AddWithValue("@TH_CR", txtRECEIPTAMOUNT.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_FUELQUANTITY", !string.IsNullOrEmpty(txtFUELQTY.Text.Trim()) ? Convert.ToDecimal(txtFUELQTY.Text.Trim()) : decimal.Zero);
