@@ -25,7 +25,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                organization, date, getcdr, getccr, frmdt, todt, partyname, partycode,
                imagepath;
         int rowSETT;
-        double settamount, trAmt, tbAmt;
+        double settamount, trAmt, tbAmt, loadeddr;
         bool modifypayment = true;
         bool modifypaymentdate = true;
         string helptext = "";
@@ -95,6 +95,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 label23.Text = "0.00";
                 label9.Text = "0.00";
                 obuid = "";
+                loadeddr = 0.00;
                 saveviaremark = "OFFLINE";
                 // The total is recalculated on the empty grid, so it reads 0.00 if the voucher is
                 // not found.
@@ -197,6 +198,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // The balance and total are refreshed only when the voucher header was found.
                     GETADVBAL();
                     CALCULATESETTAMOUNT();
+                    // The balance counts this voucher's own row: TH_DR (settamount) less TH_CR.
+                    loadeddr = settamount - (Convert.ToDouble(txtPAYMENTAMOUNT.Text.Trim()) - settamount);
                 }
 
             }
@@ -606,6 +609,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         }
         private void txtPVID_TextChanged(object sender, EventArgs e)
         {
+            loadeddr = 0.00;
         }
         /// <summary>
         /// Fills the Total Payment and Total Bill labels and the balance box for the party in
@@ -1058,7 +1062,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_VehicleType", vehtype);
                         cmd.Parameters.AddWithValue("@TH_AMOUNT", txtPAYMENTAMOUNT.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_PREVBALAMOUNT", txtPREVBALAMT.Text.Trim());
+                        cmd.Parameters.AddWithValue("@TH_PREVBALAMOUNT", (Convert.ToDouble(txtPREVBALAMT.Text.Trim()) - loadeddr).ToString("0.00"));
                         cmd.Parameters.AddWithValue("@TH_DR", settamount);
                         cmd.Parameters.AddWithValue("@TH_CR", (Convert.ToDouble(txtPAYMENTAMOUNT.Text.Trim()) - settamount));
                         cmd.Parameters.AddWithValue("@TH_REMARK", txtREMARK.Text.Trim());
