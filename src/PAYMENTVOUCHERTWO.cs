@@ -1281,7 +1281,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         // Changing cmbFIRM clears txtASPAYMENTNO through cmbFIRM_TextChanged, so a
                         // loaded number cannot be written under another sub-firm.
                         string SqlSave = "update TELRONO_TRIPHISTORY set TH_Date=@TH_Date,TH_ENTRYDATE=@TH_ENTRYDATE,TH_BillToId=@TH_BillToId,TH_PType=@TH_PType,TH_BillToName=@TH_BillToName,TH_VehicleNo=@TH_VehicleNo,TH_VehicleType=@TH_VehicleType,TH_AMOUNT=@TH_AMOUNT,TH_PREVBALAMOUNT=@TH_PREVBALAMOUNT,TH_DR=@TH_DR,TH_CR=@TH_CR,TH_REMARK=@TH_REMARK,TH_ERTripRemark=@TH_ERTripRemark,TH_THStatus=@TH_THStatus,TH_Uid=@TH_Uid,TH_MUid=@TH_MUid where TH_ARReceiptNo=@TH_ARReceiptNo and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                        cmd = new SqlCommand(SqlSave, con);
+                        // Header, delete and re-inserts run in one transaction. Closing the
+                        // connection before Commit rolls it back.
+                        con.Open();
+                        SqlTransaction tran = con.BeginTransaction();
+                        cmd = new SqlCommand(SqlSave, con, tran);
                         //----MODIFICATION
                         cmd.Parameters.AddWithValue("@TH_Date", dateASPAYMENT.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateASPAYMENT.Value.Date);
@@ -1310,24 +1314,20 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
                         //-------
                         //------DETAILS
                         string DELSql = "delete from TELRONO_SETTBILLMASTER where SETTBILLNO=@SETTBILLNO and SETTFORM=@SETTFORM and SESSION=@SESSION and SUBFIRM=@SUBFIRM and FIRM=@FIRM";
-                        cmd = new SqlCommand(DELSql, con);
+                        cmd = new SqlCommand(DELSql, con, tran);
                         cmd.Parameters.AddWithValue("@SETTBILLNO", txtASPAYMENTNO.Text.Trim());
                         cmd.Parameters.AddWithValue("@SETTFORM", "AS SETTLEMENT");
                         cmd.Parameters.AddWithValue("@SESSION", session);
                         cmd.Parameters.AddWithValue("@SUBFIRM", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@FIRM", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                         string SqlDetails = "insert into TELRONO_SETTBILLMASTER(SETTDBTYPE,SETTDBHEAD,SETTFORM,SETTBILLPREFIX,SETTBILLNO,SETTBILLPVID,SETTBILLPVTYPE,SETTBILLDATE,SETTBILLMODE,SETTBILLAMOUNT,SETTCHEQUE,SETTCHEQUEDATE,SETTBANKID,SETTBANKNAME,SETTREMARK,SETTBILLSTATUS,SESSION,SUBFIRM,FIRM)values(@SETTDBTYPE,@SETTDBHEAD,@SETTFORM,@SETTBILLPREFIX,@SETTBILLNO,@SETTBILLPVID,@SETTBILLPVTYPE,@SETTBILLDATE,@SETTBILLMODE,@SETTBILLAMOUNT,@SETTCHEQUE,@SETTCHEQUEDATE,@SETTBANKID,@SETTBANKNAME,@SETTREMARK,@SETTBILLSTATUS,@SESSION,@SUBFIRM,@FIRM)";
-                        cmd = new SqlCommand(SqlDetails, con);
+                        cmd = new SqlCommand(SqlDetails, con, tran);
                         cmd.Parameters.AddWithValue("@SETTDBTYPE", "PAYMENT");
                         cmd.Parameters.AddWithValue("@SETTDBHEAD", "AS PAYMENT");
                         cmd.Parameters.AddWithValue("@SETTFORM", "AS SETTLEMENT");
@@ -1347,8 +1347,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@SESSION", session);
                         cmd.Parameters.AddWithValue("@SUBFIRM", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@FIRM", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
+                        tran.Commit();
                         con.Close();
                         //---------------------------------
                         CAPTUREOPERATIONALLOG("MODIFY");
