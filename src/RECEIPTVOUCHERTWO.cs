@@ -1296,7 +1296,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         string updatearinfo = "update TELRONO_TRIPHISTORY set TH_RPInvoiceNo=@TH_RPInvoiceNo,TH_Date=@TH_Date,TH_ENTRYDATE=@TH_ENTRYDATE,TH_BillToId=@TH_BillToId,TH_PType=@TH_PType," +
                                               "TH_BillToName=@TH_BillToName,TH_VehicleNo=@TH_VehicleNo,TH_VehicleType=@TH_VehicleType,TH_AMOUNT=@TH_AMOUNT,TH_PREVBALAMOUNT=@TH_PREVBALAMOUNT,TH_DR=@TH_DR,TH_CR=@TH_CR,TH_FUELQUANTITY=@TH_FUELQUANTITY,TH_FUELRATE=@TH_FUELRATE," +
                                               "TH_REMARK=@TH_REMARK,TH_ERTripRemark=@TH_ERTripRemark,TH_THStatus=@TH_THStatus,TH_Uid=@TH_Uid,TH_MUid=@TH_MUid where TH_ARReceiptNo=@TH_ARReceiptNo and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                        cmd = new SqlCommand(updatearinfo, con);
+                        // Header, delete and re-inserts run in one transaction. Closing the
+                        // connection before Commit rolls it back.
+                        con.Open();
+                        SqlTransaction tran = con.BeginTransaction();
+                        cmd = new SqlCommand(updatearinfo, con, tran);
                         cmd.Parameters.AddWithValue("@TH_RPInvoiceNo", cmbINVOICENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_Date", dateARRECEIPT.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateARRECEIPT.Value.Date);
@@ -1325,26 +1329,22 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                         // The settlement rows for this receipt are replaced as a set: every
                         // matching row is deleted, then one fresh row is inserted from the screen.
                         string deletesett = "delete from TELRONO_SETTBILLMASTER where SETTBILLNO=@SETTBILLNO and SETTFORM=@SETTFORM and SESSION=@SESSION and SUBFIRM=@SUBFIRM and FIRM=@FIRM";
-                        cmd = new SqlCommand(deletesett, con);
+                        cmd = new SqlCommand(deletesett, con, tran);
                         cmd.Parameters.AddWithValue("@SETTBILLNO", txtARRECEIPTNO.Text.Trim());
                         cmd.Parameters.AddWithValue("@SETTFORM", "AR SETTLEMENT");
                         cmd.Parameters.AddWithValue("@SESSION", session);
                         cmd.Parameters.AddWithValue("@SUBFIRM", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@FIRM", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                             string insertsett = "insert into TELRONO_SETTBILLMASTER(SETTDBTYPE,SETTDBHEAD,SETTFORM,SETTBILLPREFIX,SETTBILLNO,SETTBILLPVID,SETTBILLPVTYPE,SETTBILLDATE,SETTBILLMODE,SETTBILLAMOUNT,SETTCHEQUE,SETTCHEQUEDATE,SETTBANKID,SETTBANKNAME,SETTREMARK,SETTBILLSTATUS,SESSION,SUBFIRM,FIRM)values" +
                                                 "(@SETTDBTYPE,@SETTDBHEAD,@SETTFORM,@SETTBILLPREFIX,@SETTBILLNO,@SETTBILLPVID,@SETTBILLPVTYPE,@SETTBILLDATE,@SETTBILLMODE,@SETTBILLAMOUNT,@SETTCHEQUE,@SETTCHEQUEDATE,@SETTBANKID,@SETTBANKNAME,@SETTREMARK,@SETTBILLSTATUS,@SESSION,@SUBFIRM,@FIRM)";
-                            cmd = new SqlCommand(insertsett, con);
+                            cmd = new SqlCommand(insertsett, con, tran);
                             cmd.Parameters.AddWithValue("@SETTDBTYPE", "RECEIPT");
                             cmd.Parameters.AddWithValue("@SETTDBHEAD", "AR RECEIPT");
                             cmd.Parameters.AddWithValue("@SETTFORM", "AR SETTLEMENT");
@@ -1364,9 +1364,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@SESSION", session);
                             cmd.Parameters.AddWithValue("@SUBFIRM", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@FIRM", organization);
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
+                        tran.Commit();
+                        con.Close();
                         CAPTUREOPERATIONALLOG("MODIFY");
                         MessageBox.Show("AR RECEIPT UPDATED SUCCESSFULLY");
                             if (MessageBox.Show("DO YOU WANT TO PRINT ? PRESS YES", "PRINT INFO", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
