@@ -1090,7 +1090,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 // current user. A number with no matching row updates nothing, and
                                 // the steps below still run.
                                 string updateqsqlquery = "update PCSNP_TRIPHISTORY set TH_RPInvoiceNo=@TH_RPInvoiceNo,TH_Date=@TH_Date,TH_ENTRYDATE=@TH_ENTRYDATE,TH_BillToId=@TH_BillToId,TH_PType=@TH_PType,TH_FPartyName=@TH_FPartyName,TH_AMOUNT=@TH_AMOUNT,TH_PREVBALAMOUNT=@TH_PREVBALAMOUNT,TH_EXTRALABEL1=@TH_EXTRALABEL1,TH_EXTRALABEL2=@TH_EXTRALABEL2,TH_EXTRALABEL3=@TH_EXTRALABEL3,TH_DR=@TH_DR,TH_CR=@TH_CR,TH_REMARK=@TH_REMARK,TH_ERTripRemark=@TH_ERTripRemark,TH_THStatus=@TH_THStatus,TH_Uid=@TH_Uid,TH_MUid=@TH_MUid where TH_ARReceiptNo=@TH_ARReceiptNo and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                                cmd = new SqlCommand(updateqsqlquery, con);
+                                // Header, delete and re-inserts run in one transaction. Closing the
+                                // connection before Commit rolls it back.
+                                con.Open();
+                                SqlTransaction tran = con.BeginTransaction();
+                                cmd = new SqlCommand(updateqsqlquery, con, tran);
                                 cmd.Parameters.AddWithValue("@TH_RPInvoiceNo", "");
                                 cmd.Parameters.AddWithValue("@TH_Date", dateJOURNAL.Value.Date);
                                 cmd.Parameters.AddWithValue("@TH_ENTRYDATE", dateJOURNAL.Value.Date);
@@ -1114,9 +1118,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@Session", session);
                                 cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                                 cmd.Parameters.AddWithValue("@Firm", organization);
-                                con.Open();
                                 cmd.ExecuteNonQuery();
-                                con.Close();
 
                             //UPDATE SETTBILLMASTER
                             //DELETE REMOVE SETTBILLMASTER
@@ -1125,20 +1127,18 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             // this number in the same session, subfirm and firm is removed,
                             // whatever its SETTFORM. A new one is written below only if a mode or
                             // bank is set, so clearing both on modify drops the settlement.
-                            cmd = new SqlCommand(deleteqsqlquery, con);
+                            cmd = new SqlCommand(deleteqsqlquery, con, tran);
                             cmd.Parameters.AddWithValue("@SETTBILLNO", txtJOURNALNO.Text.Trim());
                             cmd.Parameters.AddWithValue("@SESSION", session);
                             cmd.Parameters.AddWithValue("@SUBFIRM", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@FIRM", organization);
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
 
                             //WRITE SETTBILLMASTER
                             if (!String.IsNullOrEmpty(txtBANKNAME.Text.Trim()) || !String.IsNullOrEmpty(cmbSETTMODE.Text.Trim()))
                             {
                                 string insertsettqsqlquery = "insert into PCSNP_SETTBILLMASTER(SETTDBTYPE,SETTDBHEAD,SETTFORM,SETTBILLPREFIX,SETTBILLNO,SETTBILLPVID,SETTBILLPVTYPE,SETTBILLDATE,SETTBILLMODE,SETTBILLAMOUNT,SETTCHEQUE,SETTCHEQUEDATE,SETTBANKID,SETTBANKNAME,SETTREMARK,SETTBILLSTATUS,SESSION,SUBFIRM,FIRM)values(@SETTDBTYPE,@SETTDBHEAD,@SETTFORM,@SETTBILLPREFIX,@SETTBILLNO,@SETTBILLPVID,@SETTBILLPVTYPE,@SETTBILLDATE,@SETTBILLMODE,@SETTBILLAMOUNT,@SETTCHEQUE,@SETTCHEQUEDATE,@SETTBANKID,@SETTBANKNAME,@SETTREMARK,@SETTBILLSTATUS,@SESSION,@SUBFIRM,@FIRM)";
-                                cmd = new SqlCommand(insertsettqsqlquery, con);
+                                cmd = new SqlCommand(insertsettqsqlquery, con, tran);
                                 cmd.Parameters.AddWithValue("@SETTDBTYPE", cmbTYPE.Text.Trim().Equals("DR") ? "PAYMENT" : "RECEIPT");
                                 cmd.Parameters.AddWithValue("@SETTDBHEAD", cmbTYPE.Text.Trim().Equals("DR") ? "AS PAYMENT" : "AR RECEIPT");
                                 cmd.Parameters.AddWithValue("@SETTFORM", "JOURNAL VOUCHER");
@@ -1160,11 +1160,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@SESSION", session);
                                 cmd.Parameters.AddWithValue("@SUBFIRM", cmbFIRM.Text.Trim());
                                 cmd.Parameters.AddWithValue("@FIRM", organization);
-                                con.Open();
                                 cmd.ExecuteNonQuery();
-                                con.Close();
                             }
 
+                            tran.Commit();
+                            con.Close();
                             //OPERATIONAL LOG
                             CAPTUREOPERATIONALLOG("MODIFY");
 
