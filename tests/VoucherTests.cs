@@ -272,6 +272,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             WithDefaultForm("PAYMENT VOUCHER", "PAYMENTVOUCHERONE", () => f = Open<PAYMENTVOUCHERONE>("pAYMENTVOUCHERToolStripMenuItem"));
             PickParty(f, party);
             Ui.Type(f, "txtPAYMENTAMOUNT", "800");
+            Ui.Get<ComboBox>(f, "cmbSETTMODE").Text = "Cash";
+            Ui.Type(f, "txtSETTAMOUNT", ".");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSETTADD")), Is.Empty);
+            Assert.That(Ui.Get<DataGridView>(f, "dgvSETTMODE").Rows.Count, Is.EqualTo(0), "a lone point is no amount");
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "MUST BE ONE SETTLEMENT MODE IN A AS PAYMENT" }));
             Ui.Get<ComboBox>(f, "cmbSETTMODE").Text = "Cash";
             Ui.Type(f, "txtSETTAMOUNT", "500");
@@ -285,6 +289,18 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Convert.ToDecimal(Db.Scalar("select sum(SETTBILLAMOUNT) from PCSNP_SETTBILLMASTER where SETTFORM='AS SETTLEMENT' and SETTBILLNO=@n", "@n", no)), Is.EqualTo(800m));
 
             Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            Load(f, "pbBILLHELP_Click", no);
+            Ui.Type(f, "txtPAYMENTAMOUNT", "100.02");
+            Ui.Get<ComboBox>(f, "cmbSETTMODE").Text = "Cash";
+            Ui.Type(f, "txtSETTAMOUNT", "100.01");
+            Dialogs.Answer(() => Ui.Click(f, "btnSETTADD"));
+            Ui.Get<ComboBox>(f, "cmbSETTMODE").Text = "Cheque";
+            Ui.Type(f, "txtSETTAMOUNT", "0.01");
+            Dialogs.Answer(() => Ui.Click(f, "btnSETTADD"));
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE"), "OK", "No"), Is.EqualTo(new[] { "AS PAYMENT UPDATED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES" }));
+            Assert.That(Convert.ToDecimal(Db.Scalar("select sum(SETTBILLAMOUNT) from PCSNP_SETTBILLMASTER where SETTFORM='AS SETTLEMENT' and SETTBILLNO=@n", "@n", no)), Is.EqualTo(100.02m));
+            Assert.That(Convert.ToDecimal(Db.Scalar("select TH_PREVBALAMOUNT from PCSNP_TRIPHISTORY where TH_Type='AS' and TH_ARReceiptNo=@n", "@n", no)), Is.EqualTo(0m), "the voucher's own payment is not its previous balance");
+
             Load(f, "pbBILLHELP_Click", no);
             Assert.That(Ui.Get<TextBox>(f, "txtASPAYMENTNO").Text, Is.EqualTo(no));
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE"), "Yes", "OK"), Is.EqualTo(new[] { "ARE YOU SURE WANT TO DELETE?", "AS PAYMENT DELETED SUCCESSFULLY" }));
@@ -314,9 +330,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Ui.Get<TextBox>(f, "txtPVID").Text, Is.EqualTo(party));
             Ui.Type(f, "txtPAYMENTAMOUNT", "700");
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE"), "OK", "No"), Is.EqualTo(new[] { "AS PAYMENT UPDATED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES" }));
-            DataTable t = Db.Table("select TH_DR,TH_THStatus from PCSNP_TRIPHISTORY where TH_Type='AS' and TH_ARReceiptNo=@n", "@n", no);
+            DataTable t = Db.Table("select TH_DR,TH_THStatus,TH_PREVBALAMOUNT from PCSNP_TRIPHISTORY where TH_Type='AS' and TH_ARReceiptNo=@n", "@n", no);
             Assert.That(t.Rows.Count, Is.EqualTo(1));
             Assert.That(Convert.ToDecimal(t.Rows[0]["TH_DR"]), Is.EqualTo(700m));
+            Assert.That(Convert.ToDecimal(t.Rows[0]["TH_PREVBALAMOUNT"]), Is.EqualTo(0m), "the voucher's own payment is not its previous balance");
             DataTable sett = Db.Table("select SETTBILLMODE,SETTBILLAMOUNT from PCSNP_SETTBILLMASTER where SETTFORM='AS SETTLEMENT' and SETTBILLNO=@n", "@n", no);
             Assert.That(sett.Rows.Count, Is.EqualTo(1));
             Assert.That(sett.Rows[0]["SETTBILLMODE"], Is.EqualTo("Cash"));
