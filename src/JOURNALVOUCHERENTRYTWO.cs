@@ -482,11 +482,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             txtAMOUNT.Enabled = true;
             if (modifylockpayment && lockinfo)
             {
-                // Both sides are cut to the day by formatting as dd/MM/yyyy and parsing back. So
-                // the lock applies only to a date before today, never to today itself. The parse
-                // uses the current culture, which has to read day-first dates for the comparison
-                // to hold.
-                if (DateTime.Parse(DateTime.Now.ToString("dd/MM/yyyy")) > DateTime.Parse(dateJOURNAL.Value.Date.ToString("dd/MM/yyyy")))
+                // Both sides are cut to the day. So the lock applies only to a date before today,
+                // never to today itself.
+                if (DateTime.Now.Date > dateJOURNAL.Value.Date)
                 {
                     if (rbtnNEW.Checked)
                     {
@@ -1023,8 +1021,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@SETTBILLAMOUNT", !string.IsNullOrEmpty(txtAMOUNT.Text.Trim()) ? Convert.ToDecimal(txtAMOUNT.Text.Trim()) : 0);
                                 cmd.Parameters.AddWithValue("@SETTCHEQUE", "");
                                 // The cheque date is today at day precision, not the journal date.
-                                // The format-and-parse round trip drops the time of day.
-                                cmd.Parameters.AddWithValue("@SETTCHEQUEDATE", Convert.ToDateTime(System.DateTime.Now.ToString("dd/MM/yyyy")));
+                                cmd.Parameters.AddWithValue("@SETTCHEQUEDATE", System.DateTime.Now.Date);
                                 // Trim turns the designer's blank "  " label text into an empty
                                 // bank id.
                                 cmd.Parameters.AddWithValue("@SETTBANKID", lblBankId.Text.Trim());
@@ -1152,7 +1149,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@SETTBILLMODE", cmbSETTMODE.Text.Trim());
                                 cmd.Parameters.AddWithValue("@SETTBILLAMOUNT", !string.IsNullOrEmpty(txtAMOUNT.Text.Trim()) ? Convert.ToDecimal(txtAMOUNT.Text.Trim()) : 0);
                                 cmd.Parameters.AddWithValue("@SETTCHEQUE", "");
-                                cmd.Parameters.AddWithValue("@SETTCHEQUEDATE", Convert.ToDateTime(System.DateTime.Now.ToString("dd/MM/yyyy")));
+                                cmd.Parameters.AddWithValue("@SETTCHEQUEDATE", System.DateTime.Now.Date);
                                 cmd.Parameters.AddWithValue("@SETTBANKID", lblBankId.Text.Trim());
                                 cmd.Parameters.AddWithValue("@SETTBANKNAME", txtBANKNAME.Text.Trim());
                                 cmd.Parameters.AddWithValue("@SETTREMARK", "");

@@ -414,10 +414,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             txtPAYMENTAMOUNT.Enabled = true;
             if (modifylockpayment && lockinfo)
             {
-                // Both sides go through a date-only string round trip, so the time of day is
-                // dropped. Example: now is 10:30 on the 15th. A voucher dated the 14th is earlier
+                // Both sides are cut to the day, so the time of day is dropped. Example: now is 10:30 on the 15th. A voucher dated the 14th is earlier
                 // and gets locked; a voucher dated the 15th is equal and stays editable.
-                if (DateTime.Parse(DateTime.Now.ToString("dd/MM/yyyy")) > DateTime.Parse(dateASPAYMENT.Value.Date.ToString("dd/MM/yyyy")))
+                if (DateTime.Now.Date > dateASPAYMENT.Value.Date)
                 {
                     // A new back-dated voucher under a lock has its amount forced to 0.00. A
                     // voucher being modified keeps its amount, but the amount can no longer be
@@ -1874,7 +1873,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // applies the lock.
                     if (modifylockpayment && lockinfo)
                     {
-                        if (DateTime.Parse(DateTime.Now.ToString("dd/MM/yyyy")) > DateTime.Parse(dateASPAYMENT.Value.Date.ToString("dd/MM/yyyy")))
+                        if (DateTime.Now.Date > dateASPAYMENT.Value.Date)
                         {
                             if (rbtnNEW.Checked)
                             {

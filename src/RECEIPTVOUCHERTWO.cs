@@ -400,12 +400,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             txtRECEIPTAMOUNT.Enabled = true;
             if (modifylockpayment && lockinfo) 
             {
-                // Both dates are cut to dd/MM/yyyy and parsed again, so the comparison is by
-                // calendar day and ignores the time. This relies on the current culture parsing
-                // dd/MM/yyyy. When the user holds MODIFY LOCK PAYMENT and the mode is locked, a
+                // Both dates are cut to the day, so the comparison is by calendar day and
+                // ignores the time. When the user holds MODIFY LOCK PAYMENT and the mode is locked, a
                 // receipt dated before today gets a read-only amount, and in NEW mode that amount
                 // is also zeroed.
-                if (DateTime.Parse(DateTime.Now.ToString("dd/MM/yyyy")) > DateTime.Parse(dateARRECEIPT.Value.Date.ToString("dd/MM/yyyy")))
+                if (DateTime.Now.Date > dateARRECEIPT.Value.Date)
                 {
                     if (rbtnNEW.Checked)
                     {
@@ -1787,7 +1786,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     lockinfo = Boolean.Parse(dsSETTINFO.Tables["TELRONO_SETTLEMENTMASTER"].Rows[0]["LockInfo"].ToString());
                     if (modifylockpayment && lockinfo)
                     {
-                        if (DateTime.Parse(DateTime.Now.ToString("dd/MM/yyyy")) > DateTime.Parse(dateARRECEIPT.Value.Date.ToString("dd/MM/yyyy")))
+                        if (DateTime.Now.Date > dateARRECEIPT.Value.Date)
                         {
                             if (rbtnNEW.Checked)
                             {
