@@ -359,6 +359,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Pick(f, "cmbUID", b);
             Assert.That(menus.CheckedItems.Cast<string>().ToArray(), Is.EqualTo(new[] { "COMPANY MODIFICATION" }));
             menus.SetItemChecked(menus.Items.IndexOf("CREATE FIRM"), true);
+            menus.SetItemChecked(menus.Items.IndexOf("MODIFY JOURNAL"), true);
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSave")), Is.EqualTo(new[] { "Record Saved Successfully" }));
             Assert.That(Db.Scalar("select count(*) from PCSNP_USERPERMISSION where UserId=@u", "@u", b), Is.EqualTo(rows.Rows.Count));
             Assert.That(Db.Scalar("select IsTrue from PCSNP_USERPERMISSION where UserId=@u and MenuName='CREATE FIRM'", "@u", b), Is.EqualTo(true));
@@ -369,6 +370,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Ui.Get<ToolStripMenuItem>(login, "cOMPANYMODIFICATIONToolStripMenuItem").Available, Is.True);
             Assert.That(Ui.Get<ToolStripMenuItem>(login, "cREATEFIRMToolStripMenuItem").Available, Is.False);
             Assert.That(Ui.Get<ToolStripMenuItem>(login, "uSERPERMISSIONToolStripMenuItem").Available, Is.False);
+            // the granted journal modify right opens the journal voucher's modify; the date right, not granted, stays off
+            JOURNALVOUCHERENTRYTWO jv = Open<JOURNALVOUCHERENTRYTWO>(login, "jOURNALVOUCHERToolStripMenuItem");
+            Assert.That(Ui.Get<RadioButton>(jv, "rbtnMODIFY").Enabled, Is.True);
+            Assert.That(Ui.Get<DateTimePicker>(jv, "dateJOURNAL").Enabled, Is.False);
         }
 
         // CREATE USER: two users are created with the login row the sign-in reads (id and password as EDPassword stores them); a taken id is refused.
