@@ -276,7 +276,7 @@ static class Val
         c.CreateFunction("t_conv", (object[] a) => To(a[0], SqlT.Parse(S(a[1])), a.Length > 2 && N(a[2]) != null ? (int)L(a[2]) : -1, a.Length > 3 && N(a[3]) != null ? SqlT.Parse(S(a[3])) : null));
         c.CreateFunction("t_len", (object a) => N(a) == null ? null : (object)(long)S(a).TrimEnd(' ').Length);
         c.CreateFunction("t_datalength", (object a) => N(a) switch { null => null, byte[] b => (object)(long)b.Length, var x => (long)S(x).Length * 2 });
-        c.CreateFunction("t_left", (object a, object n) => N(a) == null || N(n) == null ? null : S(a)[..(int)Math.Clamp(L(n), 0, S(a).Length)]);
+        c.CreateFunction("t_left", (object a, object n) => N(a) == null || N(n) == null ? null : L(n) < 0 ? throw new SqlError(537, "Invalid length parameter passed to the LEFT or SUBSTRING function.") : S(a)[..(int)Math.Min(L(n), S(a).Length)]);
         c.CreateFunction("t_right", (object a, object n) => N(a) == null || N(n) == null ? null : S(a)[(S(a).Length - (int)Math.Clamp(L(n), 0, S(a).Length))..]);
         c.CreateFunction("t_substring", (object a, object st, object n) =>
         {
