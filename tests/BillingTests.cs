@@ -99,9 +99,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         class OutBill { public BILTYTOBILLTWO F; public string Inv, From, To, BiltyNo; public int BiltyId; }
 
         // the outward bill screen with one bilty picked through the party-wise picker
-        static OutBill PickBilty()
+        static OutBill PickBilty(string biltyNo = null)
         {
-            OutBill b = new OutBill { From = Party("FROM"), To = Party("TO"), BiltyNo = "B" + U() };
+            OutBill b = new OutBill { From = Party("FROM"), To = Party("TO"), BiltyNo = biltyNo ?? "B" + U() };
             b.BiltyId = Bilty(b.BiltyNo, Vehicle(), b.From, b.To, Product("MATERIAL"), 10, 500);
             LOGIN login = App.SignIn();
             b.F = Open<BILTYTOBILLTWO>(login, "gENERATEBILLToolStripMenuItem");
@@ -121,9 +121,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             return said;
         }
 
-        static OutBill SavedBill()
+        static OutBill SavedBill(string biltyNo = null)
         {
-            OutBill b = PickBilty();
+            OutBill b = PickBilty(biltyNo);
             Assert.That(Save(b), Is.EqualTo(new[] { "BILL SAVED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES" }));
             return b;
         }
@@ -320,8 +320,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void OutwardBillPrintsAndShows()
         {
-            // BIL-06, BIL-07
-            OutBill b = SavedBill();
+            // BIL-06, BIL-07; the bill print sorts its bilties by the prefix before the first digit, and takes a number without a digit
+            OutBill b = SavedBill("LRNO");
             Load(b);
             Assert.That(Dialogs.Answer(() => Ui.Click(b.F, "pbPRINT")), Is.Empty);
             string printed = Printed();
