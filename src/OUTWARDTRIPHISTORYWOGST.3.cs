@@ -70,8 +70,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
         /// <summary>
         /// Adds a trip line, or updates an existing one when a line with the same from party, from
-        /// location, to party, to location and material is already in the grid. These five fields,
-        /// compared ignoring case and surrounding spaces, form the line's key.
+        /// location, to party, to location, material and slip number is already in the grid. These
+        /// six fields, compared ignoring case and surrounding spaces, form the line's key.
         /// </summary>
         private void btnADDTHTRIP_Click(object sender, EventArgs e)
         {
@@ -88,7 +88,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         Add.Cells[5].FormattedValue.ToString().Equals(cmbFROMLOCATION.Text.Trim(), StringComparison.OrdinalIgnoreCase) &&
                         Add.Cells[7].FormattedValue.ToString().Equals(txtTOPARTYID.Text.Trim(), StringComparison.OrdinalIgnoreCase) && 
                         Add.Cells[9].FormattedValue.ToString().Equals(cmbTOLOCATION.Text.Trim(), StringComparison.OrdinalIgnoreCase) && 
-                        Add.Cells[11].FormattedValue.ToString().Equals(cmbPARTICULAR.Text.Trim(), StringComparison.OrdinalIgnoreCase))
+                        Add.Cells[11].FormattedValue.ToString().Equals(cmbPARTICULAR.Text.Trim(), StringComparison.OrdinalIgnoreCase) &&
+                        Add.Cells[15].FormattedValue.ToString().Equals(txtSLIPNO.Text.Trim(), StringComparison.OrdinalIgnoreCase))
                     {
                         throwindex = Add.Index;
                     }
