@@ -435,6 +435,14 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Ui.Type(f, "txtVehTripRate", "170");
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADDTHTRIP")), Is.Empty);
             Assert.That(Ui.Get<DataGridView>(f, "dgvTHDETAIL").Rows.Count, Is.EqualTo(1));
+            // A second trip on the same route with its own slip number is a line of its own; it is taken out again.
+            Ui.Get<ComboBox>(f, "cmbFROMLOCATION").Text = m.From;
+            Ui.Get<ComboBox>(f, "cmbTOLOCATION").Text = m.To;
+            Ui.Type(f, "txtSLIPNO", "S2");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADDTHTRIP")), Is.Empty);
+            Assert.That(Ui.Get<DataGridView>(f, "dgvTHDETAIL").Rows.Count, Is.EqualTo(2));
+            Assert.That(Dialogs.Answer(() => Ui.Call(f, "dgvTHDETAIL_CellContentClick", Ui.Get<DataGridView>(f, "dgvTHDETAIL"), new DataGridViewCellEventArgs(0, 1))), Is.Empty);
+            Assert.That(Ui.Get<DataGridView>(f, "dgvTHDETAIL").Rows.Count, Is.EqualTo(1));
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnPMTRECPTADD")), Is.EqualTo(new[] { "Payment/Receipt Name Shouldn't Empty" }));
             Ui.Get<ComboBox>(f, "cmbPMTRECPTNAME").Text = "DIESEL";
             // A payment picked from the list with no amount typed is refused, the grid left as it was.
