@@ -168,10 +168,15 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         if (gettype.Equals("Admin"))
                         {
 
-                            // Yes removes the trip-history rows. Any other answer takes the else
-                            // branch, which keeps the rows and stamps status D with the user id in
-                            // buid.
-                            if (MessageBox.Show("PRESS YES FOR DELETE BILL... NO FOR CANCEL BILL.... CANCEL FOR DO NOTHING", "ARE YOU WANT TO DELETE OR CANCEL ?", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Stop) == DialogResult.Yes)
+                            // Yes removes the trip-history rows. No takes the else branch, which
+                            // keeps the rows and stamps status D with the user id in buid. Cancel
+                            // leaves the bill and the form untouched.
+                            DialogResult deleteChoice = MessageBox.Show("PRESS YES FOR DELETE BILL... NO FOR CANCEL BILL.... CANCEL FOR DO NOTHING", "ARE YOU WANT TO DELETE OR CANCEL ?", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Stop);
+                            if (deleteChoice == DialogResult.Cancel)
+                            {
+                                return;
+                            }
+                            if (deleteChoice == DialogResult.Yes)
                             {
                                 // Every statement is scoped by reference number, session, sub-firm
                                 // and firm, so the same number in another firm or session is left
