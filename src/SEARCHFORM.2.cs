@@ -397,7 +397,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 }
                 if (helptext == "VD To Vehicle Profile")
                 {
-                    vEHICLEDETAIL.PassFromCode(p);
+                    vEHICLEDETAIL.PassToCode(p);
                     Owner.Enabled = true;
                     vEHICLEDETAIL.btnOK.Focus();
                     Close();
