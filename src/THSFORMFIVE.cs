@@ -633,7 +633,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         {
             if (cmbETYPE.Text.Trim().Equals("VEHICLE"))
             {
-                if (cmbTHTYPE.Text.Trim().Equals("OTH") || cmbTHTYPE.Text.Trim().Equals("ITH"))
+                if (cmbTHTYPE.Text.Trim().Equals("BILTY") || cmbTHTYPE.Text.Trim().Equals("BILTY+ISSUE"))
                 {
                     // Label text carries the F-key hint shown to the user and must stay in step
                     // with the F1 and F2 handling in the key handler.
@@ -645,7 +645,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
             if (cmbETYPE.Text.Trim().Equals("VEHICLE PROVIDER"))
             {
-                if (cmbTHTYPE.Text.Trim().Equals("OTH") || cmbTHTYPE.Text.Trim().Equals("ITH"))
+                if (cmbTHTYPE.Text.Trim().Equals("BILTY") || cmbTHTYPE.Text.Trim().Equals("BILTY+ISSUE"))
                 {
                     label7.Text = "FROM VEH. PROVIDER(F1)";
                     label6.Text = "TO VEH. PROVIDER(F2)";
