@@ -575,7 +575,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         {
             if (cmbETYPE.Text.Trim().Equals("VEHICLE"))
             {
-                if (cmbTHTYPE.Text.Trim().Equals("OTH") || cmbTHTYPE.Text.Trim().Equals("ITH"))
+                if (cmbTHTYPE.Text.Trim().Equals("BILTY") || cmbTHTYPE.Text.Trim().Equals("BILTY+ISSUE"))
                 {
                     label7.Text = "FROM BILL TO(F1)";
                     label6.Text = "TO BILL TO(F2)";
@@ -593,7 +593,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             if (cmbETYPE.Text.Trim().Equals("FROM PARTY"))
             {
-                if (cmbTHTYPE.Text.Trim().Equals("OTH"))
+                if (cmbTHTYPE.Text.Trim().Equals("OTH") || cmbTHTYPE.Text.Trim().Equals("BILTY"))
                 {
                     label7.Text = "FROM PARTY(F1)";
                     label6.Text = "TO PARTY(F2)";
@@ -602,7 +602,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             if (cmbETYPE.Text.Trim().Equals("TO PARTY"))
             {
-                if (cmbTHTYPE.Text.Trim().Equals("OTH"))
+                if (cmbTHTYPE.Text.Trim().Equals("OTH") || cmbTHTYPE.Text.Trim().Equals("BILTY"))
                 {
                     label7.Text = "FROM PARTY(F1)";
                     label6.Text = "TO PARTY(F2)";
