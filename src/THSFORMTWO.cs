@@ -776,7 +776,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 ADDRECEIPTCMBTYPE();
             }
 
-            if (cmbETYPE.Text.Trim().Equals("ALL") && cmbTHTYPE.Text.Trim().Equals("TRIP HISTORY(OUTWARD)") && cmbTHTYPE.Text.Trim().Equals("TRIP HISTORY(INWARD)"))
+            if (cmbETYPE.Text.Trim().Equals("ALL") && (cmbTHTYPE.Text.Trim().Equals("TRIP HISTORY(OUTWARD)") || cmbTHTYPE.Text.Trim().Equals("TRIP HISTORY(INWARD)")))
             {
                 label7.Text = "FROM PARTY(F1)";
                 label6.Text = "TO PARTY(F2)";
