@@ -435,10 +435,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@OpnForm", formname);
                                 cmd.Parameters.AddWithValue("@OpnMUid", userid);
                                 cmd.Parameters.AddWithValue("@OpnMForm", formname);
-                                // The new row is stamped with the login session, not the one
-                                // picked in cmbNewSession. The picked new session reaches only the
-                                // balance procedure.
-                                cmd.Parameters.AddWithValue("@OpnSession", session);
+                                // The new row is stamped with the session picked in
+                                // cmbNewSession, the same one passed to the balance procedure.
+                                cmd.Parameters.AddWithValue("@OpnSession", cmbNewSession.Text.Trim());
                                 cmd.Parameters.AddWithValue("@OpnSubFirm", cmbFIRM.Text.Trim());
                                 cmd.Parameters.AddWithValue("@OpnFirm", firm);
                                 cmd.Parameters.Add("@result", SqlDbType.VarChar, 50);
@@ -521,7 +520,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                 cmd.Parameters.AddWithValue("@OpnForm", formname);
                                 cmd.Parameters.AddWithValue("@OpnMUid", userid);
                                 cmd.Parameters.AddWithValue("@OpnMForm", formname);
-                                cmd.Parameters.AddWithValue("@OpnSession", session);
+                                cmd.Parameters.AddWithValue("@OpnSession", cmbNewSession.Text.Trim());
                                 cmd.Parameters.AddWithValue("@OpnSubFirm", cmbFIRM.Text.Trim());
                                 cmd.Parameters.AddWithValue("@OpnFirm", firm);
                                 cmd.Parameters.Add("@result", SqlDbType.VarChar, 50);
