@@ -29,8 +29,14 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // Quantity per trip is derived as the row's total quantity (cell 8) divided by its
                 // trip count (cell 7). For example, 120 over 4 trips gives 30. Both cells must
                 // parse as decimals under the current culture, and cell 7 must be nonzero, or
-                // Convert and the division throw out of this click handler.
-                this.txtQTY.Text= (Convert.ToDecimal(this.dgvTHDETAIL.Rows[e.RowIndex].Cells[8].FormattedValue.ToString()) / Convert.ToDecimal(this.dgvTHDETAIL.Rows[e.RowIndex].Cells[7].FormattedValue.ToString())).ToString();
+                // the quantity field is cleared.
+                decimal rowTotalQty, rowTrips;
+                if (decimal.TryParse(this.dgvTHDETAIL.Rows[e.RowIndex].Cells[8].FormattedValue.ToString(), out rowTotalQty)
+                    && decimal.TryParse(this.dgvTHDETAIL.Rows[e.RowIndex].Cells[7].FormattedValue.ToString(), out rowTrips)
+                    && rowTrips != 0)
+                    this.txtQTY.Text= (rowTotalQty / rowTrips).ToString();
+                else
+                    this.txtQTY.Text = "";
                 this.cmbUOM.Text = this.dgvTHDETAIL.Rows[e.RowIndex].Cells[9].FormattedValue.ToString();
                 this.txtTRIPRATE.Text = this.dgvTHDETAIL.Rows[e.RowIndex].Cells[10].FormattedValue.ToString();
                 this.cmbTAX.Text = this.dgvTHDETAIL.Rows[e.RowIndex].Cells[11].FormattedValue.ToString();
