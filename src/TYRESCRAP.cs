@@ -605,14 +605,14 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 {
                     // This runs before the delete and re-insert below. The re-insert loop then
                     // applies '11' only to 'TTO' rows that are not '11' at that point.
-                    using (SqlCommand dcmd = new SqlCommand("UPDATETS_STATUS", con))
+                    con.Open();
+                    SqlTransaction mtran = con.BeginTransaction();
+                    using (SqlCommand dcmd = new SqlCommand("UPDATETS_STATUS", con, mtran))
                     {
                         dcmd.CommandType = CommandType.StoredProcedure;
                         dcmd.Parameters.AddWithValue("@TR_TyreRefAgainst", txtREFERENCENO.Text.Trim());
                         dcmd.Parameters.AddWithValue("@TR_TyreStatus", "22");
-                        con.Open();
                         dcmd.ExecuteNonQuery();
-                        con.Close();
                     }
 
                     // This removes every 'TS' row of this reference for the session and firms,
@@ -620,15 +620,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // is therefore the whole entry: rows removed from it are gone after the save,
                     // and re-inserted rows get new TR_ID values.
                     string dquery = "delete from PCSNP_TYREHISTORY where TR_No=@TR_No and TR_Type=@TR_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                    cmd = new SqlCommand(dquery, con);
+                    cmd = new SqlCommand(dquery, con, mtran);
                     cmd.Parameters.AddWithValue("@TR_No", txtREFERENCENO.Text.Trim());
                     cmd.Parameters.AddWithValue("@TR_Type", "TS");
                     cmd.Parameters.AddWithValue("@Session", session);
                     cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     cmd.Parameters.AddWithValue("@Firm", organization);
-                    con.Open();
                     cmd.ExecuteNonQuery();
-                    con.Close();
 
                     for (int i = 0; i < dgvTYREPURCHASE.Rows.Count; i++)
                     {
@@ -661,12 +659,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
+                        cmd.Transaction = mtran;
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                         string uquery = "update PCSNP_TYREHISTORY set TR_TyreStatus=@TR_TyreStatus,TR_TyreRefAgainst=@TR_TyreRefAgainst where TR_VehicleNo=@TR_VehicleNo and TR_TyreNo=@TR_TyreNo and TR_Size=@TR_Size and TR_Company=@TR_Company and TR_Status<>'D' and TR_Type='TTO' and (TR_TyreStatus<>'11' or TR_TyreStatus is NULL)";
-                        cmd = new SqlCommand(uquery, con);
+                        cmd = new SqlCommand(uquery, con, mtran);
                         cmd.Parameters.AddWithValue("@TR_TyreStatus", "11");
                         cmd.Parameters.AddWithValue("@TR_TyreRefAgainst", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TR_VehicleNo", dgvTYREPURCHASE.Rows[i].Cells[6].FormattedValue.ToString());
@@ -674,10 +671,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@TR_Size", dgvTYREPURCHASE.Rows[i].Cells[2].FormattedValue.ToString());
                         cmd.Parameters.AddWithValue("@TR_Position", dgvTYREPURCHASE.Rows[i].Cells[3].FormattedValue.ToString());
                         cmd.Parameters.AddWithValue("@TR_Company", dgvTYREPURCHASE.Rows[i].Cells[4].FormattedValue.ToString());
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }
+
+                    mtran.Commit();
+                    con.Close();
 
                     CAPTUREOPERATIONALLOG("MODIFY");
 
