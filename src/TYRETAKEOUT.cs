@@ -43,7 +43,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
         /// <summary>
         /// One connection built from the DataLAccess connection string serves every query. It is
-        /// opened and closed around each command, and every finally closes it again.
+        /// opened and closed around each command or transaction, and every finally closes it again.
         /// </summary>
         public TYRETAKEOUT()
         {
@@ -743,29 +743,29 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         // reference and status '0'. The re-marking below only touches fitted rows
                         // whose status is not '1' (or is NULL). So a fitted row still at '1' for
                         // this reference would keep its old mark rather than be marked again.
-                        using (var cmd = new SqlCommand("UPDATETTO_STATUS", con))
+                        // The release, delete, reinsert and re-mark run in one transaction. Closing
+                        // the connection before Commit rolls it back.
+                        con.Open();
+                        SqlTransaction tran = con.BeginTransaction();
+                        using (var cmd = new SqlCommand("UPDATETTO_STATUS", con, tran))
                         {
                             cmd.CommandType = CommandType.StoredProcedure;
                             cmd.Parameters.AddWithValue("@TR_TyreRefAgainst", txtREFERENCENO.Text.Trim().ToString());
                             cmd.Parameters.AddWithValue("@TR_TyreStatus", "0");                 
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
 
                         // This is a hard delete of every TTO line under this reference, in this
                         // session and firm. The grid's lines are then inserted as new rows, so the
                         // lines are replaced rather than updated in place.
                         string query = "delete from PCSNP_TYREHISTORY where TR_No=@TR_No and TR_Type=@TR_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                        cmd = new SqlCommand(query, con);
+                        cmd = new SqlCommand(query, con, tran);
                         cmd.Parameters.AddWithValue("@TR_No", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TR_Type", "TTO");
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                         // Lines are inserted from the grid as it stands, including any added to or
                         // removed from the bound table.
@@ -773,7 +773,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         {
                             String query1 = "insert into PCSNP_TYREHISTORY(TR_Prefix,TR_No,TR_InvNo,TR_InvDate,TR_EntryDate,TR_AddDate,TR_BillToId,TR_BillToName,TR_FSERDate,TR_VehicleNo,TR_VehicleType,TR_TyreNo,TR_Size,TR_Position,TR_Company,TR_RunningKM,TR_VehicleOdometer,TR_Status,TR_CUid,TR_Type,TR_Remark,TR_FRemark,Session,SubFirm,Firm)values(@TR_Prefix,@TR_No,@TR_InvNo,@TR_InvDate,@TR_EntryDate,@TR_AddDate,@TR_BillToId,@TR_BillToName,@TR_FSERDate,@TR_VehicleNo,@TR_VehicleType,@TR_TyreNo,@TR_Size,@TR_Position,@TR_Company,@TR_RunningKM,@TR_VehicleOdometer,@TR_Status,@TR_CUid,@TR_Type,@TR_Remark,@TR_FRemark,@Session,@SubFirm,@Firm)";
 
-                            cmd = new SqlCommand(query1, con);
+                            cmd = new SqlCommand(query1, con, tran);
                             // seriesprefix was loaded with the reference, so the rewritten lines
                             // keep their original prefix.
                             cmd.Parameters.AddWithValue("@TR_Prefix", seriesprefix);
@@ -804,12 +804,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
 
                             string query2 = "update PCSNP_TYREHISTORY set TR_TyreStatus=@TR_TyreStatus,TR_TyreRefAgainst=@TR_TyreRefAgainst where TR_VehicleNo=@TR_VehicleNo and TR_TyreNo=@TR_TyreNo and TR_Size=@TR_Size and TR_Company=@TR_Company and TR_Status<>'D' and TR_Type='TF' and (TR_TyreStatus<>'1' or TR_TyreStatus is NULL)";
-                            cmd = new SqlCommand(query2, con);
+                            cmd = new SqlCommand(query2, con, tran);
                             cmd.Parameters.AddWithValue("@TR_TyreStatus", "1");
                             cmd.Parameters.AddWithValue("@TR_TyreRefAgainst", txtREFERENCENO.Text.Trim().ToString());
                             cmd.Parameters.AddWithValue("@TR_VehicleNo", dgvTYREPURCHASE.Rows[i].Cells[2].FormattedValue.ToString());
@@ -817,10 +815,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@TR_Size", dgvTYREPURCHASE.Rows[i].Cells[5].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@TR_Position", dgvTYREPURCHASE.Rows[i].Cells[6].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@TR_Company", dgvTYREPURCHASE.Rows[i].Cells[7].FormattedValue.ToString());
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
+                        tran.Commit();
+                        con.Close();
 
                         CAPTUREOPERATIONALLOG("MODIFY");
                         MessageBox.Show("TYRE TAKE OUT ENTRY UPDATED SUCCESSFULLY");
