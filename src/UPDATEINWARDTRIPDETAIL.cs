@@ -336,6 +336,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         else
                         {
                             vat = 0;
+                            Structaxtype = "N-NonTaxable"; taxon1 = "On Value"; stax = "Extra"; cumtype = "Percentage";
                         }
                     }
                     else
@@ -367,6 +368,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // An unknown code gives 0% and sends the whole amount to the non-taxable
                     // column.
                     vat = 0; Structaxtype = "N-NonTaxable";
+                    taxon = "On Value"; stax = "Extra"; cumtype = "Percentage";
                 }
             }
             catch (SqlException se)
@@ -481,11 +483,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // Structaxtype decides which column gets the base. "T-Taxable" keeps it as the
                     // taxable amount. "N-NonTaxable" moves it to the non-taxable amount and zeroes
                     // the taxable one. Any other value leaves it taxable, with nontax at 0.
-                    if (Structaxtype.Equals("T-Taxable"))
+                    if (Structaxtype == "T-Taxable")
                     {
                         nontax = 0;
                     }
-                    if (Structaxtype.Equals("N-NonTaxable"))
+                    if (Structaxtype == "N-NonTaxable")
                     {
                         nontax = calTaxAmt; calTaxAmt = 0;
                     }
