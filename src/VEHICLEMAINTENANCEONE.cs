@@ -1023,11 +1023,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         this.txtREMARK.Text = cmd.Parameters["@TH_Remark"].Value.ToString();
                         // The stored settlements for this number are read back into the grid. The
                         // grid's contents are what a later save writes back.
-                        String str1 = "select SETTBILLMODE,SETTBILLAMOUNT,SETTCHEQUE,SETTCHEQUEDATE,SETTBANKID,SETTBANKNAME,SETTREMARK from PCSNP_SETTBILLMASTER where SETTBILLNO=@SETTBILLNO and SETTFORM=@SETTFORM and SESSION=@SESSION and FIRM=@FIRM";
+                        String str1 = "select SETTBILLMODE,SETTBILLAMOUNT,SETTCHEQUE,SETTCHEQUEDATE,SETTBANKID,SETTBANKNAME,SETTREMARK from PCSNP_SETTBILLMASTER where SETTBILLNO=@SETTBILLNO and SETTFORM=@SETTFORM and SESSION=@SESSION and SUBFIRM=@SUBFIRM and FIRM=@FIRM";
                         da = new SqlDataAdapter(str1, con);
                         da.SelectCommand.Parameters.AddWithValue("@SETTBILLNO", this.txtMAINTENANCENO.Text.Trim());
                         da.SelectCommand.Parameters.AddWithValue("@SETTFORM", "VM");
                         da.SelectCommand.Parameters.AddWithValue("@SESSION", session);
+                        da.SelectCommand.Parameters.AddWithValue("@SUBFIRM", this.cmbFIRM.Text.Trim());
                         da.SelectCommand.Parameters.AddWithValue("@FIRM", organization);
                         dtBILLSETTLE = new DataTable();
                         da.Fill(dtBILLSETTLE);
@@ -1054,6 +1055,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             this.dgvSETTMODE.Columns[7].Name = "SETTREMARK";
                             dgvSETTMODE.Columns[7].DataPropertyName = "SETTREMARK";
                             dgvSETTMODE.DataSource = dtBILLSETTLE;
+                        }
+                        else
+                        {
+                            dgvSETTMODE.DataSource = null;
+                            dgvSETTMODE.Rows.Clear();
                         }
                         // Recomputed after binding so settamount and label24 reflect the loaded
                         // rows before any save comparison.
