@@ -558,20 +558,20 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // by row below. Because the filter is on TH_Type 'VM', the ARVM ledger row
                     // survives this delete and is handled by the ledger branch further down.
                     string strdelete = "delete from PCSNP_TRIPHISTORY where TH_No=@TH_No and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                    cmd = new SqlCommand(strdelete, con);
+                    con.Open();
+                    SqlTransaction tran = con.BeginTransaction();
+                    cmd = new SqlCommand(strdelete, con, tran);
                     cmd.Parameters.AddWithValue("@TH_No", txtMAINTENANCENO.Text.Trim());
                     cmd.Parameters.AddWithValue("@TH_Type", "VM");
                     cmd.Parameters.AddWithValue("@Session", session);
                     cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     cmd.Parameters.AddWithValue("@Firm", organization);
-                    con.Open();
                     cmd.ExecuteNonQuery();
-                    con.Close();
                     // Rows are reinserted with the seriesprefix that PassMaintenanceNo loaded, so
                     // a modified record keeps its original prefix.
                     for (int i = 0; i < dgvITEM.Rows.Count; i++)
                     {
-                        cmd = new SqlCommand("SP_TRIPHISTORY_MASTER", con);
+                        cmd = new SqlCommand("SP_TRIPHISTORY_MASTER", con, tran);
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.Parameters.AddWithValue("@Action", "2");
                         cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
@@ -598,10 +598,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@Firm", organization);
                         cmd.Parameters.Add("@result", SqlDbType.VarChar, 50);
                         cmd.Parameters["@result"].Direction = ParameterDirection.Output;
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }
+                    tran.Commit();
+                    con.Close();
                     tooltipresult = cmd.Parameters["@result"].Value.ToString();
                     if (chkISLEDGER.Checked == true)
                     {
@@ -1725,7 +1725,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         /// </summary>
         private void dgvSETTMODE_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 dgvSETTMODE.Rows.RemoveAt(e.RowIndex);
                 CALCULATESETTAMOUNT();
