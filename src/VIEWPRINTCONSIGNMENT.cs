@@ -1133,6 +1133,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         // header and footer, a fixed logo path and no logo image.
                         bheader = "";
                         bfooter = "";
+                        otherinfo = "";
                         imagepath = @"C:\TMSOFTWAREREPORTS\LOGO.jpg";
                         printimage = false;
                     }
