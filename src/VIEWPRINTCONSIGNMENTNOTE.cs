@@ -234,7 +234,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         /// </summary>
         private void dgvCONSIGNMENT_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 6)
+            if (e.ColumnIndex == 6 && e.RowIndex >= 0)
             {
                 CONSIGNMENTNOTEREPORTFORM obj = new CONSIGNMENTNOTEREPORTFORM();
                 // The report form receives the note number, the session, the firm ComboBox itself
@@ -243,7 +243,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 delpassdata(dgvCONSIGNMENT.Rows[e.RowIndex].Cells[1].FormattedValue.ToString(), session, cmbFIRM, organization);
                 obj.Show();
             }
-            if (e.ColumnIndex == 7)
+            if (e.ColumnIndex == 7 && e.RowIndex >= 0)
             {
                 try
                 {
@@ -269,6 +269,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     {
                         bheader = "";
                         bfooter = "";
+                        otherinfo = "";
                         imagepath = @"C:\TMSOFTWAREREPORTS\LOGO.jpg";
                         printimage = false;
                     }
