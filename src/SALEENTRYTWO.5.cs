@@ -149,6 +149,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         // Runs before the loop so the reference number it binds is in place before
                         // any row reads txtREFERENCENO.
                         GETCURRREFRENCEBIND();
+                        con.Open();
+                        SqlTransaction tran = con.BeginTransaction();
                         // Each grid line becomes one SALE row. Header fields such as number, date,
                         // customer, total and remark are repeated on every row. A 3-line bill
                         // writes 3 rows that share the same TH_No.
@@ -164,7 +166,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             "@TH_MRP,@TH_RATE,@TH_DISCPER,@TH_DISCAMT,@TH_GROSSAMOUNT," +
                             "@TH_TAXCODE,@TH_TAXPER,@TH_TAXAMT,@TH_NONTAXAMT,@TH_TAX,@TH_SGSTPER,@TH_SGSTAMT,@TH_CGSTPER,@TH_CGSTAMT,@TH_CESSPER,@TH_CESSAMT,@TH_TripType,@TH_ERTripRemark,@TH_AMOUNT,@TH_ROUNDOFF,@TH_THStatus,@TH_Uid,@TH_ISLEDGER,@TH_Type,@TH_BillType,@TH_Remark,@Session,@SubFirm,@Firm)";
 
-                            cmd = new SqlCommand(q, con);
+                            cmd = new SqlCommand(q, con, tran);
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                             // TH_Date and TH_ENTRYDATE both take the invoice date from the picker.
@@ -226,13 +228,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
-                            // The connection is opened and closed for each row. Each insert is
-                            // committed on its own, so rows written before a failure stay in the
-                            // table.
-                            con.Open();
+                            // All rows run in one transaction; a failure closes the connection
+                            // before the commit, so none of them stays in the table.
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
+                        tran.Commit();
+                        con.Close();
 
                         // Adds one ARSALE ledger row for the whole bill. TH_ARReceiptNo is set to
                         // the reference number, and MODIFY later uses it to find this row again.
@@ -356,8 +357,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
                         con.Open();
+                        SqlTransaction tran = con.BeginTransaction();
+                        cmd.Transaction = tran;
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
 
 
@@ -375,7 +377,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             "@TH_MRP,@TH_RATE,@TH_DISCPER,@TH_DISCAMT,@TH_GROSSAMOUNT," +
                             "@TH_TAXCODE,@TH_TAXPER,@TH_TAXAMT,@TH_NONTAXAMT,@TH_TAX,@TH_SGSTPER,@TH_SGSTAMT,@TH_CGSTPER,@TH_CGSTAMT,@TH_CESSPER,@TH_CESSAMT,@TH_TripType,@TH_ERTripRemark,@TH_AMOUNT,@TH_ROUNDOFF,@TH_THStatus,@TH_Uid,@TH_ISLEDGER,@TH_Type,@TH_BillType,@TH_Remark,@Session,@SubFirm,@Firm)";
 
-                            cmd = new SqlCommand(q, con);
+                            cmd = new SqlCommand(q, con, tran);
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
@@ -424,11 +426,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
 
                         }
+                        // The delete and the re-insert commit together, so a failed re-insert
+                        // keeps the old lines.
+                        tran.Commit();
+                        con.Close();
 
                         // Ledger requested: the ARSALE row for this reference number is updated if
                         // it exists, otherwise it is created. This keeps one ledger row per bill
