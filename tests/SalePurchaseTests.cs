@@ -93,6 +93,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Convert.ToDecimal(sale["TH_RATE"]), Is.EqualTo(120m));
             Assert.That(Convert.ToDecimal(Row(d, "ARSALE")["TH_DR"]), Is.EqualTo(672m));
             Assert.That(Qoh(d.Item), Is.EqualTo(45m));
+            // a modify whose re-insert fails keeps the line and its stock
+            Find(d);
+            Ui.Type(d.F, "txtGROSSAMOUNT", "672.00/-");
+            Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "btnSAVE")).Count, Is.EqualTo(1));
+            Assert.That(Convert.ToDecimal(Row(d, "SALE")["TH_QUANTITY"]), Is.EqualTo(5m));
+            Assert.That(Qoh(d.Item), Is.EqualTo(45m));
         }
 
         [Test]
@@ -141,6 +147,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Convert.ToDecimal(sale["TH_QUANTITY"]), Is.EqualTo(5m));
             Assert.That(Convert.ToDecimal(sale["TH_SGSTAMT"]), Is.EqualTo(36m));
             Assert.That(Convert.ToDecimal(Row(d, "ARSALE")["TH_DR"]), Is.EqualTo(672m));
+            // a modify whose re-insert fails (a total the screen cannot read) keeps the bill's line
+            Find(d);
+            Ui.Type(d.F, "txtGROSSAMOUNT", "672.00/-");
+            Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "btnSAVE")).Count, Is.EqualTo(1));
+            Assert.That(Convert.ToDecimal(Row(d, "SALE")["TH_QUANTITY"]), Is.EqualTo(5m));
         }
 
         [Test]
