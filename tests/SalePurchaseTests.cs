@@ -178,6 +178,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Doc d = Line(SaleBill());
             Save(d, "SALE", "SALE BILL SAVED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES");
             Find(d);
+            // Cancel in the delete-or-cancel prompt does nothing
+            Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "btnDELETE"), "Cancel").Count, Is.EqualTo(1));
+            Assert.That(Statuses(d), Is.EqualTo(new[] { "C", "C" }));
             Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "btnDELETE"), "No", "OK").Last(), Is.EqualTo("SALE BILL CANCELLED SUCCESSFULLY"));
             Assert.That(Statuses(d), Is.EqualTo(new[] { "D", "D" }));
             Ui.Type(d.F, "txtINVRESTORE", d.No);
