@@ -77,9 +77,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 {
                     GETCURRINWARDREFERENCESERIESBIND();
 
+                    con.Open();
+                    SqlTransaction tran = con.BeginTransaction();
                     for (int iv = 0; iv < dgvTHDETAIL.Rows.Count; iv++)/**inserting trip tariff details datagridview record into DB table using for loop**/
                     {
-                        cmd = new SqlCommand("SP_ITH_MASTER", con);
+                        cmd = new SqlCommand("SP_ITH_MASTER", con, tran);
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.Parameters.AddWithValue("@Action", "1");
                         cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix); cmd.Parameters.AddWithValue("@TH_No", txtTRIPNO.Text.Trim());
@@ -129,13 +131,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@Firm", organization);
                         cmd.Parameters.Add("@result", SqlDbType.VarChar, 50);
                         cmd.Parameters["@result"].Direction = ParameterDirection.Output;
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }/**for loop closed**/
 
                     string ssql = "insert into PCSNP_TRIPHISTORY(TH_Prefix,TH_No,TH_ARRECEIPTNO,TH_InwardInvoiceNo,TH_Date,TH_ENTRYDATE,TH_BillToId,TH_PType,TH_TAXAMT,TH_NONTAXAMT,TH_SGSTAMT,TH_CGSTAMT,TH_IGSTAMT,TH_ROUNDOFF,TH_AMOUNT,TH_DR,TH_CR,TH_TripType,TH_Type,TH_Remark,TH_THStatus,TH_AddDate,TH_UId,Session,SubFirm,Firm)values(@TH_Prefix,@TH_No,@TH_ARRECEIPTNO,@TH_InwardInvoiceNo,@TH_Date,@TH_ENTRYDATE,@TH_BillToId,@TH_PType,@TH_TAXAMT,@TH_NONTAXAMT,@TH_SGSTAMT,@TH_CGSTAMT,@TH_IGSTAMT,@TH_ROUNDOFF,@TH_AMOUNT,@TH_DR,@TH_CR,@TH_TripType,@TH_Type,@TH_Remark,@TH_THStatus,@TH_AddDate,@TH_UId,@Session,@SubFirm,@Firm)";
-                    cmd = new SqlCommand(ssql, con);
+                    cmd = new SqlCommand(ssql, con, tran);
                     cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                     cmd.Parameters.AddWithValue("@TH_No", txtTRIPNO.Text.Trim());
                     cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtTRIPNO.Text.Trim());
@@ -162,8 +162,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     cmd.Parameters.AddWithValue("@Session", session);
                     cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     cmd.Parameters.AddWithValue("@Firm", organization);
-                    con.Open();
                     cmd.ExecuteNonQuery();
+                    tran.Commit();
                     con.Close();
 
                     tooltipresult = "INWARD TRIP HISTORY RECORD SAVED SUCCESSFULLY";
@@ -172,15 +172,17 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 }
                 if (rbtnMODIFY.Checked == true)
                 {
+                    con.Open();
+                    SqlTransaction tran = con.BeginTransaction();
                     for (int iv = 0; iv < dgvTHDETAIL.Rows.Count; iv++)/**inserting trip tariff details datagridview record into DB table using for loop**/
                     {
 
-                        cmd = new SqlCommand("SP_ITH_MASTER", con);
+                        cmd = new SqlCommand("SP_ITH_MASTER", con, tran);
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.Parameters.AddWithValue("@Action", "1");
                         cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix); cmd.Parameters.AddWithValue("@TH_No", txtTRIPNO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtINVOICENO.Text.Trim());
-                        cmd.Parameters.AddWithValue("@TH_Date", chkSLD.Checked == true ? dateInvEntry.Value.Date : dateLedgerEntry.Value.Date);
+                        cmd.Parameters.AddWithValue("@TH_Date", dateInvEntry.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_LedgerEntryDate", chkSLD.Checked == true ? dateInvEntry.Value.Date : dateLedgerEntry.Value.Date);
                         cmd.Parameters.AddWithValue("@TH_VehicleNo", txtVEHICLENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_VehicleType", cmbVEHICLETYPE.Text.Trim());
@@ -225,25 +227,22 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@Firm", organization);
                         cmd.Parameters.Add("@result", SqlDbType.VarChar, 50);
                         cmd.Parameters["@result"].Direction = ParameterDirection.Output;
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }
 
-                    con.Open();
                     string ssql2 = "select TH_ARReceiptNo from PCSNP_TRIPHISTORY where TH_ARReceiptNo=@TH_ARReceiptNo and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                    cmd = new SqlCommand(ssql2, con);
+                    cmd = new SqlCommand(ssql2, con, tran);
                     cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtTRIPNO.Text.Trim());
                     cmd.Parameters.AddWithValue("@TH_Type", "ASITH");
                     cmd.Parameters.AddWithValue("@Session", session);
                     cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     cmd.Parameters.AddWithValue("@Firm", organization);
                     SqlDataReader ssqldr = cmd.ExecuteReader();
-                    bool ssqlreadstatus = ssqldr.HasRows; con.Close();
+                    bool ssqlreadstatus = ssqldr.HasRows; ssqldr.Close();
                     if (ssqlreadstatus == true)
                     {
                         string query = "update PCSNP_TRIPHISTORY set TH_No=@TH_No,TH_InwardInvoiceNo=@TH_InwardInvoiceNo,TH_Date=@TH_Date,TH_ENTRYDATE=@TH_ENTRYDATE,TH_BillToId=@TH_BillToId,TH_PType=@TH_PType,TH_TAXAMT=@TH_TAXAMT,TH_NONTAXAMT=@TH_NONTAXAMT,TH_SGSTAMT=@TH_SGSTAMT,TH_CGSTAMT=@TH_CGSTAMT,TH_IGSTAMT=@TH_IGSTAMT,TH_ROUNDOFF=@TH_ROUNDOFF,TH_AMOUNT=@TH_AMOUNT,TH_DR=@TH_DR,TH_CR=@TH_CR,TH_TripType=@TH_TripType,TH_Type=@TH_Type,TH_Remark=@TH_Remark,TH_THStatus=@TH_THStatus,TH_ModifyDate=@TH_ModifyDate,TH_MUid=@TH_MUid where TH_ARReceiptNo=@TH_ARReceiptNo and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                        cmd = new SqlCommand(query, con);
+                        cmd = new SqlCommand(query, con, tran);
                         cmd.Parameters.AddWithValue("@TH_No", txtTRIPNO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtINVOICENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_Date", chkSLD.Checked == true ? dateInvEntry.Value.Date : dateLedgerEntry.Value.Date);
@@ -269,12 +268,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open(); cmd.ExecuteNonQuery(); con.Close();
+                        cmd.ExecuteNonQuery();
                     }
                     else
                     {
                         string ssql = "insert into PCSNP_TRIPHISTORY(TH_Prefix,TH_No,TH_ARRECEIPTNO,TH_InwardInvoiceNo,TH_Date,TH_ENTRYDATE,TH_BillToId,TH_PType,TH_TAXAMT,TH_NONTAXAMT,TH_SGSTAMT,TH_CGSTAMT,TH_IGSTAMT,TH_ROUNDOFF,TH_AMOUNT,TH_DR,TH_CR,TH_TripType,TH_Type,TH_Remark,TH_THStatus,TH_AddDate,TH_UId,Session,SubFirm,Firm)values(@TH_Prefix,@TH_No,@TH_ARRECEIPTNO,@TH_InwardInvoiceNo,@TH_Date,@TH_ENTRYDATE,@TH_BillToId,@TH_PType,@TH_TAXAMT,@TH_NONTAXAMT,@TH_SGSTAMT,@TH_CGSTAMT,@TH_IGSTAMT,@TH_ROUNDOFF,@TH_AMOUNT,@TH_DR,@TH_CR,@TH_TripType,@TH_Type,@TH_Remark,@TH_THStatus,@TH_AddDate,@TH_UId,@Session,@SubFirm,@Firm)";
-                        cmd = new SqlCommand(ssql, con);
+                        cmd = new SqlCommand(ssql, con, tran);
                         cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                         cmd.Parameters.AddWithValue("@TH_No", txtTRIPNO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_ARReceiptNo", txtTRIPNO.Text.Trim());
@@ -301,10 +300,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }
+                    tran.Commit();
+                    con.Close();
                     tooltipresult = "INWARD TRIP HISTORY RECORD UPDATED SUCCESSFULLY";
                     MessageBox.Show(tooltipresult, "Output", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     GETMRESET();
