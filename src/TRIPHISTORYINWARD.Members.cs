@@ -312,6 +312,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         else
                         {
                             vat = 0;
+                            Structaxtype = "N-NonTaxable"; taxon1 = "On Value"; stax = "Extra"; cumtype = "Percentage";
                         }
                     }
                     else
@@ -341,6 +342,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 {
                     vat = 0;
                     Structaxtype = "N-NonTaxable";
+                    taxon = "On Value"; stax = "Extra"; cumtype = "Percentage";
                 }
             }
             catch (SqlException)
