@@ -57,6 +57,17 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(new[] { 8, 12, 13, 14, 16, 17, 18, 19, 20 }.Select(i => Convert.ToDecimal(r.Cells[i].Value)),
                 Is.EqualTo(new[] { 12m, 1200m, 216m, 1200m, 18m, 9m, 108m, 9m, 108m }));
             Assert.That(Ui.Get<TextBox>(f, "txtNETAMOUNT").Text, Is.EqualTo("1416.00"));
+            // A line of 0 trips, clicked, loads its fields without a quantity per trip.
+            Ui.Get<DateTimePicker>(f, "dateTrip").Value = DateTime.Today.AddDays(-1);
+            Ui.Type(f, "txtFROMLOCATION", m.From);
+            Ui.Type(f, "txtTOLOCATION", m.To);
+            Ui.Type(f, "txtMATERIAL", m.Mat);
+            Ui.Type(f, "txtTOTTRIP", "0");
+            Ui.Type(f, "txtQTY", "4");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADDTHTRIP")), Is.Empty);
+            DataGridView g = Ui.Get<DataGridView>(f, "dgvTHDETAIL");
+            Assert.That(Dialogs.Answer(() => Ui.Call(f, "dgvTHDETAIL_CellClick", g, new DataGridViewCellEventArgs(3, 1))), Is.Empty);
+            Assert.That(new[] { Ui.Get<TextBox>(f, "txtTOTTRIP").Text, Ui.Get<TextBox>(f, "txtQTY").Text }, Is.EqualTo(new[] { "0", "" }));
         }
 
         // ---------------- INW-01 to INW-03 inward bilty ----------------
