@@ -326,11 +326,16 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Ui.Type(f, "txtTRIPRATE", "45");
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADDTHTRIP")), Is.Empty);
             Assert.That(g.Rows.Count, Is.EqualTo(2), "the line replaced");
+            // Saved with a ledger date of its own: the lines keep the invoice date, the account row takes the ledger date.
+            Ui.Get<CheckBox>(f, "chkSLD").Checked = false;
+            Ui.Get<DateTimePicker>(f, "dateLedgerEntry").Value = DateTime.Today.AddDays(-5);
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "INWARD TRIP HISTORY RECORD UPDATED SUCCESSFULLY" }));
             DataTable t = Db.Table("select * from PCSNP_TRIPHISTORY where TH_Type='Inward TH' and TH_InwardInvoiceNo=@i and TH_THStatus='C' order by TH_RATE", "@i", "INV" + m.U);
             Assert.That(t.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["TH_RATE"])), Is.EqualTo(new[] { 45m, 50m }));
             Assert.That(t.Rows.Cast<DataRow>().Select(r => r["TH_TAXCODE"].ToString()), Is.All.EqualTo("IGST18"));
             Assert.That(Convert.ToDecimal(t.Rows[0]["TH_TAX"]), Is.EqualTo(81m), "18% of 2 trips x 5 x 45");
+            Assert.That(t.Rows.Cast<DataRow>().Select(r => Convert.ToDateTime(r["TH_Date"]).Date), Is.All.EqualTo(DateTime.Today), "the invoice date");
+            Assert.That(Convert.ToDateTime(Db.Scalar("select TH_Date from PCSNP_TRIPHISTORY where TH_Type='ASITH' and TH_No=@n", "@n", "IB" + next)).Date, Is.EqualTo(DateTime.Today.AddDays(-5)));
 
             // An INTRA party's trip loaded next offers the INTRA taxes.
             M n = Seed();
@@ -516,6 +521,17 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Convert.ToDecimal(r["TH_TAX"]), Is.EqualTo(324m), "GST18 = SGST 9% + CGST 9%");
             Assert.That(Convert.ToDecimal(r["TH_SGSTAMT"]), Is.EqualTo(162m));
             Assert.That(Convert.ToDecimal(Db.Scalar("select TH_AMOUNT from PCSNP_TRIPHISTORY where TH_No=@n and TH_Type='ASITH'", "@n", no)), Is.EqualTo(2124m), "the account row carries the new total");
+
+            // A trip whose tax code is not among the structures, the first APPLY meets on a fresh screen: 0% and the whole amount non-taxable.
+            Db.Exec("update PCSNP_TRIPHISTORY set TH_TAXCODE='OLDTAX' where TH_No=@n and TH_Type='Inward TH'", "@n", no);
+            f.Close();
+            f = Open<UPDATEINWARDTRIPDETAIL>(login, "uPDATETRIPHISTORYINWARDBULKToolStripMenuItem");
+            Ui.Type(f, "txtVEHICLENO", m.Veh);
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSEARCH")), Is.Empty);
+            g = Ui.Get<DataGridView>(f, "dgvITHDETAIL");
+            g.Rows[0].Cells[8].Value = "15";
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDONE")), Is.Empty);
+            Assert.That(new[] { 11, 12, 13, 14 }.Select(i => Convert.ToDecimal(g.Rows[0].Cells[i].Value)), Is.EqualTo(new[] { 1800m, 0m, 0m, 1800m }), "gross, tax, taxable, non-taxable");
         }
         // ---------------- TRP-11 free-format other-trip sheet ----------------
 
