@@ -682,22 +682,22 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // Modify replaces the whole set. Every stored row of this reference, type TF,
                     // session and firm is deleted, whatever its status, and the grid is written
                     // back. Lines removed from the grid are therefore gone from the table.
+                    con.Open();
+                    SqlTransaction tran = con.BeginTransaction();
                     String delete = "delete from PCSNP_TYREHISTORY where TR_No=@TR_No and TR_Type=@TR_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                    cmd = new SqlCommand(delete, con);
+                    cmd = new SqlCommand(delete, con, tran);
                     cmd.Parameters.AddWithValue("@TR_No", txtREFERENCENO.Text.Trim());
                     cmd.Parameters.AddWithValue("@TR_Type", "TF");
                     cmd.Parameters.AddWithValue("@Session", session);
                     cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     cmd.Parameters.AddWithValue("@Firm", organization);
-                    con.Open();
                     cmd.ExecuteNonQuery();
-                    con.Close();
                     // Reinserted lines get status C and the current user as TR_CUid, including
                     // lines that were written by someone else earlier.
                     for (int i = 0; i < dgvTYREPURCHASE.Rows.Count; i++)
                     {
                         String insert = "insert into PCSNP_TYREHISTORY(TR_Prefix,TR_No,TR_InvNo,TR_InvDate,TR_EntryDate,TR_AddDate,TR_BillToId,TR_BillToName,TR_TyreNo,TR_Size,TR_Position,TR_Company,TR_RunningKM,TR_VehicleNo,TR_VehicleType,TR_VehicleOdometer,TR_FSERDate,TR_Status,TR_CUid,TR_Type,TR_Remark,TR_FRemark,Session,SubFirm,Firm)values(@TR_Prefix,@TR_No,@TR_InvNo,@TR_InvDate,@TR_EntryDate,@TR_AddDate,@TR_BillToId,@TR_BillToName,@TR_TyreNo,@TR_Size,@TR_Position,@TR_Company,@TR_RunningKM,@TR_VehicleNo,@TR_VehicleType,@TR_VehicleOdometer,@TR_FSERDate,@TR_Status,@TR_CUid,@TR_Type,@TR_Remark,@TR_FRemark,@Session,@SubFirm,@Firm)";
-                        cmd = new SqlCommand(insert, con);
+                        cmd = new SqlCommand(insert, con, tran);
                         cmd.Parameters.AddWithValue("@TR_Prefix", seriesprefix);
                         cmd.Parameters.AddWithValue("@TR_No", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TR_InvNo", txtREFERENCENO.Text.Trim());
@@ -725,10 +725,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
                     }
+                    tran.Commit();
+                    con.Close();
                     // Logged before the reset so that the reference number and tyre count are
                     // still in their fields.
                     CAPTUREOPERATIONALLOG("MODIFY");
