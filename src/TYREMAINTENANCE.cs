@@ -724,21 +724,19 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     if (rbtnMODIFY.Checked == true)
                     {
                         // Modify rewrites the whole reference: all its lines are deleted, then
-                        // every grid line is inserted again. Each command opens and closes the
-                        // connection on its own with no transaction. If an insert fails after the
-                        // delete, the reference keeps only the lines inserted so far, and the log
-                        // and reset are skipped.
+                        // every grid line is inserted again, in one transaction. If an insert fails,
+                        // the finally closes the connection before Commit, so the stored lines stay.
+                        con.Open();
+                        SqlTransaction tran = con.BeginTransaction();
                         string QRY1 = "delete from TELRONO_TYREHISTORY "
                                     + "where TR_No=@TR_No and TR_Type=@TR_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                        cmd = new SqlCommand(QRY1, con);
+                        cmd = new SqlCommand(QRY1, con, tran);
                         cmd.Parameters.AddWithValue("@TR_No", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TR_Type", "TM");
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                         // These lines are re-inserted from the grid, so lines removed in the grid
                         // are gone from the table after this.
@@ -750,7 +748,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                                         + "values(@TR_Prefix,@TR_No,@TR_InvNo,@TR_InvDate,@TR_EntryDate,@TR_AddDate,@TR_BillToId,@TR_BillToName,"
                                         + "@TR_VehicleNo,@TR_VehicleType,@TR_TyreNo,@TR_Size,@TR_Position,@TR_Company,@TR_RunningKM,@TR_VehicleOdometer,@TR_Amount,@TR_FSERDate,"
                                         + "@TR_Status,@TR_CUid,@TR_Type,@TR_Remark,@TR_FRemark,@Session,@SubFirm,@Firm)";
-                            cmd = new SqlCommand(QRY2, con);
+                            cmd = new SqlCommand(QRY2, con, tran);
                             cmd.Parameters.AddWithValue("@TR_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TR_No", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TR_InvNo", txtREFERENCENO.Text.Trim());
@@ -781,10 +779,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
 
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
+                        tran.Commit();
+                        con.Close();
                         // The log is written before the reset clears the reference, as in New
                         // mode.
                         CAPTUREOPERATIONALLOG("MODIFY");
