@@ -495,24 +495,25 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     GETCURRREFRENCEBIND();
                     fremark = "OFFLINE";
                 }
+                // One transaction: if a line fails, the stored lines stay as they were.
+                con.Open();
+                SqlTransaction tran = con.BeginTransaction();
                 if (rbtnMODIFY.Checked == true)
                 {
                     // Modify replaces the whole set of lines of this reference.
                     String delete = "delete from PCSNP_TYREHISTORY where TR_No=@TR_No and TR_Type=@TR_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                    cmd = new SqlCommand(delete, con);
+                    cmd = new SqlCommand(delete, con, tran);
                     cmd.Parameters.AddWithValue("@TR_No", txtREFERENCENO.Text.Trim());
                     cmd.Parameters.AddWithValue("@TR_Type", "TP");
                     cmd.Parameters.AddWithValue("@Session", session);
                     cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     cmd.Parameters.AddWithValue("@Firm", organization);
-                    con.Open();
                     cmd.ExecuteNonQuery();
-                    con.Close();
                 }
                 for (int i = 0; i < dgvTYREPURCHASE.Rows.Count; i++)
                 {
                     String insert = "insert into PCSNP_TYREHISTORY(TR_Prefix,TR_No,TR_InvNo,TR_InvDate,TR_EntryDate,TR_AddDate,TR_BillToId,TR_BillToName,TR_TyreNo,TR_Size,TR_Company,TR_Amount,TR_RunningKM,TR_Status,TR_CUid,TR_Type,TR_Remark,TR_FRemark,Session,SubFirm,Firm)values(@TR_Prefix,@TR_No,@TR_InvNo,@TR_InvDate,@TR_EntryDate,@TR_AddDate,@TR_BillToId,@TR_BillToName,@TR_TyreNo,@TR_Size,@TR_Company,@TR_Amount,@TR_RunningKM,@TR_Status,@TR_CUid,@TR_Type,@TR_Remark,@TR_FRemark,@Session,@SubFirm,@Firm)";
-                    cmd = new SqlCommand(insert, con);
+                    cmd = new SqlCommand(insert, con, tran);
                     cmd.Parameters.AddWithValue("@TR_Prefix", seriesprefix);
                     cmd.Parameters.AddWithValue("@TR_No", txtREFERENCENO.Text.Trim());
                     cmd.Parameters.AddWithValue("@TR_InvNo", txtINVOICENO.Text.Trim());
@@ -534,10 +535,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     cmd.Parameters.AddWithValue("@Session", session);
                     cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     cmd.Parameters.AddWithValue("@Firm", organization);
-                    con.Open();
                     cmd.ExecuteNonQuery();
-                    con.Close();
                 }
+                tran.Commit();
+                con.Close();
                 if (rbtnNEW.Checked == true)
                 {
                     CAPTUREOPERATIONALLOG("ADD");
