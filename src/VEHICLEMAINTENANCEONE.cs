@@ -571,7 +571,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         // record was loaded. A record must be picked through the maintenance
                         // number before saving, or the prefix left from an earlier action is
                         // stored.
-                        cmd = new SqlCommand("SP_TRIPHISTORY_MASTER", con);
+                        con.Open();
+                        SqlTransaction tran = con.BeginTransaction();
+                        cmd = new SqlCommand("SP_TRIPHISTORY_MASTER", con, tran);
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.Parameters.AddWithValue("@Action", "1");
                         cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
@@ -595,30 +597,26 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@Firm", organization);
                         cmd.Parameters.Add("@result", SqlDbType.VarChar, 50);
                         cmd.Parameters["@result"].Direction = ParameterDirection.Output;
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
                         tooltipresult = cmd.Parameters["@result"].Value.ToString();
 
                         // Settlements are replaced as a whole: every stored row for this number,
                         // form "VM", session and firm is deleted, and the grid is written back in
                         // full. Rows removed from the grid are therefore gone after saving.
                         String strsettbilldel = "delete from PCSNP_SETTBILLMASTER where SETTBILLNO=@SETTBILLNO and SETTFORM=@SETTFORM and SESSION=@SESSION and SUBFIRM=@SUBFIRM and FIRM=@FIRM";
-                        cmd = new SqlCommand(strsettbilldel, con);
+                        cmd = new SqlCommand(strsettbilldel, con, tran);
                         cmd.Parameters.AddWithValue("@SETTBILLNO", this.txtMAINTENANCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@SETTFORM", "VM");
                         cmd.Parameters.AddWithValue("@SESSION", session);
                         cmd.Parameters.AddWithValue("@SUBFIRM", this.cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@FIRM", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
                         // This loop runs after the delete, so the table ends up holding exactly
                         // the rows shown in the grid. An empty grid leaves no settlement rows.
                         for (int i = 0; i < dgvSETTMODE.Rows.Count; i++)
                         {
                             String strsettbill = "insert into PCSNP_SETTBILLMASTER(SETTDBTYPE,SETTDBHEAD,SETTFORM,SETTBILLPREFIX,SETTBILLNO,SETTBILLPVID,SETTBILLPVTYPE,SETTBILLDATE,SETTBILLMODE,SETTBILLAMOUNT,SETTCHEQUE,SETTCHEQUEDATE,SETTBANKID,SETTBANKNAME,SETTREMARK,SETTBILLSTATUS,SESSION,SUBFIRM,FIRM)values(@SETTDBTYPE,@SETTDBHEAD,@SETTFORM,@SETTBILLPREFIX,@SETTBILLNO,@SETTBILLPVID,@SETTBILLPVTYPE,@SETTBILLDATE,@SETTBILLMODE,@SETTBILLAMOUNT,@SETTCHEQUE,@SETTCHEQUEDATE,@SETTBANKID,@SETTBANKNAME,@SETTREMARK,@SETTBILLSTATUS,@SESSION,@SUBFIRM,@FIRM)";
-                            cmd = new SqlCommand(strsettbill, con);
+                            cmd = new SqlCommand(strsettbill, con, tran);
                             cmd.Parameters.AddWithValue("@SETTDBTYPE", "PAYMENT");
                             cmd.Parameters.AddWithValue("@SETTDBHEAD", "VM");
                             cmd.Parameters.AddWithValue("@SETTFORM", "VM");
@@ -638,10 +636,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@SESSION", session);
                             cmd.Parameters.AddWithValue("@SUBFIRM", this.cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@FIRM", organization);
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
+                        tran.Commit();
+                        con.Close();
                         // On modify, the receivable row is updated in place if one exists for this
                         // number and "ARVM", and inserted otherwise. This covers an entry that was
                         // fully paid when created and is now only partly paid.
