@@ -93,6 +93,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             // VEH-01, VEH-02 find / modify / delete (VEHICLEMAINTENANCETWO, the default)
             string owner = Party("VO"), v = Vehicle(owner);
             VEHICLEMAINTENANCETWO f = Open<VEHICLEMAINTENANCETWO>("vEHICLEMAINTENANCEToolStripMenuItem");
+            Ui.Call(f, "dgvSETTMODE_CellContentClick", Ui.Get<DataGridView>(f, "dgvSETTMODE"), new DataGridViewCellEventArgs(0, -1)); // a header click on the remove column does nothing
             Ui.Type(f, "txtVEHICLENO", "NOSUCH" + v);
             Ui.Type(f, "txtAMOUNT", "100");
             Dialogs.Answer(() => Ui.Click(f, "btnADD"));
@@ -174,6 +175,20 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(rd.FileName, Does.EndWith("MAINTENANCEREPORT.rpt"));
             Assert.That(rd.Tables[0].Rows.Count, Is.EqualTo(1));
             Assert.That(rd.Tables[0].Rows[0]["TH_VehicleNo"], Is.EqualTo(v));
+
+            // modify: a record with settlements, then one without
+            PickVehicle(f, v);
+            Ui.Type(f, "txtVEHPROID", owner);
+            Ui.Type(f, "txtAMOUNT", "700");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "VEHCILE MAINTENACE RECORD SAVED SUCCESSFULLY" }));
+            string bare = (string)Db.Scalar("select TH_No from PCSNP_TRIPHISTORY where TH_Type='VM' and TH_BillToId=@o and TH_No<>@n", "@o", owner, "@n", vm.Rows[0]["TH_No"]);
+            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            Load(f, "pbMAINTENANCEHELP_Click", (string)vm.Rows[0]["TH_No"]);
+            Assert.That(Ui.Get<DataGridView>(f, "dgvSETTMODE").Rows.Count, Is.EqualTo(1));
+            Load(f, "pbMAINTENANCEHELP_Click", bare);
+            Assert.That(Ui.Get<DataGridView>(f, "dgvSETTMODE").Rows.Count, Is.EqualTo(0), "the earlier record's settlements are not kept");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE")), Is.EqualTo(new[] { "VEHCILE MAINTENACE RECORD UPDATED SUCCESSFULLY" }));
+            Assert.That(Db.Scalar("select count(*) from PCSNP_SETTBILLMASTER where SETTFORM='VM' and SETTBILLNO=@n", "@n", bare).ToString(), Is.EqualTo("0"));
         }
 
         [Test]
@@ -184,6 +199,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             VEHICLEDETAIL f = Open<VEHICLEDETAIL>("vEHICLEDETAILToolStripMenuItem");
             Ui.Get<ComboBox>(f, "cmbVTYPE").Text = "ALL";
             Ui.Get<TextBox>(f, "txtVEHOWNERID").Text = owner;
+            string lo = string.CompareOrdinal(a, b) < 0 ? a : b, hi = lo == a ? b : a;
+            Load(f, "pbFRMHELP_Click", lo);
+            Load(f, "pbTOHELP_Click", hi);
+            Assert.That(new[] { Ui.Get<TextBox>(f, "txtFVNO").Text, Ui.Get<TextBox>(f, "txtTVNO").Text }, Is.EqualTo(new[] { lo, hi }), "the To lookup sets the To vehicle");
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnOK")), Is.Empty);
             ReportDocument rd = Report<REPORT.VEHICLEDETAILFORM>();
             Assert.That(rd.FileName, Does.EndWith("VEHICLEDETAILREPORT.rpt"));
