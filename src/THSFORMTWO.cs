@@ -124,8 +124,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 session = log.label13.Text;
                 buid = log.lbluid.Text;
                 mname = Environment.MachineName;
-                // The defaults set here fire cmbETYPE_TextChanged. With "BILTY" as the designer's
-                // type, none of its branches match yet.
+                // The defaults set here fire cmbETYPE_TextChanged.
                 ADDOTHETYPE();/*FOR VEHICLE TRANSACTION*/
                 ADDFIRSTCMBTYPE();
                 BINDCOMPANY();
@@ -688,9 +687,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         {
             if (cmbETYPE.Text.Trim().Equals("VEHICLE"))
             {
-                // "OTH", "ITH" and "ALL" are not among the designer's transaction types. These
-                // branches match only if code sets such a value.
-                if (cmbTHTYPE.Text.Trim().Equals("OTH") || cmbTHTYPE.Text.Trim().Equals("ITH"))
+                // "ALL" is not among the designer's transaction types. Its branches below match
+                // only if code sets such a value.
+                if (cmbTHTYPE.Text.Trim().Equals("BILTY") || cmbTHTYPE.Text.Trim().Equals("BILTY+ISSUE"))
                 {
                     label7.Text = "FROM VEH. PROVIDER(F1)";
                     label6.Text = "TO VEH. PROVIDER(F2)";
@@ -700,7 +699,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
             if (cmbETYPE.Text.Trim().Equals("VEHICLE PROVIDER"))
             {
-                if (cmbTHTYPE.Text.Trim().Equals("OTH") || cmbTHTYPE.Text.Trim().Equals("ITH"))
+                if (cmbTHTYPE.Text.Trim().Equals("BILTY") || cmbTHTYPE.Text.Trim().Equals("BILTY+ISSUE"))
                 {
                     label7.Text = "FROM VEH. PROVIDER(F1)";
                     label6.Text = "TO VEH. PROVIDER(F2)";
