@@ -269,10 +269,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 }
                 else
                 {
-                    // otherinfo is not reset here, so it keeps whatever the field held before this
-                    // click.
                     bheader = "";
                     bfooter = "";
+                    otherinfo = "";
                     // Without a header row for this sub-firm, the report falls back to this logo
                     // path and is told not to print the image.
                     imagepath = "C:\\TMSOFTWAREREPORTS\\LOGO.jpg";
