@@ -34,6 +34,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 {
                     bheader = "";
                     bfooter = "";
+                    otherinfo = "";
                     imagepath = @"C:\TMSOFTWAREREPORTS\LOGO.jpg";
                     printimage = false;
                 }
