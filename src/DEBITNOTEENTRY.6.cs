@@ -337,6 +337,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 {
                     bheader = "";
                     bfooter = "";
+                    otherinfo = "";
                     imagepath = @"C:\TMSOFTWAREREPORTS\LOGO.jpg";
                     printimage = false;
                 }
