@@ -45,6 +45,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // because the report parameter must receive a value.
                     bheader = "";
                     bfooter = "";
+                    otherinfo = "";
                     imagepath = @"C:\TMSOFTWAREREPORTS\LOGO.jpg";
                     printimage = false;
                 }
