@@ -160,7 +160,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.REPORT
                 }
                 else
                 {
-                    bheader = ""; bfooter = "";
+                    bheader = ""; bfooter = ""; otherinfo = "";
                     // With no header/footer row for the subfirm, the logo path falls back to a
                     // fixed file and image printing is off.
                     imagepath = @"C:\TMSOFTWAREREPORTS\LOGO.jpg"; 
