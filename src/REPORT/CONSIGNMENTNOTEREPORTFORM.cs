@@ -81,6 +81,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.REPORT
                 {
                     bheader = "";
                     bfooter = "";
+                    otherinfo = "";
                     // With no header row for this sub-firm, printimage is false, so this fallback
                     // logo path goes to the template without being printed.
                     imagepath = @"C:\TMSOFTWAREREPORTS\LOGO.jpg";
