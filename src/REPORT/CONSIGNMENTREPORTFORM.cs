@@ -72,6 +72,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.REPORT
                     // printing is off.
                     bheader = "";
                     bfooter = "";
+                    otherinfo = "";
                     imagepath = @"C:\TMSOFTWAREREPORTS\LOGO.jpg";
                     printimage = false;
                 }
