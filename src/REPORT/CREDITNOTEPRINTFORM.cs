@@ -83,6 +83,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.REPORT
                     // When the sub-firm has no row, the header and footer print blank.
                     bheader = "";
                     bfooter = "";
+                    otherinfo = "";
                     imagepath = "C:\\TMSOFTWAREREPORTS\\LOGO.jpg";
                     printimage = false;
                 }
