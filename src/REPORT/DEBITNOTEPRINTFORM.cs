@@ -69,6 +69,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.REPORT {
                 } else {
                     bheader = "";
                     bfooter = "";
+                    otherinfo = "";
                     imagepath = "C:\\TMSOFTWAREREPORTS\\LOGO.jpg";
                     printimage = false;
                 }
