@@ -89,9 +89,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.REPORT
                 else
                 {
                     // Without a header/footer row, a default logo is used with image printing off.
-                    // otherinfo is left unset here.
                     bheader = "";
                     bfooter = "";
+                    otherinfo = "";
                     imagepath = "C:\\TMSOFTWAREREPORTS\\LOGO.jpg";
                     printimage = false;
                 }
