@@ -86,6 +86,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.REPORT
                 {
                     bheader = "";
                     bfooter = "";
+                    otherinfo = "";
                     imagepath = "C:\\TMSOFTWAREREPORTS\\LOGO.jpg";
                     printimage = false;
                 }
