@@ -95,8 +95,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.REPORT
                 {
                     // With no header row for this sub-firm, the bill prints without header or
                     // footer, points at the default logo path and turns image printing off.
-                    // OTHERINFO keeps its previous value.
-                    bheader = ""; bfooter = ""; imagepath = @"C:\TMSOFTWAREREPORTS\LOGO.jpg"; printimage = false;
+                    bheader = ""; bfooter = ""; otherinfo = ""; imagepath = @"C:\TMSOFTWAREREPORTS\LOGO.jpg"; printimage = false;
                 }
                 // The firm contact row is matched by organization name against the sub-firm, not
                 // by id. When no row matches, every contact field keeps its empty-string start
