@@ -82,6 +82,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.REPORT
                 {
                     bheader = "";
                     bfooter = "";
+                    otherinfo = "";
                     imagepath = @"C:\TMSOFTWAREREPORTS\LOGO.jpg";
                     printimage = false;
                 }
