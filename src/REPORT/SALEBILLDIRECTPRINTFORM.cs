@@ -63,7 +63,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.REPORT
                 }
                 else
                 {
-                    bheader = ""; bfooter = ""; imagepath = @"C:\TMSOFTWAREREPORTS\LOGO.jpg"; printimage = false;
+                    bheader = ""; bfooter = ""; otherinfo = ""; imagepath = @"C:\TMSOFTWAREREPORTS\LOGO.jpg"; printimage = false;
                 }
 
                 string organizationquery = "select Phone_No,Mobile_No,Email_Id,TIN_No,CST_No,MSME_No,PAN_No from TELRONO_FIRM where Organization_Name=@Organization_Name";
