@@ -144,7 +144,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 da.Fill(ds, "TELRONO_HEADERFOOTER");
                 // Only the first matching header/footer row is used. When the sub-firm has none,
                 // header and footer are blanked and a fixed logo path is used with image printing
-                // off. otherinfo is not reset, so it keeps whatever value it held before.
+                // off.
                 if (ds.Tables["TELRONO_HEADERFOOTER"].Rows.Count > 0)
                 {
                     bheader = ds.Tables["TELRONO_HEADERFOOTER"].Rows[0]["BILLHEADER"].ToString();
@@ -157,6 +157,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 {
                     bheader = "";
                     bfooter = "";
+                    otherinfo = "";
                     imagepath = @"C:\TMSOFTWAREREPORTS\LOGO.jpg";
                     printimage = false;
                 }
