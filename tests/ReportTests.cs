@@ -270,6 +270,25 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
                     LOGIN login = App.SignIn();
                     Assert.That(Dialogs.Answer(() => Ui.Click(login, "tRANSACTIONHISTORYSUMMARYToolStripMenuItem")), Is.Empty);
                     Form f = Application.OpenForms.Cast<Form>().Last(o => o.GetType().Name == "THSFORM" + x);
+                    if (x == "TWO" || x == "FOUR" || x == "FIVE")
+                    {
+                        // back from RECEIPT to BILTY: the vehicle trip types and labels come back
+                        Pick(f, "cmbTHTYPE", "RECEIPT");
+                        Pick(f, "cmbTHTYPE", "BILTY");
+                        Assert.That(Ui.Get<ComboBox>(f, "cmbTRIPTYPE").Text, Is.EqualTo("TRIP"), x);
+                        Assert.That(Ui.Get<Label>(f, "label7").Text, Does.Not.Contain("PARTY"), x);
+                    }
+                    if (x == "FOUR")
+                    {
+                        Pick(f, "cmbETYPE", "FROM PARTY");
+                        Assert.That(Ui.Get<Label>(f, "label7").Text, Is.EqualTo("FROM PARTY(F1)"));
+                        Assert.That(Ui.Get<ComboBox>(f, "cmbTRIPTYPE").Items, Does.Contain("TRIP LOC"));
+                    }
+                    if (x == "TWO")
+                    {
+                        Pick(f, "cmbTHTYPE", "TRIP HISTORY(OUTWARD)");
+                        Assert.That(Ui.Get<ComboBox>(f, "cmbTRIPTYPE").Text, Is.EqualTo("TRIP HISTORY"));
+                    }
                     Pick(f, "cmbTHTYPE", "VM");
                     Dates(f, new DateTime(2026, 6, 1), new DateTime(2026, 6, 30));
                     Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnOK")), Is.Empty, x);
