@@ -582,6 +582,19 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             DataRow c = t.Select("OpnPCode='" + from + "'").Single(), d = t.Select("OpnPCode='" + to + "'").Single();
             Assert.That(new object[] { c["OpnBalType"], Convert.ToDecimal(c["OpnDebit"]), d["OpnBalType"], Convert.ToDecimal(d["OpnCredit"]) },
                 Is.EqualTo(new object[] { "Dr", 4000m, "Cr", 2000m }));
+
+            // a new session other than the login one, picked in the list, gets the carried balances
+            Db.Exec("insert into PCSNP_SESSION(Session,StartDate,EndDate,SsnType,FileName,Status,Firm) values('2044-2045','2044-04-01T00:00:00','2045-03-31T00:00:00','AS','TRANSPORTMANAGEMENTSOFTWARE','True',@f)", "@f", Firm);
+            Ui.Call(f, "newsessionBind");
+            Db.Exec("delete from PCSNP_SESSION where Session='2044-2045'");
+            Ui.Get<ComboBox>(f, "cmbNewSession").Text = "2044-2045";
+            foreach (string[] g in new[] { new[] { "PARTY", group }, new[] { "BANK", banks } })
+            {
+                Ui.Get<ComboBox>(f, "cmbTYPE").Text = g[0];
+                Ui.Get<ComboBox>(f, "cmbGROUP").Text = g[1];
+                Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnTRANSFER")), Is.EqualTo(new[] { g[1] + " Balance Transfer Successfully" }));
+                Assert.That(Db.Scalar("select count(*) from PCSNP_POPNBAL where OpnType=@g and OpnSession='2044-2045'", "@g", g[1]).ToString(), Is.EqualTo("2"), g[0]);
+            }
         }
 
         [Test]
