@@ -246,9 +246,15 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
                 int files = Directory.GetFiles(Harness.PrinterDir).Length;
                 Assert.That(Dialogs.Answer(() => Ui.Call(f, "dgvCONSIGNMENT_CellContentClick", grid, new DataGridViewCellEventArgs(7, 0))), Is.Empty);
                 string printed = Directory.GetFiles(Harness.PrinterDir).OrderBy(File.GetLastWriteTimeUtc).Skip(files).Select(File.ReadAllText).LastOrDefault();
-                Assert.That(printed, Does.Contain("CONSIGNMENTREPORT.rpt").And.Contain(m.Mat));
+                Assert.That(printed, Does.Contain("CONSIGNMENTREPORT.rpt").And.Contain(m.Mat).And.Contain("Subject to Lucknow jurisdiction."));
+                // printed again once the sub-firm has no header row: no other-info is left over
+                Db.Exec("update PCSNP_HEADERFOOTER set SUBFIRM='NO HF' where SUBFIRM='DEMO TRANSPORT'");
+                files = Directory.GetFiles(Harness.PrinterDir).Length;
+                Assert.That(Dialogs.Answer(() => Ui.Call(f, "dgvCONSIGNMENT_CellContentClick", grid, new DataGridViewCellEventArgs(7, 0))), Is.Empty);
+                printed = Directory.GetFiles(Harness.PrinterDir).OrderBy(File.GetLastWriteTimeUtc).Skip(files).Select(File.ReadAllText).LastOrDefault();
+                Assert.That(printed, Does.Contain(m.Mat).And.Not.Contain("Subject to Lucknow jurisdiction."));
             }
-            finally { Db.Exec("update PCSNP_HEADERFOOTER set PRINTIMAGE=@p where SUBFIRM='DEMO TRANSPORT'", "@p", printimage); }
+            finally { Db.Exec("update PCSNP_HEADERFOOTER set SUBFIRM='DEMO TRANSPORT', PRINTIMAGE=@p where SUBFIRM in ('DEMO TRANSPORT','NO HF')", "@p", printimage); }
         }
 
         [Test]
@@ -266,6 +272,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             DataGridView grid = Ui.Get<DataGridView>(f, "dgvCONSIGNMENT");
             Assert.That(grid.Rows.Count, Is.EqualTo(1));
             Assert.That(grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => c.FormattedValue.ToString()), Does.Contain(no));
+            foreach (int c in new[] { 6, 7 })
+                Assert.That(Dialogs.Answer(() => Ui.Call(f, "dgvCONSIGNMENT_CellContentClick", grid, new DataGridViewCellEventArgs(c, -1))), Is.Empty, "a header click does nothing");
         }
 
         [Test]
