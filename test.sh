@@ -24,14 +24,16 @@ for f in "$ROOT"/tests/*Tests.cs; do
   done
   grep -E "^(Passed|Failed|Error) =>" "nunit-$class.log" || true
   counts=$(grep -m1 "Test Count:" "nunit-$class.log" || true)
-  if [ -z "$counts" ] || [ $code -ne 0 ]; then
-    sed -n '/Errors, Failures and Warnings/,/Run Settings/p' "nunit-$class.log" | head -80
-    [ -z "$counts" ] && { tail -40 "nunit-$class.log"; failed=$((failed + 1)); }
-  fi
+  [ -z "$counts" ] && { tail -40 "nunit-$class.log"; failed=$((failed + 1)); }
   if [ -n "$counts" ]; then
     passed=$((passed + $(echo "$counts" | sed -E 's/.*Passed: ([0-9]+).*/\1/')))
     failed=$((failed + $(echo "$counts" | sed -E 's/.*Failed: ([0-9]+).*/\1/')))
   fi
+done
+# The failures come last, where the end of a long output still shows them.
+for f in "$ROOT"/tests/*Tests.cs; do
+  log="nunit-$(basename "$f" .cs).log"
+  grep -qE "^(Failed|Error) =>" "$log" && sed -n '/Errors, Failures and Warnings/,/Run Settings/p' "$log" | head -80
 done
 echo "$passed passed, $failed failed"
 [ $failed -eq 0 ]
