@@ -83,7 +83,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         // the last file the printer stand-in wrote: its name, then its content
         internal static string Printed()
         {
-            string f = Directory.GetFiles(Harness.PrinterDir).OrderBy(File.GetLastWriteTimeUtc).LastOrDefault();
+            string f = Harness.Prints().LastOrDefault();
             return f == null ? "" : Path.GetFileName(f) + "\n" + File.ReadAllText(f);
         }
 

@@ -306,7 +306,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             int files = Directory.GetFiles(Harness.PrinterDir).Length;
             List<string> said = Save(f, "Yes", "OK");
             Assert.That(said, Is.EqualTo(new[] { "DO YOU WANT TO PRINT ? PRESS YES", "BILTY SAVED SUCCESSFULLY" }));
-            string printed = Directory.GetFiles(Harness.PrinterDir).OrderBy(File.GetLastWriteTimeUtc).Skip(files).Select(File.ReadAllText).LastOrDefault();
+            string printed = Harness.Prints().Skip(files).Select(File.ReadAllText).LastOrDefault();
             Assert.That(printed, Is.Not.Null, "nothing printed");
             Assert.That(printed, Does.Contain(report).And.Contain(m.Veh).And.Contain(m.Mat));
         }
@@ -472,7 +472,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Ui.Type(f, "txtFREIGHT", freight);
             int files = Directory.GetFiles(Harness.PrinterDir).Length;
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnPRINT")), Is.Empty);
-            return Directory.GetFiles(Harness.PrinterDir).OrderBy(File.GetLastWriteTimeUtc).Skip(files).Select(File.ReadAllText).LastOrDefault();
+            return Harness.Prints().Skip(files).Select(File.ReadAllText).LastOrDefault();
         }
 
         [Test]

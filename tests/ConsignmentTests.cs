@@ -211,7 +211,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             FindNote(f, no);
             int files = Directory.GetFiles(Harness.PrinterDir).Length;
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "pbPRINT")), Is.Empty);
-            string printed = Directory.GetFiles(Harness.PrinterDir).OrderBy(File.GetLastWriteTimeUtc).Skip(files).Select(File.ReadAllText).LastOrDefault();
+            string printed = Harness.Prints().Skip(files).Select(File.ReadAllText).LastOrDefault();
             Assert.That(printed, Does.Contain("CONSIGNMENTNOTEREPORT.rpt").And.Contain("CH" + m.U).And.Contain("INV" + m.U));
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "pbSHOW")), Is.Empty);
             ReportDocument rd = Report(Ui.Open<REPORT.CONSIGNMENTNOTEREPORTFORM>());
@@ -245,13 +245,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
                 Assert.That(rd.ParameterValues["PRINTIMAGE"], Is.EqualTo(false));
                 int files = Directory.GetFiles(Harness.PrinterDir).Length;
                 Assert.That(Dialogs.Answer(() => Ui.Call(f, "dgvCONSIGNMENT_CellContentClick", grid, new DataGridViewCellEventArgs(7, 0))), Is.Empty);
-                string printed = Directory.GetFiles(Harness.PrinterDir).OrderBy(File.GetLastWriteTimeUtc).Skip(files).Select(File.ReadAllText).LastOrDefault();
+                string printed = Harness.Prints().Skip(files).Select(File.ReadAllText).LastOrDefault();
                 Assert.That(printed, Does.Contain("CONSIGNMENTREPORT.rpt").And.Contain(m.Mat).And.Contain("Subject to Lucknow jurisdiction."));
                 // printed again once the sub-firm has no header row: no other-info is left over
                 Db.Exec("update PCSNP_HEADERFOOTER set SUBFIRM='NO HF' where SUBFIRM='DEMO TRANSPORT'");
                 files = Directory.GetFiles(Harness.PrinterDir).Length;
                 Assert.That(Dialogs.Answer(() => Ui.Call(f, "dgvCONSIGNMENT_CellContentClick", grid, new DataGridViewCellEventArgs(7, 0))), Is.Empty);
-                printed = Directory.GetFiles(Harness.PrinterDir).OrderBy(File.GetLastWriteTimeUtc).Skip(files).Select(File.ReadAllText).LastOrDefault();
+                printed = Harness.Prints().Skip(files).Select(File.ReadAllText).LastOrDefault();
                 Assert.That(printed, Does.Contain(m.Mat).And.Not.Contain("Subject to Lucknow jurisdiction."));
             }
             finally { Db.Exec("update PCSNP_HEADERFOOTER set SUBFIRM='DEMO TRANSPORT', PRINTIMAGE=@p where SUBFIRM in ('DEMO TRANSPORT','NO HF')", "@p", printimage); }

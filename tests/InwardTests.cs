@@ -316,7 +316,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             // INW-07: the print button prints the loaded bill (GETPRINT) to the default printer.
             int before = System.IO.Directory.GetFiles(Harness.PrinterDir).Length;
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "pbPRINT")), Is.Empty);
-            string[] files = System.IO.Directory.GetFiles(Harness.PrinterDir).OrderBy(x => System.IO.File.GetLastWriteTime(x)).ToArray();
+            string[] files = Harness.Prints().ToArray();
             Assert.That(files.Length, Is.EqualTo(before + 1));
             string text = System.IO.File.ReadAllText(files.Last());
             Assert.That(text, Does.Contain("INGROUP.rpt"));
