@@ -24,7 +24,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         ToolTip toolTip = new ToolTip();
 
         // The FormType text LOGIN passes, then the name its else branch stands for, then the names
-        // it compares (LOGIN.5.cs to LOGIN.9.cs, the handlers that select from PCSNP_DEFAULTFORM).
+        // it compares (LOGIN.MenuHandlers.*.cs, the handlers that select from PCSNP_DEFAULTFORM).
         // VEHICLE MASTER's no-row text in LOGIN is "PURCHASEENTRYONE"; its else branch opens
         // VEHICLEMASTERONE, the name kept here.
         static readonly string[][] FORMS =
