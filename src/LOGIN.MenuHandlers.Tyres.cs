@@ -17,10 +17,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             {
                 // The FormType is sent as a parameter rather than joined into the SQL text, so
                 // names with brackets or spaces need no quoting.
-                string q62t = "select FormName from PCSNP_DEFAULTFORM where FormType=@FormType";
+                string qDEFFORM = "select FormName from PCSNP_DEFAULTFORM where FormType=@FormType";
                 // da and dsDEFFORM are shared fields, so every menu handler that reads a default
                 // form overwrites them with a fresh adapter and dataset.
-                da = new SqlDataAdapter(q62t, con);
+                da = new SqlDataAdapter(qDEFFORM, con);
                 da.SelectCommand.Parameters.AddWithValue("@FormType", "EMPLOYEE SALARY ENTRY");
                 dsDEFFORM = new DataSet();
                 // Fill opens the connection itself when it is closed and returns it to that state
@@ -231,8 +231,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             // BILTY", with FORMONE as the fallback.
             try
             {
-                string q5t = "select FormName from PCSNP_DEFAULTFORM where FormType=@FormType";
-                da = new SqlDataAdapter(q5t, con);
+                string qDEFFORM = "select FormName from PCSNP_DEFAULTFORM where FormType=@FormType";
+                da = new SqlDataAdapter(qDEFFORM, con);
                 da.SelectCommand.Parameters.AddWithValue("@FormType", "BULK BILTY");
                 dsDEFFORM = new DataSet();
                 da.Fill(dsDEFFORM, "PCSNP_DEFAULTFORM");
@@ -373,8 +373,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             // The stored default for "VEHICLE MAINTENANCE" picks between the ONE and TWO screens.
             try
             {
-                string q2618 = "select FormName from PCSNP_DEFAULTFORM where FormType=@FormType";
-                da = new SqlDataAdapter(q2618, con);
+                string qDEFFORM = "select FormName from PCSNP_DEFAULTFORM where FormType=@FormType";
+                da = new SqlDataAdapter(qDEFFORM, con);
                 da.SelectCommand.Parameters.AddWithValue("@FormType", "VEHICLE MAINTENANCE");
                 dsDEFFORM = new DataSet();
                 da.Fill(dsDEFFORM, "PCSNP_DEFAULTFORM");
@@ -494,8 +494,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             // fields, so either one brings forward a sale screen opened by the other.
             try
             {
-                string q3td = "select FormName from PCSNP_DEFAULTFORM where FormType=@FormType";
-                da = new SqlDataAdapter(q3td, con);
+                string qDEFFORM = "select FormName from PCSNP_DEFAULTFORM where FormType=@FormType";
+                da = new SqlDataAdapter(qDEFFORM, con);
                 // The FormType text includes "(DIRECT)" and must match the stored row exactly for
                 // a default to be found.
                 da.SelectCommand.Parameters.AddWithValue("@FormType", "SALE BILL(DIRECT)");
@@ -566,8 +566,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             {
                 // This duplicates the button handler, using the same FormType and the same
                 // fallback to SALEENTRYONE.
-                string q666 = "select FormName from PCSNP_DEFAULTFORM where FormType=@FormType";
-                da = new SqlDataAdapter(q666, con);
+                string qDEFFORM = "select FormName from PCSNP_DEFAULTFORM where FormType=@FormType";
+                da = new SqlDataAdapter(qDEFFORM, con);
                 da.SelectCommand.Parameters.AddWithValue("@FormType", "SALE BILL(DIRECT)");
                 dsDEFFORM = new DataSet();
                 da.Fill(dsDEFFORM, "PCSNP_DEFAULTFORM");
@@ -766,8 +766,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             // that the stored names lack the ENTRY part used in the class names.
             try
             {
-                string q7rr = "select FormName from PCSNP_DEFAULTFORM where FormType=@FormType";
-                da = new SqlDataAdapter(q7rr, con);
+                string qDEFFORM = "select FormName from PCSNP_DEFAULTFORM where FormType=@FormType";
+                da = new SqlDataAdapter(qDEFFORM, con);
                 da.SelectCommand.Parameters.AddWithValue("@FormType", "JOURNAL VOUCHER");
                 dsDEFFORM = new DataSet();
                 da.Fill(dsDEFFORM, "PCSNP_DEFAULTFORM");
