@@ -908,8 +908,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
                         // The cast gives null if the DataSource is not a DataTable. NewRow would
                         // then throw, and the catch block reports it.
-                        DataTable dtT52 = dgvITEM.DataSource as DataTable;
-                        DataRow dgvDRow = dtT52.NewRow();
+                        DataTable dt = dgvITEM.DataSource as DataTable;
+                        DataRow dgvDRow = dt.NewRow();
                         // Column names must match the bound table's schema. TH_SGSTPER/AMT take
                         // vat1 and calVAT1, and TH_CGSTPER/AMT take vat2 and calVAT2, in the same
                         // order as grid columns 15 to 18.
@@ -940,7 +940,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         dgvDRow["TH_ERTripRemark"] = txtERREMARK.Text.Trim();
                         // The row is added only after every column is set, so a failed assignment
                         // above leaves the table unchanged.
-                        dtT52.Rows.Add(dgvDRow);
+                        dt.Rows.Add(dgvDRow);
                     }
                 }
             }

@@ -512,11 +512,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 // the previous trip's lines.
                 dgvTHDETAIL.DataSource = null;
                 //Load data
-                string selectcommand123 = "select TH_ID,TH_ENTRYDATE,TH_FLocation,TH_TLocation,TH_TMaterial,TH_TShift,TH_TDAYTRIP,TH_QUANTITY,TH_UOM," +
+                string selectcommand = "select TH_ID,TH_ENTRYDATE,TH_FLocation,TH_TLocation,TH_TMaterial,TH_TShift,TH_TDAYTRIP,TH_QUANTITY,TH_UOM," +
                                 "TH_RATE,TH_TAXCODE,TH_GROSSAMOUNT,TH_TAX,TH_TAXAMT,TH_NONTAXAMT,TH_TAXPER,TH_SGSTPER,TH_SGSTAMT,TH_CGSTPER," +
                                 "TH_CGSTAMT,TH_ERTripRemark,TH_REFCTI from PCSNP_TRIPHISTORY where TH_No=@TH_No and TH_Date=@TH_Date and TH_VehicleNo=@TH_VehicleNo and " +
                                 "TH_Type=@TH_Type and TH_THStatus=@TH_THStatus and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                da = new SqlDataAdapter(selectcommand123, con);
+                da = new SqlDataAdapter(selectcommand, con);
                 da.SelectCommand.Parameters.AddWithValue("@TH_No", txtTRIPNO.Text.Trim());
                 // The picker's date is used.
                 da.SelectCommand.Parameters.AddWithValue("@TH_Date", dateInvEntry.Value.Date);
