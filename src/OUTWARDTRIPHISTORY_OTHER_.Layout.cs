@@ -729,7 +729,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             Text = "TRIP HISTORY (OTHER)";
             KeyDown += OUTWARDTRIPHISTORY_OTHER__KeyDown;
             Load += OUTWARDTRIPHISTORY_OTHER__Load;
-            // The handlers of OUTWARDTRIPHISTORY_OTHER_.3.cs, each on the control it names.
+            // The handlers of OUTWARDTRIPHISTORY_OTHER_.FieldHandlers.cs, each on the control it names.
             pbVEHPROHELP.Click += pbVEHPROHELP_Click;
             pbFROMPARTY.Click += pbFROMPARTY_Click;
             pbTOPARTY.Click += pbTOPARTY_Click;
