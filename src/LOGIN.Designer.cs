@@ -80,7 +80,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
     private void InitializeComponent()
     {
       this.components = new Container();
-      ComponentResourceManager componentResourceManager = new ComponentResourceManager((Type) typeof (TRANSPORTMANAGEMENTSOFTWARE.LOGIN));
+      ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof (TRANSPORTMANAGEMENTSOFTWARE.LOGIN));
       this.panel1 = new Panel();
       this.pnlReminder = new Panel();
       this.pbCLOSE = new PictureBox();
@@ -308,20 +308,20 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.SuspendLayout();
       this.panel1.BackColor = SystemColors.ButtonHighlight;
       this.panel1.BackgroundImageLayout = ImageLayout.Center;
-      this.panel1.Controls.Add((Control) this.pnlReminder);
-      this.panel1.Controls.Add((Control) this.ceLearningTogglePassword);
-      this.panel1.Controls.Add((Control) this.ceLearningToggleUserId);
-      this.panel1.Controls.Add((Control) this.pbTECHIMG);
-      this.panel1.Controls.Add((Control) this.txtContactInfo);
-      this.panel1.Controls.Add((Control) this.btnCONFIGURE);
-      this.panel1.Controls.Add((Control) this.cmbSession);
-      this.panel1.Controls.Add((Control) this.label7);
-      this.panel1.Controls.Add((Control) this.btnReset);
-      this.panel1.Controls.Add((Control) this.btnLogin);
-      this.panel1.Controls.Add((Control) this.txtPWD);
-      this.panel1.Controls.Add((Control) this.txtUID);
-      this.panel1.Controls.Add((Control) this.label2);
-      this.panel1.Controls.Add((Control) this.label1);
+      this.panel1.Controls.Add(this.pnlReminder);
+      this.panel1.Controls.Add(this.ceLearningTogglePassword);
+      this.panel1.Controls.Add(this.ceLearningToggleUserId);
+      this.panel1.Controls.Add(this.pbTECHIMG);
+      this.panel1.Controls.Add(this.txtContactInfo);
+      this.panel1.Controls.Add(this.btnCONFIGURE);
+      this.panel1.Controls.Add(this.cmbSession);
+      this.panel1.Controls.Add(this.label7);
+      this.panel1.Controls.Add(this.btnReset);
+      this.panel1.Controls.Add(this.btnLogin);
+      this.panel1.Controls.Add(this.txtPWD);
+      this.panel1.Controls.Add(this.txtUID);
+      this.panel1.Controls.Add(this.label2);
+      this.panel1.Controls.Add(this.label1);
       this.panel1.Dock = DockStyle.Left;
       this.panel1.Font = new Font("Tahoma", 9f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
       this.panel1.Location = new Point(0, 0);
@@ -331,15 +331,15 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.pnlReminder.Anchor = AnchorStyles.None;
       this.pnlReminder.AutoSizeMode = AutoSizeMode.GrowAndShrink;
       this.pnlReminder.BackColor = Color.FromArgb(192, byte.MaxValue, 192);
-      this.pnlReminder.Controls.Add((Control) this.pbCLOSE);
-      this.pnlReminder.Controls.Add((Control) this.lbllicenseexp);
-      this.pnlReminder.Controls.Add((Control) this.lblMessage);
+      this.pnlReminder.Controls.Add(this.pbCLOSE);
+      this.pnlReminder.Controls.Add(this.lbllicenseexp);
+      this.pnlReminder.Controls.Add(this.lblMessage);
       this.pnlReminder.Location = new Point(1, 248);
       this.pnlReminder.Name = "pnlReminder";
       this.pnlReminder.Size = new Size(401, 277);
       this.pnlReminder.TabIndex = 21;
       this.pnlReminder.Visible = false;
-      this.pbCLOSE.Image = (Image) Properties.Resources.close_icon;
+      this.pbCLOSE.Image = Properties.Resources.close_icon;
       this.pbCLOSE.Location = new Point(0, 1);
       this.pbCLOSE.Name = "pbCLOSE";
       this.pbCLOSE.Size = new Size(21, 22);
@@ -390,7 +390,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.ceLearningToggleUserId.Text = "User Id";
       this.ceLearningToggleUserId.TextEnabled = true;
       this.ceLearningToggleUserId.Click += new EventHandler(this.ceLearningToggleUserId_Click);
-      this.pbTECHIMG.BackgroundImage = (Image) Properties.Resources.RENRIREL;
+      this.pbTECHIMG.BackgroundImage = Properties.Resources.RENRIREL;
       this.pbTECHIMG.BackgroundImageLayout = ImageLayout.Stretch;
       this.pbTECHIMG.Location = new Point(83, 28);
       this.pbTECHIMG.Name = "pbTECHIMG";
@@ -441,7 +441,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.label7.Text = "SESSION";
       this.btnReset.BackColor = SystemColors.ControlLightLight;
       this.btnReset.Font = new Font("Tahoma", 9f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
-      this.btnReset.Image = (Image) Properties.Resources.refresh1;
+      this.btnReset.Image = Properties.Resources.refresh1;
       this.btnReset.ImageAlign = ContentAlignment.TopCenter;
       this.btnReset.Location = new Point(242, 347);
       this.btnReset.Name = "btnReset";
@@ -453,7 +453,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.btnReset.Click += new EventHandler(this.btnReset_Click);
       this.btnLogin.BackColor = SystemColors.ControlLightLight;
       this.btnLogin.Font = new Font("Tahoma", 9f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
-      this.btnLogin.Image = (Image) Properties.Resources._114;
+      this.btnLogin.Image = Properties.Resources._114;
       this.btnLogin.Location = new Point(163, 347);
       this.btnLogin.Name = "btnLogin";
       this.btnLogin.Size = new Size(80, 45);
@@ -499,10 +499,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.label1.Text = "USER ID";
       this.panel2.BackColor = SystemColors.ButtonHighlight;
       this.panel2.BackgroundImageLayout = ImageLayout.Center;
-      this.panel2.Controls.Add((Control) this.pnlBottom);
-      this.panel2.Controls.Add((Control) this.pnlRight);
-      this.panel2.Controls.Add((Control) this.pnlLeft);
-      this.panel2.Controls.Add((Control) this.menuStrip1);
+      this.panel2.Controls.Add(this.pnlBottom);
+      this.panel2.Controls.Add(this.pnlRight);
+      this.panel2.Controls.Add(this.pnlLeft);
+      this.panel2.Controls.Add(this.menuStrip1);
       this.panel2.Dock = DockStyle.Fill;
       this.panel2.ForeColor = Color.Navy;
       this.panel2.Location = new Point(403, 0);
@@ -511,18 +511,18 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.panel2.TabIndex = 5;
       this.pnlBottom.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
       this.pnlBottom.BackColor = Color.FromArgb(128, byte.MaxValue, 128);
-      this.pnlBottom.Controls.Add((Control) this.lbluid);
-      this.pnlBottom.Controls.Add((Control) this.lbluserlevel);
-      this.pnlBottom.Controls.Add((Control) this.label3);
-      this.pnlBottom.Controls.Add((Control) this.label9);
-      this.pnlBottom.Controls.Add((Control) this.label10);
-      this.pnlBottom.Controls.Add((Control) this.label4);
-      this.pnlBottom.Controls.Add((Control) this.label13);
-      this.pnlBottom.Controls.Add((Control) this.label5);
-      this.pnlBottom.Controls.Add((Control) this.label8);
-      this.pnlBottom.Controls.Add((Control) this.label11);
-      this.pnlBottom.Controls.Add((Control) this.label12);
-      this.pnlBottom.Controls.Add((Control) this.label6);
+      this.pnlBottom.Controls.Add(this.lbluid);
+      this.pnlBottom.Controls.Add(this.lbluserlevel);
+      this.pnlBottom.Controls.Add(this.label3);
+      this.pnlBottom.Controls.Add(this.label9);
+      this.pnlBottom.Controls.Add(this.label10);
+      this.pnlBottom.Controls.Add(this.label4);
+      this.pnlBottom.Controls.Add(this.label13);
+      this.pnlBottom.Controls.Add(this.label5);
+      this.pnlBottom.Controls.Add(this.label8);
+      this.pnlBottom.Controls.Add(this.label11);
+      this.pnlBottom.Controls.Add(this.label12);
+      this.pnlBottom.Controls.Add(this.label6);
       this.pnlBottom.Location = new Point(212, 650);
       this.pnlBottom.Name = "pnlBottom";
       this.pnlBottom.Size = new Size(401, 49);
@@ -628,32 +628,32 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.pnlRight.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Right;
       this.pnlRight.AutoScroll = true;
       this.pnlRight.BackColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, 192);
-      this.pnlRight.Controls.Add((Control) this.pbACTBLINKER);
-      this.pnlRight.Controls.Add((Control) this.lblWarning);
-      this.pnlRight.Controls.Add((Control) this.btnSUBMITISSUETICKET);
-      this.pnlRight.Controls.Add((Control) this.btnPARTYOUTSTANDING);
-      this.pnlRight.Controls.Add((Control) this.btnTRIPHISTORYSUMMARY);
-      this.pnlRight.Controls.Add((Control) this.btnCTBNCTBBILTYREPORT);
-      this.pnlRight.Controls.Add((Control) this.btnSESSION);
-      this.pnlRight.Controls.Add((Control) this.btnTRANSFERBAL);
-      this.pnlRight.Controls.Add((Control) this.btnEMPLOYEEATTENDANCE);
-      this.pnlRight.Controls.Add((Control) this.btnISSUEPURCHASEREPORT);
-      this.pnlRight.Controls.Add((Control) this.btnBANKOUTSTANDING);
-      this.pnlRight.Controls.Add((Control) this.btnTAXCOLLECTIONREPORT);
-      this.pnlRight.Controls.Add((Control) this.btnSALEREPORT);
-      this.pnlRight.Controls.Add((Control) this.btnVEHICLEDETAIL);
-      this.pnlRight.Controls.Add((Control) this.btnCDOUTSTANDING);
-      this.pnlRight.Controls.Add((Control) this.btnADDFORM);
-      this.pnlRight.Controls.Add((Control) this.btnCAQUERY);
-      this.pnlRight.Controls.Add((Control) this.btnREFSETUP);
-      this.pnlRight.Controls.Add((Control) this.btnPRETRANTYPE);
-      this.pnlRight.Controls.Add((Control) this.btnLOGOUT);
+      this.pnlRight.Controls.Add(this.pbACTBLINKER);
+      this.pnlRight.Controls.Add(this.lblWarning);
+      this.pnlRight.Controls.Add(this.btnSUBMITISSUETICKET);
+      this.pnlRight.Controls.Add(this.btnPARTYOUTSTANDING);
+      this.pnlRight.Controls.Add(this.btnTRIPHISTORYSUMMARY);
+      this.pnlRight.Controls.Add(this.btnCTBNCTBBILTYREPORT);
+      this.pnlRight.Controls.Add(this.btnSESSION);
+      this.pnlRight.Controls.Add(this.btnTRANSFERBAL);
+      this.pnlRight.Controls.Add(this.btnEMPLOYEEATTENDANCE);
+      this.pnlRight.Controls.Add(this.btnISSUEPURCHASEREPORT);
+      this.pnlRight.Controls.Add(this.btnBANKOUTSTANDING);
+      this.pnlRight.Controls.Add(this.btnTAXCOLLECTIONREPORT);
+      this.pnlRight.Controls.Add(this.btnSALEREPORT);
+      this.pnlRight.Controls.Add(this.btnVEHICLEDETAIL);
+      this.pnlRight.Controls.Add(this.btnCDOUTSTANDING);
+      this.pnlRight.Controls.Add(this.btnADDFORM);
+      this.pnlRight.Controls.Add(this.btnCAQUERY);
+      this.pnlRight.Controls.Add(this.btnREFSETUP);
+      this.pnlRight.Controls.Add(this.btnPRETRANTYPE);
+      this.pnlRight.Controls.Add(this.btnLOGOUT);
       this.pnlRight.Location = new Point(613, 24);
       this.pnlRight.Name = "pnlRight";
       this.pnlRight.Size = new Size(268, 675);
       this.pnlRight.TabIndex = 24;
       this.pbACTBLINKER.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-      this.pbACTBLINKER.Image = (Image) Properties.Resources.searchblinker;
+      this.pbACTBLINKER.Image = Properties.Resources.searchblinker;
       this.pbACTBLINKER.Location = new Point(110, 485);
       this.pbACTBLINKER.Name = "pbACTBLINKER";
       this.pbACTBLINKER.Size = new Size(43, 34);
@@ -1033,30 +1033,30 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.pnlLeft.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
       this.pnlLeft.AutoScroll = true;
       this.pnlLeft.BackColor = Color.FromArgb(byte.MaxValue, byte.MaxValue, 192);
-      this.pnlLeft.Controls.Add((Control) this.btnSALEENTRY);
-      this.pnlLeft.Controls.Add((Control) this.btnINWARDBILL);
-      this.pnlLeft.Controls.Add((Control) this.btnISSUEENTRY);
-      this.pnlLeft.Controls.Add((Control) this.btnPURCHASEENTRY);
-      this.pnlLeft.Controls.Add((Control) this.btnCREATEPRODUCT);
-      this.pnlLeft.Controls.Add((Control) this.btnDBMANAGEMENT);
-      this.pnlLeft.Controls.Add((Control) this.btnBANKMASTER);
-      this.pnlLeft.Controls.Add((Control) this.btnEMPLOYEEMASTER);
-      this.pnlLeft.Controls.Add((Control) this.btnVEHICLEMAINTENANCE);
-      this.pnlLeft.Controls.Add((Control) this.btnTRIPHISTORYOTHER);
-      this.pnlLeft.Controls.Add((Control) this.btnTRIPHISTORYSUMMARYOTHER);
-      this.pnlLeft.Controls.Add((Control) this.btnITHSUMMARY);
-      this.pnlLeft.Controls.Add((Control) this.btnGROUPMASTER);
-      this.pnlLeft.Controls.Add((Control) this.btnPERMITMASTER);
-      this.pnlLeft.Controls.Add((Control) this.btnSETHEADERFOOTER);
-      this.pnlLeft.Controls.Add((Control) this.btnASPAYMENT);
-      this.pnlLeft.Controls.Add((Control) this.btnARRECEIPT);
-      this.pnlLeft.Controls.Add((Control) this.btnGENERATEBILL);
-      this.pnlLeft.Controls.Add((Control) this.btnDBHEADMASTER);
-      this.pnlLeft.Controls.Add((Control) this.btnBILTY);
-      this.pnlLeft.Controls.Add((Control) this.btnPARTYMASTER);
-      this.pnlLeft.Controls.Add((Control) this.btnVEHICLEMASTER);
-      this.pnlLeft.Controls.Add((Control) this.btnCROUTE);
-      this.pnlLeft.Controls.Add((Control) this.btnCP);
+      this.pnlLeft.Controls.Add(this.btnSALEENTRY);
+      this.pnlLeft.Controls.Add(this.btnINWARDBILL);
+      this.pnlLeft.Controls.Add(this.btnISSUEENTRY);
+      this.pnlLeft.Controls.Add(this.btnPURCHASEENTRY);
+      this.pnlLeft.Controls.Add(this.btnCREATEPRODUCT);
+      this.pnlLeft.Controls.Add(this.btnDBMANAGEMENT);
+      this.pnlLeft.Controls.Add(this.btnBANKMASTER);
+      this.pnlLeft.Controls.Add(this.btnEMPLOYEEMASTER);
+      this.pnlLeft.Controls.Add(this.btnVEHICLEMAINTENANCE);
+      this.pnlLeft.Controls.Add(this.btnTRIPHISTORYOTHER);
+      this.pnlLeft.Controls.Add(this.btnTRIPHISTORYSUMMARYOTHER);
+      this.pnlLeft.Controls.Add(this.btnITHSUMMARY);
+      this.pnlLeft.Controls.Add(this.btnGROUPMASTER);
+      this.pnlLeft.Controls.Add(this.btnPERMITMASTER);
+      this.pnlLeft.Controls.Add(this.btnSETHEADERFOOTER);
+      this.pnlLeft.Controls.Add(this.btnASPAYMENT);
+      this.pnlLeft.Controls.Add(this.btnARRECEIPT);
+      this.pnlLeft.Controls.Add(this.btnGENERATEBILL);
+      this.pnlLeft.Controls.Add(this.btnDBHEADMASTER);
+      this.pnlLeft.Controls.Add(this.btnBILTY);
+      this.pnlLeft.Controls.Add(this.btnPARTYMASTER);
+      this.pnlLeft.Controls.Add(this.btnVEHICLEMASTER);
+      this.pnlLeft.Controls.Add(this.btnCROUTE);
+      this.pnlLeft.Controls.Add(this.btnCP);
       this.pnlLeft.Location = new Point(1, 24);
       this.pnlLeft.Name = "pnlLeft";
       this.pnlLeft.Size = new Size(212, 675);
@@ -1346,15 +1346,15 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.btnSETHEADERFOOTER.TextColor = Color.White;
       this.btnSETHEADERFOOTER.UseVisualStyleBackColor = true;
       this.btnSETHEADERFOOTER.Click += new EventHandler(this.btnSETHEADERFOOTER_Click);
-      this.mISCELLANEOUSREPORTSToolStripMenuItem.DropDownItems.Add((ToolStripItem) this.fREEREPORTOTHToolStripMenuItem);
+      this.mISCELLANEOUSREPORTSToolStripMenuItem.DropDownItems.Add(this.fREEREPORTOTHToolStripMenuItem);
       this.fREEREPORTOTHToolStripMenuItem.Name = "fREEREPORTOTHToolStripMenuItem";
       this.fREEREPORTOTHToolStripMenuItem.Text = "FREE REPORT (OTHER TRIP)";
       this.fREEREPORTOTHToolStripMenuItem.Click += new EventHandler(this.fREEREPORTOTHToolStripMenuItem_Click);
-      this.bILTYRELATEDREPORTSToolStripMenuItem.DropDownItems.Add((ToolStripItem) this.iNWARDTRIPHISTORYSUMMARYToolStripMenuItem);
+      this.bILTYRELATEDREPORTSToolStripMenuItem.DropDownItems.Add(this.iNWARDTRIPHISTORYSUMMARYToolStripMenuItem);
       this.iNWARDTRIPHISTORYSUMMARYToolStripMenuItem.Name = "iNWARDTRIPHISTORYSUMMARYToolStripMenuItem";
       this.iNWARDTRIPHISTORYSUMMARYToolStripMenuItem.Text = "INWARD TRIP HISTORY SUMMARY";
       this.iNWARDTRIPHISTORYSUMMARYToolStripMenuItem.Click += new EventHandler(this.iNWARDTRIPHISTORYSUMMARYToolStripMenuItem_Click);
-      this.bILTYRELATEDREPORTSToolStripMenuItem.DropDownItems.Add((ToolStripItem) this.tRANSACTIONHISTORYDETAILToolStripMenuItem);
+      this.bILTYRELATEDREPORTSToolStripMenuItem.DropDownItems.Add(this.tRANSACTIONHISTORYDETAILToolStripMenuItem);
       this.tRANSACTIONHISTORYDETAILToolStripMenuItem.Name = "tRANSACTIONHISTORYDETAILToolStripMenuItem";
       this.tRANSACTIONHISTORYDETAILToolStripMenuItem.Text = "TRANSACTION HISTORY DETAIL";
       this.tRANSACTIONHISTORYDETAILToolStripMenuItem.Click += new EventHandler(this.tRANSACTIONHISTORYDETAILToolStripMenuItem_Click);
@@ -1532,12 +1532,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.menuStrip1.BackColor = SystemColors.ActiveCaption;
       this.menuStrip1.Items.AddRange(new ToolStripItem[6]
       {
-         (ToolStripItem) this.aDMINISTRATORToolStripMenuItem,
-         (ToolStripItem) this.mASTERToolStripMenuItem,
-         (ToolStripItem) this.tRANSACTIONToolStripMenuItem,
-         (ToolStripItem) this.rEPORTSToolStripMenuItem,
-         (ToolStripItem) this.tYRETRANSACTIONToolStripMenuItem,
-         (ToolStripItem) this.windowsToolStripMenuItem
+         this.aDMINISTRATORToolStripMenuItem,
+         this.mASTERToolStripMenuItem,
+         this.tRANSACTIONToolStripMenuItem,
+         this.rEPORTSToolStripMenuItem,
+         this.tYRETRANSACTIONToolStripMenuItem,
+         this.windowsToolStripMenuItem
       });
       this.menuStrip1.Location = new Point(0, 0);
       this.menuStrip1.Name = "menuStrip1";
@@ -1546,21 +1546,21 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.menuStrip1.Text = "menuStrip1";
       this.aDMINISTRATORToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[15]
       {
-         (ToolStripItem) this.cOMPANYMODIFICATIONToolStripMenuItem,
-         (ToolStripItem) this.cREATEFIRMToolStripMenuItem,
-         (ToolStripItem) this.cREATEUSERToolStripMenuItem,
-         (ToolStripItem) this.uSERPERMISSIONToolStripMenuItem,
-         (ToolStripItem) this.cHANGEPASSWORDToolStripMenuItem,
-         (ToolStripItem) this.dATABASEBACKUPToolStripMenuItem,
-         (ToolStripItem) this.dEFAULTFORMToolStripMenuItem,
-         (ToolStripItem) this.dISPLAYFORMToolStripMenuItem,
-         (ToolStripItem) this.bILLFORMATCONFIGURATIONToolStripMenuItem,
-         (ToolStripItem) this.cONFIGURECUSTOMMESSAGEToolStripMenuItem,
-         (ToolStripItem) this.rEFERENCESETUPToolStripMenuItem,
-         (ToolStripItem) this.oPERATIONALLOGToolStripMenuItem,
-         (ToolStripItem) this.aLLOWEDFIRMToolStripMenuItem,
-         (ToolStripItem) this.lOGOUTToolStripMenuItem,
-         (ToolStripItem) this.eXITToolStripMenuItem
+         this.cOMPANYMODIFICATIONToolStripMenuItem,
+         this.cREATEFIRMToolStripMenuItem,
+         this.cREATEUSERToolStripMenuItem,
+         this.uSERPERMISSIONToolStripMenuItem,
+         this.cHANGEPASSWORDToolStripMenuItem,
+         this.dATABASEBACKUPToolStripMenuItem,
+         this.dEFAULTFORMToolStripMenuItem,
+         this.dISPLAYFORMToolStripMenuItem,
+         this.bILLFORMATCONFIGURATIONToolStripMenuItem,
+         this.cONFIGURECUSTOMMESSAGEToolStripMenuItem,
+         this.rEFERENCESETUPToolStripMenuItem,
+         this.oPERATIONALLOGToolStripMenuItem,
+         this.aLLOWEDFIRMToolStripMenuItem,
+         this.lOGOUTToolStripMenuItem,
+         this.eXITToolStripMenuItem
       });
       this.aDMINISTRATORToolStripMenuItem.Font = new Font("Verdana", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
       this.aDMINISTRATORToolStripMenuItem.ForeColor = Color.Black;
@@ -1641,25 +1641,25 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.mASTERToolStripMenuItem.BackColor = Color.Transparent;
       this.mASTERToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[19]
       {
-         (ToolStripItem) this.cREATEPARTICULARLOCATIONToolStripMenuItem,
-         (ToolStripItem) this.cREATEPRODUCTToolStripMenuItem,
-         (ToolStripItem) this.cREATEROUTEToolStripMenuItem,
-         (ToolStripItem) this.gROUPMASTERoolStripMenuItem,
-         (ToolStripItem) this.pERMITSUBPERMITMASTERToolStripMenuItem,
-         (ToolStripItem) this.sETHEADERFOOTERToolStripMenuItem,
-         (ToolStripItem) this.pARTYMASTERToolStripMenuItem,
-         (ToolStripItem) this.vEHICLEMASTERToolStripMenuItem,
-         (ToolStripItem) this.fUELMASTERToolStripMenuItem,
-         (ToolStripItem) this.eMPLOYEEMASTERToolStripMenuItem,
-         (ToolStripItem) this.bANKMASTERToolStripMenuItem,
-         (ToolStripItem) this.uOMMASTERToolStripMenuItem,
-         (ToolStripItem) this.oTHERMASTERToolStripMenuItem,
-         (ToolStripItem) this.tAXCODESETUPToolStripMenuItem,
-         (ToolStripItem) this.tAXSTRUCTUREToolStripMenuItem,
-         (ToolStripItem) this.sETTLEMENTMASTERToolStripMenuItem,
-         (ToolStripItem) this.sALARYDEDUCTIONMASTERToolStripMenuItem,
-         (ToolStripItem) this.cONFIGUREEMPLOYEESALARYToolStripMenuItem,
-         (ToolStripItem) this.wORKMASTERToolStripMenuItem
+         this.cREATEPARTICULARLOCATIONToolStripMenuItem,
+         this.cREATEPRODUCTToolStripMenuItem,
+         this.cREATEROUTEToolStripMenuItem,
+         this.gROUPMASTERoolStripMenuItem,
+         this.pERMITSUBPERMITMASTERToolStripMenuItem,
+         this.sETHEADERFOOTERToolStripMenuItem,
+         this.pARTYMASTERToolStripMenuItem,
+         this.vEHICLEMASTERToolStripMenuItem,
+         this.fUELMASTERToolStripMenuItem,
+         this.eMPLOYEEMASTERToolStripMenuItem,
+         this.bANKMASTERToolStripMenuItem,
+         this.uOMMASTERToolStripMenuItem,
+         this.oTHERMASTERToolStripMenuItem,
+         this.tAXCODESETUPToolStripMenuItem,
+         this.tAXSTRUCTUREToolStripMenuItem,
+         this.sETTLEMENTMASTERToolStripMenuItem,
+         this.sALARYDEDUCTIONMASTERToolStripMenuItem,
+         this.cONFIGUREEMPLOYEESALARYToolStripMenuItem,
+         this.wORKMASTERToolStripMenuItem
       });
       this.mASTERToolStripMenuItem.Font = new Font("Verdana", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
       this.mASTERToolStripMenuItem.ForeColor = Color.Black;
@@ -1761,11 +1761,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.wORKMASTERToolStripMenuItem.Click += new EventHandler(this.wORKMASTERToolStripMenuItem_Click);
       this.tRANSACTIONToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[5]
       {
-         (ToolStripItem) this.bILTYMANAGEMENTToolStripMenuItem,
-         (ToolStripItem) this.bILLINGACCOUNTSToolStripMenuItem,
-         (ToolStripItem) this.aCCOUNTSVOUCHERENTRYToolStripMenuItem,
-         (ToolStripItem) this.eMPLOYEEPAYROLLMANAGEMENTToolStripMenuItem,
-         (ToolStripItem) this.mISCELLANEOUSToolStripMenuItem
+         this.bILTYMANAGEMENTToolStripMenuItem,
+         this.bILLINGACCOUNTSToolStripMenuItem,
+         this.aCCOUNTSVOUCHERENTRYToolStripMenuItem,
+         this.eMPLOYEEPAYROLLMANAGEMENTToolStripMenuItem,
+         this.mISCELLANEOUSToolStripMenuItem
       });
       this.tRANSACTIONToolStripMenuItem.Font = new Font("Verdana", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
       this.tRANSACTIONToolStripMenuItem.ForeColor = Color.Black;
@@ -1774,19 +1774,19 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.tRANSACTIONToolStripMenuItem.Text = "TRANSACTION";
       this.bILTYMANAGEMENTToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[13]
       {
-         (ToolStripItem) this.bILTYToolStripMenuItem,
-         (ToolStripItem) this.bULKBILTYToolStripMenuItem,
-         (ToolStripItem) this.bILTYINWARDToolStripMenuItem,
-         (ToolStripItem) this.bILTYPRINTMANUALToolStripMenuItem,
-         (ToolStripItem) this.oNLINEBILTYMBToolStripMenuItem,
-         (ToolStripItem) this.bULKUPDATEBILTYToolStripMenuItem,
-         (ToolStripItem) this.eXTRACTBILTYUPDATEBILLTORATEToolStripMenuItem,
-         (ToolStripItem) this.cONSIGNMENTToolStripMenuItem,
-         (ToolStripItem) this.cONSIGNMENTNOTEToolStripMenuItem,
-         (ToolStripItem) this.cREATECHALLANToolStripMenuItem,
-         (ToolStripItem) this.uPDATETRIPHISTORYINWARDBULKToolStripMenuItem,
-         (ToolStripItem) this.tRIPHISTORYOUTWARDToolStripMenuItem,
-         (ToolStripItem) this.tRIPHISTORYINWARDToolStripMenuItem
+         this.bILTYToolStripMenuItem,
+         this.bULKBILTYToolStripMenuItem,
+         this.bILTYINWARDToolStripMenuItem,
+         this.bILTYPRINTMANUALToolStripMenuItem,
+         this.oNLINEBILTYMBToolStripMenuItem,
+         this.bULKUPDATEBILTYToolStripMenuItem,
+         this.eXTRACTBILTYUPDATEBILLTORATEToolStripMenuItem,
+         this.cONSIGNMENTToolStripMenuItem,
+         this.cONSIGNMENTNOTEToolStripMenuItem,
+         this.cREATECHALLANToolStripMenuItem,
+         this.uPDATETRIPHISTORYINWARDBULKToolStripMenuItem,
+         this.tRIPHISTORYOUTWARDToolStripMenuItem,
+         this.tRIPHISTORYINWARDToolStripMenuItem
       });
       this.bILTYMANAGEMENTToolStripMenuItem.Name = "bILTYMANAGEMENTToolStripMenuItem";
       this.bILTYMANAGEMENTToolStripMenuItem.Size = new Size(339, 22);
@@ -1846,16 +1846,16 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.tRIPHISTORYINWARDToolStripMenuItem.Click += new EventHandler(this.tRIPHISTORYINWARDToolStripMenuItem_Click);
       this.bILLINGACCOUNTSToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[10]
       {
-         (ToolStripItem) this.gENERATEBILLToolStripMenuItem,
-         (ToolStripItem) this.iNWARDBILLToolStripMenuItem,
-         (ToolStripItem) this.sALEENTRYToolStripMenuItem,
-         (ToolStripItem) this.pURCHASEENTRYToolStripMenuItem,
-         (ToolStripItem) this.iSSUEENTRYToolStripMenuItem,
-         (ToolStripItem) this.cREDITNOTEENTRYToolStripMenuItem,
-         (ToolStripItem) this.dEBITNOTEENTRYToolStripMenuItem,
-         (ToolStripItem) this.vEHICLEMAINTENANCEToolStripMenuItem,
-         (ToolStripItem) this.sUPPLYCREDITToolStripMenuItem,
-         (ToolStripItem) this.gENERATEBILLMACHINEHIRINGToolStripMenuItem
+         this.gENERATEBILLToolStripMenuItem,
+         this.iNWARDBILLToolStripMenuItem,
+         this.sALEENTRYToolStripMenuItem,
+         this.pURCHASEENTRYToolStripMenuItem,
+         this.iSSUEENTRYToolStripMenuItem,
+         this.cREDITNOTEENTRYToolStripMenuItem,
+         this.dEBITNOTEENTRYToolStripMenuItem,
+         this.vEHICLEMAINTENANCEToolStripMenuItem,
+         this.sUPPLYCREDITToolStripMenuItem,
+         this.gENERATEBILLMACHINEHIRINGToolStripMenuItem
       });
       this.bILLINGACCOUNTSToolStripMenuItem.Name = "bILLINGACCOUNTSToolStripMenuItem";
       this.bILLINGACCOUNTSToolStripMenuItem.Size = new Size(339, 22);
@@ -1902,12 +1902,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.gENERATEBILLMACHINEHIRINGToolStripMenuItem.Click += new EventHandler(this.gENERATEBILLMACHINEHIRINGToolStripMenuItem_Click);
       this.aCCOUNTSVOUCHERENTRYToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[6]
       {
-         (ToolStripItem) this.rECEIPTVOUCHERToolStripMenuItem,
-         (ToolStripItem) this.pAYMENTVOUCHERToolStripMenuItem,
-         (ToolStripItem) this.jOURNALVOUCHERToolStripMenuItem,
-         (ToolStripItem) this.dAYBOOKMANAGEMENTToolStripMenuItem,
-         (ToolStripItem) this.iNTERTRANSFERBANKToolStripMenuItem,
-         (ToolStripItem) this.gENERALENTRYToolStripMenuItem
+         this.rECEIPTVOUCHERToolStripMenuItem,
+         this.pAYMENTVOUCHERToolStripMenuItem,
+         this.jOURNALVOUCHERToolStripMenuItem,
+         this.dAYBOOKMANAGEMENTToolStripMenuItem,
+         this.iNTERTRANSFERBANKToolStripMenuItem,
+         this.gENERALENTRYToolStripMenuItem
       });
       this.aCCOUNTSVOUCHERENTRYToolStripMenuItem.Name = "aCCOUNTSVOUCHERENTRYToolStripMenuItem";
       this.aCCOUNTSVOUCHERENTRYToolStripMenuItem.Size = new Size(339, 22);
@@ -1938,10 +1938,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.gENERALENTRYToolStripMenuItem.Click += new EventHandler(this.gENERALENTRYToolStripMenuItem_Click);
       this.eMPLOYEEPAYROLLMANAGEMENTToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[4]
       {
-         (ToolStripItem) this.eMPLOYEEATTENDANCEToolStripMenuItem,
-         (ToolStripItem) this.eMPLOYEEADVANCEENTRYToolStripMenuItem,
-         (ToolStripItem) this.gENERATEEMPLOYEESALARYToolStripMenuItem,
-         (ToolStripItem) this.sALARYVOUCHERSLIPToolStripMenuItem
+         this.eMPLOYEEATTENDANCEToolStripMenuItem,
+         this.eMPLOYEEADVANCEENTRYToolStripMenuItem,
+         this.gENERATEEMPLOYEESALARYToolStripMenuItem,
+         this.sALARYVOUCHERSLIPToolStripMenuItem
       });
       this.eMPLOYEEPAYROLLMANAGEMENTToolStripMenuItem.Name = "eMPLOYEEPAYROLLMANAGEMENTToolStripMenuItem";
       this.eMPLOYEEPAYROLLMANAGEMENTToolStripMenuItem.Size = new Size(339, 22);
@@ -1964,10 +1964,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.sALARYVOUCHERSLIPToolStripMenuItem.Click += new EventHandler(this.sALARYVOUCHERSLIPToolStripMenuItem_Click);
       this.mISCELLANEOUSToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[4]
       {
-         (ToolStripItem) this.wEIGHINGSLIPToolStripMenuItem,
-         (ToolStripItem) this.gENERATELETTERHEADToolStripMenuItem,
-         (ToolStripItem) this.dELETEDATAToolStripMenuItem,
-         (ToolStripItem) this.dELETEPURCHASEENTRYBULKToolStripMenuItem
+         this.wEIGHINGSLIPToolStripMenuItem,
+         this.gENERATELETTERHEADToolStripMenuItem,
+         this.dELETEDATAToolStripMenuItem,
+         this.dELETEPURCHASEENTRYBULKToolStripMenuItem
       });
       this.mISCELLANEOUSToolStripMenuItem.Name = "mISCELLANEOUSToolStripMenuItem";
       this.mISCELLANEOUSToolStripMenuItem.Size = new Size(339, 22);
@@ -1990,12 +1990,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.dELETEPURCHASEENTRYBULKToolStripMenuItem.Click += new EventHandler(this.dELETEPURCHASEENTRYBULKToolStripMenuItem_Click);
       this.rEPORTSToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[6]
       {
-         (ToolStripItem) this.bILTYRELATEDREPORTSToolStripMenuItem,
-         (ToolStripItem) this.bILLINGRELATEDREPORTSToolStripMenuItem,
-         (ToolStripItem) this.tAXGSTRELATEDREPORTSToolStripMenuItem,
-         (ToolStripItem) this.aCCOUNTSVOUCHERRELATEDREPORTSToolStripMenuItem,
-         (ToolStripItem) this.eMPLOYEERELATEDREPORTSToolStripMenuItem,
-         (ToolStripItem) this.mISCELLANEOUSREPORTSToolStripMenuItem
+         this.bILTYRELATEDREPORTSToolStripMenuItem,
+         this.bILLINGRELATEDREPORTSToolStripMenuItem,
+         this.tAXGSTRELATEDREPORTSToolStripMenuItem,
+         this.aCCOUNTSVOUCHERRELATEDREPORTSToolStripMenuItem,
+         this.eMPLOYEERELATEDREPORTSToolStripMenuItem,
+         this.mISCELLANEOUSREPORTSToolStripMenuItem
       });
       this.rEPORTSToolStripMenuItem.Font = new Font("Verdana", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
       this.rEPORTSToolStripMenuItem.Name = "rEPORTSToolStripMenuItem";
@@ -2003,12 +2003,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.rEPORTSToolStripMenuItem.Text = "REPORTS";
       this.bILTYRELATEDREPORTSToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[6]
       {
-         (ToolStripItem) this.tRANSACTIONHISTORYSUMMARYToolStripMenuItem,
-         (ToolStripItem) this.vIEWPRINTCONSIGNMENTCHALLANToolStripMenuItem,
-         (ToolStripItem) this.vIEWPRINTCONSIGNMENTNOTEToolStripMenuItem,
-         (ToolStripItem) this.oNLINEBILTYMBINFOToolStripMenuItem,
-         (ToolStripItem) this.bILTYDIESELREPORTToolStripMenuItem,
-         (ToolStripItem) this.cTBNCTBCTINCTIBILTYToolStripMenuItem
+         this.tRANSACTIONHISTORYSUMMARYToolStripMenuItem,
+         this.vIEWPRINTCONSIGNMENTCHALLANToolStripMenuItem,
+         this.vIEWPRINTCONSIGNMENTNOTEToolStripMenuItem,
+         this.oNLINEBILTYMBINFOToolStripMenuItem,
+         this.bILTYDIESELREPORTToolStripMenuItem,
+         this.cTBNCTBCTINCTIBILTYToolStripMenuItem
       });
       this.bILTYRELATEDREPORTSToolStripMenuItem.Name = "bILTYRELATEDREPORTSToolStripMenuItem";
       this.bILTYRELATEDREPORTSToolStripMenuItem.Size = new Size(376, 22);
@@ -2039,11 +2039,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.cTBNCTBCTINCTIBILTYToolStripMenuItem.Click += new EventHandler(this.cTBNCTBCTINCTIBILTYToolStripMenuItem_Click);
       this.bILLINGRELATEDREPORTSToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[5]
       {
-         (ToolStripItem) this.iSSUEPURCHASEREPORTToolStripMenuItem,
-         (ToolStripItem) this.sALEREPORTToolStripMenuItem,
-         (ToolStripItem) this.iNWARDBILLREPORTToolStripMenuItem,
-         (ToolStripItem) this.cREDITNOTEREPORTToolStripMenuItem,
-         (ToolStripItem) this.dEBITNOTEREPORTToolStripMenuItem
+         this.iSSUEPURCHASEREPORTToolStripMenuItem,
+         this.sALEREPORTToolStripMenuItem,
+         this.iNWARDBILLREPORTToolStripMenuItem,
+         this.cREDITNOTEREPORTToolStripMenuItem,
+         this.dEBITNOTEREPORTToolStripMenuItem
       });
       this.bILLINGRELATEDREPORTSToolStripMenuItem.Name = "bILLINGRELATEDREPORTSToolStripMenuItem";
       this.bILLINGRELATEDREPORTSToolStripMenuItem.Size = new Size(376, 22);
@@ -2070,10 +2070,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.dEBITNOTEREPORTToolStripMenuItem.Click += new EventHandler(this.dEBITNOTEREPORTToolStripMenuItem_Click);
       this.tAXGSTRELATEDREPORTSToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[4]
       {
-         (ToolStripItem) this.tAXCOLLECTIONREPORTToolStripMenuItem,
-         (ToolStripItem) this.gSTSALETOEXCELToolStripMenuItem,
-         (ToolStripItem) this.gSTPURCHASETOEXCELToolStripMenuItem,
-         (ToolStripItem) this.gSTSESSIONPURCHASETOEXCELToolStripMenuItem
+         this.tAXCOLLECTIONREPORTToolStripMenuItem,
+         this.gSTSALETOEXCELToolStripMenuItem,
+         this.gSTPURCHASETOEXCELToolStripMenuItem,
+         this.gSTSESSIONPURCHASETOEXCELToolStripMenuItem
       });
       this.tAXGSTRELATEDREPORTSToolStripMenuItem.Name = "tAXGSTRELATEDREPORTSToolStripMenuItem";
       this.tAXGSTRELATEDREPORTSToolStripMenuItem.Size = new Size(376, 22);
@@ -2096,16 +2096,16 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.gSTSESSIONPURCHASETOEXCELToolStripMenuItem.Click += new EventHandler(this.gSTSESSIONPURCHASETOEXCELToolStripMenuItem_Click);
       this.aCCOUNTSVOUCHERRELATEDREPORTSToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[10]
       {
-         (ToolStripItem) this.rECEIPTVOUCHERREPORTToolStripMenuItem,
-         (ToolStripItem) this.pAYMENTVOUCHERREPORTToolStripMenuItem,
-         (ToolStripItem) this.dAYBOOKREPORTToolStripMenuItem,
-         (ToolStripItem) this.dAYBOOKHEADREPORTToolStripMenuItem,
-         (ToolStripItem) this.cASHBOOKREPORTToolStripMenuItem,
-         (ToolStripItem) this.cDOUTSTANDINGREPORTToolStripMenuItem,
-         (ToolStripItem) this.pARTYOUTSTANDINGREPORTToolStripMenuItem,
-         (ToolStripItem) this.bANKOUTSTANDINGREPORTToolStripMenuItem,
-         (ToolStripItem) this.pROFITLOSSREPORTToolStripMenuItem,
-         (ToolStripItem) this.pROFITLOSSTRIPREPORTToolStripMenuItem
+         this.rECEIPTVOUCHERREPORTToolStripMenuItem,
+         this.pAYMENTVOUCHERREPORTToolStripMenuItem,
+         this.dAYBOOKREPORTToolStripMenuItem,
+         this.dAYBOOKHEADREPORTToolStripMenuItem,
+         this.cASHBOOKREPORTToolStripMenuItem,
+         this.cDOUTSTANDINGREPORTToolStripMenuItem,
+         this.pARTYOUTSTANDINGREPORTToolStripMenuItem,
+         this.bANKOUTSTANDINGREPORTToolStripMenuItem,
+         this.pROFITLOSSREPORTToolStripMenuItem,
+         this.pROFITLOSSTRIPREPORTToolStripMenuItem
       });
       this.aCCOUNTSVOUCHERRELATEDREPORTSToolStripMenuItem.Name = "aCCOUNTSVOUCHERRELATEDREPORTSToolStripMenuItem";
       this.aCCOUNTSVOUCHERRELATEDREPORTSToolStripMenuItem.Size = new Size(376, 22);
@@ -2152,8 +2152,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.pROFITLOSSTRIPREPORTToolStripMenuItem.Click += new EventHandler(this.pROFITLOSSTRIPREPORTToolStripMenuItem_Click);
       this.eMPLOYEERELATEDREPORTSToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[2]
       {
-         (ToolStripItem) this.eMPLOYEEATTENDANCEREPORTToolStripMenuItem,
-         (ToolStripItem) this.vIEWEXPORTEMPLOYEESALARYToolStripMenuItem
+         this.eMPLOYEEATTENDANCEREPORTToolStripMenuItem,
+         this.vIEWEXPORTEMPLOYEESALARYToolStripMenuItem
       });
       this.eMPLOYEERELATEDREPORTSToolStripMenuItem.Name = "eMPLOYEERELATEDREPORTSToolStripMenuItem";
       this.eMPLOYEERELATEDREPORTSToolStripMenuItem.Size = new Size(376, 22);
@@ -2168,9 +2168,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.vIEWEXPORTEMPLOYEESALARYToolStripMenuItem.Click += new EventHandler(this.vIEWEXPORTEMPLOYEESALARYToolStripMenuItem_Click);
       this.mISCELLANEOUSREPORTSToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[3]
       {
-         (ToolStripItem) this.qOHREPORTToolStripMenuItem,
-         (ToolStripItem) this.vEHICLEDETAILToolStripMenuItem,
-         (ToolStripItem) this.wEIGHINGSLIPREPORTToolStripMenuItem
+         this.qOHREPORTToolStripMenuItem,
+         this.vEHICLEDETAILToolStripMenuItem,
+         this.wEIGHINGSLIPREPORTToolStripMenuItem
       });
       this.mISCELLANEOUSREPORTSToolStripMenuItem.Name = "mISCELLANEOUSREPORTSToolStripMenuItem";
       this.mISCELLANEOUSREPORTSToolStripMenuItem.Size = new Size(376, 22);
@@ -2189,19 +2189,19 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.wEIGHINGSLIPREPORTToolStripMenuItem.Click += new EventHandler(this.wEIGHINGSLIPREPORTToolStripMenuItem_Click);
       this.tYRETRANSACTIONToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[13]
       {
-         (ToolStripItem) this.tYREMASTERToolStripMenuItem,
-         (ToolStripItem) this.tYREPURCHASEToolStripMenuItem,
-         (ToolStripItem) this.tYREEXCHANGEToolStripMenuItem,
-         (ToolStripItem) this.tYREFITMENTToolStripMenuItem,
-         (ToolStripItem) this.tYRETAKEOUTToolStripMenuItem,
-         (ToolStripItem) this.tYRESCRAPToolStripMenuItem,
-         (ToolStripItem) this.tYREMAINTENANCEToolStripMenuItem,
-         (ToolStripItem) this.tYRETRANSACTIONHISTORYToolStripMenuItem,
-         (ToolStripItem) this.vEHICLETYRETRANSACTIONHISTORYToolStripMenuItem,
-         (ToolStripItem) this.tYRERUNNINGKMREPORTToolStripMenuItem,
-         (ToolStripItem) this.tYREPURCHASESCRAPSTOCKREPORTToolStripMenuItem,
-         (ToolStripItem) this.tYREPURCHASEDETAILEDREPORTToolStripMenuItem,
-         (ToolStripItem) this.tYRECLAIMPASSREJECTEDToolStripMenuItem
+         this.tYREMASTERToolStripMenuItem,
+         this.tYREPURCHASEToolStripMenuItem,
+         this.tYREEXCHANGEToolStripMenuItem,
+         this.tYREFITMENTToolStripMenuItem,
+         this.tYRETAKEOUTToolStripMenuItem,
+         this.tYRESCRAPToolStripMenuItem,
+         this.tYREMAINTENANCEToolStripMenuItem,
+         this.tYRETRANSACTIONHISTORYToolStripMenuItem,
+         this.vEHICLETYRETRANSACTIONHISTORYToolStripMenuItem,
+         this.tYRERUNNINGKMREPORTToolStripMenuItem,
+         this.tYREPURCHASESCRAPSTOCKREPORTToolStripMenuItem,
+         this.tYREPURCHASEDETAILEDREPORTToolStripMenuItem,
+         this.tYRECLAIMPASSREJECTEDToolStripMenuItem
       });
       this.tYRETRANSACTIONToolStripMenuItem.Font = new Font("Verdana", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
       this.tYRETRANSACTIONToolStripMenuItem.Name = "tYRETRANSACTIONToolStripMenuItem";
@@ -2276,8 +2276,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.BackColor = SystemColors.ButtonHighlight;
       this.BackgroundImageLayout = ImageLayout.Stretch;
       this.ClientSize = new Size(1284, 699);
-      this.Controls.Add((Control) this.panel2);
-      this.Controls.Add((Control) this.panel1);
+      this.Controls.Add(this.panel2);
+      this.Controls.Add(this.panel1);
       this.DoubleBuffered = true;
       this.Icon = (Icon) componentResourceManager.GetObject("$this.Icon");
       this.IsMdiContainer = true;
