@@ -17,13 +17,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
     /// </summary>
     private void btnRESET_Click(object sender, EventArgs e)
     {
-      this.dgvVehOwnerList.DataSource = (object) null;
+      this.dgvVehOwnerList.DataSource = null;
       this.dgvVehOwnerList.Visible = false;
-      this.dgvSupplierList.DataSource = (object) null;
+      this.dgvSupplierList.DataSource = null;
       this.dgvSupplierList.Visible = false;
-      this.dgvMaterialList.DataSource = (object) null;
+      this.dgvMaterialList.DataSource = null;
       this.dgvMaterialList.Visible = false;
-      this.dgvITEM.DataSource = (object) null;
+      this.dgvITEM.DataSource = null;
       this.dgvITEM.Rows.Clear();
       this.txtVEHICLENO.Text = "";
       this.txtSUPPLIERID.Text = "";
@@ -83,7 +83,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       {
         string selectCommandText = "select PURTAX,TAX,MRP,PURRATE,SALERATE,DISCPER,QOH,TYPE from PCSNP_PRODUCTMASTER where PRODUCTNAME=@PRODUCTNAME";
         this.da = new SqlDataAdapter(selectCommandText, this.con);
-        this.da.SelectCommand.Parameters.AddWithValue("@PRODUCTNAME", (object) this.txtPARTICULAR.Text.Trim());
+        this.da.SelectCommand.Parameters.AddWithValue("@PRODUCTNAME", this.txtPARTICULAR.Text.Trim());
         this.dsPARTICULARDETAIL = new DataSet();
         this.da.Fill(this.dsPARTICULARDETAIL, "PCSNP_PRODUCTMASTER");
         if (this.dsPARTICULARDETAIL.Tables["PCSNP_PRODUCTMASTER"].Rows.Count > 0)
@@ -99,7 +99,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         {
           // If the particular is unknown, the fields fall back to "NT" tax, zero prices and
           // quantity 1, and focus returns to the particular box.
-          int num = (int) MessageBox.Show("PARTICULAR NOT FOUND");
+          MessageBox.Show("PARTICULAR NOT FOUND");
           this.cmbTAX.Text = "NT";
           this.txtMRP.Text = "0";
           this.txtPURCOST.Text = "0";
@@ -113,11 +113,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       }
       catch (SqlException ex)
       {
-        int num = (int) MessageBox.Show(ex.Message);
+        MessageBox.Show(ex.Message);
       }
       catch (Exception ex)
       {
-        int num = (int) MessageBox.Show(ex.Message);
+        MessageBox.Show(ex.Message);
       }
       finally
       {
@@ -138,7 +138,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         if (string.IsNullOrEmpty(this.txtREFERENCENO.Text.Trim()))
         {
           this.toolTip.ToolTipTitle = "EMPTY";
-          this.toolTip.Show("PURCHASE REFERENCE NO. SHOULDN'T EMPTY", (IWin32Window) this.txtREFERENCENO);
+          this.toolTip.Show("PURCHASE REFERENCE NO. SHOULDN'T EMPTY", this.txtREFERENCENO);
           this.txtREFERENCENO.Focus();
         }
         else
@@ -148,12 +148,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
           // is rolled back too.
           this.cmd = new SqlCommand("SP_MANAGEPRBMQOH", this.con);
           this.cmd.CommandType = CommandType.StoredProcedure;
-          this.cmd.Parameters.AddWithValue("@Action", (object) "1");
-          this.cmd.Parameters.AddWithValue("@ReferenceNo", (object) this.txtREFERENCENO.Text.Trim());
-          this.cmd.Parameters.AddWithValue("@MachName", (object) this.mname);
-          this.cmd.Parameters.AddWithValue("@Session", (object) this.session);
-          this.cmd.Parameters.AddWithValue("@SubFirm", (object) this.cmbFIRM.Text.Trim());
-          this.cmd.Parameters.AddWithValue("@Firm", (object) this.organization);
+          this.cmd.Parameters.AddWithValue("@Action", "1");
+          this.cmd.Parameters.AddWithValue("@ReferenceNo", this.txtREFERENCENO.Text.Trim());
+          this.cmd.Parameters.AddWithValue("@MachName", this.mname);
+          this.cmd.Parameters.AddWithValue("@Session", this.session);
+          this.cmd.Parameters.AddWithValue("@SubFirm", this.cmbFIRM.Text.Trim());
+          this.cmd.Parameters.AddWithValue("@Firm", this.organization);
           this.con.Open();
           SqlTransaction tran = this.con.BeginTransaction();
           this.cmd.Transaction = tran;
@@ -163,26 +163,26 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
           // sub-firm and firm.
           string cmdText = "update PCSNP_TRIPHISTORY set TH_THStatus=@TH_THStatus,TH_CUid=@TH_CUid where TH_No=@TH_No and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
           this.cmd = new SqlCommand(cmdText, this.con, tran);
-          this.cmd.Parameters.AddWithValue("@TH_THStatus", (object) "D");
-          this.cmd.Parameters.AddWithValue("@TH_CUid", (object) this.buid);
-          this.cmd.Parameters.AddWithValue("@TH_No", (object) this.txtREFERENCENO.Text.Trim());
-          this.cmd.Parameters.AddWithValue("@Session", (object) this.session);
-          this.cmd.Parameters.AddWithValue("@SubFirm", (object) this.cmbFIRM.Text.Trim());
-          this.cmd.Parameters.AddWithValue("@Firm", (object) this.organization);
+          this.cmd.Parameters.AddWithValue("@TH_THStatus", "D");
+          this.cmd.Parameters.AddWithValue("@TH_CUid", this.buid);
+          this.cmd.Parameters.AddWithValue("@TH_No", this.txtREFERENCENO.Text.Trim());
+          this.cmd.Parameters.AddWithValue("@Session", this.session);
+          this.cmd.Parameters.AddWithValue("@SubFirm", this.cmbFIRM.Text.Trim());
+          this.cmd.Parameters.AddWithValue("@Firm", this.organization);
           this.cmd.ExecuteNonQuery();
           tran.Commit();
           this.con.Close();
           // The log is written only after both database steps succeed. If either step throws, the
           // handler jumps to the catch block and no log entry is made.
           this.CAPTUREOPERATIONALLOG("CANCEL");
-          int num = (int) MessageBox.Show("PURCHASE ENTRY DELETED SUCCESSFULLY");
-          this.dgvVehOwnerList.DataSource = (object) null;
+          MessageBox.Show("PURCHASE ENTRY DELETED SUCCESSFULLY");
+          this.dgvVehOwnerList.DataSource = null;
           this.dgvVehOwnerList.Visible = false;
-          this.dgvSupplierList.DataSource = (object) null;
+          this.dgvSupplierList.DataSource = null;
           this.dgvSupplierList.Visible = false;
-          this.dgvMaterialList.DataSource = (object) null;
+          this.dgvMaterialList.DataSource = null;
           this.dgvMaterialList.Visible = false;
-          this.dgvITEM.DataSource = (object) null;
+          this.dgvITEM.DataSource = null;
           this.dgvITEM.Rows.Clear();
           this.txtREFERENCENO.Text = "";
           this.txtVEHICLENO.Text = "";
@@ -220,11 +220,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       }
       catch (SqlException ex)
       {
-        int num = (int) MessageBox.Show(ex.Message);
+        MessageBox.Show(ex.Message);
       }
       catch (Exception ex)
       {
-        int num = (int) MessageBox.Show(ex.Message);
+        MessageBox.Show(ex.Message);
       }
       finally
       {
@@ -279,7 +279,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
           // The search form gets the help text, session, firm combo and organization before it is
           // shown.
           new PURCHASEENTRYONE.delPassPV(searchform.TXTPDATA).Invoke(this.helptext, this.session, this.cmbFIRM, this.organization);
-          searchform.Owner = (Form) this;
+          searchform.Owner = this;
           searchform.Show();
         }
         // Alt+1 reloads the default particular.
@@ -319,13 +319,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
     {
       if (!this.rbtnNEW.Checked)
         return;
-      this.dgvVehOwnerList.DataSource = (object) null;
+      this.dgvVehOwnerList.DataSource = null;
       this.dgvVehOwnerList.Visible = false;
-      this.dgvSupplierList.DataSource = (object) null;
+      this.dgvSupplierList.DataSource = null;
       this.dgvSupplierList.Visible = false;
-      this.dgvMaterialList.DataSource = (object) null;
+      this.dgvMaterialList.DataSource = null;
       this.dgvMaterialList.Visible = false;
-      this.dgvITEM.DataSource = (object) null;
+      this.dgvITEM.DataSource = null;
       this.dgvITEM.Rows.Clear();
       // Totals are recalculated right after the grid is cleared, so the summary boxes show the
       // empty grid.
@@ -354,13 +354,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
     {
       if (!this.rbtnMODIFY.Checked)
         return;
-      this.dgvVehOwnerList.DataSource = (object) null;
+      this.dgvVehOwnerList.DataSource = null;
       this.dgvVehOwnerList.Visible = false;
-      this.dgvSupplierList.DataSource = (object) null;
+      this.dgvSupplierList.DataSource = null;
       this.dgvSupplierList.Visible = false;
-      this.dgvMaterialList.DataSource = (object) null;
+      this.dgvMaterialList.DataSource = null;
       this.dgvMaterialList.Visible = false;
-      this.dgvITEM.DataSource = (object) null;
+      this.dgvITEM.DataSource = null;
       this.dgvITEM.Rows.Clear();
       this.RECALCULATE();
       this.txtREFERENCENO.Text = "";
@@ -392,7 +392,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
     private void txtINVOICENO_KeyPress(object sender, KeyPressEventArgs e)
     {
-      this.toolTip.Hide((IWin32Window) this.txtINVOICENO);
+      this.toolTip.Hide(this.txtINVOICENO);
     }
 
     private void dgvITEM_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -418,7 +418,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         this.particulartype = this.dgvITEM.Rows[e.RowIndex].Cells[21].FormattedValue.ToString();
         this.particularuom = this.dgvITEM.Rows[e.RowIndex].Cells[22].FormattedValue.ToString();
         this.pbRefresh.Visible = true;
-        this.btnADD.Image = (Image) TRANSPORTMANAGEMENTSOFTWARE.Properties.Resources.edit;
+        this.btnADD.Image = TRANSPORTMANAGEMENTSOFTWARE.Properties.Resources.edit;
         this.btnADD.Text = "EDIT";
         this.txtPURCOST.Focus();
         this.txtPURCOST.SelectAll();
@@ -438,7 +438,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         this.count = 1;
         for (int index = 0; index < this.dgvITEM.Rows.Count; ++index)
         {
-          this.dgvITEM.Rows[index].Cells[1].Value = (object) this.count.ToString();
+          this.dgvITEM.Rows[index].Cells[1].Value = this.count.ToString();
           ++this.count;
         }
         this.RECALCULATE();
@@ -455,7 +455,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       this.helptext = "PE Particular Profile";
       SEARCHFORM searchform = new SEARCHFORM(this);
       new PURCHASEENTRYONE.delPassPV(searchform.TXTPDATA).Invoke(this.helptext, this.session, this.cmbFIRM, this.organization);
-      searchform.Owner = (Form) this;
+      searchform.Owner = this;
       searchform.Show();
     }
 
@@ -527,13 +527,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
     private void toolStripNew_Click(object sender, EventArgs e)
     {
-      this.dgvVehOwnerList.DataSource = (object) null;
+      this.dgvVehOwnerList.DataSource = null;
       this.dgvVehOwnerList.Visible = false;
-      this.dgvSupplierList.DataSource = (object) null;
+      this.dgvSupplierList.DataSource = null;
       this.dgvSupplierList.Visible = false;
-      this.dgvMaterialList.DataSource = (object) null;
+      this.dgvMaterialList.DataSource = null;
       this.dgvMaterialList.Visible = false;
-      this.dgvITEM.DataSource = (object) null;
+      this.dgvITEM.DataSource = null;
       this.dgvITEM.Rows.Clear();
       this.txtVEHICLENO.Text = "";
       this.txtSUPPLIERID.Text = "";
@@ -574,13 +574,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
     /// </summary>
     private void cmbFIRM_TextChanged(object sender, EventArgs e)
     {
-      this.dgvVehOwnerList.DataSource = (object) null;
+      this.dgvVehOwnerList.DataSource = null;
       this.dgvVehOwnerList.Visible = false;
-      this.dgvSupplierList.DataSource = (object) null;
+      this.dgvSupplierList.DataSource = null;
       this.dgvSupplierList.Visible = false;
-      this.dgvMaterialList.DataSource = (object) null;
+      this.dgvMaterialList.DataSource = null;
       this.dgvMaterialList.Visible = false;
-      this.dgvITEM.DataSource = (object) null;
+      this.dgvITEM.DataSource = null;
       this.dgvITEM.Rows.Clear();
       this.txtVEHICLENO.Text = "";
       this.txtSUPPLIERID.Text = "";
@@ -630,7 +630,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
     private void txtSUPPLIERID_KeyPress(object sender, KeyPressEventArgs e)
     {
-      this.toolTip.Hide((IWin32Window) this.txtSUPPLIERID);
+      this.toolTip.Hide(this.txtSUPPLIERID);
     }
 
     private void txtSUPPLIERID_KeyDown(object sender, KeyEventArgs e)
@@ -639,7 +639,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       // the last row is already selected.
       if (e.KeyCode == Keys.Down)
       {
-        this.ActiveControl = (Control) this.dgvSupplierList;
+        this.ActiveControl = this.dgvSupplierList;
         if (this.dgvSupplierList.RowCount > 0 && this.dgvSupplierList.SelectedRows.Count > 0)
         {
           int count = this.dgvSupplierList.Rows.Count;
@@ -682,7 +682,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       if (!string.IsNullOrEmpty(this.txtSUPPLIERID.Text.Trim()))
       {
         this.dgvSupplierList.Visible = true;
-        this.dgvSupplierList.DataSource = (object) this.PopulateSupplierDataGridView();
+        this.dgvSupplierList.DataSource = this.PopulateSupplierDataGridView();
         if (this.dgvSupplierList.Rows.Count <= 0)
           return;
         this.dgvSupplierList.Rows[0].Selected = true;
@@ -690,7 +690,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       }
       else
       {
-        this.dgvSupplierList.DataSource = (object) null;
+        this.dgvSupplierList.DataSource = null;
         this.dgvSupplierList.Visible = false;
       }
     }
@@ -704,19 +704,19 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       try
       {
         if (string.IsNullOrEmpty(this.txtSUPPLIERID.Text.Trim()))
-          return (DataTable) null;
+          return null;
         this.cmd = new SqlCommand("SP_LEDGERKEYUP", this.con);
         this.cmd.CommandType = CommandType.StoredProcedure;
         this.da = new SqlDataAdapter(this.cmd);
-        this.da.SelectCommand.Parameters.AddWithValue("@Action", (object) "LEDGER OTHER");
-        this.da.SelectCommand.Parameters.AddWithValue("@SearchTerm", (object) this.txtSUPPLIERID.Text.Trim());
+        this.da.SelectCommand.Parameters.AddWithValue("@Action", "LEDGER OTHER");
+        this.da.SelectCommand.Parameters.AddWithValue("@SearchTerm", this.txtSUPPLIERID.Text.Trim());
         this.dt = new DataTable();
         this.da.Fill(this.dt);
         return this.dt;
       }
       catch (SqlException)
       {
-        return (DataTable) null;
+        return null;
       }
       finally
       {
@@ -770,7 +770,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       {
         if (this.dgvSupplierList.RowCount <= 0 || this.dgvSupplierList.SelectedRows.Count <= 0)
           return;
-        int count = this.dgvSupplierList.Rows.Count;
         int owningRowIndex = this.dgvSupplierList.SelectedCells[0].OwningRow.Index;
         if (owningRowIndex == 0)
           return;
@@ -807,14 +806,14 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
     private void txtVEHICLENO_KeyPress(object sender, KeyPressEventArgs e)
     {
-      this.toolTip.Hide((IWin32Window) this.txtVEHICLENO);
+      this.toolTip.Hide(this.txtVEHICLENO);
     }
 
     private void txtVEHICLENO_KeyDown(object sender, KeyEventArgs e)
     {
       if (e.KeyCode == Keys.Down)
       {
-        this.ActiveControl = (Control) this.dgvVehOwnerList;
+        this.ActiveControl = this.dgvVehOwnerList;
         if (this.dgvVehOwnerList.RowCount > 0 && this.dgvVehOwnerList.SelectedRows.Count > 0)
         {
           int count = this.dgvVehOwnerList.Rows.Count;
@@ -852,7 +851,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       if (!string.IsNullOrEmpty(this.txtVEHICLENO.Text.Trim()))
       {
         this.dgvVehOwnerList.Visible = true;
-        this.dgvVehOwnerList.DataSource = (object) this.PopulateVehicleNoDataGridView();
+        this.dgvVehOwnerList.DataSource = this.PopulateVehicleNoDataGridView();
         if (this.dgvVehOwnerList.Rows.Count <= 0)
           return;
         this.dgvVehOwnerList.Rows[0].Selected = true;
@@ -860,7 +859,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
       }
       else
       {
-        this.dgvVehOwnerList.DataSource = (object) null;
+        this.dgvVehOwnerList.DataSource = null;
         this.dgvVehOwnerList.Visible = false;
       }
     }
