@@ -2,7 +2,6 @@ using Microsoft.Office.Interop.Excel;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Font = Microsoft.Office.Interop.Excel.Font;
 namespace TRANSPORTMANAGEMENTSOFTWARE
 {
     public partial class GSTPURCHASETOEXCELONE : Form
@@ -87,14 +86,14 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             excel.get_Range(_application.Cells[7, p], _application.Cells[7, p]).Font.Name = "Calibri";
                             excel.get_Range(_application.Cells[7, p], _application.Cells[7, p]).Font.Size = 12;
                             excel.get_Range(_application.Cells[7, p], _application.Cells[7, p]).Font.Bold = true;
-                            excel.get_Range(_application.Cells[7, p], _application.Cells[7, p]).set_Value(Type.Missing, dgvPURCHASEREPORT.Columns[p - 1].HeaderText);
+                            excel.get_Range(_application.Cells[7, p], _application.Cells[7, p]).Value = dgvPURCHASEREPORT.Columns[p - 1].HeaderText;
                         }
                         else
                         {
                             excel.get_Range(_application.Cells[7, p], _application.Cells[7, p]).Font.Name = "Calibri";
                             excel.get_Range(_application.Cells[7, p], _application.Cells[7, p]).Font.Size = 12;
                             excel.get_Range(_application.Cells[7, p], _application.Cells[7, p]).Font.Bold = true;
-                            excel.get_Range(_application.Cells[7, p], _application.Cells[7, p]).set_Value(Type.Missing, dgvPURCHASEREPORT.Columns[p - 1].HeaderText);
+                            excel.get_Range(_application.Cells[7, p], _application.Cells[7, p]).Value = dgvPURCHASEREPORT.Columns[p - 1].HeaderText;
                         }
                     }
                     // Grid row ji goes to sheet row ji + 8 and grid column i goes to sheet column
@@ -158,7 +157,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // each total sits under its own column in 6 to 10.
                     excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 5], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 5]).Font.Size = 14;
                     excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 5], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 5]).Font.Bold = true;
-                    excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 5], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 5]).set_Value(Type.Missing, "TOTAL");
+                    excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 5], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 5]).Value = "TOTAL";
                     excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 6], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 6]).Font.Size = 14;
                     excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 6], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 6]).Font.Bold = true;
                     excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 6], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 6]).Font.Color = ColorTranslator.ToOle(Color.Blue);
@@ -168,27 +167,27 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // were computed from the same grid contents. They are written as Double, so
                     // Excel stores them as numbers. They get no "0.00" format, so they show
                     // however many decimals the value has.
-                    excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 6], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 6]).set_Value(Type.Missing, totalnontax);
+                    excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 6], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 6]).Value = totalnontax;
                     excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 7], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 7]).Font.Size = 14;
                     excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 7], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 7]).Font.Bold = true;
                     excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 7], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 7]).Font.Color = ColorTranslator.ToOle(Color.Blue);
                     // Column 7 total, taken from totaltax.
-                    excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 7], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 7]).set_Value(Type.Missing, totaltax);
+                    excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 7], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 7]).Value = totaltax;
                     excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 8], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 8]).Font.Size = 14;
                     excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 8], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 8]).Font.Bold = true;
                     excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 8], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 8]).Font.Color = ColorTranslator.ToOle(Color.Blue);
                     // Column 8 total, taken from totalcgst.
-                    excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 8], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 8]).set_Value(Type.Missing, totalcgst);
+                    excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 8], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 8]).Value = totalcgst;
                     excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 9], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 9]).Font.Size = 14;
                     excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 9], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 9]).Font.Bold = true;
                     excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 9], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 9]).Font.Color = ColorTranslator.ToOle(Color.Blue);
                     // Column 9 total, taken from totalsgst.
-                    excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 9], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 9]).set_Value(Type.Missing, totalsgst);
+                    excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 9], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 9]).Value = totalsgst;
                     excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 10], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 10]).Font.Size = 14;
                     excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 10], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 10]).Font.Bold = true;
                     excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 10], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 10]).Font.Color = ColorTranslator.ToOle(Color.Blue);
                     // Column 10 total, taken from grosstotal.
-                    excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 10], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 10]).set_Value(Type.Missing, grosstotal);
+                    excel.get_Range(_application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 10], _application.Cells[dgvPURCHASEREPORT.Rows.Count + 9, 10]).Value = grosstotal;
                     // AutoFit runs after every value is written, so widths match the final
                     // contents. Excel leaves merged cells out of AutoFit, so the long headings in
                     // rows 2 to 5 do not widen column A.
