@@ -80,7 +80,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(opened, Is.GreaterThan(150));
         }
 
-        // MST-01, MST-02: a route is saved, updated from the grid and deleted.
+        // A route is saved, updated from the grid and deleted.
         [Test]
         public void RouteIsCreatedUpdatedAndDeleted()
         {
@@ -126,7 +126,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE")), Is.EqualTo(new[] { "ROUTE DOESN'T EXIST" }));
         }
 
-        // MST-03: the blank format and the export of all routes, written by EPPlus into a folder here.
+        // The blank format and the export of all routes, written by EPPlus into a folder here.
         [Test]
         public void RoutesAreExportedToExcel()
         {
@@ -151,7 +151,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             }
         }
 
-        // MST-04: a type list entry is added, a duplicate refused, the entry removed from its grid.
+        // A type list entry is added, a duplicate refused, the entry removed from its grid.
         [Test]
         public void OtherMasterAddsRefusesDuplicateAndRemovesType()
         {
@@ -171,7 +171,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(grid.Rows.Cast<DataGridViewRow>().Any(r => r.Cells[1].FormattedValue.ToString() == name), Is.False);
         }
 
-        // MST-05: a daybook head takes the next DAYBOOK HEAD number, is renamed and deleted.
+        // A daybook head takes the next DAYBOOK HEAD number, is renamed and deleted.
         [Test]
         public void DaybookHeadIsNumberedRenamedAndDeleted()
         {
@@ -228,7 +228,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             return f;
         }
 
-        // ADM-01: a new session is written with its number series copied (restarting at 1); the program then exits.
+        // A new session is written with its number series copied (restarting at 1); the program then exits.
         [Test]
         public void SessionIsCreatedWithItsSeries()
         {
@@ -279,7 +279,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Db.Exec("delete from PCSNP_SESSION where Session='2042-2043'");
         }
 
-        // ADM-02: the database is backed up to the drive folder, then the session's rows go; the program exits.
+        // The database is backed up to the drive folder, then the session's rows go; the program exits.
         [Test]
         public void SessionIsDeletedAfterABackup()
         {
@@ -317,7 +317,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(said, Is.EqualTo(new[] { "Are you really sure about to delete session...all session data will be lost", "Backup Database directory doesn't Exist. Please create first." }));
             Assert.That(Db.Scalar("select count(*) from PCSNP_SESSION where Session='2026-2027'").ToString(), Is.EqualTo("1"));
         }
-        // ADM-03 (and ADM-12 from its rows): the admin creates a user and grants it menus in USERPERMISSIONONE (which is USERPERMISSIONTWO); a non-admin user with USER PERMISSION changes them in USERPERMISSIONTWO; the created user then sees just those.
+        // The admin creates a user and grants it menus in USERPERMISSIONONE (which is USERPERMISSIONTWO); a non-admin user with USER PERMISSION changes them in USERPERMISSIONTWO; the created user then sees just those.
         [Test]
         public void UserPermissionsAreSavedAndShapeTheMenus()
         {
@@ -427,7 +427,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             finally { Db.Exec("delete from PCSNP_DRIVE where Drive=@d", "@d", folder); }
         }
 
-        // ADM-16, its viewer: the log rows of a date range are listed, of every form or of the one chosen; a reversed range lists none.
+        // The operational log's viewer: the log rows of a date range are listed, of every form or of the one chosen; a reversed range lists none.
         [Test]
         public void OperationalLogListsRowsByDateAndForm()
         {
@@ -457,7 +457,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(listed(), Is.Empty);
         }
 
-        // ADM-13, its rows: messages are kept in force until their date, an empty one refused, DELETE takes one out; the sign-in shows the one left.
+        // Custom messages are kept in force until their date, an empty one refused, DELETE takes one out; the sign-in shows the one left.
         [Test]
         public void CustomMessagesAreKeptAndShownAtSignIn()
         {
@@ -509,7 +509,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             return id;
         }
 
-        // ADM-04: bilties of a day range are listed, ticked and marked deleted ('D').
+        // Bilties of a day range are listed, ticked and marked deleted ('D').
         [Test]
         public void DeleteDataMarksTickedBiltiesDeleted()
         {
@@ -540,7 +540,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Db.Exec("delete from PCSNP_PARTYMASTER where PartyId=@p", "@p", p);
         }
 
-        // ADM-05: a stored query is saved, ticked and run on the local database; a typed query runs at once; the central import is refused.
+        // A stored query is saved, ticked and run on the local database; a typed query runs at once; the central import is refused.
         [Test]
         public void CreateAlterQueriesAreStoredAndRun()
         {
@@ -588,7 +588,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Convert.ToInt32(Db.Scalar("select count(*) from PCSNP_CAQUERY")), Is.EqualTo(stored));
         }
 
-        // ADM-16: a save writes the operational log (through the tyre fitment screen).
+        // A save writes the operational log (through the tyre fitment screen).
         [Test]
         public void SaveWritesTheOperationalLog()
         {
@@ -613,7 +613,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(log.Rows[0]["FormFirm"], Is.EqualTo("DEMO TRANSPORT"));
             Assert.That(Convert.ToDateTime(log.Rows[0]["LogDate"]).Date, Is.EqualTo(DateTime.Today));
         }
-            // ADM-06: no menu opens it. Its connections ask for Windows authentication (SSPI), which
+        // REGISTEREDORGANIZATION: no menu opens it. Its connections ask for Windows authentication (SSPI), which
         // this machine can't give, so it stops at the login with its own message and closes.
         [Test]
         public void RegisteredOrganizationStopsAtWindowsAuthentication()

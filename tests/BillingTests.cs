@@ -139,7 +139,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void OutwardBillFromPickedBiltySavesWithGstAndSettlement()
         {
-            // BIL-01 (party-wise picker), BIL-02, BIL-03
+            // Through the party-wise picker
             OutBill b = PickBilty();
             DataGridView grid = Ui.Get<DataGridView>(b.F, "dgvBILL");
             Assert.That(grid.Rows.Count, Is.EqualTo(1));
@@ -177,7 +177,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void OutwardBillLineIsTypedAndCheckedAgainstTheMasters()
         {
-            // BIL-01 (by line): a vehicle not in the master is refused, then the line is added
+            // By line: a vehicle not in the master is refused, then the line is added
             string fp = Party("FROM"), tp = Party("TO"), mat = Product("MATERIAL");
             LOGIN login = App.SignIn();
             // the line's optional boxes (fuel, driver cash, loading, RST, AdBlue) are shown
@@ -265,7 +265,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void OutwardBillLoadsAndDeleteReleasesTheBilty()
         {
-            // BIL-04, BIL-05 (delete)
             OutBill b = SavedBill();
             Load(b);
             Assert.That(Ui.Get<TextBox>(b.F, "txtBILLTOID").Text, Is.EqualTo(b.From));
@@ -279,7 +278,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void OutwardBillIsUpdated()
         {
-            // BIL-03 (update): a loaded bill takes a settlement and is saved again
+            // A loaded bill takes a settlement and is saved again
             OutBill b = SavedBill();
             Load(b);
             Ui.Get<ComboBox>(b.F, "cmbSETTMODE").Text = "Cash";
@@ -295,7 +294,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void OutwardBillBiltyIsTakenOutOfTheSavedBill()
         {
-            // BIL-05 (one bilty out of a saved bill)
             OutBill b = SavedBill();
             Load(b);
             DataGridView grid = Ui.Get<DataGridView>(b.F, "dgvBILL");
@@ -308,7 +306,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void OutwardBillCancelKeepsItMarkedAndReleasesTheBilty()
         {
-            // BIL-05 (cancel)
             OutBill b = SavedBill();
             Load(b);
             var said = Dialogs.Answer(() => Ui.Click(b.F, "btnDELETE"), "No", "OK");
@@ -320,7 +317,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void OutwardBillPrintsAndShows()
         {
-            // BIL-06, BIL-07; the bill print sorts its bilties by the prefix before the first digit, and takes a number without a digit
+            // The bill print sorts its bilties by the prefix before the first digit, and takes a number without a digit
             OutBill b = SavedBill("LRNO");
             Load(b);
             Assert.That(Dialogs.Answer(() => Ui.Click(b.F, "pbPRINT")), Is.Empty);
@@ -336,7 +333,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void OutwardBillPreviewShowsTheUnsavedBill()
         {
-            // BIL-08
             OutBill b = PickBilty();
             Assert.That(Dialogs.Answer(() => Ui.Click(b.F, "btnPREVIEW")), Is.Empty);
             ReportDocument rd = Shown<REPORT.PREVIEWOUTWARDBILLPRINTFORM>();
@@ -347,7 +343,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void OutwardBillExportsItsBiltiesToExcel()
         {
-            // BIL-09: ClosedXML to BILLBILTYPATH, then the interop method through the Excel stand-in
+            // ClosedXML to BILLBILTYPATH, then the interop method through the Excel stand-in
             OutBill b = SavedBill();
             Load(b);
             string xlsx = Path.Combine(Harness.RunDir, @"C:\TMSOFTWAREREPORTS\BILLBILTY.xlsx");
@@ -371,7 +367,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void OutwardBillSideViewsShowLedgerSettlementsAndBilty()
         {
-            // BIL-10: bill-to ledger, the party's bill settlements, the bilty's own record
+            // Bill-to ledger, the party's bill settlements, the bilty's own record
             OutBill b = PickBilty();
             Ui.Get<ComboBox>(b.F, "cmbSETTMODE").Text = "Cash";
             Ui.Type(b.F, "txtSETTAMOUNT", "700");
@@ -469,7 +465,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void MachineHiringBillSavesWithSettlement()
         {
-            // BIL-11, BIL-12
             string party;
             MACHINEHIRINGBILL f = MhBill(out party);
             // the same machine, vehicle and dates again overwrite the line, not add a second one
@@ -500,7 +495,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void MachineHiringBillIsFoundPrintedShownAndDeleted()
         {
-            // BIL-13, BIL-14
             string party;
             MACHINEHIRINGBILL f = MhBill(out party);
             string inv = SaveMh(f, party);
@@ -542,7 +536,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Ui.Get<DataGridView>(f, "dgvBILL").Rows.Count, Is.EqualTo(0));
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSAVE"), "OK"), Is.EqualTo(new[] { "MUST BE ONE BILTY IN A INVOICE" }));
         }
-            // ---------------- TAX STRUCTURE and BILL FORMAT CONFIGURATION (issue 25) ----------------
+        // ---------------- TAX STRUCTURE and BILL FORMAT CONFIGURATION ----------------
 
         static void TaxStructure(TAXSTRUCTURE t, string code, string sttype, string rate)
         {

@@ -11,7 +11,7 @@ using NUnit.Framework;
 
 namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
 {
-    /// <summary>Bilty screens BILTYFORMONE to SIX (BLT-01 to BLT-07), opened through LOGIN's BILTY menu.</summary>
+    /// <summary>Bilty screens BILTYFORMONE to SIX, opened through LOGIN's BILTY menu.</summary>
     [TestFixture]
     public class BiltyTests
     {
@@ -75,7 +75,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
 
         static string Tip(Form f) { return Ui.Get<ToolTip>(f, "toolTipTitle").ToolTipTitle; }
 
-        // BLT-03: modify mode, the bilty number typed into the search box, the pick list taken
+        // Modify mode, the bilty number typed into the search box, the pick list taken
         // (FOUR fills its list when the box is left, the others on each key).
         static List<string> Find(Form f, string no)
         {
@@ -130,13 +130,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [TestCase("BILTYFORMSIX")]
         public void BiltyIsCreated(string screen)
         {
-            // BLT-01 on each bilty screen
             Form f = Open(screen);
             M m = Seed();
             Fill(f, m);
             int series = BiltySeries();
             List<string> said = Save(f, "No");
-            // TWO always asks to print (BLT-05); its save first asks the BILTY series (no error box)
+            // TWO always asks to print; its save first asks the BILTY series (no error box)
             Assert.That(said, Is.EqualTo(f is BILTYFORMTWO ? new[] { "DO YOU WANT TO PRINT ? PRESS YES", "BILTY SAVED SUCCESSFULLY" } : new[] { "BILTY SAVED SUCCESSFULLY" }));
             DataTable t = Rows(m);
             Assert.That(t.Rows.Count, Is.EqualTo(1));
@@ -161,7 +160,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [TestCase("BILTYFORMSIX")]
         public void DuplicateBiltyNoIsRefused(string screen)
         {
-            // BLT-01: @Action 4 "BILTY NO. ALREADY EXIST" for the same number and transporter
+            // @Action 4 "BILTY NO. ALREADY EXIST" for the same number and transporter
             Form f = Open(screen);
             M m = Created(f);
             Fill(f, m, "30");
@@ -175,7 +174,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void MissingOrUnknownMastersAreRefused()
         {
-            // BLT-01: each required field empty, or naming no master, stops the save on that field
+            // Each required field empty, or naming no master, stops the save on that field
             Form f = Open("BILTYFORMSIX");
             M m = Seed();
             var cases = new[] {
@@ -205,7 +204,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [TestCase("BILTYFORMSIX")]
         public void BiltyIsFoundAndModified(string screen)
         {
-            // BLT-03 then BLT-02 (admin: @Action 1 on the same row)
+            // The admin modifies with @Action 1 on the same row
             Form f = Open(screen);
             M m = Created(f);
             Db.Exec("update PCSNP_TRIPHISTORY set TH_VehicleType='TRUCK' where TH_VehicleNo=@v", "@v", m.Veh);
@@ -239,7 +238,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void UserRightsDecideWhetherABiltyIsModified()
         {
-            // BLT-02: MODIFY BILTY + MODIFY BILTY WEIGHT(ONLY) saves the new weight (@Action 5);
+            // MODIFY BILTY + MODIFY BILTY WEIGHT(ONLY) saves the new weight (@Action 5);
             // a user without MODIFY BILTY gets "OOPS" and the bilty stays as it was
             M m = Created(Open("BILTYFORMSIX"));
             foreach (var u in new[] { new { Id = User("MODIFY BILTY", "MODIFY BILTY WEIGHT(ONLY)"), Said = "BILTY UPDATED SUCCESSFULLY", Weight = 30m },
@@ -262,7 +261,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [TestCase("BILTYFORMSIX")]
         public void BiltyIsDeleted(string screen)
         {
-            // BLT-04: @Action 3 marks the bilty cancelled
+            // @Action 3 marks the bilty cancelled
             Form f = Open(screen);
             M m = Created(f);
             Find(f, m.No);
@@ -276,7 +275,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [TestCase("BILTYFORMSIX")]
         public void BilledBiltyIsNeitherModifiedNorDeleted(string screen)
         {
-            // BLT-02 refused by @Action 6, BLT-04 refused for a bilty taken into a bill
+            // The modify refused by @Action 6, the delete refused for a bilty taken into a bill
             Form f = Open(screen);
             M m = Created(f);
             Db.Exec("update PCSNP_TRIPHISTORY set TH_CTB='Y', TH_CTBNO='BL9' where TH_VehicleNo=@v", "@v", m.Veh);
@@ -298,7 +297,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [TestCase("BILTYFORMSIX", "BILTYFIVEINFOREPORT.rpt")]
         public void SavedBiltyIsPrinted(string screen, string report)
         {
-            // BLT-05: with BILTYPRINT=Y (TWO: always) the save asks "DO YOU WANT TO PRINT ?" and prints the bilty
+            // With BILTYPRINT=Y (TWO: always) the save asks "DO YOU WANT TO PRINT ?" and prints the bilty
             Form f = null;
             WithIni("BILTYPRINT", "Y", () => f = Open(screen));
             M m = Seed();
@@ -317,7 +316,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [TestCase("BILTYFORMSIX", "BILTYFIVEINFOREPORT.rpt")]
         public void FoundBiltyIsShownInBiltyInfo(string screen, string report)
         {
-            // BLT-06: the print button of a found bilty opens BILTYINFOFORM's viewer
+            // The print button of a found bilty opens BILTYINFOFORM's viewer
             Form f = Open(screen);
             M m = Created(f);
             Find(f, m.No);
@@ -333,7 +332,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void LookupsFillTheFieldsAndChargesAreComputed()
         {
-            // BLT-07: the vehicle pick list fills type and owner; rate x net weight gives the charges
+            // The vehicle pick list fills type and owner; rate x net weight gives the charges
             Form f = Open("BILTYFORMSIX");
             M m = Seed();
             TextBox veh = Ui.Get<TextBox>(f, "txtVEHICLENO");
@@ -409,7 +408,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [TestCase("BULKBILTYFORMTWO")]
         public void BulkBiltiesAreAddedAndSaved(string screen)
         {
-            // BLT-08 add two lines, BLT-09 save one bilty per line
+            // Two lines added, one bilty saved per line
             Form f = OpenBulk(screen);
             M m = Seed();
             string veh2 = m.Veh + "X";
@@ -434,7 +433,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [TestCase("BULKBILTYFORMTWO")]
         public void BulkBiltyRefusesEmptyAndExistingBilties(string screen)
         {
-            // BLT-08/09: a bilty number already saved is refused at ADD and again at SAVE; no line, no save
+            // A bilty number already saved is refused at ADD and again at SAVE; no line, no save
             Form f = OpenBulk(screen);
             M m = Seed();
             Head(f, m);

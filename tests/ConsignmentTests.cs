@@ -11,7 +11,7 @@ using NUnit.Framework;
 
 namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
 {
-    /// <summary>Challans, consignment notes and the bilty reports (BLT-10 to BLT-20).</summary>
+    /// <summary>Challans, consignment notes and the bilty reports.</summary>
     [TestFixture]
     public class ConsignmentTests
     {
@@ -82,7 +82,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             return Db.Table("select * from PCSNP_TRIPHISTORY where TH_Type='Consignment Note' and TH_No=@n", "@n", no);
         }
 
-        // BLT-14: the help picture opens SEARCHFORM on the notes; a double click hands the number back.
+        // The help picture opens SEARCHFORM on the notes; a double click hands the number back.
         static void FindNote(CONSIGNMENTNOTEDETAIL f, string no)
         {
             Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
@@ -104,7 +104,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void ConsignmentNoteIsSavedWithItsSeriesNumber()
         {
-            // BLT-13: a challan line added, the note saved under the next CONSIGNMENT NOTE number
+            // A challan line added, the note saved under the next CONSIGNMENT NOTE number
             CONSIGNMENTNOTEDETAIL f = Open<CONSIGNMENTNOTEDETAIL>("cONSIGNMENTNOTEToolStripMenuItem");
             BiltyTests.M m = BiltyTests.Seed();
             int next = Series();
@@ -126,7 +126,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void ConsignmentNoteRefusesBadLinesAndAnEmptyNote()
         {
-            // BLT-13: a line needs a consignee, an existing challan of that consignor/consignee/route
+            // A line needs a consignee, an existing challan of that consignor/consignee/route
             // and an invoice number; a note needs a line
             CONSIGNMENTNOTEDETAIL f = Open<CONSIGNMENTNOTEDETAIL>("cONSIGNMENTNOTEToolStripMenuItem");
             BiltyTests.M m = BiltyTests.Seed();
@@ -164,7 +164,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void ConsignmentNoteIsFoundThroughSearchForm()
         {
-            // BLT-14
             CONSIGNMENTNOTEDETAIL f = Open<CONSIGNMENTNOTEDETAIL>("cONSIGNMENTNOTEToolStripMenuItem");
             BiltyTests.M m = BiltyTests.Seed();
             string no = SavedNote(f, m);
@@ -180,7 +179,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void ConsignmentNoteIsDeleted()
         {
-            // BLT-15: @Action 2 cancels the note
+            // @Action 2 cancels the note
             CONSIGNMENTNOTEDETAIL f = Open<CONSIGNMENTNOTEDETAIL>("cONSIGNMENTNOTEToolStripMenuItem");
             BiltyTests.M m = BiltyTests.Seed();
             string no = SavedNote(f, m);
@@ -204,7 +203,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void ConsignmentNoteIsPrintedAndShown()
         {
-            // BLT-16: print to the printer, show in CONSIGNMENTNOTEREPORTFORM
+            // Print to the printer, show in CONSIGNMENTNOTEREPORTFORM
             CONSIGNMENTNOTEDETAIL f = Open<CONSIGNMENTNOTEDETAIL>("cONSIGNMENTNOTEToolStripMenuItem");
             BiltyTests.M m = BiltyTests.Seed();
             string no = SavedNote(f, m);
@@ -223,7 +222,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void ChallansAreListedViewedAndPrinted()
         {
-            // BLT-17 list the firm's challans (by consignor), BLT-18 view one and print one
+            // List the firm's challans (by consignor), view one and print one
             VIEWPRINTCONSIGNMENT f = Open<VIEWPRINTCONSIGNMENT>("vIEWPRINTCONSIGNMENTCHALLANToolStripMenuItem");
             BiltyTests.M m = BiltyTests.Seed();
             Locations(m);
@@ -260,7 +259,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void ConsignmentNotesAreListedViewedAndPrinted()
         {
-            // BLT-17/18 for consignment notes
             CONSIGNMENTNOTEDETAIL n = Open<CONSIGNMENTNOTEDETAIL>("cONSIGNMENTNOTEToolStripMenuItem");
             BiltyTests.M m = BiltyTests.Seed();
             string no = SavedNote(n, m);
@@ -279,7 +277,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void OnlineBiltiesOfTheDatesAreListed()
         {
-            // BLT-19: the mobile bilties of the dates, cancelled ones left out
+            // The mobile bilties of the dates, cancelled ones left out
             BiltyTests.M m = BiltyTests.Seed();
             foreach (string status in new[] { null, "Cancelled" })
                 Db.Exec("insert into PCSNP_ONLINEBILTY (InsId, Date, BiltyNo, VehicleNo, VehicleOwnerId, SourceName, DestinationName, Material, BiltyStatus, BiltyExtract) values (@i, @d, @b, @v, @o, 'SRC', 'DST', @mat, @s, 'True')",
@@ -298,7 +296,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [TestCase("N-CTB", "N", "CTBNCTBBILTYREPORT(N-CTB)ONE.rpt")]
         public void ConvertedAndNotConvertedBiltiesAreReported(string type, string withDate, string report)
         {
-            // BLT-20: the bilties taken (CTB) or not taken (N-CTB) into an outward bill
+            // The bilties taken (CTB) or not taken (N-CTB) into an outward bill
             BiltyTests.M m = BiltyTests.Seed();
             foreach (string ctb in new[] { "Y", "N" })
                 Db.Exec("insert into PCSNP_TRIPHISTORY (TH_No, TH_Date, TH_VehicleNo, TH_VehicleProviderId, TH_TransporterId, TH_CTB, TH_Type, TH_THStatus, Session, SubFirm, Firm) values (@n, @d, @v, @o, @t, @c, 'Bilty', 'C', '2026-2027', 'DEMO TRANSPORT', 'DEMO TRANSPORT')",
@@ -325,8 +323,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void NewChallanChecksItsFieldsAndIsSavedWithTwoItems()
         {
-            // BLT-10: the checks run and an empty item grid stops the save; an unknown material and
-            // an empty quantity are refused for an item line; two lines saved, BLT-11 loaded back
+            // The checks run and an empty item grid stops the save; an unknown material and
+            // an empty quantity are refused for an item line; two lines saved, loaded back
             // and a third line added to it
             CONSIGNMENT f = Open<CONSIGNMENT>("cONSIGNMENTToolStripMenuItem");
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnRESET")), Is.Empty, "the reset asks the CONSIGNMENT series");
@@ -374,7 +372,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(ChallanRows(no).Rows.Cast<DataRow>().Select(r => r["TH_POG"]), Is.EqualTo(new[] { "BOXES", "BAGS", "TINS" }));
         }
 
-        // BLT-11: modify mode, the challan number typed into the search box, the first of the list taken.
+        // Modify mode, the challan number typed into the search box, the first of the list taken.
         static void FindChallan(CONSIGNMENT f, string no)
         {
             Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
@@ -395,7 +393,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void ChallanIsLoadedModifiedAndDeleted()
         {
-            // BLT-11 load a challan of two items, BLT-10 save it without its second item, BLT-12 delete it
+            // Load a challan of two items, save it without its second item, delete it
             CONSIGNMENT f = Open<CONSIGNMENT>("cONSIGNMENTToolStripMenuItem");
             Assert.That(Ui.Get<TextBox>(f, "txtBILTYNO").Text, Is.EqualTo(Db.Scalar("select Reference_No from PCSNP_TRANSACTION where Transaction_Description='CONSIGNMENT'").ToString()));
             BiltyTests.M m = BiltyTests.Seed();
@@ -436,8 +434,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void ChallanInAConsignmentNoteIsNeitherTakenAgainNorModifiedNorDeleted()
         {
-            // BLT-13 a challan in a live note is not taken into a second one; BLT-10 refused by
-            // @Action 6 ("ALREADY SETTLED"), BLT-12 refused for a challan taken into a note
+            // A challan in a live note is not taken into a second one; its save is refused by
+            // @Action 6 ("ALREADY SETTLED"), and its delete because it is in a note
             CONSIGNMENTNOTEDETAIL n = Open<CONSIGNMENTNOTEDETAIL>("cONSIGNMENTNOTEToolStripMenuItem");
             BiltyTests.M m = BiltyTests.Seed();
             SavedNote(n, m);

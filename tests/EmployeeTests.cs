@@ -67,7 +67,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void EmployeeIsCreatedWithTheNextIdAndItsPhoto()
         {
-            // EMP-01 (create)
             EMPLOYEEMASTER f = Open<EMPLOYEEMASTER>("eMPLOYEEMASTERToolStripMenuItem");
             int n = Series();
             Assert.That(Ui.Get<TextBox>(f, "txtEMPLOYEEID").Text, Is.EqualTo(n.ToString()));
@@ -91,7 +90,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void EmployeeIsFoundLoadedRenamedInItsTransactionsAndPrinted()
         {
-            // EMP-02 find, EMP-01 update, EMP-03 zoom, EMP-04 opening balance, EMP-05 print
+            // Find, update, zoom, opening balance, print
             EMPLOYEEMASTER f = Open<EMPLOYEEMASTER>("eMPLOYEEMASTERToolStripMenuItem");
             string name = "EMP " + U(), id = NewEmployee(f, name);
             Db.Exec("insert into PCSNP_TRIPHISTORY(TH_No,TH_Type,TH_DriverId,TH_DriverName) values(@n,'Bilty',@i,@d)", "@n", "B" + U(), "@i", id, "@d", name);
@@ -165,7 +164,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void AttendanceIsAddedOnceForADayThenModified()
         {
-            // EMP-06
             string id = Employee(), other = Employee();
             EMPLOYEEATTENDANCE f = Open<EMPLOYEEATTENDANCE>("eMPLOYEEATTENDANCEToolStripMenuItem");
             DateTime d = new DateTime(2018, 1, 1).AddDays(day++);
@@ -222,7 +220,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void SalarySheetIsGeneratedWithAdvanceLoadedModifiedPrintedAndDeleted()
         {
-            // EMP-07 generate, EMP-08 load / modify / delete, EMP-09 print
             string id = Employee("30000");
             Db.Exec("insert into PCSNP_EMPSALARYSHEET(EmpId,EmpAdvance,Type,Session,SubFirm,Firm) values(@i,1000,'Advance','2026-2027','DEMO TRANSPORT','DEMO TRANSPORT')", "@i", id);
             EMPLOYEESALARYENTRYFORMTWO f = Open<EMPLOYEESALARYENTRYFORMTWO>("gENERATEEMPLOYEESALARYToolStripMenuItem");

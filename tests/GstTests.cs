@@ -94,7 +94,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void SaleRegisterTwoExportsMonthRowsAndTotals()
         {
-            // GST-01 (DEFAULTFORM 'GST SALE TO EXCEL' = GSTSALETOEXCELTWO, as seeded)
+            // DEFAULTFORM 'GST SALE TO EXCEL' = GSTSALETOEXCELTWO, as seeded
             string a = "GSA " + U(), b = "GSB " + U();
             string pa = Party(a), pb = Party(b, "27ABCDE1234F1Z5");
             string na = GstRow("SALE", pa, new DateTime(2026, 5, 10), 1000m, 18m, false, "QS");
@@ -125,7 +125,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void SaleRegisterRefusesAMonthItCannotRead()
         {
-            // GST-01: the month must be a month name; otherwise the error is shown and nothing is listed
+            // The month must be a month name; otherwise the error is shown and nothing is listed
             LOGIN login = App.SignIn();
             var f = Pick<GSTSALETOEXCELTWO>(login, "gSTSALETOEXCELToolStripMenuItem");
             Ui.Get<ComboBox>(f, "cmbMonth").Text = "13TH MONTH";
@@ -140,7 +140,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void SaleRegisterOneFiltersBillTypeAndExports()
         {
-            // GST-01 (any other DEFAULTFORM name opens GSTSALETOEXCELONE): N = bills, Y = sales, ALL = both
+            // Any other DEFAULTFORM name opens GSTSALETOEXCELONE: N = bills, Y = sales, ALL = both
             string a = "GSO " + U();
             string pa = Party(a);
             string sale = GstRow("SALE", pa, new DateTime(2026, 8, 3), 2000m, 12m, false, "QS");
@@ -175,7 +175,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void PurchaseRegisterTwoExportsSupplierRowsAndInputTaxReport()
         {
-            // GST-02 (GSTPURCHASETOEXCELTWO, the seeded default) and GST-03 (its GST input-tax report)
+            // GSTPURCHASETOEXCELTWO, the seeded default, and its GST input-tax report
             string a = "GPA " + U();
             string pa = Party(a, "09ZZZZZ1234F1Z5", "SUNDRY CREDITORS");
             string n1 = GstRow("PURCHASE", pa, new DateTime(2026, 9, 5), 400m, 5m, false, "QP");
@@ -211,7 +211,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void PurchaseRegisterOneTakesPurchasesAndInwardBills()
         {
-            // GST-02 (GSTPURCHASETOEXCELONE when the default form names another)
+            // GSTPURCHASETOEXCELONE when the default form names another
             string a = "GPO " + U();
             string pa = Party(a, "09YYYYY1234F1Z5", "SUNDRY CREDITORS");
             string n1 = GstRow("PURCHASE", pa, new DateTime(2026, 10, 5), 1000m, 28m, false, "QP");
@@ -238,7 +238,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void SessionPurchaseExportsTwelveMonthsAndGrandTotal()
         {
-            // GST-04
             string a = "GSP " + U();
             string pa = Party(a, "09XXXXX1234F1Z5", "SUNDRY CREDITORS");
             GstRow("PURCHASE", pa, new DateTime(2026, 4, 20), 1000m, 18m, false, "QP");
@@ -268,7 +267,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void SessionPurchaseWithNoRowsSaysNoData()
         {
-            // GST-04: nothing to export before a search
+            // Nothing to export before a search
             LOGIN login = App.SignIn();
             var f = Pick<GSTSESSIONPURCHASETOEXCEL>(login, "gSTSESSIONPURCHASETOEXCELToolStripMenuItem");
             var said = Dialogs.Answer(() => Ui.Click(f, "btnEXPORTTOEXCEL"));

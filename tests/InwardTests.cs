@@ -27,7 +27,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             return Convert.ToInt32(Db.Scalar("select Reference_No from PCSNP_TRANSACTION where Transaction_Description='Inward Reference' and Session='2026-2027'"));
         }
 
-        // ---------------- TRP-03 inward trip line ----------------
+        // ---------------- inward trip line ----------------
 
         [Test]
         public void InwardTripLineTakesTheTaxOfThePickedParty()
@@ -70,7 +70,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(new[] { Ui.Get<TextBox>(f, "txtTOTTRIP").Text, Ui.Get<TextBox>(f, "txtQTY").Text }, Is.EqualTo(new[] { "0", "" }));
         }
 
-        // ---------------- INW-01 to INW-03 inward bilty ----------------
+        // ---------------- inward bilty ----------------
 
         static void FillBilty(Form f, TripTests.M m)
         {
@@ -115,7 +115,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(s.Rows[0]["SETTBILLSTATUS"], Is.EqualTo("COMPLETED"));
             Assert.That(Series(), Is.EqualTo(next + 1));
 
-            // INW-01 modify: the note typed again under its reference with a new freight rate.
+            // Modify: the note typed again under its reference with a new freight rate.
             Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
             Dialogs.Answer(() => Ui.Type(f, "txtREFERENCENO", no));
             FillBilty(f, m);
@@ -133,7 +133,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Convert.ToDecimal(Db.Scalar("select TH_FreightRate from PCSNP_TRIPHISTORY where TH_No=@n and TH_Type='Inward Bilty'", "@n", no)), Is.EqualTo(120m));
             Assert.That(Db.Table("select * from PCSNP_SETTBILLMASTER where SETTBILLNO=@n and SETTFORM='INWARD BILTY'", "@n", no).Rows.Count, Is.EqualTo(1));
 
-            // INW-03 delete: the note and its account row cancelled, the settlement reversed.
+            // Delete: the note and its account row cancelled, the settlement reversed.
             Dialogs.Answer(() => Ui.Type(f, "txtREFERENCENO", no));
             Ui.Type(f, "txtBILTYNO", "INV" + m.U);
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE")), Is.EqualTo(new[] { "INWARD BILTY DELETED SUCCESSFULLY" }));
@@ -173,7 +173,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(f.ActiveControl, Is.SameAs(Ui.Get<TextBox>(f, "txtBILTYNO")), "INVOICE NO. ALREADY EXIST");
             Assert.That(Db.Scalar("select count(*) from PCSNP_TRIPHISTORY where TH_InwardInvoiceNo=@i", "@i", "INV" + m.U).ToString(), Is.EqualTo("1"));
         }
-        // ---------------- INW-04 to INW-07 inward bill ----------------
+        // ---------------- inward bill ----------------
 
         static BILTYTOINWARDTWO OpenBill(LOGIN login)
         {
@@ -213,7 +213,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(new[] { "txtTOTQTY", "txtTAXAMT", "txtSGST", "txtCGST", "txtIGST", "txtGROSSAMOUNT", "txtNETAMOUNT" }.Select(x => Ui.Get<TextBox>(f, x).Text),
                 Is.EqualTo(new[] { "20", "2000.00", "120.00", "120.00", "0.00", "2240.00", "2240.00" }));
 
-            // INW-06 preview.
+            // Preview.
             Ui.Type(f, "txtINVOICENO", "INV" + m.U);
             Ui.Type(f, "txtBILLTOID", m.Party);
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnPREVIEW")), Is.Empty);
@@ -284,7 +284,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(BillingTests.Printed(), Does.Contain("INGROUP.rpt").And.Contain("INVIC" + m.U));
             Assert.That(Db.Scalar("select count(*) from PCSNP_OPERATIONALLOG where FormName='INWARD BILL' and FormTransactionNo=@n", "@n", no).ToString(), Is.EqualTo("1"));
 
-            // INW-05 found through SEARCHFORM, then deleted: the bilties are free again.
+            // Found through SEARCHFORM, then deleted: the bilties are free again.
             Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
             Ui.Click(f, "pbBILLHELP");
             BillingTests.Pick(no);
@@ -306,14 +306,14 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
                     "@n", no, "@i", "INV" + m.U, "@d", DateTime.Today, "@b", b, "@v", m.Veh, "@p", m.Party, "@m", m.Mat);
             BILTYTOINWARDTWO f = OpenBill(login);
             Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
-            // INW-05: the bill chosen in SEARCHFORM ("Inward Trip History Profile(Bilty Two)") is handed back through PassBillNo.
+            // The bill chosen in SEARCHFORM ("Inward Trip History Profile(Bilty Two)") is handed back through PassBillNo.
             Assert.That(Dialogs.Answer(() => f.PassBillNo(no)), Is.Empty);
             DataGridView g = Ui.Get<DataGridView>(f, "dgvBILL");
             Assert.That(g.Rows.Count, Is.EqualTo(2));
             // the lines' empty charge columns count as nothing
             Assert.That(Ui.Get<TextBox>(f, "txtNETAMOUNT").Text, Is.EqualTo("2000.00"));
 
-            // INW-07: the print button prints the loaded bill (GETPRINT) to the default printer.
+            // The print button prints the loaded bill (GETPRINT) to the default printer.
             int before = System.IO.Directory.GetFiles(Harness.PrinterDir).Length;
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "pbPRINT")), Is.Empty);
             string[] files = Harness.Prints().ToArray();

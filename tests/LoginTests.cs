@@ -17,7 +17,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void LicenceCheckAtStartOpensConfigureDatabase()
         {
-            // ADM-10: the program's start with no enrolment row.
+            // The program's start with no enrolment row.
             LOGIN login = new LOGIN();
             Dialogs.Answer(() => { login.Show(); Application.DoEvents(); });
             Assert.That(Application.OpenForms.OfType<CONFIGUREDATABASE>().Count(), Is.EqualTo(1));
@@ -29,7 +29,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void AdminSignsInAndSeesOrganizationSessionAndUser()
         {
-            // ADM-11
             LOGIN login = App.SignIn();
             Assert.That(login.Text, Does.StartWith("TELRONO->"));
             Assert.That(login.Text.Length, Is.GreaterThan("TELRONO->".Length));
@@ -73,7 +72,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void ConfigureButtonOpensConfigureDatabaseOrSyncsFeatures()
         {
-            // ADM-09: Yes opens CONFIGUREDATABASE; No syncs features, which without internet does nothing.
+            // Yes opens CONFIGUREDATABASE; No syncs features, which without internet does nothing.
             LOGIN login = new LOGIN();
             Dialogs.Answer(() => { login.Show(); Application.DoEvents(); });
             foreach (CONFIGUREDATABASE atStart in Application.OpenForms.OfType<CONFIGUREDATABASE>().ToList()) atStart.Dispose();
@@ -91,7 +90,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void AdminSeesEveryMenuAndButton()
         {
-            // ADM-12, the Admin side: MENUENABLED shows all, with the shortcut keys.
+            // The Admin side: MENUENABLED shows all, with the shortcut keys.
             LOGIN login = App.SignIn();
             Assert.That(Shown(login, "cREATEFIRMToolStripMenuItem") && Shown(login, "dELETEDATAToolStripMenuItem") && Shown(login, "bILTYToolStripMenuItem"), Is.True);
             Assert.That(Ui.Get<Button>(login, "btnBILTY").Enabled, Is.True);
@@ -101,7 +100,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void NonAdminUserSeesOnlyPermittedMenus()
         {
-            // ADM-12: PCSNP_USERPERMISSION rows decide, for the modules active for the firm.
+            // PCSNP_USERPERMISSION rows decide, for the modules active for the firm.
             string uid = User(new[] { "cmpm", "cf", "bty" }, "COMPANY MODIFICATION", "BILTY");
             Db.Exec("insert into PCSNP_USERPERMISSION(MenuName,IsActive,IsTrue,UserId) values('CREATE FIRM','InActive',0,@u)", "@u", uid);
             LOGIN login = App.SignIn(uid, "pw" + uid);
@@ -167,7 +166,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void F11SwitchesTheSession()
         {
-            // ADM-07: F11 closes the screens, CHOOSEFIRM hides the menus; Enter on a session sets it; closing brings the menus back.
+            // F11 closes the screens, CHOOSEFIRM hides the menus; Enter on a session sets it; closing brings the menus back.
             string ssn = "19" + new Random().Next(10, 99) + "-" + U().Substring(0, 4);
             Db.Exec("insert into PCSNP_SESSION(Session,StartDate,EndDate,SsnType,FileName,Status,Firm) values(@s,'2019-04-01','2020-03-31','AS','TRANSPORTMANAGEMENTSOFTWARE','False','DEMO TRANSPORT')", "@s", ssn);
             try
@@ -197,7 +196,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void LogoutByKeyMenuAndButton()
         {
-            // ADM-08: Alt+L, the menu item and the button each log out.
+            // Alt+L, the menu item and the button each log out.
             foreach (Action<LOGIN> logout in new Action<LOGIN>[] {
                 l => Ui.Call(l, "LOGIN_KeyDown", l, new KeyEventArgs(Keys.Alt | Keys.L)),
                 l => Ui.Click(l, "lOGOUTToolStripMenuItem"),
@@ -218,7 +217,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void WindowsMenuListsOpenScreensAndBringsOneBack()
         {
-            // ADM-15
             LOGIN login = App.SignIn();
             Dialogs.Answer(() => Ui.Click(login, "cREATEROUTEToolStripMenuItem"));
             Dialogs.Answer(() => Ui.Click(login, "oTHERMASTERToolStripMenuItem"));
@@ -251,7 +249,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void VehicleDocumentAlertShowsAndOpensTheExpiredList()
         {
-            // ADM-14: the check the timer runs; the warning opens VEHICLEEXPIREDDOCUMENTFORM.
+            // The check the timer runs; the warning opens VEHICLEEXPIREDDOCUMENTFORM.
             string vno = "UP32" + U();
             Db.Exec("insert into PCSNP_VEHICLEMASTER(VEHICLENO,VEHICLETYPE,VEHICLEOWNER,VEHICLESTATUS,INSREGDATE) values(@v,'TRUCK','OWNER','Active',@d)", "@v", vno, "@d", DateTime.Today.AddDays(-3));
             try
@@ -271,7 +269,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void CustomMessagesShowAsToastsAtSignIn()
         {
-            // ADM-13: SHWCMSG=N, so each current message is a toast; an expired one is not.
+            // SHWCMSG=N, so each current message is a toast; an expired one is not.
             string msg = "Renew permits " + U(), old = "Old notice " + U();
             Db.Exec("insert into PCSNP_CUSTOMMESSAGE(MESSAGE,STATUS,VALIDDATE) values(@m,'C',@d)", "@m", msg + "\\nby Friday", "@d", DateTime.Today.AddDays(5));
             Db.Exec("insert into PCSNP_CUSTOMMESSAGE(MESSAGE,STATUS,VALIDDATE) values(@m,'C',@d)", "@m", old, "@d", DateTime.Today.AddDays(-1));
@@ -288,7 +286,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void CustomMessageDialogAtSignInWhenSet()
         {
-            // ADM-13: SHWCMSG=Y, so one CUSTOMMESSAGE dialog shows the current messages instead of toasts; an expired one is left out.
+            // SHWCMSG=Y, so one CUSTOMMESSAGE dialog shows the current messages instead of toasts; an expired one is left out.
             string msg = "Renew permits " + U(), other = "Pay road tax " + U(), old = "Old notice " + U();
             Db.Exec("insert into PCSNP_CUSTOMMESSAGE(MESSAGE,STATUS,VALIDDATE) values(@m,'C',@d)", "@m", msg + "\\nby Friday", "@d", DateTime.Today.AddDays(5));
             Db.Exec("insert into PCSNP_CUSTOMMESSAGE(MESSAGE,STATUS,VALIDDATE) values(@m,'C',@d)", "@m", other, "@d", DateTime.Today);

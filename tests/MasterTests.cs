@@ -207,7 +207,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void MastersTypedOnTheirScreensTakeABiltyIntoABillSeenInThePartyLedger()
         {
-            // issue 18 "done when": no SQL; the bill is settled by a cheque on the bank made here
+            // No master is made by SQL; the bill is settled by a cheque on the bank made here
             string u = U(), group = "CARRIERS " + u, coal = "COAL" + u, bank = "BK" + u;
             login = App.SignIn();
             CREATEGROUP g = BillingTests.Open<CREATEGROUP>(login, "gROUPMASTERoolStripMenuItem");

@@ -70,7 +70,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
 
         static double D(object v) { return Convert.ToDouble(v); }
 
-        // ---------------- RPT-01 cash book ----------------
+        // ---------------- cash book ----------------
 
         static void Settlement(string no, string form, string type, string partyId, DateTime date, decimal amount)
         {
@@ -81,7 +81,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void CashBookShowsCashSettlementsOfTheDatesWithOpening()
         {
-            // RPT-01
             string party = "CB " + U(), pid = Party(party);
             string r1 = No("QR"), r0 = No("QR"), p1 = No("QA");
             Th("TH_Type", "AR", "TH_Prefix", "QR", "TH_ARReceiptNo", r1, "TH_Date", new DateTime(2026, 11, 5), "TH_BillToId", pid, "TH_Remark", "CASH IN " + r1);
@@ -108,7 +107,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void CashBookWithNoCashInTheDatesStillShowsTheEmptyReport()
         {
-            // RPT-01: no row in the dates -> the report says DATAFOUND N
+            // No row in the dates -> the report says DATAFOUND N
             var f = Open<CASHBOOKREPORT>("cASHBOOKREPORTToolStripMenuItem");
             Dates(f, new DateTime(2027, 3, 30), new DateTime(2027, 3, 31));
             Pick(f, "cmbSTATUS", "Y");
@@ -117,12 +116,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(rd.Tables[0].Rows.Count, Is.EqualTo(0));
         }
 
-        // ---------------- RPT-19 sale, tax collection, credit note ----------------
+        // ---------------- sale, tax collection, credit note ----------------
 
         [Test]
         public void SaleReportShowsBillsAndSalesOfTheDates()
         {
-            // RPT-19 SALEREPORT -> SALEREPORTFORM
+            // SALEREPORT -> SALEREPORTFORM
             string pid = Party("SR " + U());
             string sale = GstRow("SALE", pid, new DateTime(2026, 12, 2), 100m, 18m, false, "QS");
             string bill = GstRow("BILL", pid, new DateTime(2026, 12, 2), 200m, 18m, false, "QB");
@@ -140,7 +139,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void TaxCollectionReportDetailedAndStateWise()
         {
-            // RPT-19 TAXCOLLECTIONREPORT -> TAXCOLLECTIONFORM
+            // TAXCOLLECTIONREPORT -> TAXCOLLECTIONFORM
             string pid = Party("TC " + U());
             string bill = GstRow("BILL", pid, new DateTime(2026, 12, 4), 1000m, 12m, false, "QB");
             var f = Open<TAXCOLLECTIONREPORT>("tAXCOLLECTIONREPORTToolStripMenuItem");
@@ -160,7 +159,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void CreditNoteReportShowsCreditNotesOfTheDates()
         {
-            // RPT-19 CREDITNOTEREPORT -> CREDITNOTEREPORTFORM
+            // CREDITNOTEREPORT -> CREDITNOTEREPORTFORM
             string pid = Party("CN " + U());
             string cn = GstRow("CREDIT NOTE", pid, new DateTime(2026, 12, 5), 300m, 5m, false, "QC");
             string sale = GstRow("SALE", pid, new DateTime(2026, 12, 5), 300m, 5m, false, "QS");
@@ -172,12 +171,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Col(rd, "TH_No"), Does.Contain(cn).And.Not.Contain(sale));
         }
 
-        // ---------------- RPT-17 receipt and payment vouchers ----------------
+        // ---------------- receipt and payment vouchers ----------------
 
         [Test]
         public void ReceiptAndPaymentVoucherReportsShowTheirVouchers()
         {
-            // RPT-17 RECEIPTVOUCHERREPORT -> RECEIPTVOUCHERREPORTFORM, PAYMENTVOUCHERREPORT -> PAYMENTVOUCHERREPORTFORM
+            // RECEIPTVOUCHERREPORT -> RECEIPTVOUCHERREPORTFORM, PAYMENTVOUCHERREPORT -> PAYMENTVOUCHERREPORTFORM
             string party = "RV " + U(), pid = Party(party);
             string ar = No("QR"), ap = No("QA");
             Th("TH_Type", "AR", "TH_TripType", "RECEIPT", "TH_Prefix", "QR", "TH_ARReceiptNo", ar, "TH_No", ar, "TH_Date", new DateTime(2026, 12, 7), "TH_BillToId", pid, "TH_BillToName", party, "TH_AMOUNT", 750m);
@@ -199,12 +198,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Col(rd, "TH_ARReceiptNo"), Does.Not.Contain(ar));
         }
 
-        // ---------------- RPT-20 profit and loss ----------------
+        // ---------------- profit and loss ----------------
 
         [Test]
         public void ProfitLossReportSumsBillsAndPurchasesOfTheDates()
         {
-            // RPT-20 PROFITLOSSREPORT -> PROFITLOSSFORM (a day no other test uses)
+            // PROFITLOSSREPORT -> PROFITLOSSFORM (a day no other test uses)
             string pid = Party("PL " + U());
             var day = new DateTime(2027, 2, 27);
             Th("TH_Type", "BILL", "TH_No", No("QB"), "TH_Prefix", "QB", "TH_Date", day, "TH_BillToId", pid, "TH_GROSSAMOUNT", 5000m, "TH_TAX", 600m);
@@ -224,7 +223,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void ProfitLossTripReportSumsTripsOfTheDates()
         {
-            // RPT-20 PROFITLOSSTRIPREPORT -> PROFITLOSSTRIPFORM (a day no other test uses)
+            // PROFITLOSSTRIPREPORT -> PROFITLOSSTRIPFORM (a day no other test uses)
             var day = new DateTime(2027, 2, 26);
             Th("TH_Type", "Outward TH", "TH_No", No("QT"), "TH_Prefix", "QT", "TH_Date", day, "TH_TDAYTRIP", 2m, "TH_FTripRate", 1500m, "TH_TTripRate", 1000m);
             Th("TH_Type", "Inward TH", "TH_No", No("QT"), "TH_Prefix", "QT", "TH_Date", day, "TH_TAXAMT", 800m, "TH_TAX", 40m, "TH_NONTAXAMT", 10m);
@@ -236,12 +235,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(D(rd.ParameterValues["OTHTTRIPRATE"]), Is.EqualTo(2000));
         }
 
-        // ---------------- RPT-21 stock on hand ----------------
+        // ---------------- stock on hand ----------------
 
         [Test]
         public void ProductQohReportShowsTheProductRange()
         {
-            // RPT-21 PRODUCTQOH -> PRODUCTQOHFORM
+            // PRODUCTQOH -> PRODUCTQOHFORM
             string u = U();
             Db.Exec("insert into PCSNP_PRODUCTMASTER(PRODUCTID,PRODUCTNAME,QOH,UOM,PURRATE,SALERATE) values(@i,@n,'25','BAG',10,12)", "@i", "PR" + u, "@n", "QA" + u);
             Db.Exec("insert into PCSNP_PRODUCTMASTER(PRODUCTID,PRODUCTNAME,QOH,UOM,PURRATE,SALERATE) values(@i,@n,'7','BAG',10,12)", "@i", "PS" + u, "@n", "QB" + u);
@@ -255,12 +254,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Row(rd, "PRODUCTNAME", "QA" + u)["QOH"].ToString(), Is.EqualTo("25"));
         }
 
-        // ---------------- RPT-02/03 summaries whose viewers have no report code ----------------
+        // ---------------- summaries whose viewers have no report code ----------------
 
         [Test]
         public void TransactionHistorySummaryOpensEachDefaultFormAndHandsItsCriteria()
         {
-            // RPT-02: LOGIN's transaction-history summary opens THSFORM<X> by DEFAULTFORM; its viewer
+            // LOGIN's transaction-history summary opens THSFORM<X> by DEFAULTFORM; its viewer
             // TRANSACTIONHISTORYSUMMARYFORM<X> takes the criteria (it has no report code to show).
             try
             {
@@ -306,7 +305,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void OtherTripSummaryHandsItsCriteriaToItsViewer()
         {
-            // RPT-03: LOGIN's btnTRIPHISTORYSUMMARYOTHER -> TRIPHISTORYSUMMARYOTHER -> TRIPHISTORYSUMMARYOTHERFORM (no report code)
+            // LOGIN's btnTRIPHISTORYSUMMARYOTHER -> TRIPHISTORYSUMMARYOTHER -> TRIPHISTORYSUMMARYOTHERFORM (no report code)
             var f = Open<TRIPHISTORYSUMMARYOTHER>("btnTRIPHISTORYSUMMARYOTHER");
             Pick(f, "cmbTHTYPE", "ITH");
             Ui.Type(f, "txtFVNO", "UP32AA0001");
@@ -320,12 +319,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Ui.Get<string>(v, "todate"), Is.EqualTo("31 July 2026"));
         }
 
-        // ---------------- RPT-04 inward trip summary ----------------
+        // ---------------- inward trip summary ----------------
 
         [Test]
         public void InwardTripSummaryShowsTripsOfTheVehicleRange()
         {
-            // RPT-04: btnITHSUMMARY -> INWARDTRIPHISTORYSUMMARY -> INWARDTRIPHISTORYSUMMARYFORM (VEHICLE, TRIP)
+            // btnITHSUMMARY -> INWARDTRIPHISTORYSUMMARY -> INWARDTRIPHISTORYSUMMARYFORM (VEHICLE, TRIP)
             string u = U(), v1 = "IT" + u + "1", v2 = "IT" + u + "2", other = "IU" + u;
             string t1 = No("QT"), t2 = No("QT");
             foreach (var t in new[] { Tuple.Create(t1, v1), Tuple.Create(t2, other) })
@@ -346,12 +345,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Col(rd, "TH_No"), Is.EqualTo(new[] { t1 }));
         }
 
-        // ---------------- RPT-05 profit and loss (accounts) ----------------
+        // ---------------- profit and loss (accounts) ----------------
 
         [Test]
         public void ProfitAndLossGridAndExcelExport()
         {
-            // RPT-05 (a day no other test uses)
+            // A day no other test uses
             string pid = Party("PN " + U());
             var day = new DateTime(2027, 2, 25);
             string sale = No("QS");
@@ -381,7 +380,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             File.Delete(file);
         }
 
-        // ---------------- RPT-18 daybook and daybook-head reports ----------------
+        // ---------------- daybook and daybook-head reports ----------------
 
         static string DaybookHead()
         {
@@ -393,7 +392,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void DaybookReportShowsTheLedgersReceiptsAndPaymentsWithModes()
         {
-            // RPT-18 DAYBOOKREPORT -> DAYBOOKREPORTFORM
+            // DAYBOOKREPORT -> DAYBOOKREPORTFORM
             string party = "DB " + U(), pid = Party(party), head = DaybookHead();
             string r = No("QR"), p = No("QA");
             Th("TH_Type", "RECEIPT", "TH_TripType", head, "TH_Prefix", "QR", "TH_ARReceiptNo", r, "TH_Date", new DateTime(2026, 9, 15), "TH_BillToId", pid, "TH_AMOUNT", 300m);
@@ -417,7 +416,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void DaybookHeadReportShowsTheHeadsEntriesOfTheDataType()
         {
-            // RPT-18 DAYBOOKHEADREPORT -> DAYBOOKHEADREPORTFORM
+            // DAYBOOKHEADREPORT -> DAYBOOKHEADREPORTFORM
             string pid = Party("DH " + U()), head = DaybookHead();
             string ge = No("QE"), r = No("QR");
             Th("TH_Type", "GE", "TH_EntryType", "Dr", "TH_TripType", head, "TH_No", ge, "TH_ARReceiptNo", ge, "TH_Date", new DateTime(2026, 9, 20), "TH_BillToId", pid, "TH_AMOUNT", 80m);
@@ -434,7 +433,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(D(Row(rd, "TH_No", ge)["TH_Amount"]), Is.EqualTo(80));
         }
 
-        // ---------------- RPT-14/15/16 outstanding ----------------
+        // ---------------- outstanding ----------------
 
         static void Opening(string pid, decimal debit, decimal credit)
         {
@@ -445,7 +444,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void PartyOutstandingShowsTheLedgerWithOpeningAndEarlierBalance()
         {
-            // RPT-14 PARTYOUTSTANDINGFORM -> PARTYOUTSTANDINGLEDGERFORM (POFDATA)
+            // PARTYOUTSTANDINGFORM -> PARTYOUTSTANDINGLEDGERFORM (POFDATA)
             string party = "PO " + U(), pid = Party(party);
             Opening(pid, 100m, 0m);
             string bill = No("QB"), rec = No("QR"), old = No("QB");
@@ -469,7 +468,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void BankOutstandingShowsTheBanksSettlementsOfTheDates()
         {
-            // RPT-15 BANKOUTSTANDINGFORM -> BANKOUTSTANDINGLEDGERFORM
+            // BANKOUTSTANDINGFORM -> BANKOUTSTANDINGLEDGERFORM
             string bank = "BANK " + U(), bid = "BK" + U(), pid = Party("BO " + U());
             Db.Exec("insert into PCSNP_PARTYMASTER(PartyId,PartyName,PartyForm,AccountNo,IFSCCode,Status,SubFirm) values(@i,@n,'BankMaster','123456789','SBIN0000001','Active',@f)", "@i", bid, "@n", bank, "@f", Firm);
             string s1 = No("QR"), s0 = No("QR");
@@ -492,7 +491,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void DebtorCreditorOutstandingShowsTheGroupsEntriesOfTheDates()
         {
-            // RPT-16 DEBTORCREDITOROUTSTANDINGFORM -> DEBTORCREDITOROUTSTANDINGREPORTFORM
+            // DEBTORCREDITOROUTSTANDINGFORM -> DEBTORCREDITOROUTSTANDINGREPORTFORM
             string group = "GRP " + U(), party = "CD " + U(), pid = "P" + U();
             Db.Exec("insert into PCSNP_PARTYMASTER(PartyId,PartyName,PartyForm,GroupType,Status,SubFirm) values(@i,@n,'PartyMaster',@g,'Active',@f)", "@i", pid, "@n", party, "@g", group, "@f", Firm);
             Opening(pid, 0m, 25m);
@@ -510,12 +509,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(D(Row(rd, "TH_ARReceiptNo", bill)["OpnCredit"]), Is.EqualTo(25));
         }
 
-        // ---------------- RPT-22 trip history detail ----------------
+        // ---------------- trip history detail ----------------
 
         [Test]
         public void TripHistoryDetailShowsTheProvidersOutwardTrips()
         {
-            // RPT-22 TRIPHISTORYDETAIL -> TRIPHISTORYDETAILFORM (OTH by vehicle provider): two
+            // TRIPHISTORYDETAIL -> TRIPHISTORYDETAILFORM (OTH by vehicle provider): two
             // outward trips typed on the outward trip screen, each of its own party.
             TripTests.M[] ms = { TripTests.Seed(), TripTests.Seed() };
             var o = Open<TRIPHISTORYOUTWARD>("tRIPHISTORYOUTWARDToolStripMenuItem");
@@ -542,12 +541,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Row(rd, "TH_No", nos[1])["TH_VehicleProviderName"], Is.EqualTo("NAME " + ms[1].Party));
         }
 
-        // ---------------- RPT-12/23 challan and supply-credit info ----------------
+        // ---------------- challan and supply-credit info ----------------
 
         [Test]
         public void ChallanAndSupplyCreditScreensShowTheirDocument()
         {
-            // CREATECHALLAN -> CHALLANINFOFORM, SUPPLYCREDIT -> SUPPLYCREDITINFOFORM (RPT-23)
+            // CREATECHALLAN -> CHALLANINFOFORM, SUPPLYCREDIT -> SUPPLYCREDITINFOFORM
             string pid = Party("SC " + U());
             string ch = No("QH"), sc = No("QK");
             Th("TH_Type", "CHALLAN", "TH_No", ch, "TH_Date", new DateTime(2026, 8, 9), "TH_BillToId", pid, "TH_PARTICULAR", "SAND", "TH_VehicleNo", "UP32CH0001");
@@ -568,7 +567,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Row(rd, "TH_No", sc)["UOM"], Is.EqualTo("TON"));
         }
 
-        // ---------------- RPT-06 weighing-slip report ----------------
+        // ---------------- weighing-slip report ----------------
 
         static string Slip(string wb, int rst, DateTime date, string vehicle)
         {
@@ -580,7 +579,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void WeighingSlipReportListsPrintsExportsAndWritesRawText()
         {
-            // RPT-06
             string wb = "WB" + U();
             int rst = rnd.Next(100000, 900000);
             var day = new DateTime(2026, 8, 20);

@@ -84,7 +84,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void SaleEntrySavesAndTakesTheStockOut()
         {
-            // BIL-15, BIL-16
             Doc d = Line(SaleEntry());
             Save(d, "SALE", "SALE ENTRY SAVED SUCCESSFULLY");
             Assert.That(d.No, Does.StartWith("SR"));
@@ -104,7 +103,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void SaleEntryIsFoundAndDeletedWithTheStockBack()
         {
-            // BIL-17
             Doc d = Line(SaleEntry());
             Save(d, "SALE", "SALE ENTRY SAVED SUCCESSFULLY");
             Find(d);
@@ -139,7 +137,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void SaleBillSaves()
         {
-            // BIL-18
             Doc d = Line(SaleBill());
             Save(d, "SALE", "SALE BILL SAVED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES");
             Assert.That(d.No, Does.StartWith("BL"), "the bill series");
@@ -157,7 +154,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void SaleBillPreviewsPrintsAndShows()
         {
-            // BIL-19
             Doc d = Line(SaleBill());
             Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "btnPREVIEW")), Is.Empty);
             Assert.That(Shown<REPORT.PREVIEWSALEBILLDIRECTPRINTFORM>().ContentText, Does.Contain(d.Item));
@@ -174,7 +170,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void SaleBillIsCancelledRestoredAndDeleted()
         {
-            // BIL-20
             Doc d = Line(SaleBill());
             Save(d, "SALE", "SALE BILL SAVED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES");
             Find(d);
@@ -233,14 +228,14 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void PurchaseEntryOneSavesFindsAndDeletesWithStock()
         {
-            // BIL-21, BIL-22, BIL-23 (PURCHASEENTRYONE, the seeded default)
+            // PURCHASEENTRYONE, the seeded default
             PurchaseSavedFoundDeleted(OpenAs<PURCHASEENTRYONE>("pURCHASEENTRYToolStripMenuItem", null, null));
         }
 
         [Test]
         public void PurchaseEntryTwoSavesFindsAndDeletesWithStock()
         {
-            // BIL-21, BIL-22, BIL-23 (PURCHASEENTRYTWO by DEFAULTFORM 'PURCHASE ENTRY')
+            // PURCHASEENTRYTWO by DEFAULTFORM 'PURCHASE ENTRY'
             PurchaseSavedFoundDeleted(OpenAs<PURCHASEENTRYTWO>("pURCHASEENTRYToolStripMenuItem", "PURCHASE ENTRY", "PURCHASEENTRYTWO"));
         }
 
@@ -258,7 +253,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void CreditNoteSavesAndTakesTheStockBack()
         {
-            // BIL-24
             Doc d = Line(OpenAs<CREDITNOTEENTRY>("cREDITNOTEENTRYToolStripMenuItem", null, null));
             Save(d, "CREDIT NOTE", "CREDIT NOTE ENTRY SAVED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES");
             Assert.That(d.No, Does.StartWith("CN"));
@@ -285,7 +279,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void DebitNoteSavesIsFoundPrintedShownAndDeleted()
         {
-            // BIL-25, BIL-26
             Doc d = Line(OpenAs<DEBITNOTEENTRY>("dEBITNOTEENTRYToolStripMenuItem", null, null));
             Save(d, "DEBIT NOTE", "DEBIT NOTE ENTRY SAVED SUCCESSFULLY", "DO YOU WANT TO PRINT ? PRESS YES");
             Assert.That(d.No, Does.StartWith("DN"));

@@ -52,7 +52,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
 
         static string Tip(Form f) { return Ui.Get<ToolTip>(f, "toolTipTitle").ToolTipTitle; }
 
-        // ---------------- TRP-01 / TRP-02 outward trip challan ----------------
+        // ---------------- outward trip challan ----------------
 
         internal static void FillOutward(Form f, M m)
         {
@@ -104,7 +104,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Convert.ToDecimal(t.Rows[0]["TH_RATE"]), Is.EqualTo(450m));
             Assert.That(Series("OUTWARD TRIP HISTORY"), Is.EqualTo(next + 1), "the series advanced");
 
-            // TRP-01 modify: the challan found by its number and loaded, saved with a new rate and
+            // Modify: the challan found by its number and loaded, saved with a new rate and
             // another party; it stays one live trip, now of that party.
             M c = Seed();
             FindOutward(f, "TH" + next);
@@ -137,7 +137,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(ReportTests.Col(rd, "TH_No").Count(n => n == "TH" + next), Is.EqualTo(1));
             Assert.That(ReportTests.Row(rd, "TH_No", "TH" + next)["TH_VehicleProviderId"], Is.EqualTo(c.Party));
 
-            // TRP-02 delete.
+            // Delete.
             FindOutward(f, "TH" + next);
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE")), Is.EqualTo(new[] { "TRIP HISTORY CHALLAN DELETED SUCCESSFULLY" }));
             Assert.That(Outward(m).Rows[0]["TH_THStatus"], Is.EqualTo("D"));
@@ -170,7 +170,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Outward(m).Rows[0]["TH_THStatus"], Is.EqualTo("C"));
         }
 
-        // ---------------- TRP-03 to TRP-06 inward trips ----------------
+        // ---------------- inward trips ----------------
 
         static void AddInwardTrip(Form f, M m, string qty, string rate)
         {
@@ -218,7 +218,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Inward(m, "ASITH").Rows.Count, Is.EqualTo(1), "the account row");
             Assert.That(Series("Inward Reference"), Is.EqualTo(next + 1));
 
-            // TRP-05 load and delete.
+            // Load and delete.
             Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
             // The header loads up to its dates: Mono's DateTimePicker takes only text in its own
             // format, so the rest of LOADTRIPDETAIL stops there (see the report).
@@ -348,7 +348,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(new[] { list.FindStringExact("GST18") >= 0, list.FindStringExact("IGST18") >= 0 }, Is.EqualTo(new[] { true, false }), "the INTRA party's taxes");
         }
 
-        // ---------------- TRP-07 / TRP-08 other trips ----------------
+        // ---------------- other trips ----------------
 
         static void AddSlip(Form f, M m, string slip)
         {
@@ -387,7 +387,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Convert.ToDecimal(t.Rows[0]["TH_AMOUNT"]), Is.EqualTo(250m));
             Assert.That(Series("OUTWARD TRIP HISTORY"), Is.EqualTo(next + 1));
 
-            // TRP-08 delete.
+            // Delete.
             Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
             Dialogs.Answer(() => Ui.Type(f, "txtTRIPNO", "TH" + next));
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDELETE")), Is.EqualTo(new[] { "RECORD DELETED SUCCESSFULLY" }));
@@ -420,7 +420,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADDTHTRIP")), Is.Empty);
             Assert.That(Ui.Get<DataGridView>(f, "dgvTHDETAIL").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[17].Value), Is.EqualTo(new[] { "A" + m.U, "B" + m.U }));
         }
-        // ---------------- TRP-09 trip history without GST ----------------
+        // ---------------- trip history without GST ----------------
 
         [Test]
         public void TripWithoutGstSavesTripAndPaymentRowsAndDeletes()
@@ -492,7 +492,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             said = Dialogs.Answer(() => Ui.Click(f, "btnDELETE"), "Yes", "OK");
             Assert.That(Db.Scalar("select TH_THStatus from PCSNP_TRIPHISTORY where TH_Type='TH' and TH_No=@n", "@n", "TH" + next), Is.EqualTo("D"), string.Join(" / ", said));
         }
-        // ---------------- TRP-10 bulk update of inward trips ----------------
+        // ---------------- bulk update of inward trips ----------------
 
         [Test]
         public void BulkUpdateOfInwardTripsSetsRateAndQuantityAndRecomputesGst()
@@ -533,7 +533,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDONE")), Is.Empty);
             Assert.That(new[] { 11, 12, 13, 14 }.Select(i => Convert.ToDecimal(g.Rows[0].Cells[i].Value)), Is.EqualTo(new[] { 1800m, 0m, 0m, 1800m }), "gross, tax, taxable, non-taxable");
         }
-        // ---------------- TRP-11 free-format other-trip sheet ----------------
+        // ---------------- free-format other-trip sheet ----------------
 
         [Test]
         public void FreeTripSheetFiltersSetsRateAndLocationAndSaves()

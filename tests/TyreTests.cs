@@ -78,7 +78,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void TyreMasterAddsListsAndDeletesPositionCompanySize()
         {
-            // TYR-01
             TYREMASTER f = Open<TYREMASTER>("tYREMASTERToolStripMenuItem");
             foreach (var p in new[] { new[] { "TP", "txtTYREPOSITION", "btnTPSAVE", "dgvTyrePosition", "dgvTyrePosition_CellContentClick", "tbTyrePosition" },
                                       new[] { "TC", "txtTYRECOMPANY", "btnTCSAVE", "dgvTyreCompany", "dgvTyreCompany_CellContentClick", "tbTyreCompany" },
@@ -114,7 +113,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void FitmentTakeOutAndScrapFollowTheTyre()
         {
-            // TYR-02, TYR-03, TYR-04
             string v = Vehicle(), t = Purchased();
             int tf = Series("TF Reference"), tto = Series("TTO Reference"), ts = Series("TS Reference");
 
@@ -160,7 +158,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void MaintenanceOfAFittedTyreIsSavedWithItsAmount()
         {
-            // TYR-05
             string v = Vehicle(), t = Fitted(v);
             int tm = Series("TM Reference");
             TYREMAINTENANCE f = Open<TYREMAINTENANCE>("tYREMAINTENANCEToolStripMenuItem");
@@ -185,7 +182,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void AnyTyreEntryIsFoundLoadedAndDeleted()
         {
-            // TYR-06: each tyre screen finds its own entries through the search list and cancels one
+            // Each tyre screen finds its own entries through the search list and cancels one
             string v = Vehicle();
             foreach (var p in new[] { new[] { "TF", "tYREFITMENTToolStripMenuItem" }, new[] { "TTO", "tYRETAKEOUTToolStripMenuItem" },
                                       new[] { "TS", "tYRESCRAPToolStripMenuItem" }, new[] { "TM", "tYREMAINTENANCEToolStripMenuItem" } })

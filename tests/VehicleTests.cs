@@ -90,7 +90,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void MaintenanceBillWithItemsIsSavedToTheLedgerFoundModifiedAndDeleted()
         {
-            // VEH-01, VEH-02 find / modify / delete (VEHICLEMAINTENANCETWO, the default)
+            // VEHICLEMAINTENANCETWO, the default
             string owner = Party("VO"), v = Vehicle(owner);
             VEHICLEMAINTENANCETWO f = Open<VEHICLEMAINTENANCETWO>("vEHICLEMAINTENANCEToolStripMenuItem");
             Ui.Call(f, "dgvSETTMODE_CellContentClick", Ui.Get<DataGridView>(f, "dgvSETTMODE"), new DataGridViewCellEventArgs(0, -1)); // a header click on the remove column does nothing
@@ -139,7 +139,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void MaintenanceOneWithSettlementIsSavedAndShownInTheLabourLedger()
         {
-            // VEH-01 (VEHICLEMAINTENANCEONE), VEH-03
+            // VEHICLEMAINTENANCEONE
             string owner = Party("VO"), labour = Party("LB"), v = Vehicle(owner);
             VEHICLEMAINTENANCEONE f = null;
             WithDefaultForm("VEHICLE MAINTENANCE", "VEHICLEMAINTENANCEONE", () => f = Open<VEHICLEMAINTENANCEONE>("vEHICLEMAINTENANCEToolStripMenuItem"));
@@ -194,7 +194,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void VehicleRegisterListsTheOwnersVehicles()
         {
-            // VEH-04
             string owner = Party("VO"), a = Vehicle(owner), b = Vehicle(owner);
             VEHICLEDETAIL f = Open<VEHICLEDETAIL>("vEHICLEDETAILToolStripMenuItem");
             Ui.Get<ComboBox>(f, "cmbVTYPE").Text = "ALL";
@@ -212,7 +211,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void ExpiredVehicleDocumentsAreListed()
         {
-            // VEH-05
             string owner = Party("VO"), expired = Vehicle(owner, DateTime.Today.AddDays(-10)), valid = Vehicle(owner, DateTime.Today.AddDays(100));
             LOGIN login = App.SignIn();
             Assert.That(Dialogs.Answer(() => Ui.Click(login, "lblWarning")), Is.Empty);

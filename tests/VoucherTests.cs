@@ -66,7 +66,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void ReceiptAgainstPendingBillIsSavedWithBalanceAndPrinted()
         {
-            // ACC-01
             string party = Party("RP"), bill = Bill(party, 5000m);
             RECEIPTVOUCHERTWO f = Open<RECEIPTVOUCHERTWO>("rECEIPTVOUCHERToolStripMenuItem");
             string shown = Ui.Get<TextBox>(f, "txtARRECEIPTNO").Text;
@@ -154,7 +153,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void ReceiptIsFoundModifiedAndDeleted()
         {
-            // ACC-02
             string party = Party("RM");
             RECEIPTVOUCHERTWO f = Open<RECEIPTVOUCHERTWO>("rECEIPTVOUCHERToolStripMenuItem");
             string no = Receipt(f, party, "1500");
@@ -179,7 +177,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void ReceiptIsPrintedAndViewed()
         {
-            // ACC-03
             string party = Party("RV");
             RECEIPTVOUCHERTWO f = Open<RECEIPTVOUCHERTWO>("rECEIPTVOUCHERToolStripMenuItem");
             string no = Receipt(f, party, "900");
@@ -203,7 +200,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void ReceiptHistoryAndLedgerOfTheParty()
         {
-            // ACC-04
             string party = Party("RH");
             RECEIPTVOUCHERTWO f = Open<RECEIPTVOUCHERTWO>("rECEIPTVOUCHERToolStripMenuItem");
             string no = Receipt(f, party, "700");
@@ -237,7 +233,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void PaymentToPartyIsSavedAndPrinted()
         {
-            // ACC-05 (PAYMENTVOUCHERTWO, the default)
+            // PAYMENTVOUCHERTWO, the default
             string party = Party("PP", "Creditor");
             PAYMENTVOUCHERTWO f = Open<PAYMENTVOUCHERTWO>("pAYMENTVOUCHERToolStripMenuItem");
             PickParty(f, party);
@@ -266,7 +262,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void PaymentVoucherOneNeedsMatchingSettlementsThenIsFoundAndDeleted()
         {
-            // ACC-05 / ACC-06 (PAYMENTVOUCHERONE)
+            // PAYMENTVOUCHERONE
             string party = Party("PO", "Creditor");
             PAYMENTVOUCHERONE f = null;
             WithDefaultForm("PAYMENT VOUCHER", "PAYMENTVOUCHERONE", () => f = Open<PAYMENTVOUCHERONE>("pAYMENTVOUCHERToolStripMenuItem"));
@@ -310,7 +306,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void PaymentIsViewedWithItsHistoryAndModified()
         {
-            // ACC-07, ACC-05 modify
             string party = Party("PH", "Creditor");
             PAYMENTVOUCHERTWO f = Open<PAYMENTVOUCHERTWO>("pAYMENTVOUCHERToolStripMenuItem");
             PickParty(f, party);
@@ -343,7 +338,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void JournalVoucherIsSavedFoundAndDeleted()
         {
-            // ACC-08, ACC-09
             string party = Party("JV");
             JOURNALVOUCHERENTRYTWO f = Open<JOURNALVOUCHERENTRYTWO>("jOURNALVOUCHERToolStripMenuItem");
             PickParty(f, party);
@@ -385,7 +379,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void DaybookPaymentNeedsEqualSettlementThenIsSavedWithCashBalance()
         {
-            // ACC-10
             string party = Party("DB", "Creditor");
             DAYBOOKMANAGEMENT f = Open<DAYBOOKMANAGEMENT>("dAYBOOKMANAGEMENTToolStripMenuItem");
             Daybook(f, party, "PAYMENT", "300", new[] { "100" });
@@ -433,7 +426,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void DaybookReceiptIsFoundViewedAndDeleted()
         {
-            // ACC-11, ACC-12
             string party = Party("DR");
             DAYBOOKMANAGEMENT f = Open<DAYBOOKMANAGEMENT>("dAYBOOKMANAGEMENTToolStripMenuItem");
             Daybook(f, party, "RECEIPT", "250", new[] { "250" });
@@ -455,7 +447,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void BankTransferBetweenTwoBanksIsSavedFoundAndCancelled()
         {
-            // ACC-13, ACC-14
             string from = Party("BK", "Bank Account", "BankMaster"), to = Party("BK", "Bank Account", "BankMaster");
             BANKINTERTRANSFER f = Open<BANKINTERTRANSFER>("iNTERTRANSFERBANKToolStripMenuItem");
             Ui.Get<ComboBox>(f, "cmbDBTYPE").Text = "PAYMENT";
@@ -491,7 +482,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void GeneralEntryNeedsALineThenIsSavedAndDeleted()
         {
-            // ACC-15
             string party = Party("GE"), head = Id("HEAD");
             Db.Exec("insert into PCSNP_TYPEID(TYPENAME,TYPE) values(@n,'DB HEAD')", "@n", head);
             GENERALENTRY f = Open<GENERALENTRY>("gENERALENTRYToolStripMenuItem");
@@ -538,7 +528,6 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void ClosingBalanceOfAPartyAndABankIsCarriedIntoTheNewSession()
         {
-            // ACC-16
             const string old = "2025-2026";
             if (Db.Table("select Session from PCSNP_SESSION where Session=@s", "@s", old).Rows.Count == 0)
                 Db.Exec("insert into PCSNP_SESSION(Session,StartDate,EndDate,SsnType,FileName,Status,Firm) values(@s,'2025-04-01T00:00:00','2026-03-31T00:00:00','AS','TRANSPORTMANAGEMENTSOFTWARE','False',@f)", "@s", old, "@f", Firm);
