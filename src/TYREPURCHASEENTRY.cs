@@ -1361,7 +1361,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
         private void CAPTUREOPERATIONALLOG(String operationaltype)
         {
-            OperationalLog.SaveOperationalLog(Convert.ToString("TYRE PURCHASE"), Convert.ToString(operationaltype), Convert.ToString(seriesprefix), Convert.ToString(txtREFERENCENO.Text.Trim().ToString()), Convert.ToString(txtINVOICENO.Text.Trim().ToString()), Convert.ToString(buid), Convert.ToString(mname), Convert.ToString("0.00"), Convert.ToString("0.00"), Convert.ToString("0.00"), Convert.ToString("0.00"), Convert.ToString("0.00"), Convert.ToString("0.00"), Convert.ToString("0.00"), Convert.ToString(txtTOTALTYRE.Text.Trim().ToString()), Convert.ToString("0.00"), Convert.ToString(""), Convert.ToString(""), Convert.ToString(cmbFIRM.Text.Trim().ToString()), Convert.ToString(organization), Convert.ToString(session));
+            OperationalLog.SaveOperationalLog("TYRE PURCHASE", operationaltype, seriesprefix, txtREFERENCENO.Text.Trim().ToString(), txtINVOICENO.Text.Trim().ToString(), buid, mname, "0.00", "0.00", "0.00", "0.00", "0.00", "0.00", "0.00", txtTOTALTYRE.Text.Trim().ToString(), "0.00", "", "", cmbFIRM.Text.Trim().ToString(), organization, session);
         }
     }
 }
