@@ -176,7 +176,7 @@ static class Val
         }
         if (t.IsDate)
         {
-            if (v is string sdt && sdt.Trim() == "") return Text(new DateTime(1900, 1, 1));
+            if (v is string sdt && sdt.Trim() == "") return Text(Base1900);
             if (!TryDate(v, out var d, style)) throw new SqlError(241, "Conversion failed when converting date and/or time from character string.");
             return Text(t.Name == "date" ? d.Date : d);
         }
