@@ -63,8 +63,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Db.Exec("insert into PCSNP_TRIPHISTORY(TH_Prefix,TH_No,TH_Date,TH_VehicleNo,TH_FPartyId,TH_FPartyName,TH_TPartyId,TH_TPartyName,TH_BillToId,TH_TMaterial,TH_LRWeight,TH_RecvdWeight,TH_FreightWeight,TH_BillWeight,TH_NetWeight,TH_BillRate,TH_FreightRate,TH_HSNSAC,TH_TAXCODE,TH_Type,TH_THStatus,TH_TripType,Session,SubFirm,Firm) " +
                 "values('',@no,@d,@v,@fp,'FROM',@tp,'TO',@fp,@m,10,10,10,10,10,500,500,'9965','GST12','Bilty','C','Billed',@s,@f,@f)",
                 "@no", "B" + U(), "@d", DateTime.Today.AddDays(-1), "@v", BillingTests.Vehicle(), "@fp", from, "@tp", to, "@m", BillingTests.Product("MATERIAL"), "@s", Ssn, "@f", Firm);
-            BILTYTOBILLTWO f = Open<BILTYTOBILLTWO>("gENERATEBILLToolStripMenuItem");
-            return f;
+            return Open<BILTYTOBILLTWO>("gENERATEBILLToolStripMenuItem");
         }
 
         static string SaveBill(BILTYTOBILLTWO f, string billTo, string print)
