@@ -56,7 +56,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             return name;
         }
 
-        /// <summary>The outward bill screen with one unbilled bilty of the sub-firm picked.</summary>
+        /// <summary>Writes one bilty of the sub-firm for the bill-to party and opens the outward bill screen.</summary>
         static BILTYTOBILLTWO BillOfOneBilty(out string billTo)
         {
             string from = billTo = BillingTests.Party("FROM"), to = BillingTests.Party("TO");
