@@ -1,4 +1,4 @@
--- Seed rows: configuration the program reads and no screen of the first commit writes.
+-- Seed rows: configuration the program reads and no screen writes.
 -- No parties, vehicles or other user data; no AUTOENROLL row and no licence data.
 -- Organization/firm/sub-firm: DEMO TRANSPORT; session 2026-2027; login admin/admin
 -- (User_Id and Password stored as EDPassword.Encrypt gives them).

@@ -9,7 +9,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
     /// <summary>
     /// Filter screen for REPORT.OUTWARDTRIPHISTORYDETAILFORM: report type (VEHICLE,
     /// VEHICLE PROVIDER, ...), from/to code (picked through SEARCHFORM), dates, firm; SHOW opens the
-    /// viewer through its THDDATA. Nothing in the first commit opens this screen.
+    /// viewer through its THDDATA. Nothing in the program opens this screen.
     /// </summary>
     public class OUTWARDTRIPHISTORYDETAIL : Form
     {

@@ -9,7 +9,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
     /// <summary>
     /// Filter screen for REPORT.OUTWARDTRIPHISTORYSUMMARYFORM: report type, trip type, vehicle
     /// provider and vehicle ranges, dates, firm; SHOW opens the viewer through its THSDATA. Nothing
-    /// in the first commit opens this screen.
+    /// in the program opens this screen.
     /// </summary>
     public class OUTWARDTRIPHISTORYSUMMARY : Form
     {

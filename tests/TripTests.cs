@@ -426,7 +426,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         public void TripWithoutGstSavesTripAndPaymentRowsAndDeletes()
         {
             LOGIN login = App.SignIn();
-            // Nothing in the first commit opens this screen: it is constructed as LOGIN constructs
+            // Nothing in the program opens this screen: it is constructed as LOGIN constructs
             // its sibling OUTWARDTRIPHISTORY_OTHER_ (owner, then Show).
             OUTWARDTRIPHISTORYWOGST f = new OUTWARDTRIPHISTORYWOGST();
             f.Owner = login;
