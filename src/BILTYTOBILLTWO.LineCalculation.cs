@@ -400,7 +400,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             calTaxAmt = 0;
                         }
                         // Rows.Add on the grid itself works only while the grid has no DataSource.
-                        // Adding to a bound grid throws, which the catch swallows, and no line is
+                        // Adding to a bound grid throws, which the catch shows, and no line is
                         // added.
                         dgvBILL.Rows.Add();
                         // Assumes the newly added row is the last one. That holds for an unbound
@@ -990,9 +990,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 }
                 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                MessageBox.Show(ex.Message);
             }
         }
     }

@@ -263,6 +263,19 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         }
 
         [Test]
+        public void OutwardBillLineWithARateOfAPointAloneIsNotAddedAndSaysWhy()
+        {
+            // The rate box takes a lone decimal point, which is no number
+            string fp = Party("FROM"), tp = Party("TO"), veh = Vehicle(), mat = Product("MATERIAL");
+            BILTYTOBILLTWO f = Open<BILTYTOBILLTWO>(App.SignIn(), "gENERATEBILLToolStripMenuItem");
+            Ui.Type(f, "txtSOURCEID", fp); Ui.Type(f, "txtDESTINATIONID", tp);
+            Ui.Type(f, "txtBILTYNO", "L" + U()); Ui.Type(f, "txtVEHICLENO", veh); Ui.Type(f, "txtMATERIAL", mat);
+            Ui.Type(f, "txtGROSSWEIGHT", "8"); Ui.Type(f, "txtTAREWEIGHT", "8"); Ui.Type(f, "txtNETWEIGHT", "8"); Ui.Type(f, "txtRATE", ".");
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnADD")), Has.Count.EqualTo(1), "the error is shown");
+            Assert.That(Ui.Get<DataGridView>(f, "dgvBILL").Rows.Count, Is.EqualTo(0));
+        }
+
+        [Test]
         public void OutwardBillLoadsAndDeleteReleasesTheBilty()
         {
             OutBill b = SavedBill();
