@@ -223,10 +223,12 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (SqlException ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
             finally

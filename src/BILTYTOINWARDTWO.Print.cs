@@ -242,8 +242,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     rpt.Dispose();
                 }
             }
-            catch (SqlException) { return; }
-            catch (Exception) { return; }
+            catch (SqlException ex) { MessageBox.Show(ex.Message); return; }
+            catch (Exception ex) { MessageBox.Show(ex.Message); return; }
             finally { con.Close(); }
         }
     }

@@ -343,6 +343,42 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(rd.ContentText, Does.Contain(b.BiltyNo).And.Contain(b.Inv));
         }
 
+        // prints with the printer folder made unusable, so the print fails
+        static List<string> FailedPrint(Form f)
+        {
+            string was = Environment.GetEnvironmentVariable("TMS_PRINTER_DIR");
+            Environment.SetEnvironmentVariable("TMS_PRINTER_DIR", Path.Combine(Harness.RunDir, @"C:\TMSOFTWAREREPORTS\SETTING.ini", "printer"));
+            try { return Dialogs.Answer(() => Ui.Click(f, "pbPRINT")); }
+            finally { Environment.SetEnvironmentVariable("TMS_PRINTER_DIR", was); }
+        }
+
+        [Test]
+        public void OutwardBillPrintThatFailsSaysSo()
+        {
+            OutBill b = SavedBill();
+            Load(b);
+            Assert.That(FailedPrint(b.F), Has.Count.EqualTo(1), "the print error is shown");
+        }
+
+        [Test]
+        public void InwardBillPrintsABiltyNumberWithoutADigitAndAFailedPrintSaysSo()
+        {
+            // The inward bill print sorts its bilties by the prefix before the first digit, and takes a number without a digit
+            string p = Party("BILLTO"), veh = Vehicle(), no = "IBL" + U(), digitless = "LRNO";
+            foreach (string b in new[] { digitless, "B1" + U() })
+                Db.Exec("insert into PCSNP_TRIPHISTORY (TH_No, TH_InwardInvoiceNo, TH_Date, TH_BiltyNo, TH_BiltyDate, TH_VehicleNo, TH_FPartyId, TH_FPartyName, TH_TPartyId, TH_TPartyName, TH_BillToId, TH_BillToName, TH_GrossWeight, TH_TareWeight, TH_NetWeight, TH_FreightRate, TH_TAXCODE, TH_GROSSAMOUNT, TH_TAX, TH_TAXAMT, TH_NONTAXAMT, TH_Type, TH_THStatus, Session, SubFirm, Firm) values (@n, @i, @d, @b, @d, @v, @p, 'A', @p, 'B', @p, 'B', 10, 10, 10, 100, 'NT', 1000, 0, 0, 1000, 'INWARD BILL', 'C', @s, @f, @f)",
+                    "@n", no, "@i", "INV" + no, "@d", DateTime.Today, "@b", b, "@v", veh, "@p", p, "@s", Ssn, "@f", Firm);
+            LOGIN login = App.SignIn();
+            BILTYTOINWARDTWO f = Open<BILTYTOINWARDTWO>(login, "iNWARDBILLToolStripMenuItem");
+            Ui.Get<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            Assert.That(Dialogs.Answer(() => f.PassBillNo(no)), Is.Empty);
+            int before = Harness.Prints().Count();
+            Assert.That(Dialogs.Answer(() => Ui.Click(f, "pbPRINT")), Is.Empty);
+            Assert.That(Harness.Prints().Count(), Is.EqualTo(before + 1));
+            Assert.That(Printed(), Does.Contain("INGROUP.rpt").And.Contain(digitless));
+            Assert.That(FailedPrint(f), Has.Count.EqualTo(1), "the print error is shown");
+        }
+
         [Test]
         public void OutwardBillPreviewShowsTheUnsavedBill()
         {
