@@ -400,7 +400,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     // A blank cell counts as 0. Text that is not a number throws, and the catch
                     // below stops the loop; rows already done keep their new values and colour.
                     tottrip = Convert.ToDouble(Convert.ToInt32(dgvITHDETAIL.Rows[i].Cells[7].FormattedValue.ToString().Length) > 0 ? Convert.ToDecimal(dgvITHDETAIL.Rows[i].Cells[7].FormattedValue.ToString()) : 0);
-                    quantity = Convert.ToDouble(Convert.ToInt32(dgvITHDETAIL.Rows[i].Cells[8].FormattedValue.ToString().Length) > 0 ? Convert.ToDecimal(dgvITHDETAIL.Rows[i].Cells[8].FormattedValue.ToString()) : 0);
+                    // Column 8 holds trips × quantity, as the trip screen saves it, so one
+                    // trip's quantity is column 8 over the trips (0 with no trips).
+                    quantity = tottrip != 0 ? Convert.ToDouble(Convert.ToInt32(dgvITHDETAIL.Rows[i].Cells[8].FormattedValue.ToString().Length) > 0 ? Convert.ToDecimal(dgvITHDETAIL.Rows[i].Cells[8].FormattedValue.ToString()) : 0) / tottrip : 0;
                     rate = Convert.ToDouble(Convert.ToInt32(dgvITHDETAIL.Rows[i].Cells[9].FormattedValue.ToString().Length) > 0 ? Convert.ToDecimal(dgvITHDETAIL.Rows[i].Cells[9].FormattedValue.ToString()) : 0);
                     // e.g. 2 trips × quantity 10 × rate 150 = 3000.
                     total = (tottrip * quantity * rate);
@@ -492,8 +494,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         nontax = calTaxAmt; calTaxAmt = 0;
                     }
                     
-                    // From here on, column 8 holds trips × quantity. UPDATE saves this as
-                    // TH_QUANTITY, and the next APPLY reads it back as the quantity.
+                    // Column 8 keeps trips × quantity. UPDATE saves this as TH_QUANTITY, and the
+                    // next APPLY divides it by the trips again.
                     dgvITHDETAIL[8, i].Value = tottrip * quantity;
                     // Gross is taxable plus non-taxable, each rounded. Tax is kept apart in column
                     // 12.
