@@ -181,8 +181,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
         #endregion
 
         /// <summary>
-        /// Fills the party name, mobile and type for the given id. The running balance is not
-        /// recomputed here.
+        /// Fills the party name, mobile and type for the given id, then recomputes the running
+        /// balance and bill list, as picking the party in its box does.
         /// </summary>
         public void PassPartyCode(string p)
         {
@@ -203,6 +203,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     txtPVMOBILENO.Text = ds.Tables["TELRONO_PATEINT"].Rows[0]["MobileNo"].ToString();
                     pvtype = ds.Tables["TELRONO_PATEINT"].Rows[0]["GroupType"].ToString();
                 }
+                GETADVBAL();
             }
             catch (SqlException ex)
             {

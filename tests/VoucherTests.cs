@@ -151,6 +151,23 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         }
 
         [Test]
+        public void PartyPickedThroughTheSearchAfterAnotherTakesItsOwnBalanceAndBills()
+        {
+            string owing = Party("RO"), clear = Party("RC"), bill = Bill(owing, 5000m);
+            RECEIPTVOUCHERTWO f = Open<RECEIPTVOUCHERTWO>("rECEIPTVOUCHERToolStripMenuItem");
+            CheckBoxComboBox inv = Ui.Get<CheckBoxComboBox>(f, "cmbINVOICENO");
+            PickParty(f, owing);
+            Assert.That(Ui.Get<TextBox>(f, "txtPREVBALAMT").Text, Is.EqualTo("-5000.00"));
+            Assert.That(inv.Items.Count, Is.EqualTo(1), "the bill " + bill);
+            // The party search hands its pick over as SEARCHFORM does for "AR Party Profile(TWO)".
+            Assert.That(Dialogs.Answer(() => f.PassPartyCode(clear)), Is.Empty);
+            Assert.That(Ui.Get<TextBox>(f, "txtPVNAME").Text, Is.EqualTo("NAME " + clear));
+            Assert.That(Ui.Get<TextBox>(f, "txtPREVBALAMT").Text, Is.EqualTo("0.00"), "the balance of the party picked");
+            Assert.That(Ui.Get<Label>(f, "label9").Text, Is.EqualTo("0.00"), "its bills total");
+            Assert.That(inv.Items.Count, Is.EqualTo(0), "its bill list");
+        }
+
+        [Test]
         public void ReceiptIsFoundModifiedAndDeleted()
         {
             string party = Party("RM");
