@@ -541,6 +541,38 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Row(rd, "TH_No", nos[1])["TH_VehicleProviderName"], Is.EqualTo("NAME " + ms[1].Party));
         }
 
+        // ---------------- outward trip history detail ----------------
+
+        [Test]
+        public void OutwardTripHistoryDetailShowsOnlyTheChosenSubFirmsTrips()
+        {
+            // OUTWARDTRIPHISTORYDETAIL -> OUTWARDTRIPHISTORYDETAILFORM, each of the six variants: two
+            // completed trips of one vehicle, provider and route, the second of another sub firm.
+            // No menu opens this filter screen: shown as LOGIN's child.
+            string u = U(), veh = "OD" + u, pid = Party("OD " + u), from = "FROM " + u, to = "TO " + u, other = "OTHER SUB " + u;
+            var day = new DateTime(2027, 3, 17);
+            string mine = No("QT"), theirs = No("QT");
+            foreach (var t in new[] { Tuple.Create(mine, Firm), Tuple.Create(theirs, other) })
+            {
+                Th("TH_Type", "Outward TH", "TH_No", t.Item1, "TH_Prefix", "QT", "TH_Date", day, "TH_VehicleNo", veh, "TH_VehicleProviderId", pid, "SubFirm", t.Item2);
+                Db.Exec("insert into PCSNP_THPUMPPRDETAIL(TH_THNo,TH_VehicleNo,TH_FLocation,TH_TLocation,TH_Session,TH_SubFirm,TH_Firm) values(@n,@v,@fl,@tl,@s,@sf,@f)",
+                    "@n", t.Item1, "@v", veh, "@fl", from, "@tl", to, "@s", Session, "@sf", t.Item2, "@f", Firm);
+            }
+            var f = Child<OUTWARDTRIPHISTORYDETAIL>();
+            Pick(f, "cmbFIRM", Firm);
+            Dates(f, day, day);
+            foreach (var v in new[] { new[] { "VEHICLE", "", "" }, new[] { "VEHICLE", veh, veh }, new[] { "VEHICLE PROVIDER", "", "" },
+                                      new[] { "VEHICLE PROVIDER", pid, pid }, new[] { "ROUTE", "", "" }, new[] { "ROUTE", from, to } })
+            {
+                Ui.Get<ComboBox>(f, "cmbREPORTTYPE").SelectedItem = v[0];
+                Ui.Type(f, "txtFVNO", v[1]);
+                Ui.Type(f, "txtTVNO", v[2]);
+                var rd = Show<REPORT.OUTWARDTRIPHISTORYDETAILFORM>(f);
+                Assert.That(rd.ParameterValues["SUBFIRM"], Is.EqualTo(Firm));
+                Assert.That(Col(rd, "TH_No"), Does.Contain(mine).And.Not.Contain(theirs), v[0] + " " + v[1]);
+            }
+        }
+
         // ---------------- challan and supply-credit info ----------------
 
         [Test]
