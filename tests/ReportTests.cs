@@ -573,6 +573,31 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             }
         }
 
+        // ---------------- payment voucher reprint ----------------
+
+        [Test]
+        public void PaymentReprintThroughDataOrBillDataShowsTheVoucher()
+        {
+            // REPRINTASPAYMENTFORM (nothing opens it): DATA and BILLDATA give no sub firm, so the
+            // voucher's own is used.
+            string party = "RP " + U(), pid = Party(party), no = No("QA");
+            var day = new DateTime(2027, 3, 18);
+            Th("TH_Type", "AS", "TH_TripType", "PAYMENT", "TH_Prefix", "QA", "TH_ARReceiptNo", no, "TH_No", no, "TH_Date", day, "TH_BillToId", pid, "TH_AMOUNT", 640m);
+            LOGIN login = App.SignIn();
+            foreach (bool bill in new[] { false, true })
+            {
+                var r = new REPORT.REPRINTASPAYMENTFORM { Owner = login };
+                if (bill) r.BILLDATA(day.ToString("dd MMMM yyyy"), new TextBox { Text = no }, Session, Firm, "N", "GA5-AR1");
+                else r.DATA(day.ToString("dd MMMM yyyy"), new ComboBox { Text = no }, Session, Firm, "N", "GA5-AR1");
+                var said = Dialogs.Answer(() => { r.Show(); Application.DoEvents(); });
+                Assert.That(said, Is.Empty, (bill ? "BILLDATA" : "DATA") + " said: " + string.Join(" / ", said));
+                var rd = Ui.All(r).OfType<CrystalReportViewer>().First().ReportSource as ReportDocument;
+                Assert.That(rd, Is.Not.Null, (bill ? "BILLDATA" : "DATA") + ": no voucher shown");
+                Assert.That(Row(rd, "TH_ARReceiptNo", no)["PartyName"], Is.EqualTo(party));
+                Assert.That(rd.ParameterValues["SUBFIRM"], Is.EqualTo(Firm));
+            }
+        }
+
         // ---------------- challan and supply-credit info ----------------
 
         [Test]
