@@ -541,6 +541,63 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Row(rd, "TH_No", nos[1])["TH_VehicleProviderName"], Is.EqualTo("NAME " + ms[1].Party));
         }
 
+        // ---------------- outward trip history detail ----------------
+
+        [Test]
+        public void OutwardTripHistoryDetailShowsOnlyTheChosenSubFirmsTrips()
+        {
+            // OUTWARDTRIPHISTORYDETAIL -> OUTWARDTRIPHISTORYDETAILFORM, each of the six variants: two
+            // completed trips of one vehicle, provider and route, the second of another sub firm.
+            // No menu opens this filter screen: shown as LOGIN's child.
+            string u = U(), veh = "OD" + u, pid = Party("OD " + u), from = "FROM " + u, to = "TO " + u, other = "OTHER SUB " + u;
+            var day = new DateTime(2027, 3, 17);
+            string mine = No("QT"), theirs = No("QT");
+            foreach (var t in new[] { Tuple.Create(mine, Firm), Tuple.Create(theirs, other) })
+            {
+                Th("TH_Type", "Outward TH", "TH_No", t.Item1, "TH_Prefix", "QT", "TH_Date", day, "TH_VehicleNo", veh, "TH_VehicleProviderId", pid, "SubFirm", t.Item2);
+                Db.Exec("insert into PCSNP_THPUMPPRDETAIL(TH_THNo,TH_VehicleNo,TH_FLocation,TH_TLocation,TH_Session,TH_SubFirm,TH_Firm) values(@n,@v,@fl,@tl,@s,@sf,@f)",
+                    "@n", t.Item1, "@v", veh, "@fl", from, "@tl", to, "@s", Session, "@sf", t.Item2, "@f", Firm);
+            }
+            var f = Child<OUTWARDTRIPHISTORYDETAIL>();
+            Pick(f, "cmbFIRM", Firm);
+            Dates(f, day, day);
+            foreach (var v in new[] { new[] { "VEHICLE", "", "" }, new[] { "VEHICLE", veh, veh }, new[] { "VEHICLE PROVIDER", "", "" },
+                                      new[] { "VEHICLE PROVIDER", pid, pid }, new[] { "ROUTE", "", "" }, new[] { "ROUTE", from, to } })
+            {
+                Ui.Get<ComboBox>(f, "cmbREPORTTYPE").SelectedItem = v[0];
+                Ui.Type(f, "txtFVNO", v[1]);
+                Ui.Type(f, "txtTVNO", v[2]);
+                var rd = Show<REPORT.OUTWARDTRIPHISTORYDETAILFORM>(f);
+                Assert.That(rd.ParameterValues["SUBFIRM"], Is.EqualTo(Firm));
+                Assert.That(Col(rd, "TH_No"), Does.Contain(mine).And.Not.Contain(theirs), v[0] + " " + v[1]);
+            }
+        }
+
+        // ---------------- payment voucher reprint ----------------
+
+        [Test]
+        public void PaymentReprintThroughDataOrBillDataShowsTheVoucher()
+        {
+            // REPRINTASPAYMENTFORM (nothing opens it): DATA and BILLDATA give no sub firm, so the
+            // voucher's own is used.
+            string party = "RP " + U(), pid = Party(party), no = No("QA");
+            var day = new DateTime(2027, 3, 18);
+            Th("TH_Type", "AS", "TH_TripType", "PAYMENT", "TH_Prefix", "QA", "TH_ARReceiptNo", no, "TH_No", no, "TH_Date", day, "TH_BillToId", pid, "TH_AMOUNT", 640m);
+            LOGIN login = App.SignIn();
+            foreach (bool bill in new[] { false, true })
+            {
+                var r = new REPORT.REPRINTASPAYMENTFORM { Owner = login };
+                if (bill) r.BILLDATA(day.ToString("dd MMMM yyyy"), new TextBox { Text = no }, Session, Firm, "N", "GA5-AR1");
+                else r.DATA(day.ToString("dd MMMM yyyy"), new ComboBox { Text = no }, Session, Firm, "N", "GA5-AR1");
+                var said = Dialogs.Answer(() => { r.Show(); Application.DoEvents(); });
+                Assert.That(said, Is.Empty, (bill ? "BILLDATA" : "DATA") + " said: " + string.Join(" / ", said));
+                var rd = Ui.All(r).OfType<CrystalReportViewer>().First().ReportSource as ReportDocument;
+                Assert.That(rd, Is.Not.Null, (bill ? "BILLDATA" : "DATA") + ": no voucher shown");
+                Assert.That(Row(rd, "TH_ARReceiptNo", no)["PartyName"], Is.EqualTo(party));
+                Assert.That(rd.ParameterValues["SUBFIRM"], Is.EqualTo(Firm));
+            }
+        }
+
         // ---------------- challan and supply-credit info ----------------
 
         [Test]
