@@ -61,6 +61,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     if (rbtnNEW.Checked)
                     {
                         GETCURRREFRENCEBIND();
+                        con.Open();
+                        SqlTransaction tran = con.BeginTransaction();
 
                         // Writes one PCSNP_TRIPHISTORY row per grid line. All of them share the
                         // reference number in TH_No and the type "CREDIT NOTE". That pair,
@@ -70,7 +72,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         {
                             string GETCOMMAND = ("insert into " + "PCSNP_TRIPHISTORY(TH_Prefix,TH_No,TH_Date,TH_ENTRYDATE,TH_AddDate,TH_InwardInvoiceNo,TH_BillToId,TH_BillToName,TH_PType,TH_SNO,TH_VehicleNo,TH_PARTICULAR,TH_SHORTNAME,TH_MRP,TH_RATE,TH_QUANTITY,TH_DISCPER,TH_DISCAMT,TH_AMOUNT,TH_TAXCODE,TH_TAXPER,TH_TAXAMT,TH_NONTAXAMT,TH_TAX,TH_SGSTPER,TH_SGSTAMT,TH_CGSTPER,TH_CGSTAMT,TH_CESSPER,TH_CESSAMT,TH_TripType,TH_UOM,TH_ERTripRemark,TH_ROUNDOFF,TH_THStatus,TH_Uid,TH_ISLEDGER,TH_Type,TH_Remark,Session,SubFirm,Firm)")
                             + " " + "values(@TH_Prefix,@TH_No,@TH_Date,@TH_ENTRYDATE,@TH_AddDate,@TH_InwardInvoiceNo,@TH_BillToId,@TH_BillToName,@TH_PType,@TH_SNO,@TH_VehicleNo,@TH_PARTICULAR,@TH_SHORTNAME,@TH_MRP,@TH_RATE,@TH_QUANTITY,@TH_DISCPER,@TH_DISCAMT,@TH_AMOUNT,@TH_TAXCODE,@TH_TAXPER,@TH_TAXAMT,@TH_NONTAXAMT,@TH_TAX,@TH_SGSTPER,@TH_SGSTAMT,@TH_CGSTPER,@TH_CGSTAMT,@TH_CESSPER,@TH_CESSAMT,@TH_TripType,@TH_UOM,@TH_ERTripRemark,@TH_ROUNDOFF,@TH_THStatus,@TH_Uid,@TH_ISLEDGER,@TH_Type,@TH_Remark,@Session,@SubFirm,@Firm)";
-                            cmd = new SqlCommand(GETCOMMAND, con);
+                            cmd = new SqlCommand(GETCOMMAND, con, tran);
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                             // The pickers' dates are stored as picked.
@@ -133,27 +135,24 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
-                            // The connection is opened and closed around each command, and there
-                            // is no transaction. If a later line or the stock call fails, the rows
-                            // and stock changes already made stay in place.
-                            con.Open();
+                            // Every line and its stock call run in one transaction. If a later
+                            // line or stock call fails, none of them stays in place.
                             cmd.ExecuteNonQuery();
-                            con.Close();
 
                             // Adjusts stock for this line by its quantity, cell 6, under its
                             // particular name and type. This runs once per line, straight after
                             // that line's insert, so stock moves one line at a time.
                             string STRPRQOH = "SP_MANAGEPRQOH";
-                            cmd = new SqlCommand(STRPRQOH, con);
+                            cmd = new SqlCommand(STRPRQOH, con, tran);
                             cmd.CommandType = CommandType.StoredProcedure;
                             cmd.Parameters.AddWithValue("@Action", "1");
                             cmd.Parameters.AddWithValue("@PARTICULARNAME", dgvITEM.Rows[p].Cells[3].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@imqoh", dgvITEM.Rows[p].Cells[6].FormattedValue.ToString()); //rowwise particular qty
                             cmd.Parameters.AddWithValue("@PARTICULARTYPE", dgvITEM.Rows[p].Cells[21].FormattedValue.ToString()); //partcularType
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
+                        tran.Commit();
+                        con.Close();
 
 
                         // Posts one summary ledger row, of type "ARCN", for the whole note.
@@ -277,7 +276,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
                     // Modify mode replaces the stored lines of an existing note. Steps: the stock
                     // procedure for the reference, delete the old line rows, insert the grid lines
-                    // with a stock change each, then update, insert or mark the ledger row.
+                    // with a stock change each, then update, insert or mark the ledger row. The
+                    // steps up to the ledger run in one transaction, so a failure among them
+                    // leaves the stored lines and stock as they were.
                     if (rbtnMODIFY.Checked)
                     {
                         // Edit Process
@@ -298,23 +299,22 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
                         con.Open();
+                        SqlTransaction tran = con.BeginTransaction();
+                        cmd.Transaction = tran;
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
 
                         // Deletes only rows of type "CREDIT NOTE". The "ARCN" ledger row for the
                         // same reference survives, so it can be updated below rather than
                         // duplicated.
                         string DELETECOMMAND = ("delete from " + "PCSNP_TRIPHISTORY" + " " + "where TH_No=@TH_No and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm");
-                        cmd = new SqlCommand(DELETECOMMAND, con);
+                        cmd = new SqlCommand(DELETECOMMAND, con, tran);
                         cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_Type", "CREDIT NOTE");
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                         // The grid lines are inserted again, exactly as in New mode, and each one
                         // adjusts stock again. The step above runs before this, with the old lines
@@ -323,7 +323,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                         {
                             string GETCOMMAND = ("insert into " + "PCSNP_TRIPHISTORY(TH_Prefix,TH_No,TH_Date,TH_ENTRYDATE,TH_AddDate,TH_InwardInvoiceNo,TH_BillToId,TH_BillToName,TH_PType,TH_SNO,TH_VehicleNo,TH_PARTICULAR,TH_SHORTNAME,TH_MRP,TH_RATE,TH_QUANTITY,TH_DISCPER,TH_DISCAMT,TH_AMOUNT,TH_TAXCODE,TH_TAXPER,TH_TAXAMT,TH_NONTAXAMT,TH_TAX,TH_SGSTPER,TH_SGSTAMT,TH_CGSTPER,TH_CGSTAMT,TH_CESSPER,TH_CESSAMT,TH_TripType,TH_UOM,TH_ERTripRemark,TH_ROUNDOFF,TH_THStatus,TH_Uid,TH_ISLEDGER,TH_Type,TH_Remark,Session,SubFirm,Firm)")
                             + " " + "values(@TH_Prefix,@TH_No,@TH_Date,@TH_ENTRYDATE,@TH_AddDate,@TH_InwardInvoiceNo,@TH_BillToId,@TH_BillToName,@TH_PType,@TH_SNO,@TH_VehicleNo,@TH_PARTICULAR,@TH_SHORTNAME,@TH_MRP,@TH_RATE,@TH_QUANTITY,@TH_DISCPER,@TH_DISCAMT,@TH_AMOUNT,@TH_TAXCODE,@TH_TAXPER,@TH_TAXAMT,@TH_NONTAXAMT,@TH_TAX,@TH_SGSTPER,@TH_SGSTAMT,@TH_CGSTPER,@TH_CGSTAMT,@TH_CESSPER,@TH_CESSAMT,@TH_TripType,@TH_UOM,@TH_ERTripRemark,@TH_ROUNDOFF,@TH_THStatus,@TH_Uid,@TH_ISLEDGER,@TH_Type,@TH_Remark,@Session,@SubFirm,@Firm)";
-                            cmd = new SqlCommand(GETCOMMAND, con);
+                            cmd = new SqlCommand(GETCOMMAND, con, tran);
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_Date", dateINVOICE.Value.Date);
@@ -368,22 +368,20 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
 
 
                             string STRPRQOH = "SP_MANAGEPRQOH";
-                            cmd = new SqlCommand(STRPRQOH, con);
+                            cmd = new SqlCommand(STRPRQOH, con, tran);
                             cmd.CommandType = CommandType.StoredProcedure;
                             cmd.Parameters.AddWithValue("@Action", "1");
                             cmd.Parameters.AddWithValue("@PARTICULARNAME", dgvITEM.Rows[p].Cells[3].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@imqoh", dgvITEM.Rows[p].Cells[6].FormattedValue.ToString()); //rowwise particular qty
                             cmd.Parameters.AddWithValue("@PARTICULARTYPE", dgvITEM.Rows[p].Cells[21].FormattedValue.ToString()); //partcularType
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
+                        tran.Commit();
+                        con.Close();
 
 
 
@@ -583,8 +581,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             }
             catch (SqlException sqlEx)
             {
-                // Database errors show the server message only. Writes already done before the
-                // failure are not undone.
+                // Database errors show the server message only. Line and stock writes of an
+                // unfinished transaction are rolled back when the finally closes the connection;
+                // a failure in the ledger step, which runs after the commit, leaves the lines
+                // saved.
                 MessageBox.Show(sqlEx.Message);
             }
             catch (Exception ex)
@@ -594,7 +594,8 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
             finally
             {
                 // Closes the connection even after an exception, so a failure between Open and
-                // Close does not leave it open for the next save.
+                // Close does not leave it open for the next save, and rolls back a transaction
+                // left open.
                 con.Close();
             }
         }

@@ -260,6 +260,47 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Convert.ToDecimal(Row(d, "ARCN")["TH_CR"]), Is.EqualTo(672m));
             Assert.That(Qoh(d.Item), Is.EqualTo(55m));
             OwnRateLine(d);
+            NewNoteWithAClearedCell(d, "CREDIT NOTE", 55m);
+            ModifyWithAClearedCell(d, "CREDIT NOTE", 55m);
+        }
+
+        // a user empties a line's cell in the grid: the grid keeps its null value, shown and saved
+        // as "", which the database cannot store as a number
+        static void Clear(DataGridView g, int row, int column)
+        {
+            DataGridViewCell c = g.Rows[row].Cells[column];
+            c.Value = c.InheritedStyle.DataSourceNullValue;
+            Assert.That(c.FormattedValue, Is.EqualTo(""));
+        }
+
+        // a new note whose second line fails (its quantity emptied) writes none of its lines and
+        // moves no stock
+        static void NewNoteWithAClearedCell(Doc d, string type, decimal qoh)
+        {
+            string other = Product("PARTICULAR", 50);
+            Ui.Type(d.F, "txtSUPPLIERID", d.Party);
+            Ui.Type(d.F, "txtPARTICULAR", other);
+            Ui.Type(d.F, "txtMRP", "150");
+            Ui.Type(d.F, "txtPURCOST", "120");
+            Ui.Type(d.F, "txtQUANTITY", "5");
+            Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "btnADD")), Is.Empty);
+            DataGridView g = Ui.Get<DataGridView>(d.F, "dgvITEM");
+            Assert.That(g.Rows.Count, Is.EqualTo(2));
+            Clear(g, 1, 6);
+            Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "btnSAVE")).Count, Is.EqualTo(1));
+            Assert.That(Db.Scalar("select count(*) from PCSNP_TRIPHISTORY where TH_Type=@t and TH_PARTICULAR in (@p,@o) and TH_No<>@n", "@t", type, "@p", d.Item, "@o", other, "@n", d.No), Is.EqualTo(0));
+            Assert.That(new[] { Qoh(d.Item), Qoh(other) }, Is.EqualTo(new[] { qoh, 50m }));
+        }
+
+        // a modify whose re-insert fails (the quantity emptied) keeps the note's line and its stock
+        static void ModifyWithAClearedCell(Doc d, string type, decimal qoh)
+        {
+            Find(d);
+            Clear(Ui.Get<DataGridView>(d.F, "dgvITEM"), 0, 6);
+            Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "btnSAVE")).Count, Is.EqualTo(1));
+            Assert.That(Convert.ToDecimal(Row(d, type)["TH_QUANTITY"]), Is.EqualTo(5m));
+            Assert.That(Qoh(d.Item), Is.EqualTo(qoh));
+            Find(d);
         }
 
         // after the GST12 line, a line under an "On Tax" structure with no base tax is charged its own 5%
@@ -284,7 +325,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(d.No, Does.StartWith("DN"));
             Assert.That(Convert.ToDecimal(Row(d, "ASDN")["TH_DR"]), Is.EqualTo(672m));
             Assert.That(Qoh(d.Item), Is.EqualTo(45m));
-            Find(d);
+            ModifyWithAClearedCell(d, "DEBIT NOTE", 45m);
             Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "pbPRINT")), Is.Empty);
             Assert.That(Printed(), Does.StartWith("DEBITNOTEPRINT").And.Contain(d.Item));
             Assert.That(Dialogs.Answer(() => Ui.Click(d.F, "pbSHOW")), Is.Empty);
@@ -294,6 +335,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Qoh(d.Item), Is.EqualTo(50m));
             Ui.Get<RadioButton>(d.F, "rbtnNEW").Checked = true;
             OwnRateLine(d);
+            NewNoteWithAClearedCell(d, "DEBIT NOTE", 50m);
         }
 
         [Test]
