@@ -396,7 +396,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
 
         private void pbPRODUCTHELP_Click(object sender, EventArgs e)
         {
-            helptext = "SE Customer Profile";
+            helptext = "Debit Note Particular Profile";
             SEARCHFORM SF = new SEARCHFORM(this);
             delPassPV delsea = new delPassPV(SF.TXTPDATA); delsea(helptext, session, cmbFIRM, organization);
             SF.Owner = this;

@@ -902,6 +902,13 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                     dEBITNOTEENTRY.dateINVOICE.Focus();
                     Close();
                 }
+                if (helptext == "Debit Note Particular Profile")
+                {
+                    dEBITNOTEENTRY.PassParticularItem(p);
+                    Owner.Enabled = true;
+                    dEBITNOTEENTRY.txtMRP.Focus();
+                    Close();
+                }
                 // In the purchase screen, a supplier pick resumes at the remark, a vehicle pick at
                 // the particular, and a particular pick at the MRP.
                 if (helptext == "PE Supplier Profile")

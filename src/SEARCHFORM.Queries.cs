@@ -745,7 +745,7 @@ namespace TRANSPORTMANAGEMENTSOFTWARE
                 da.Fill(dt);
                 return dt;
             }
-            else if (helptext == "PE Particular Profile" || helptext == "Issue Particular Profile")
+            else if (helptext == "PE Particular Profile" || helptext == "Issue Particular Profile" || helptext == "Debit Note Particular Profile")
             {
                 // The search conditions here are joined by OR with no other filter, so a match on
                 // any one column is enough.

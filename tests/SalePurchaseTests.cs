@@ -336,6 +336,11 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Ui.Get<RadioButton>(d.F, "rbtnNEW").Checked = true;
             OwnRateLine(d);
             NewNoteWithAClearedCell(d, "DEBIT NOTE", 50m);
+            // the product help lists the products and hands the picked one to the note
+            string item = Product("PARTICULAR", 50);
+            Ui.Call(d.F, "pbPRODUCTHELP_Click", d.F, EventArgs.Empty);
+            Pick(item);
+            Assert.That(Ui.Get<TextBox>(d.F, "txtPARTICULAR").Text, Is.EqualTo(item));
         }
 
         [Test]
