@@ -541,6 +541,37 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Row(rd, "TH_No", nos[1])["TH_VehicleProviderName"], Is.EqualTo("NAME " + ms[1].Party));
         }
 
+        [Test]
+        public void TripHistoryDetailShowsOnlyTheChosenSubFirmsTrips()
+        {
+            // TRIPHISTORYDETAIL -> TRIPHISTORYDETAILFORM, each of the twelve variants: per trip type two
+            // completed trips of one vehicle, provider and route, the second of another sub firm.
+            string u = U(), veh = "TD" + u, pid = Party("TD " + u), from = "FROM " + u, to = "TO " + u, other = "OTHER SUB " + u;
+            var day = new DateTime(2027, 3, 19);
+            var mine = new Dictionary<string, string>(); var theirs = new Dictionary<string, string>();
+            foreach (var k in new[] { Tuple.Create("OTH", "Outward TH"), Tuple.Create("ITH", "Inward TH") })
+            {
+                mine[k.Item1] = No("QT"); theirs[k.Item1] = No("QT");
+                foreach (var t in new[] { Tuple.Create(mine[k.Item1], Firm), Tuple.Create(theirs[k.Item1], other) })
+                    Th("TH_Type", k.Item2, "TH_No", t.Item1, "TH_Prefix", "QT", "TH_Date", day, "TH_VehicleNo", veh, "TH_VehicleProviderId", pid, "TH_FLocation", from, "TH_TLocation", to, "SubFirm", t.Item2);
+            }
+            var f = Open<TRIPHISTORYDETAIL>("tRANSACTIONHISTORYDETAILToolStripMenuItem");
+            Pick(f, "cmbFIRM", Firm);
+            Dates(f, day, day);
+            foreach (string k in mine.Keys)
+                foreach (var v in new[] { new[] { "VEHICLE", "", "" }, new[] { "VEHICLE", veh, veh }, new[] { "VEHICLE PROVIDER", "", "" },
+                                          new[] { "VEHICLE PROVIDER", pid, pid }, new[] { "ROUTE", "", "" }, new[] { "ROUTE", from, to } })
+                {
+                    Pick(f, "cmbTHTYPE", k);
+                    Ui.Get<ComboBox>(f, "cmbREPORTTYPE").SelectedItem = v[0];
+                    Ui.Type(f, "txtFVNO", v[1]);
+                    Ui.Type(f, "txtTVNO", v[2]);
+                    var rd = Show<REPORT.TRIPHISTORYDETAILFORM>(f);
+                    Assert.That(rd.ParameterValues["SUBFIRM"], Is.EqualTo(Firm));
+                    Assert.That(Col(rd, "TH_No"), Does.Contain(mine[k]).And.Not.Contain(theirs[k]), k + " " + v[0] + " " + v[1]);
+                }
+        }
+
         // ---------------- outward trip history detail ----------------
 
         [Test]
