@@ -324,14 +324,15 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void InwardTripSummaryShowsTripsOfTheVehicleRange()
         {
-            // btnITHSUMMARY -> INWARDTRIPHISTORYSUMMARY -> INWARDTRIPHISTORYSUMMARYFORM (VEHICLE, TRIP)
+            // btnITHSUMMARY -> INWARDTRIPHISTORYSUMMARY -> INWARDTRIPHISTORYSUMMARYFORM (VEHICLE, TRIP);
+            // t3 is a trip of v1 in another sub firm.
             string u = U(), v1 = "IT" + u + "1", v2 = "IT" + u + "2", other = "IU" + u;
-            string t1 = No("QT"), t2 = No("QT");
-            foreach (var t in new[] { Tuple.Create(t1, v1), Tuple.Create(t2, other) })
+            string t1 = No("QT"), t2 = No("QT"), t3 = No("QT");
+            foreach (var t in new[] { Tuple.Create(t1, v1, Firm), Tuple.Create(t2, other, Firm), Tuple.Create(t3, v1, "OTHER SUB " + u) })
             {
-                Th("TH_Type", "Inward TH", "TH_No", t.Item1, "TH_Prefix", "QT", "TH_VehicleNo", t.Item2, "TH_Date", new DateTime(2026, 7, 10));
-                Db.Exec("insert into PCSNP_THPUMPPRDETAIL(TH_THNo,TH_VehicleNo,TH_Type,TH_TripPumpPRDate,TH_TripAmount,TH_Session,TH_SubFirm,TH_Firm) values(@n,@v,'Inward Trip Detail',@d,900,@s,@f,@f)",
-                    "@n", t.Item1, "@v", t.Item2, "@d", new DateTime(2026, 7, 10), "@s", Session, "@f", Firm);
+                Th("TH_Type", "Inward TH", "TH_No", t.Item1, "TH_Prefix", "QT", "TH_VehicleNo", t.Item2, "TH_Date", new DateTime(2026, 7, 10), "SubFirm", t.Item3);
+                Db.Exec("insert into PCSNP_THPUMPPRDETAIL(TH_THNo,TH_VehicleNo,TH_Type,TH_TripPumpPRDate,TH_TripAmount,TH_Session,TH_SubFirm,TH_Firm) values(@n,@v,'Inward Trip Detail',@d,900,@s,@sf,@f)",
+                    "@n", t.Item1, "@v", t.Item2, "@d", new DateTime(2026, 7, 10), "@s", Session, "@sf", t.Item3, "@f", Firm);
             }
             var f = Open<INWARDTRIPHISTORYSUMMARY>("btnITHSUMMARY");
             Pick(f, "cmbETYPE", "VEHICLE");
@@ -343,6 +344,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(rd.FileName, Does.EndWith("ITHSVEHICLETRIPREPORT.rpt"));
             Assert.That(rd.ParameterValues["HEADER"], Is.EqualTo("TRIP HISTORY FROM " + v1 + " TO " + v2));
             Assert.That(Col(rd, "TH_No"), Is.EqualTo(new[] { t1 }));
+            Assert.That(rd.ParameterValues["SUBFIRM"], Is.EqualTo(Firm));
+            Ui.Type(f, "txtTVNO", "");
+            rd = Show<REPORT.INWARDTRIPHISTORYSUMMARYFORM>(f);
+            Assert.That(Col(rd, "TH_No"), Does.Contain(t1).And.Not.Contain(t3), "no vehicle range");
         }
 
         // ---------------- profit and loss (accounts) ----------------
