@@ -609,6 +609,32 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             }
         }
 
+        // ---------------- maintenance by labour ledger ----------------
+
+        [Test]
+        public void MaintenanceLedgerShowsOnlyTheChosenSubFirmsWork()
+        {
+            // VEHICLEMAINTENANCEONE's LEDGER -> MAINTAINBYLEDGERREPORT -> MAINTAINBYLEDGERFORM, each of the
+            // four branches: two maintenance entries of one labour, vehicle and party, the second of another sub firm.
+            string u = U(), veh = "ML" + u, pid = Party("ML " + u), lab = Party("LB " + u), mine = No("QM"), theirs = No("QM");
+            var day = new DateTime(2027, 3, 20);
+            Db.Exec("insert into PCSNP_VEHICLEMASTER(VEHICLENO,VEHICLETYPE) values(@v,'TRUCK')", "@v", veh);
+            foreach (var t in new[] { Tuple.Create(mine, Firm), Tuple.Create(theirs, "OTHER SUB " + u) })
+                Th("TH_Type", "VM", "TH_No", t.Item1, "TH_Prefix", "QM", "TH_Date", day, "TH_VehicleNo", veh, "TH_BillToId", pid, "TH_LabourId", lab, "TH_AMOUNT", 300m, "SubFirm", t.Item2);
+            LOGIN login = App.SignIn();
+            foreach (var v in new[] { new[] { "", "" }, new[] { veh, "" }, new[] { "", pid }, new[] { veh, pid } })
+            {
+                var f = new MAINTAINBYLEDGERREPORT { Owner = login };
+                f.MLEDGERDATA(new TextBox { Text = v[0] }, new ComboBox { Text = "TRUCK" }, new TextBox { Text = v[1] }, new TextBox(), new TextBox { Text = lab }, new TextBox { Text = "LB " + u },
+                    new ComboBox { Text = Firm }, Firm, Session);
+                f.Show();
+                Dates(f, day, day);
+                var rd = Show<REPORT.MAINTAINBYLEDGERFORM>(f);
+                Assert.That(rd.ParameterValues["SUBFIRM"], Is.EqualTo(Firm));
+                Assert.That(Col(rd, "TH_No"), Is.EqualTo(new[] { mine }), v[0] + " " + v[1]);
+            }
+        }
+
         // ---------------- payment voucher reprint ----------------
 
         [Test]
