@@ -324,14 +324,15 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
         [Test]
         public void InwardTripSummaryShowsTripsOfTheVehicleRange()
         {
-            // btnITHSUMMARY -> INWARDTRIPHISTORYSUMMARY -> INWARDTRIPHISTORYSUMMARYFORM (VEHICLE, TRIP)
+            // btnITHSUMMARY -> INWARDTRIPHISTORYSUMMARY -> INWARDTRIPHISTORYSUMMARYFORM (VEHICLE, TRIP);
+            // t3 is a trip of v1 in another sub firm.
             string u = U(), v1 = "IT" + u + "1", v2 = "IT" + u + "2", other = "IU" + u;
-            string t1 = No("QT"), t2 = No("QT");
-            foreach (var t in new[] { Tuple.Create(t1, v1), Tuple.Create(t2, other) })
+            string t1 = No("QT"), t2 = No("QT"), t3 = No("QT");
+            foreach (var t in new[] { Tuple.Create(t1, v1, Firm), Tuple.Create(t2, other, Firm), Tuple.Create(t3, v1, "OTHER SUB " + u) })
             {
-                Th("TH_Type", "Inward TH", "TH_No", t.Item1, "TH_Prefix", "QT", "TH_VehicleNo", t.Item2, "TH_Date", new DateTime(2026, 7, 10));
-                Db.Exec("insert into PCSNP_THPUMPPRDETAIL(TH_THNo,TH_VehicleNo,TH_Type,TH_TripPumpPRDate,TH_TripAmount,TH_Session,TH_SubFirm,TH_Firm) values(@n,@v,'Inward Trip Detail',@d,900,@s,@f,@f)",
-                    "@n", t.Item1, "@v", t.Item2, "@d", new DateTime(2026, 7, 10), "@s", Session, "@f", Firm);
+                Th("TH_Type", "Inward TH", "TH_No", t.Item1, "TH_Prefix", "QT", "TH_VehicleNo", t.Item2, "TH_Date", new DateTime(2026, 7, 10), "SubFirm", t.Item3);
+                Db.Exec("insert into PCSNP_THPUMPPRDETAIL(TH_THNo,TH_VehicleNo,TH_Type,TH_TripPumpPRDate,TH_TripAmount,TH_Session,TH_SubFirm,TH_Firm) values(@n,@v,'Inward Trip Detail',@d,900,@s,@sf,@f)",
+                    "@n", t.Item1, "@v", t.Item2, "@d", new DateTime(2026, 7, 10), "@s", Session, "@sf", t.Item3, "@f", Firm);
             }
             var f = Open<INWARDTRIPHISTORYSUMMARY>("btnITHSUMMARY");
             Pick(f, "cmbETYPE", "VEHICLE");
@@ -343,6 +344,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(rd.FileName, Does.EndWith("ITHSVEHICLETRIPREPORT.rpt"));
             Assert.That(rd.ParameterValues["HEADER"], Is.EqualTo("TRIP HISTORY FROM " + v1 + " TO " + v2));
             Assert.That(Col(rd, "TH_No"), Is.EqualTo(new[] { t1 }));
+            Assert.That(rd.ParameterValues["SUBFIRM"], Is.EqualTo(Firm));
+            Ui.Type(f, "txtTVNO", "");
+            rd = Show<REPORT.INWARDTRIPHISTORYSUMMARYFORM>(f);
+            Assert.That(Col(rd, "TH_No"), Does.Contain(t1).And.Not.Contain(t3), "no vehicle range");
         }
 
         // ---------------- profit and loss (accounts) ----------------
@@ -541,6 +546,37 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Assert.That(Row(rd, "TH_No", nos[1])["TH_VehicleProviderName"], Is.EqualTo("NAME " + ms[1].Party));
         }
 
+        [Test]
+        public void TripHistoryDetailShowsOnlyTheChosenSubFirmsTrips()
+        {
+            // TRIPHISTORYDETAIL -> TRIPHISTORYDETAILFORM, each of the twelve variants: per trip type two
+            // completed trips of one vehicle, provider and route, the second of another sub firm.
+            string u = U(), veh = "TD" + u, pid = Party("TD " + u), from = "FROM " + u, to = "TO " + u, other = "OTHER SUB " + u;
+            var day = new DateTime(2027, 3, 19);
+            var mine = new Dictionary<string, string>(); var theirs = new Dictionary<string, string>();
+            foreach (var k in new[] { Tuple.Create("OTH", "Outward TH"), Tuple.Create("ITH", "Inward TH") })
+            {
+                mine[k.Item1] = No("QT"); theirs[k.Item1] = No("QT");
+                foreach (var t in new[] { Tuple.Create(mine[k.Item1], Firm), Tuple.Create(theirs[k.Item1], other) })
+                    Th("TH_Type", k.Item2, "TH_No", t.Item1, "TH_Prefix", "QT", "TH_Date", day, "TH_VehicleNo", veh, "TH_VehicleProviderId", pid, "TH_FLocation", from, "TH_TLocation", to, "SubFirm", t.Item2);
+            }
+            var f = Open<TRIPHISTORYDETAIL>("tRANSACTIONHISTORYDETAILToolStripMenuItem");
+            Pick(f, "cmbFIRM", Firm);
+            Dates(f, day, day);
+            foreach (string k in mine.Keys)
+                foreach (var v in new[] { new[] { "VEHICLE", "", "" }, new[] { "VEHICLE", veh, veh }, new[] { "VEHICLE PROVIDER", "", "" },
+                                          new[] { "VEHICLE PROVIDER", pid, pid }, new[] { "ROUTE", "", "" }, new[] { "ROUTE", from, to } })
+                {
+                    Pick(f, "cmbTHTYPE", k);
+                    Ui.Get<ComboBox>(f, "cmbREPORTTYPE").SelectedItem = v[0];
+                    Ui.Type(f, "txtFVNO", v[1]);
+                    Ui.Type(f, "txtTVNO", v[2]);
+                    var rd = Show<REPORT.TRIPHISTORYDETAILFORM>(f);
+                    Assert.That(rd.ParameterValues["SUBFIRM"], Is.EqualTo(Firm));
+                    Assert.That(Col(rd, "TH_No"), Does.Contain(mine[k]).And.Not.Contain(theirs[k]), k + " " + v[0] + " " + v[1]);
+                }
+        }
+
         // ---------------- outward trip history detail ----------------
 
         [Test]
@@ -570,6 +606,32 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
                 var rd = Show<REPORT.OUTWARDTRIPHISTORYDETAILFORM>(f);
                 Assert.That(rd.ParameterValues["SUBFIRM"], Is.EqualTo(Firm));
                 Assert.That(Col(rd, "TH_No"), Does.Contain(mine).And.Not.Contain(theirs), v[0] + " " + v[1]);
+            }
+        }
+
+        // ---------------- maintenance by labour ledger ----------------
+
+        [Test]
+        public void MaintenanceLedgerShowsOnlyTheChosenSubFirmsWork()
+        {
+            // VEHICLEMAINTENANCEONE's LEDGER -> MAINTAINBYLEDGERREPORT -> MAINTAINBYLEDGERFORM, each of the
+            // four branches: two maintenance entries of one labour, vehicle and party, the second of another sub firm.
+            string u = U(), veh = "ML" + u, pid = Party("ML " + u), lab = Party("LB " + u), mine = No("QM"), theirs = No("QM");
+            var day = new DateTime(2027, 3, 20);
+            Db.Exec("insert into PCSNP_VEHICLEMASTER(VEHICLENO,VEHICLETYPE) values(@v,'TRUCK')", "@v", veh);
+            foreach (var t in new[] { Tuple.Create(mine, Firm), Tuple.Create(theirs, "OTHER SUB " + u) })
+                Th("TH_Type", "VM", "TH_No", t.Item1, "TH_Prefix", "QM", "TH_Date", day, "TH_VehicleNo", veh, "TH_BillToId", pid, "TH_LabourId", lab, "TH_AMOUNT", 300m, "SubFirm", t.Item2);
+            LOGIN login = App.SignIn();
+            foreach (var v in new[] { new[] { "", "" }, new[] { veh, "" }, new[] { "", pid }, new[] { veh, pid } })
+            {
+                var f = new MAINTAINBYLEDGERREPORT { Owner = login };
+                f.MLEDGERDATA(new TextBox { Text = v[0] }, new ComboBox { Text = "TRUCK" }, new TextBox { Text = v[1] }, new TextBox(), new TextBox { Text = lab }, new TextBox { Text = "LB " + u },
+                    new ComboBox { Text = Firm }, Firm, Session);
+                f.Show();
+                Dates(f, day, day);
+                var rd = Show<REPORT.MAINTAINBYLEDGERFORM>(f);
+                Assert.That(rd.ParameterValues["SUBFIRM"], Is.EqualTo(Firm));
+                Assert.That(Col(rd, "TH_No"), Is.EqualTo(new[] { mine }), v[0] + " " + v[1]);
             }
         }
 
