@@ -512,7 +512,10 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Ui.Type(f, "txtSETRATE", "60");
             Ui.Click(f, "btnSETRATE");
             g.Rows[0].Cells[8].Value = "30";
-            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDONE")), Is.Empty);
+            // Column 8 holds trips x quantity: APPLY twice keeps it.
+            for (int apply = 1; apply <= 2; apply++)
+                Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDONE")), Is.Empty);
+            Assert.That(Convert.ToDecimal(g.Rows[0].Cells[8].Value), Is.EqualTo(30m), "quantity after APPLY twice");
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnUPDATE")), Is.EqualTo(new[] { "INWARD TRIP UPDATED SUCCESSFULLY" }));
             DataRow r = Db.Table("select * from PCSNP_TRIPHISTORY where TH_No=@n and TH_Type='Inward TH'", "@n", no).Rows[0];
             Assert.That(Convert.ToDecimal(r["TH_RATE"]), Is.EqualTo(60m));
@@ -529,31 +532,9 @@ namespace TRANSPORTMANAGEMENTSOFTWARE.Tests
             Ui.Type(f, "txtVEHICLENO", m.Veh);
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSEARCH")), Is.Empty);
             g = Ui.Get<DataGridView>(f, "dgvITHDETAIL");
-            g.Rows[0].Cells[8].Value = "30";
+            // The saved row (2 trips, 30 in all) applied again keeps its quantity.
             Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDONE")), Is.Empty);
             Assert.That(new[] { 11, 12, 13, 14 }.Select(i => Convert.ToDecimal(g.Rows[0].Cells[i].Value)), Is.EqualTo(new[] { 1800m, 0m, 0m, 1800m }), "gross, tax, taxable, non-taxable");
-        }
-        [Test]
-        public void BulkUpdateOfInwardTripsKeepsASavedTripsQuantityOnEveryApply()
-        {
-            LOGIN login = App.SignIn();
-            M m = Seed();
-            string no = "IBQ" + m.U;
-            // 2 trips of 10 as the inward trip screen saves them: TH_QUANTITY is trips x quantity.
-            Db.Exec("insert into PCSNP_TRIPHISTORY (TH_No, TH_Date, TH_ENTRYDATE, TH_VehicleNo, TH_VehicleProviderId, TH_FLocation, TH_TLocation, TH_TMaterial, TH_TDAYTRIP, TH_QUANTITY, TH_RATE, TH_TAXCODE, TH_Type, TH_THStatus, Session, SubFirm, Firm) values (@n, @d, @d, @v, @p, @f, @t, @m, 2, 20, 50, 'GST18', 'Inward TH', 'C', '2026-2027', 'DEMO TRANSPORT', 'DEMO TRANSPORT')",
-                "@n", no, "@d", DateTime.Today, "@v", m.Veh, "@p", m.Party, "@f", m.From, "@t", m.To, "@m", m.Mat);
-            UPDATEINWARDTRIPDETAIL f = Open<UPDATEINWARDTRIPDETAIL>(login, "uPDATETRIPHISTORYINWARDBULKToolStripMenuItem");
-            Ui.Type(f, "txtVEHICLENO", m.Veh);
-            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnSEARCH")), Is.Empty);
-            DataGridView g = Ui.Get<DataGridView>(f, "dgvITHDETAIL");
-            for (int apply = 1; apply <= 2; apply++)
-            {
-                Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnDONE")), Is.Empty);
-                Assert.That(Convert.ToDecimal(g.Rows[0].Cells[8].Value), Is.EqualTo(20m), "quantity after APPLY " + apply);
-                Assert.That(Convert.ToDecimal(g.Rows[0].Cells[13].Value), Is.EqualTo(1000m), "2 trips x 10 x 50 after APPLY " + apply);
-            }
-            Assert.That(Dialogs.Answer(() => Ui.Click(f, "btnUPDATE")), Is.EqualTo(new[] { "INWARD TRIP UPDATED SUCCESSFULLY" }));
-            Assert.That(Convert.ToDecimal(Db.Scalar("select TH_QUANTITY from PCSNP_TRIPHISTORY where TH_No=@n and TH_Type='Inward TH'", "@n", no)), Is.EqualTo(20m));
         }
         // ---------------- free-format other-trip sheet ----------------
 
